@@ -1,0 +1,23 @@
+using System.ServiceModel;
+using MailKit.Net.Smtp;
+using ObtaTia.Base;
+
+namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
+{
+	public class Email
+	{
+		/// <summary>
+		/// Authentication values below Password use NetEmail; Password and higher, including
+		/// OAuth2, use MailKit.
+		/// </summary>
+		public static DocumentLibrary.IEmail CreateEmail(EmailSmtpSettings smtpSettings)
+		{
+			var authenticationType = smtpSettings.Authentication;
+			if (authenticationType < DocumentLibrary.SmtpAuthentication.Password)
+			{
+				return new NetEmail(smtpSettings);
+			}
+			return new MailKitEmail(smtpSettings);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+
+namespace ObtaTia.FileAccessLibrary.DatabaseHelper
+{
+	/// <summary>
+	/// Class to wrap FileAccessFieldTranslator
+	/// </summary>
+	public class QueryFileAccess : QueryDataSet
+	{
+		/// <summary>
+		/// Runs the file-access field translation on every query result.
+		/// </summary>
+		public QueryFileAccess() : base()
+		{
+			FieldTranslation = new FieldTranslator.TranslateFields (FileAccessFieldTranslator.TranslateFileAccessFields);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace ObtaTia.FileAuditAPI.Alerts
+{
+    public class AlertSection
+    {
+        public AlertSection() { }
+    }
+}

@@ -1,0 +1,26 @@
+namespace ObtaTia.FileAuditAPI.DocumentConfigurations  
+{
+    using System.ComponentModel;
+    using Properties;
+
+    /// <summary>
+    /// Default value for property attribute
+    /// </summary>
+    public class SrDefaultValueAttribute : DefaultValueAttribute
+    {
+        /// <summary>
+        /// The resource manager reads this assembly's resource file so values can be localized.
+        /// </summary>
+        private static global::System.Resources.ResourceManager _rManager = new global::System.Resources.ResourceManager("ObtaTia.FileAuditAPI.Properties.Resources", typeof(SrDefaultValueAttribute).Assembly);
+    }
+    /// <summary>
+    /// Display name attribute for property
+    /// </summary>
+    public class SrDisplayNameAttribute : DisplayNameAttribute
+    {
+        /// <summary>
+        /// Display names are looked up in the same resource file as the other attribute classes.
+        /// </summary>
+        private static global::System.Resources.ResourceManager _rManager = new global::System.Resources.ResourceManager("ObtaTia.FileAuditAPI.Properties.Resources", typeof(SrDisplayNameAttribute).Assembly);
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using System.Resources;
+
+namespace ObtaTia.FileAuditLibrary.DocumentConfigurations;
+
+/// <summary>
+/// The resource manager is set up but not read by any member of this class.
+/// </summary>
+public class SrDefaultValueAttribute : DefaultValueAttribute
+{
+	private static global::System.Resources.ResourceManager _resourceManager;
+
+	static SrDefaultValueAttribute()
+	{
+		_resourceManager = new global::System.Resources.ResourceManager("ObtaTia.FileAuditLibrary.Properties.Resources", typeof(SrDefaultValueAttribute).Assembly);
+	}
+}

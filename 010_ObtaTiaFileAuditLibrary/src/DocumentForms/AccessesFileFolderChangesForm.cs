@@ -1,0 +1,62 @@
+using ObtaTia.DocumentLibrary;
+using System;
+using ObtaTia.ConfigurationItems.MetroCalendarControl;
+
+namespace ObtaTia.FileAuditLibrary.DocumentForms
+{
+    public partial class AccessesFileFolderChangesForm : FileAccessViewerForm
+    {
+        bool isChangedService;
+
+        public AccessesFileFolderChangesForm(FileAuditAPI.IFileAudit fileAudit, FileAuditAPI.FileAuditCallBack fileAuditCallBack, IFileAuditMainForm fileAuditMainForm)
+            : base(fileAudit, fileAuditCallBack, fileAuditMainForm)
+        {
+            this.InitializeComponent();
+            this.IsChangedService = false;
+        }
+
+        public override void InitializeReport(AccessFilters filters)
+        {
+            // Change events are the access type codes 0, 1, 2, 3, 6 and 7, joined as
+            // "0,1,2,3,6,7"; the type box is locked so the user cannot widen the set.
+            filters.AccessTypesEdit = String.Join(",", new int[] { 0, 1, 2, 3, 6, 7 });
+            // Only accesses with status "True" are shown, and the status filter is locked to that.
+            filters.AccessStatusEdit = "True";
+            filters.AccessStatusEnable = false;
+            filters.AccessTypesEnable = false;
+            // The calendar mode flags are inverted before they go into the filters.
+            filters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? false : true; // refs #66670
+            filters.EndModeSelected = metroCalendarViewer.EndModeSelected ? false : true; // refs #66670
+            filters.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
+            filters.EndDateTimeConfig = metroCalendarViewer.EndDateTimeConfig;
+            base.InitializeReport(filters);
+        }
+
+        public override bool IsChangedService { get => isChangedService; set => isChangedService = value; }
+
+        protected override void LoadConfigDate(XmlSection section)
+        {
+            // Loads from a fixed node name but saves under this.Name; both must stay
+            // "AccessesFileFolderChangesForm" or saved dates are not found again.
+            var xSection = new XmlSection(XmlDataHelper.GetCreateNode(Global.UserConfigNode, "AccessesFileFolderChangesForm"));
+            this.metroCalendarViewer.BeginDateTimeConfig.LoadConfig(xSection.Node, "dateTimeConfigFrom");
+            this.metroCalendarViewer.EndDateTimeConfig.LoadConfig(xSection.Node, "dateTimeConfigTo");
+            this.metroCalendarViewer.BeginModeConfig.LoadConfig(xSection.Node);
+            this.metroCalendarViewer.EndModeConfig.LoadConfig(xSection.Node);
+            // An empty node means no saved range, so the view opens on today.
+            if (String.IsNullOrWhiteSpace(xSection.Node.InnerText))
+            {
+                this.metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.Today;
+            }
+
+        }
+        protected override void SaveConfigDate(XmlSection section)
+        {
+            var xSection = new XmlSection(XmlDataHelper.GetCreateNode(Global.UserConfigNode, this.Name));
+            this.metroCalendarViewer.BeginDateTimeConfig.SaveConfig(xSection.Node, "dateTimeConfigFrom");
+            this.metroCalendarViewer.EndDateTimeConfig.SaveConfig(xSection.Node, "dateTimeConfigTo");
+            this.metroCalendarViewer.BeginModeConfig.SaveConfig(xSection.Node);
+            this.metroCalendarViewer.EndModeConfig.SaveConfig(xSection.Node);
+        }
+    }
+}
