@@ -1,0 +1,518 @@
+// Stands in for DevExpress (DevExpress.XtraEditors controls): forms, labels, buttons, panels, list boxes,
+// each derived from the closest WinForms control; appearance settings are applied as WinForms colours/fonts.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.ViewInfo;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+        private UserLookAndFeel lookAndFeel;
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormShowMode ShowMode { get; set; }
+        public bool AllowFormSkin { get; set; }
+        public DefaultBoolean FormBorderEffect { get; set; }
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+    }
+
+    public class FormIconOptions { public Icon Icon { get; set; } public Image Image { get; set; } public bool ShowIcon { get; set; } = true; }
+    public enum FormShowMode { Default, AfterInitialization }
+
+    public class XtraUserControl : UserControl
+    {
+        private UserLookAndFeel lookAndFeel;
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        private UserLookAndFeel lookAndFeel;
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class StyleController : Component, IStyleController
+    {
+        public StyleController() { }
+        public StyleController(IContainer container) { container?.Add(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public BorderStyles BorderStyle { get; set; }
+        public BorderStyles ButtonsStyle { get; set; }
+        public BorderStyles PopupBorderStyle { get; set; }
+    }
+
+    public class ImageOptions
+    {
+        public event EventHandler Changed;
+        private Image image;
+        private ImageLocation location;
+        public Image Image { get { return image; } set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Image SvgImage { get; set; }
+        public ImageLocation Location { get { return location; } set { location = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public object ImageList { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public bool AllowGlyphSkinning { get; set; }
+        public Size SvgImageSize { get; set; }
+        public ContentAlignment Alignment { get; set; }
+    }
+
+    public class LabelControl : Label
+    {
+        private string rawText = string.Empty;
+        private bool allowHtmlString;
+        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+
+        public LabelControl()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceDisabled = new AppearanceObject();
+            AppearanceHovered = new AppearanceObject();
+            AppearancePressed = new AppearanceObject();
+            Appearance.Changed += (s, e) => ApplyAppearance();
+            ImageOptions = new ImageOptions();
+            ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; };
+            AutoSize = true;
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceDisabled { get; private set; }
+        public AppearanceObject AppearanceHovered { get; private set; }
+        public AppearanceObject AppearancePressed { get; private set; }
+        public ImageOptions ImageOptions { get; private set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public IStyleController StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public bool ShowLineShadow { get; set; }
+        public bool LineVisible { get; set; }
+        public LineLocation LineLocation { get; set; }
+        public LabelLineOrientation LineOrientation { get; set; }
+        public Color LineColor { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public new BorderStyles BorderStyle { get; set; }
+
+        public bool AllowHtmlString { get { return allowHtmlString; } set { allowHtmlString = value; base.Text = DisplayOf(rawText); } }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set
+            {
+                autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                if (value == LabelAutoSizeMode.Vertical) FitHeight();
+            }
+        }
+
+        private void FitHeight()
+        {
+            if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            Size s = TextRenderer.MeasureText(base.Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
+            Height = s.Height + Padding.Vertical;
+        }
+
+        protected override void OnResize(EventArgs e) { base.OnResize(e); FitHeight(); }
+
+        /// <summary>The text as set (it may hold HTML tags when AllowHtmlString is on); the label shows it without tags.</summary>
+        public override string Text
+        {
+            get { return rawText; }
+            set { rawText = value ?? string.Empty; base.Text = DisplayOf(rawText); FitHeight(); }
+        }
+
+        private string DisplayOf(string text)
+        {
+            if (!allowHtmlString || string.IsNullOrEmpty(text)) return text;
+            string t = Regex.Replace(text, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase);
+            t = Regex.Replace(t, @"<[^>]+>", string.Empty);
+            return System.Net.WebUtility.HtmlDecode(t);
+        }
+
+        private void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (Appearance.Options.UseTextOptions || Appearance.TextOptions.HAlignment != HorzAlignment.Default || Appearance.TextOptions.VAlignment != VertAlignment.Default)
+                TextAlign = Appearance.TextOptions.ToContentAlignment();
+            if (Appearance.Image != null) Image = Appearance.Image;
+            FitHeight();
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (allowHtmlString && HyperlinkClick != null)
+            {
+                Match m = Regex.Match(rawText ?? string.Empty, "<href\\s*=?\\s*\"?([^\">]*)\"?>(.*?)</href>", RegexOptions.IgnoreCase);
+                if (m.Success) HyperlinkClick(this, new HyperlinkClickEventArgs { Link = m.Groups[1].Value, Text = m.Groups[2].Value });
+            }
+        }
+
+        public event HyperlinkClickEventHandler HyperlinkClick;
+    }
+
+    public class HyperlinkLabelControl : LabelControl
+    {
+        public HyperlinkLabelControl() { Cursor = Cursors.Hand; AllowHtmlString = true; }
+        public AppearanceObject LinkAppearance { get; } = new AppearanceObject();
+    }
+
+    public class SimpleButton : Button
+    {
+        private BaseStyleControlViewInfo viewInfo;
+        private BaseControlPainter painter;
+        private bool hot, pressed;
+
+        public SimpleButton()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceHovered = new AppearanceObject();
+            AppearancePressed = new AppearanceObject();
+            AppearanceDisabled = new AppearanceObject();
+            AppearanceFocused = new AppearanceObject();
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
+            ImageOptions = new ImageOptions();
+            ImageOptions.Changed += (s, e) => { base.Image = ImageOptions.Image; };
+            UseVisualStyleBackColor = true;
+        }
+
+        public new AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceHovered { get; private set; }
+        public AppearanceObject AppearancePressed { get; private set; }
+        public AppearanceObject AppearanceDisabled { get; private set; }
+        public AppearanceObject AppearanceFocused { get; private set; }
+        public ImageOptions ImageOptions { get; private set; }
+        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
+        public BorderStyles ButtonStyle { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public DefaultBoolean ShowFocus { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public IStyleController StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public BaseButtonPaintStyle PaintStyle { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+
+        /// <summary>The view info a subclass supplies; its button painter draws the face when it has one.</summary>
+        protected virtual BaseStyleControlViewInfo CreateViewInfo() { return new SimpleButtonViewInfo(this); }
+        protected virtual BaseControlPainter CreatePainter() { return new BaseButtonPainter(); }
+        protected internal BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
+        protected internal BaseControlPainter Painter { get { return painter ?? (painter = CreatePainter()); } }
+
+        protected override void OnMouseEnter(EventArgs e) { hot = true; base.OnMouseEnter(e); Invalidate(); }
+        protected override void OnMouseLeave(EventArgs e) { hot = false; base.OnMouseLeave(e); Invalidate(); }
+        protected override void OnMouseDown(MouseEventArgs e) { pressed = true; base.OnMouseDown(e); Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; base.OnMouseUp(e); Invalidate(); }
+
+        internal AppearanceObject StateAppearance
+        {
+            get
+            {
+                if (!Enabled) return AppearanceDisabled;
+                if (pressed) return AppearancePressed;
+                if (hot) return AppearanceHovered;
+                return Appearance;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            EditorButtonPainter buttonPainter = (ViewInfo as SimpleButtonViewInfo)?.ButtonPainter;
+            AppearanceObject a = StateAppearance;
+            if (buttonPainter == null || !(a.Options.UseBackColor || Appearance.Options.UseBackColor))
+            {
+                base.OnPaint(pevent);
+                return;
+            }
+            ObjectState state = !Enabled ? ObjectState.Disabled : pressed ? ObjectState.Pressed : hot ? ObjectState.Hot : ObjectState.Normal;
+            if (Focused && ShowFocusCues) state |= ObjectState.Selected;
+            AppearanceObject style = new AppearanceObject();
+            style.Assign(Appearance);
+            if (a != Appearance)
+            {
+                if (a.Options.UseBackColor) style.BackColor = a.BackColor;
+                if (!a.BackColor2.IsEmpty) style.BackColor2 = a.BackColor2;
+                if (a.Options.UseBorderColor) style.BorderColor = a.BorderColor;
+                if (a.Options.UseForeColor) style.ForeColor = a.ForeColor;
+                style.GradientMode = a.GradientMode;
+            }
+            using (GraphicsCache cache = new GraphicsCache(pevent.Graphics))
+            {
+                ObjectInfoArgs args = new ObjectInfoArgs(cache, ClientRectangle, state) { Appearance = style };
+                using (Brush back = new SolidBrush(Parent != null ? Parent.BackColor : BackColor))
+                    pevent.Graphics.FillRectangle(back, ClientRectangle);
+                buttonPainter.ObjectPainter.DrawObject(args);
+                Rectangle textBounds = ClientRectangle;
+                Image img = base.Image;
+                if (img != null)
+                {
+                    int x = string.IsNullOrEmpty(Text) ? (Width - img.Width) / 2 : 6;
+                    pevent.Graphics.DrawImage(img, x, (Height - img.Height) / 2, img.Width, img.Height);
+                    if (!string.IsNullOrEmpty(Text)) textBounds = new Rectangle(x + img.Width + 4, 0, Width - x - img.Width - 4, Height);
+                }
+                using (Brush fore = new SolidBrush(style.GetForeColor()))
+                using (StringFormat f = new StringFormat { Alignment = img != null ? StringAlignment.Near : StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                    buttonPainter.ObjectPainter.DrawCaption(args, Text, style.GetFont(), fore, textBounds, f);
+            }
+        }
+    }
+
+    public enum BaseButtonPaintStyle { Default, Light }
+
+    public class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public event EventHandler ArrowButtonClick;
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (ActAsDropDown || DropDownArrowStyle == DropDownArrowStyle.Show) ShowDropDown();
+        }
+        public void ShowDropDown()
+        {
+            ArrowButtonClick?.Invoke(this, EventArgs.Empty);
+            if (DropDownControl is DevExpress.XtraBars.PopupMenu m) m.ShowPopupFrom(this, PointToScreen(new Point(0, Height)));
+            else if (DropDownControl is DevExpress.XtraBars.PopupControlContainer c) c.ShowPopup(PointToScreen(new Point(0, Height)));
+        }
+    }
+
+    public class PanelControl : Panel
+    {
+        private BorderStyles borderStyle;
+        public PanelControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
+        }
+        public AppearanceObject Appearance { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; Invalidate(); }
+        }
+        public Image ContentImage { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public bool AllowTouchScroll { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ContentImage != null) e.Graphics.DrawImage(ContentImage, 0, 0);
+            if (borderStyle != BorderStyles.NoBorder && Appearance.Options.UseBorderColor && !Appearance.BorderColor.IsEmpty)
+                using (Pen p = new Pen(Appearance.BorderColor)) e.Graphics.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
+        }
+    }
+
+    public class PopupContainerControl : PanelControl
+    {
+        public PopupContainerEdit OwnerEdit { get; internal set; }
+    }
+
+    public class GroupControl : PanelControl
+    {
+        public GroupControl() { Padding = new Padding(2, 22, 2, 2); AppearanceCaption = new AppearanceObject(); AppearanceCaption.Changed += (s, e) => Invalidate(); }
+        public AppearanceObject AppearanceCaption { get; private set; }
+        public bool ShowCaption { get; set; } = true;
+        public Locations CaptionLocation { get; set; }
+        public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!ShowCaption) return;
+            Rectangle caption = new Rectangle(0, 0, Width, 20);
+            using (Brush b = new SolidBrush(AppearanceCaption.Options.UseBackColor ? AppearanceCaption.BackColor : SystemColors.ControlLight)) e.Graphics.FillRectangle(b, caption);
+            TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font, new Rectangle(4, 0, Width - 8, 20),
+                AppearanceCaption.Options.UseForeColor ? AppearanceCaption.ForeColor : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+    }
+
+    public enum Locations { Default, Top, Bottom, Left, Right }
+
+    public class SplitContainerControl : SplitContainer
+    {
+        private SplitPanelVisibility panelVisibility;
+        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
+        public int SplitterPosition { get { return SplitterDistance; } set { if (value > 0) { try { SplitterDistance = value; } catch (InvalidOperationException) { } catch (ArgumentException) { } } } }
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return panelVisibility; }
+            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return base.FixedPanel == System.Windows.Forms.FixedPanel.Panel1 ? SplitFixedPanel.Panel1 : base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? SplitFixedPanel.Panel2 : SplitFixedPanel.None; }
+            set { base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
+        }
+        public bool IsSplitterFixed2 { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public Appearance AppearanceCaption { get; set; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; }
+        public bool ShowSplitGlyph { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public void SetPanelCollapsed(bool collapsed) { Panel2Collapsed = collapsed; }
+    }
+
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+    public class Appearance { }
+
+    public class BaseListBoxControl : ListBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public bool HotTrackItems { get; set; }
+        public bool HighlightedItemStyle { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
+        public int ItemAutoHeight { get; set; }
+        public new ListBoxItemsView Items { get { return new ListBoxItemsView(this); } }
+        internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
+        public void UnSelectAll() { ClearSelected(); }
+        public object GetItem(int index) { return index >= 0 && index < base.Items.Count ? base.Items[index] : null; }
+        public string GetItemText(int index) { return GetItemText(GetItem(index)); }
+        public object GetItemValue(int index) { object o = GetItem(index); return o is ListBoxItem li ? li.Value : o; }
+    }
+
+    /// <summary>The items of a list box control, with BeginUpdate/EndUpdate on the collection.</summary>
+    public class ListBoxItemsView : IEnumerable
+    {
+        private readonly BaseListBoxControl owner;
+        internal ListBoxItemsView(BaseListBoxControl owner) { this.owner = owner; }
+        public int Count { get { return owner.BaseItems.Count; } }
+        public object this[int index] { get { return owner.BaseItems[index]; } set { owner.BaseItems[index] = value; } }
+        public int Add(object item) { return owner.BaseItems.Add(item); }
+        public void AddRange(object[] items) { owner.BaseItems.AddRange(items); }
+        public void Insert(int index, object item) { owner.BaseItems.Insert(index, item); }
+        public void Remove(object item) { owner.BaseItems.Remove(item); }
+        public void RemoveAt(int index) { owner.BaseItems.RemoveAt(index); }
+        public bool Contains(object item) { return owner.BaseItems.Contains(item); }
+        public int IndexOf(object item) { return owner.BaseItems.IndexOf(item); }
+        public void Clear() { owner.BaseItems.Clear(); }
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+        public IEnumerator GetEnumerator() { return owner.BaseItems.GetEnumerator(); }
+    }
+
+    public class ListBoxControl : BaseListBoxControl
+    {
+    }
+
+    public class ImageListBoxControl : BaseListBoxControl
+    {
+        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; }
+        public object ImageList { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index < 0 || e.Index >= BaseItems.Count) return;
+            object item = BaseItems[e.Index];
+            int x = e.Bounds.X + 2;
+            if (item is ImageListBoxItem li)
+            {
+                Image img = ImageCollection.GetImage(ImageList, li.ImageIndex);
+                if (img != null) { int s = Math.Min(img.Height, e.Bounds.Height); e.Graphics.DrawImage(img, x, e.Bounds.Y + (e.Bounds.Height - s) / 2, s, s); x += e.Bounds.Height + 2; }
+            }
+            TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, new Rectangle(x, e.Bounds.Y, e.Bounds.Right - x, e.Bounds.Height), e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+        }
+    }
+
+    public class CheckedListBoxControl : CheckedListBox
+    {
+        public CheckedListBoxControl() { CheckOnClick = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public new BorderStyles BorderStyle { get; set; }
+        public CheckMode CheckMode { get; set; }
+        public HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public bool HotTrackItems { get; set; }
+        public new CheckedListBoxItemsView Items { get { return new CheckedListBoxItemsView(this); } }
+        public object GetItemValue(int index) { object o = base.Items[index]; return o is ListBoxItem li ? li.Value : o; }
+        public CheckState GetItemCheckState(int index) { return base.GetItemCheckState(index); }
+        public bool GetItemChecked(int index) { return base.GetItemChecked(index); }
+        public void SetItemChecked(int index, bool value) { base.SetItemChecked(index, value); }
+        public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, false); }
+        public void UnSelectAll() { ClearSelected(); }
+        protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            if (base.Items[ice.Index] is CheckedListBoxItem ci) ci.CheckState = ice.NewValue;
+        }
+    }
+
+    /// <summary>The items of a CheckedListBoxControl; an added CheckedListBoxItem brings its check state.</summary>
+    public class CheckedListBoxItemsView : IEnumerable
+    {
+        private readonly CheckedListBoxControl owner;
+        internal CheckedListBoxItemsView(CheckedListBoxControl owner) { this.owner = owner; }
+        private CheckedListBox.ObjectCollection Inner { get { return ((CheckedListBox)owner).Items; } }
+        public int Count { get { return Inner.Count; } }
+        public CheckedListBoxItem this[int index] { get { object o = Inner[index]; CheckedListBoxItem c = o as CheckedListBoxItem ?? new CheckedListBoxItem(o); c.CheckState = owner.GetItemCheckState(index); return c; } }
+        public int Add(object item) { CheckedListBoxItem c = item as CheckedListBoxItem; return Inner.Add(item, c != null ? c.CheckState : CheckState.Unchecked); }
+        public int Add(object item, bool isChecked) { return Inner.Add(item is CheckedListBoxItem ? item : new CheckedListBoxItem(item, isChecked), isChecked); }
+        public int Add(object value, string description, CheckState state, bool enabled) { return Inner.Add(new CheckedListBoxItem(value, description, state, enabled), state); }
+        public void AddRange(CheckedListBoxItem[] items) { foreach (CheckedListBoxItem i in items) Add(i); }
+        public void AddRange(object[] items) { foreach (object i in items) Add(i); }
+        public void Clear() { Inner.Clear(); }
+        public void Remove(object item) { Inner.Remove(item); }
+        public void RemoveAt(int index) { Inner.RemoveAt(index); }
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+        public System.Collections.Generic.List<object> GetCheckedValues()
+        {
+            var list = new System.Collections.Generic.List<object>();
+            for (int i = 0; i < Count; i++) if (owner.GetItemChecked(i)) { object o = Inner[i]; list.Add(o is ListBoxItem li ? li.Value : o); }
+            return list;
+        }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+    }
+
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        public static bool AllowHtmlText { get; set; }
+    }
+}

@@ -1,0 +1,336 @@
+// Stands in for DevExpress (DevExpress.XtraGrid): GridControl is a DataGridView that shows its DataSource
+// through the visible columns of its main GridView; row handles are the displayed row indexes.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControlViewCollection : CollectionBase
+    {
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        public int Add(BaseView view) { return List.Contains(view) ? List.IndexOf(view) : List.Add(view); }
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
+        public bool Contains(BaseView view) { return List.Contains(view); }
+        public void Remove(BaseView view) { List.Remove(view); }
+    }
+
+    public class GridLevelNode
+    {
+        public GridLevelNode() { Nodes = new GridLevelNodeCollection(); }
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; private set; }
+    }
+
+    public class GridLevelNodeCollection : List<GridLevelNode>
+    {
+        public GridLevelNode Add(string relationName, BaseView template) { GridLevelNode n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
+        public void AddRange(GridLevelNode[] nodes) { base.AddRange(nodes); }
+    }
+
+    public class GridLevelTree : GridLevelNode { }
+
+    public class RepositoryItemCollection : CollectionBase
+    {
+        public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
+        public int Add(RepositoryItem item) { return List.Add(item); }
+        public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) List.Add(i); }
+        public bool Contains(RepositoryItem item) { return List.Contains(item); }
+    }
+
+    public class GridGroupSummaryItem
+    {
+        public GridGroupSummaryItem() { }
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn) { SummaryType = type; FieldName = fieldName; ShowInGroupColumnFooter = showInColumn; }
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : this(type, fieldName, showInColumn) { DisplayFormat = displayFormat; }
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>
+    {
+        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn) { var i = new GridGroupSummaryItem(type, fieldName, showInColumn); Add(i); return i; }
+        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) { var i = new GridGroupSummaryItem(type, fieldName, showInColumn, displayFormat); Add(i); return i; }
+        public void AddRange(GridGroupSummaryItem[] items) { base.AddRange(items); }
+    }
+
+    public class EmbeddedNavigator
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object Buttons { get; set; }
+    }
+
+    /// <summary>A DataGridView that shows the DataSource through the main view's visible columns.</summary>
+    [ToolboxItem(true)]
+    public class GridControl : DataGridView
+    {
+        private BaseView mainView;
+        private object dataSource;
+        private int updateCount;
+        private readonly InfoCollection availableViews = new InfoCollection();
+
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            ReadOnly = true;
+            RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            BackgroundColor = SystemColors.Window;
+            base.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            Views = new GridControlViewCollection();
+            ViewCollection = Views;
+            LevelTree = new GridLevelTree();
+            RepositoryItems = new RepositoryItemCollection();
+            RegisterAvailableViewsCore(availableViews);
+        }
+
+        /// <summary>Registers the view kinds this grid can create by name.</summary>
+        protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
+        public InfoCollection AvailableViews { get { return availableViews; } }
+
+        protected virtual BaseView CreateDefaultView() { return CreateView("GridView"); }
+
+        public BaseView CreateView(string name)
+        {
+            BaseInfoRegistrator r = availableViews.Find(i => i.ViewName == name) ?? availableViews.FirstOrDefault();
+            BaseView v = r != null ? r.CreateView(this) : new GridView();
+            v.SetGridControl(this);
+            return v;
+        }
+
+        public BaseView MainView
+        {
+            get
+            {
+                if (mainView == null) { mainView = CreateDefaultView(); mainView.SetGridControl(this); Views.Add(mainView); }
+                return mainView;
+            }
+            set { mainView = value; if (value != null) { value.SetGridControl(this); Views.Add(value); } RefreshGrid(); }
+        }
+
+        public BaseView DefaultView { get { return MainView; } }
+        public BaseView FocusedView { get { return MainView; } set { } }
+        public BaseView KeyboardFocusView { get { return MainView; } }
+        public GridControlViewCollection Views { get; private set; }
+        public GridControlViewCollection ViewCollection { get; private set; }
+        public GridLevelTree LevelTree { get; private set; }
+        public RepositoryItemCollection RepositoryItems { get; private set; }
+        public RepositoryItemCollection ExternalRepository { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public ToolTipController ToolTipController { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public const int InvalidRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+        public const int NewItemRowHandle = int.MinValue + 3;
+
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; RefreshGrid(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public new event EventHandler DataSourceChanged;
+        public event EventHandler ViewRegistered;
+
+        public void ForceInitialize() { if (mainView == null) { BaseView v = MainView; } }
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; RefreshGrid(); } }
+        public void BeginInit() { }
+        public void EndInit() { RefreshGrid(); }
+        public void RefreshDataSource() { RefreshGrid(); }
+
+        internal GridView GridView { get { return MainView as GridView; } }
+
+        /// <summary>Rebuilds the displayed columns from the view's visible columns and binds the data.</summary>
+        internal void RefreshGrid()
+        {
+            if (updateCount > 0 || IsDisposed) return;
+            ColumnView view = MainView as ColumnView;
+            if (view == null) return;
+            if (view.Columns.Count == 0 && dataSource != null && view is GridView gv && gv.OptionsBehavior.AutoPopulateColumns) view.PopulateColumns(dataSource);
+            base.DataSource = null;
+            Columns.Clear();
+            foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex))
+            {
+                DataGridViewColumn dc;
+                if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
+                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                else dc = new DataGridViewTextBoxColumn();
+                dc.Name = c.Name ?? c.FieldName;
+                dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
+                dc.DataPropertyName = c.UnboundType == UnboundColumnType.Bound ? c.FieldName : null;
+                dc.Tag = c;
+                if (c.Width > 0) { dc.Width = c.Width; dc.MinimumWidth = Math.Min(c.Width, Math.Max(2, c.MinWidth)); }
+                dc.ReadOnly = !c.OptionsColumn.AllowEdit;
+                dc.SortMode = DataGridViewColumnSortMode.Automatic;
+                Columns.Add(dc);
+            }
+            object source = dataSource;
+            if (source is DataTable t) source = ApplyViewSort(view, t.DefaultView);
+            else if (source is DataView dv) source = ApplyViewSort(view, dv);
+            base.DataSource = source;
+            view.OnDataRefreshed();
+        }
+
+        private static DataView ApplyViewSort(ColumnView view, DataView dv)
+        {
+            var sorted = view.Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.UnboundType == UnboundColumnType.Bound && dv.Table.Columns.Contains(c.FieldName)).OrderBy(c => c.SortIndex)
+                .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray();
+            try { dv.Sort = string.Join(", ", sorted); } catch (Exception) { }
+            try { dv.RowFilter = view.RowFilterExpression ?? string.Empty; } catch (Exception) { }
+            return dv;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            GridColumn c = Columns[e.ColumnIndex].Tag as GridColumn;
+            ColumnView view = MainView as ColumnView;
+            if (c == null || view == null) return;
+            if (c.UnboundType != UnboundColumnType.Bound)
+                e.Value = view.GetUnboundValue(e.RowIndex, c);
+            string text = c.GetDisplayText(e.Value);
+            string custom = view.RaiseCustomColumnDisplayText(e.RowIndex, c, e.Value, text);
+            if (!(Columns[e.ColumnIndex] is DataGridViewImageColumn) && !(Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                e.Value = custom;
+                e.FormattingApplied = true;
+            }
+            AppearanceObject a = view.RaiseRowCellStyle(e.RowIndex, c);
+            if (a != null)
+            {
+                if (a.Options.UseBackColor && !a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
+                if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
+                if (a.Options.UseFont) e.CellStyle.Font = a.Font;
+            }
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            (MainView as ColumnView)?.OnFocusedCellChanged();
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            (MainView as ColumnView)?.RaiseSelectionChanged();
+        }
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0) (MainView as GridView)?.RaiseRowCellClick(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, MouseButtons.Left);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            MainView?.RaiseDoubleClick();
+        }
+
+        protected override void OnClick(EventArgs e) { base.OnClick(e); MainView?.RaiseClick(); }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Right) (MainView as GridView)?.RaisePopupMenuShowing(e.Location);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); MainView?.RaiseKeyDown(e); }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            (MainView as ColumnView)?.RaiseEndSorting();
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            (MainView as ColumnView)?.RaiseRowCountChanged();
+        }
+
+        public void ShowPrintPreview() { }
+        public void ShowRibbonPrintPreview() { }
+        public void Print() { }
+
+        /// <summary>Writes the displayed rows: CSV-style text (tab-separated for .txt), in the asked file.</summary>
+        public void Export(string path, char separator)
+        {
+            StringBuilder sb = new StringBuilder();
+            var cols = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            sb.AppendLine(string.Join(separator.ToString(), cols.Select(c => Quote(c.HeaderText, separator))));
+            foreach (DataGridViewRow r in Rows)
+                sb.AppendLine(string.Join(separator.ToString(), cols.Select(c => Quote(Convert.ToString(r.Cells[c.Index].FormattedValue), separator))));
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+        }
+
+        private static string Quote(string s, char separator)
+        {
+            s = s ?? string.Empty;
+            return s.IndexOfAny(new[] { separator, '"', '\n', '\r' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+        }
+
+        public void ExportToXls(string path) { Export(path, '\t'); }
+        public void ExportToXls(string path, object options) { Export(path, '\t'); }
+        public void ExportToXlsx(string path) { Export(path, '\t'); }
+        public void ExportToXlsx(string path, object options) { Export(path, '\t'); }
+        public void ExportToCsv(string path) { Export(path, ','); }
+        public void ExportToCsv(string path, object options) { Export(path, ','); }
+        public void ExportToText(string path) { Export(path, '\t'); }
+        public void ExportToText(string path, object options) { Export(path, '\t'); }
+        public void ExportToPdf(string path) { Export(path, ','); }
+        public void ExportToHtml(string path) { Export(path, ','); }
+        public void ExportToHtml(string path, object options) { Export(path, ','); }
+        public void ExportToMht(string path) { Export(path, ','); }
+        public void ExportToRtf(string path) { Export(path, ','); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Registrator
+{
+    public class BaseInfoRegistrator
+    {
+        public virtual string ViewName { get { return "BaseView"; } }
+        public virtual BaseView CreateView(GridControl gridControl) { return null; }
+    }
+
+    public class GridInfoRegistrator : BaseInfoRegistrator
+    {
+        public override string ViewName { get { return "GridView"; } }
+        public override BaseView CreateView(GridControl gridControl) { GridView v = new GridView(); v.SetGridControl(gridControl); return v; }
+    }
+
+    public class InfoCollection : List<BaseInfoRegistrator>
+    {
+    }
+}
