@@ -60,14 +60,15 @@ namespace DevExpress.XtraEditors
 
     public enum NavigatorButtonType
     {
+        Custom,
         First,
         PrevPage,
         Prev,
         Next,
         NextPage,
         Last,
-        Remove,
         Append,
+        Remove,
         Edit,
         EndEdit,
         CancelEdit,

@@ -42,6 +42,7 @@ namespace DevExpress.XtraBars
         public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
+        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
     }
 
     public class BarItemImageOptions
@@ -200,6 +201,7 @@ namespace DevExpress.XtraBars
         public StringAlignment TextAlignment { get; set; }
         public bool ShowImageInToolbar { get; set; } = true;
         public bool AllowRightClickInMenu { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             ToolStripItem t = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel();
@@ -320,6 +322,8 @@ namespace DevExpress.XtraBars
         public bool Visible { get; set; } = true;
         public int Width { get; set; }
         public string Caption { get { return Item.Caption; } }
+        public int ImageIndex { get { return Item.ImageIndex; } set { Item.ImageIndex = value; Refresh(); } }
+        public List<BarItemLink> Links { get { return Holder == null ? new List<BarItemLink>() : Holder.ItemLinks.ToList(); } }
         internal ToolStripItem ToolStripItem { get; set; }
         public Rectangle Bounds { get { return ToolStripItem?.Bounds ?? Rectangle.Empty; } }
         public Rectangle ScreenBounds { get { ToolStripItem t = ToolStripItem; return t?.Owner == null ? Rectangle.Empty : t.Owner.RectangleToScreen(t.Bounds); } }
@@ -340,6 +344,8 @@ namespace DevExpress.XtraBars
         public BarItemLink Insert(int index, BarItem item) { BarItemLink l = new BarItemLink(item, holder); item.Links.Add(l); links.Insert(Math.Max(0, Math.Min(index, links.Count)), l); holder?.LinksChanged(); return l; }
         public void AddRange(BarItem[] items) { foreach (BarItem i in items) Add(i); }
         public void Remove(BarItemLink link) { if (links.Remove(link)) { link.Item.Links.Remove(link); holder?.LinksChanged(); } }
+        public void RemoveAt(int index) { Remove(links[index]); }
+        public int IndexOf(BarItemLink link) { return links.IndexOf(link); }
         public void Clear() { foreach (BarItemLink l in links) l.Item.Links.Remove(l); links.Clear(); holder?.LinksChanged(); }
         public IEnumerator<BarItemLink> GetEnumerator() { return links.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return links.GetEnumerator(); }
@@ -397,6 +403,21 @@ namespace DevExpress.XtraBars
         internal ToolStrip Strip { get; set; }
         internal override void LinksChanged() { Manager?.UpdateBars(); }
         public void ApplyDockRowCol() { }
+        public int Offset { get; set; }
+        /// <summary>Adds the links of a child bar (MDI merge) until UnMerge.</summary>
+        public void Merge(Bar child)
+        {
+            if (child == null) return;
+            merged = merged ?? new List<BarItemLink>();
+            foreach (BarItemLink l in child.ItemLinks) merged.Add(ItemLinks.Add(l.Item, l.BeginGroup));
+        }
+        public void UnMerge()
+        {
+            if (merged == null) return;
+            foreach (BarItemLink l in merged) ItemLinks.Remove(l);
+            merged = null;
+        }
+        private List<BarItemLink> merged;
     }
 
     public class BarDockControl : Panel

@@ -59,7 +59,7 @@ namespace DevExpress.XtraBars.Docking
         public DockManager DockManager { get; internal set; }
         public Guid ID { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
-        public DockPanelAppearance Appearance { get; } = new DockPanelAppearance();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Size OriginalSize { get; set; }
         public Size FloatSize { get; set; }
         public Point FloatLocation { get; set; }
@@ -530,6 +530,13 @@ namespace DevExpress.XtraTabbedMdi
         public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
         public Image Image { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
+        public MdiTabControl TabControl { get { return new MdiTabControl(MdiChild.MdiParent); } }
+    }
+
+    public class MdiTabControl
+    {
+        internal MdiTabControl(Form owner) { OwnerControl = owner; }
+        public Control OwnerControl { get; private set; }
     }
 
     public class MdiTabPageEventArgs : EventArgs
@@ -571,7 +578,7 @@ namespace DevExpress.XtraTabbedMdi
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public DefaultBoolean ShowHeaderFocus { get; set; }
         public DefaultBoolean ShowToolTips { get; set; }
-        public bool AllowDragDrop { get; set; }
+        public DefaultBoolean AllowDragDrop { get; set; }
         public object Controller { get; set; }
         public object Images { get; set; }
         public event EventHandler SelectedPageChanged;

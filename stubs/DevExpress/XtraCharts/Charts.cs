@@ -230,6 +230,13 @@ namespace DevExpress.XtraCharts
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
         public void RefreshData() { Invalidate(); }
+        /// <summary>Writes the chart's series and points as text lines (name; argument; value).</summary>
+        public void SaveToStream(Stream stream)
+        {
+            StreamWriter w = new StreamWriter(stream);
+            foreach (Series s in Series) foreach (SeriesPoint p in s.Points) w.WriteLine(string.Join(";", s.Name, Convert.ToString(p.Argument, System.Globalization.CultureInfo.InvariantCulture), p.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            w.Flush();
+        }
         public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { using (Bitmap b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) { DrawToBitmap(b, ClientRectangle); b.Save(path, format); } }
         public void ExportToImage(Stream stream, System.Drawing.Imaging.ImageFormat format) { using (Bitmap b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) { DrawToBitmap(b, ClientRectangle); b.Save(stream, format); } }
 

@@ -148,6 +148,8 @@ namespace DevExpress.XtraEditors.Controls
         public ImageComboBoxItem(string description, object value, int imageIndex) : base(value, description) { ImageIndex = imageIndex; }
         public ImageComboBoxItem(string description, int imageIndex) : base(null, description) { ImageIndex = imageIndex; }
         public int ImageIndex { get; set; }
+        /// <summary>The image list of the combo box that holds this item.</summary>
+        public ImageCollection Images { get; internal set; }
     }
 
     public class ImageListBoxItem : ListBoxItem

@@ -396,6 +396,7 @@ namespace DevExpress.XtraEditors
         public bool HighlightedItemStyle { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public int ItemAutoHeight { get; set; }
+        public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new ListBoxItemsView Items { get { return new ListBoxItemsView(this); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
         public void UnSelectAll() { ClearSelected(); }
@@ -458,6 +459,8 @@ namespace DevExpress.XtraEditors
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public bool HotTrackItems { get; set; }
         public new CheckedListBoxItemsView Items { get { return new CheckedListBoxItemsView(this); } }
+        public bool ShowFocusRect { get; set; } = true;
+        public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
         public object GetItemValue(int index) { object o = base.Items[index]; return o is ListBoxItem li ? li.Value : o; }
         public CheckState GetItemCheckState(int index) { return base.GetItemCheckState(index); }
         public bool GetItemChecked(int index) { return base.GetItemChecked(index); }
@@ -469,6 +472,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnItemCheck(ice);
             if (base.Items[ice.Index] is CheckedListBoxItem ci) ci.CheckState = ice.NewValue;
+            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
     }
 

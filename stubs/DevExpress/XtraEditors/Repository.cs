@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
+        public string GetFormatString() { return string.IsNullOrEmpty(FormatString) ? string.Empty : "{0:" + FormatString + "}"; }
         public string Format(object value)
         {
             if (value == null) return string.Empty;
@@ -200,7 +201,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public RepositoryItemImageComboBox() { Items = new ImageComboBoxItemCollection(); Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemImageComboBox() { Items = new ImageComboBoxItemCollection(); Items.CollectionChanged += (s, e) => { foreach (ImageComboBoxItem i in Items) i.Images = SmallImages as ImageCollection; OnPropertiesChanged(); }; }
         public new ImageComboBoxItemCollection Items { get; private set; }
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }

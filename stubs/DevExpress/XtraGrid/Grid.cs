@@ -33,6 +33,7 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public GridLevelNode() { Nodes = new GridLevelNodeCollection(); }
+        public bool HasChildren { get { return Nodes.Count > 0; } }
         public string RelationName { get; set; }
         public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; private set; }
@@ -73,10 +74,84 @@ namespace DevExpress.XtraGrid
         public void AddRange(GridGroupSummaryItem[] items) { base.AddRange(items); }
     }
 
-    public class EmbeddedNavigator
+    /// <summary>The grid's record navigator: runs the record actions on the main view.</summary>
+    public class EmbeddedNavigator : DevExpress.XtraEditors.INavigatableControl
     {
+        private readonly GridControl grid;
+        internal EmbeddedNavigator(GridControl grid) { this.grid = grid; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object Buttons { get; set; }
+        public DevExpress.XtraEditors.NavigatorButtons Buttons { get; } = new DevExpress.XtraEditors.NavigatorButtons();
+        public string Name { get; set; }
+        public string TextStringFormat { get; set; }
+        public bool Visible { get; set; } = true;
+        public DevExpress.XtraEditors.INavigatableControl NavigatableControl { get { return this; } }
+        public event DevExpress.XtraEditors.NavigatorButtonClickEventHandler ButtonClick;
+        public event InvalidateEventHandler Invalidated;
+        public event PaintEventHandler Paint;
+
+        private ColumnView View { get { return grid.MainView as ColumnView; } }
+        public int RecordCount { get { return View?.RowCount ?? 0; } }
+        public int Position { get { return Math.Max(0, View?.FocusedRowHandle ?? 0); } }
+
+        public bool IsActionEnabled(DevExpress.XtraEditors.NavigatorButtonType type)
+        {
+            int count = RecordCount, pos = Position;
+            switch (type)
+            {
+                case DevExpress.XtraEditors.NavigatorButtonType.First:
+                case DevExpress.XtraEditors.NavigatorButtonType.Prev:
+                case DevExpress.XtraEditors.NavigatorButtonType.PrevPage: return count > 0 && pos > 0;
+                case DevExpress.XtraEditors.NavigatorButtonType.Last:
+                case DevExpress.XtraEditors.NavigatorButtonType.Next:
+                case DevExpress.XtraEditors.NavigatorButtonType.NextPage: return count > 0 && pos < count - 1;
+                case DevExpress.XtraEditors.NavigatorButtonType.Remove:
+                case DevExpress.XtraEditors.NavigatorButtonType.Edit: return count > 0 && !grid.ReadOnly;
+                case DevExpress.XtraEditors.NavigatorButtonType.EndEdit:
+                case DevExpress.XtraEditors.NavigatorButtonType.CancelEdit: return grid.IsCurrentCellInEditMode;
+                case DevExpress.XtraEditors.NavigatorButtonType.Append: return !grid.ReadOnly;
+                default: return true;
+            }
+        }
+
+        /// <summary>Raises ButtonClick; when not handled, runs the action on the view.</summary>
+        public void DoAction(DevExpress.XtraEditors.NavigatorButtonType type)
+        {
+            DevExpress.XtraEditors.NavigatorButtonClickEventArgs e = new DevExpress.XtraEditors.NavigatorButtonClickEventArgs(ButtonOf(type));
+            ButtonClick?.Invoke(this, e);
+            if (e.Handled || View == null) return;
+            switch (type)
+            {
+                case DevExpress.XtraEditors.NavigatorButtonType.First: View.MoveFirst(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.Prev: View.MovePrev(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.PrevPage: View.MovePrevPage(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.Next: View.MoveNext(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.NextPage: View.MoveNextPage(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.Last: View.MoveLast(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.Remove: View.DeleteSelectedRows(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.Append: View.AddNewRow(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.EndEdit: View.CloseEditor(); break;
+                case DevExpress.XtraEditors.NavigatorButtonType.CancelEdit: View.CancelUpdateCurrentRow(); break;
+            }
+            Invalidated?.Invoke(this, new InvalidateEventArgs(grid.ClientRectangle));
+        }
+
+        private DevExpress.XtraEditors.NavigatorButtonBase ButtonOf(DevExpress.XtraEditors.NavigatorButtonType type)
+        {
+            switch (type)
+            {
+                case DevExpress.XtraEditors.NavigatorButtonType.First: return Buttons.First;
+                case DevExpress.XtraEditors.NavigatorButtonType.PrevPage: return Buttons.PrevPage;
+                case DevExpress.XtraEditors.NavigatorButtonType.Prev: return Buttons.Prev;
+                case DevExpress.XtraEditors.NavigatorButtonType.Next: return Buttons.Next;
+                case DevExpress.XtraEditors.NavigatorButtonType.NextPage: return Buttons.NextPage;
+                case DevExpress.XtraEditors.NavigatorButtonType.Last: return Buttons.Last;
+                case DevExpress.XtraEditors.NavigatorButtonType.Append: return Buttons.Append;
+                case DevExpress.XtraEditors.NavigatorButtonType.Remove: return Buttons.Remove;
+                case DevExpress.XtraEditors.NavigatorButtonType.Edit: return Buttons.Edit;
+                case DevExpress.XtraEditors.NavigatorButtonType.EndEdit: return Buttons.EndEdit;
+                default: return Buttons.CancelEdit;
+            }
+        }
     }
 
     /// <summary>A DataGridView that shows the DataSource through the main view's visible columns.</summary>
@@ -139,7 +214,23 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; private set; }
         public RepositoryItemCollection ExternalRepository { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
-        public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
+        private EmbeddedNavigator embeddedNavigator;
+        public EmbeddedNavigator EmbeddedNavigator { get { return embeddedNavigator ?? (embeddedNavigator = new EmbeddedNavigator(this)); } }
+        public object MenuManager { get; set; }
+        public event KeyPressEventHandler EditorKeyPress;
+        public event KeyEventHandler ProcessGridKey;
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.KeyPress -= EditorKeyPressed;
+            e.Control.KeyPress += EditorKeyPressed;
+        }
+        private void EditorKeyPressed(object sender, KeyPressEventArgs e) { EditorKeyPress?.Invoke(this, e); }
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            ProcessGridKey?.Invoke(this, e);
+            return e.Handled || base.ProcessDataGridViewKey(e);
+        }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public ToolTipController ToolTipController { get; set; }

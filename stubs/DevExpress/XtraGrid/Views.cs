@@ -108,6 +108,10 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterInfo FilterInfoObject { get; set; }
         public void BestFit() { }
         public int GetBestWidth() { return width; }
+        public void Resize(int newWidth) { Width = newWidth; }
+        public int ColumnHandle { get { return AbsoluteIndex; } }
+        /// <summary>The field that orders the groups of this column (its own field when empty).</summary>
+        public string FieldNameSortGroup { get; set; }
         public string GetTextCaption() { return string.IsNullOrEmpty(caption) ? FieldName : caption; }
         internal string GetDisplayText(object value)
         {
@@ -143,6 +147,7 @@ namespace DevExpress.XtraGrid.Columns
         public int IndexOf(GridColumn column) { return List.IndexOf(column); }
         public GridColumn ColumnByFieldName(string fieldName) { foreach (GridColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; }
         public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
+        public ColumnView View { get { return view; } }
         protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).OwnerView = view; view.ColumnsChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).OwnerView = null; view.ColumnsChanged(); }
         protected override void OnClearComplete() { view.ColumnsChanged(); }
@@ -247,6 +252,8 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual void OnGridControlChanged() { }
         protected virtual string ViewName { get { return GetType().Name; } }
         public string Name { get; set; }
+        public string LevelName { get; set; }
+        public object DataSource { get { return gridControl?.DataSource; } }
         public object Tag { get; set; }
         public bool IsLoading { get { return false; } }
         public bool IsDetailView { get { return false; } }
@@ -551,6 +558,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BestFitColumns() { GridControl?.AutoResizeColumns(); }
         public void BestFitColumns(bool visibleRows) { BestFitColumns(); }
         public void SetFocusedRowModified() { }
+        public void CancelUpdateCurrentRow() { GridControl?.CancelEdit(); }
+        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        public DataController DataController { get { return new DataController(this); } }
         public void ShowCustomization() { }
         public void HideCustomization() { }
         public void ColumnsCustomization() { }
@@ -615,6 +625,19 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnSortEventHandler CustomColumnSort;
+    }
+
+    /// <summary>Row edits of a view: begin, end or cancel the current row's edit.</summary>
+    public class DataController
+    {
+        private readonly ColumnView view;
+        internal DataController(ColumnView view) { this.view = view; }
+        public void BeginCurrentRowEdit() { (view.GetFocusedRow() as System.ComponentModel.IEditableObject)?.BeginEdit(); }
+        public void EndCurrentRowEdit() { (view.GetFocusedRow() as System.ComponentModel.IEditableObject)?.EndEdit(); }
+        public void EndCurrentRowEdit(bool force) { EndCurrentRowEdit(); }
+        public void CancelCurrentRowEdit() { (view.GetFocusedRow() as System.ComponentModel.IEditableObject)?.CancelEdit(); }
+        public int RowCount { get { return view.RowCount; } }
+        public object GetRow(int handle) { return view.GetRow(handle); }
     }
 
     public class ViewFilter
@@ -857,7 +880,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibilityStyle VertScrollVisibility { get; set; }
         public ScrollVisibilityStyle HorzScrollVisibility { get; set; }
         public int TopRowIndex { get { return GridControl?.FirstDisplayedScrollingRowIndex ?? 0; } set { var g = GridControl; if (g != null && value >= 0 && value < g.Rows.Count) g.FirstDisplayedScrollingRowIndex = value; } }
-        public int GroupCount { get { return GroupedColumns.Count; } }
         public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
         public bool IsEditing { get { return GridControl?.IsCurrentCellInEditMode ?? false; } }
@@ -901,6 +923,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetRowExpanded(int rowHandle, bool expanded) { }
         public void SetRowExpanded(int rowHandle, bool expanded, bool recursive) { }
         public void ExpandAllGroups() { }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
         public void CollapseAllGroups() { }
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseMasterRow(int rowHandle) { }

@@ -35,6 +35,7 @@ namespace DevExpress.XtraPrinting
     public class BookmarkNode
     {
         public BookmarkNode(string text) { Text = text; }
+        public object Page { get; set; }
         public string Text { get; set; }
         public List<BookmarkNode> Nodes { get; } = new List<BookmarkNode>();
         public object Brick { get; set; }
@@ -49,6 +50,7 @@ namespace DevExpress.XtraPrinting
         public object Tag { get; set; }
         public BorderSide Sides { get; set; }
         public Color BackColor { get; set; }
+        public object BrickOwner { get; set; }
     }
 
     public class MarginsChangeEventArgs : EventArgs
@@ -158,7 +160,7 @@ namespace DevExpress.XtraPrinting
         public event EventHandler CreateDocumentException;
         public event MarginsChangeEventHandler BeforeMarginsChange;
         public event MarginsChangeEventHandler AfterMarginsChange;
-        public event PageSettingsChangedEventHandler PageSettingsChanged;
+        public event EventHandler PageSettingsChanged;
 
         /// <summary>Header and rows of the document, set by whoever creates it (a report or a link).</summary>
         internal List<string> Header { get; set; }
@@ -171,6 +173,8 @@ namespace DevExpress.XtraPrinting
             AfterChange?.Invoke(this, EventArgs.Empty);
         }
 
+        public void MarkBrick(object brick, object page) { }
+        public void UnmarkBrick(object brick, object page) { }
         public void ClearContent() { Header = null; Rows = null; DocumentChanged?.Invoke(this, EventArgs.Empty); }
         public void SetCommandVisibility(PrintingSystemCommand command, CommandVisibility v) { visibility[command] = v; }
         public void SetCommandVisibility(PrintingSystemCommand[] commands, CommandVisibility v) { foreach (var c in commands) visibility[c] = v; }
@@ -249,8 +253,6 @@ namespace DevExpress.XtraPrinting
     }
 
     public enum CommandVisibility { None = 0, Toolbar = 1, Menu = 2, All = 3 }
-    public class PageSettingsChangedEventArgs : EventArgs { }
-    public delegate void PageSettingsChangedEventHandler(object sender, EventArgs e);
 
     public class PrintingSystem : PrintingSystemBase
     {
@@ -262,6 +264,7 @@ namespace DevExpress.XtraPrinting
     {
         public PrintingSystemExtenderPrint(PrintingSystemBase ps) { PrintingSystem = ps; }
         public PrintingSystemBase PrintingSystem { get; private set; }
+        public PrinterSettings PrinterSettings { get; } = new PrinterSettings();
         public void OnPageSettingsChanged() { }
         public bool PrintDocument(PrintDocument document) { return true; }
     }
@@ -320,11 +323,29 @@ namespace DevExpress.XtraPrinting.Control
         public bool ShowPageMargins { get; set; }
         public bool TooltipFont { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
-        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public DevExpress.XtraBars.Docking.DockManager DockManager { get; } = new DevExpress.XtraBars.Docking.DockManager();
         public event EventHandler SelectedPageChanged;
+        public event EventHandler ZoomChanged;
+        public event EventHandler DocumentChanged;
+        public void ZoomIn() { Zoom *= 1.25f; ZoomChanged?.Invoke(this, EventArgs.Empty); }
+        public void ZoomOut() { Zoom /= 1.25f; ZoomChanged?.Invoke(this, EventArgs.Empty); }
+        public void SelectFirstPage() { SetPage(0); }
+        public void SelectLastPage() { SetPage(Math.Max(0, (ps?.PageCount ?? 1) - 1)); }
+        public void SelectNextPage() { SetPage(Math.Min(Math.Max(0, (ps?.PageCount ?? 1) - 1), SelectedPageIndex + 1)); }
+        public void SelectPrevPage() { SetPage(Math.Max(0, SelectedPageIndex - 1)); }
+        private void SetPage(int index)
+        {
+            SelectedPageIndex = index;
+            int row = index * 40;
+            if (row < view.Rows.Count) view.FirstDisplayedScrollingRowIndex = row;
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+        public void SetDocumentMapVisibility(bool visible) { }
+        public void SetPageView(int columns, int rows) { }
+        public void ShowBrick(object brick, object page) { }
         public event EventHandler<BrickEventArgs> BrickClick;
         public event EventHandler<BrickEventArgs> BrickMouseMove;
-        private void OnDocumentChanged(object sender, EventArgs e) { ShowDocument(); }
+        private void OnDocumentChanged(object sender, EventArgs e) { ShowDocument(); DocumentChanged?.Invoke(this, EventArgs.Empty); }
         public void ExecCommand(PrintingSystemCommand command) { ps?.ExecCommand(command); }
         public void ExecCommand(PrintingSystemCommand command, object[] args) { ps?.ExecCommand(command, args); }
         public void SetFocus() { Focus(); }
@@ -354,6 +375,7 @@ namespace DevExpress.XtraPrinting.Localization
         public static PreviewLocalizer Active { get { return active; } set { active = value ?? new PreviewLocalizer(); } }
         public virtual string Language { get { return "English"; } }
         public virtual string GetLocalizedString(PreviewStringId id) { return id.ToString(); }
+        public static PreviewLocalizer CreateDefaultLocalizer() { return new PreviewLocalizer(); }
     }
 }
 
@@ -398,9 +420,21 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorderDashStyle { get; set; } = true;
     }
 
+    public class StyleUsing
+    {
+        public bool UseFont { get; set; } = true;
+        public bool UseForeColor { get; set; } = true;
+        public bool UseBackColor { get; set; } = true;
+        public bool UseBorderColor { get; set; } = true;
+        public bool UseBorders { get; set; } = true;
+        public bool UseBorderWidth { get; set; } = true;
+        public bool UseTextAlignment { get; set; } = true;
+    }
+
     public class XRControlStyle
     {
         public XRControlStyle() { }
+        public StyleUsing StyleUsing { get; } = new StyleUsing();
         public string Name { get; set; }
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
@@ -464,6 +498,13 @@ namespace DevExpress.XtraReports.UI
         public float TopF { get { return LocationFloat.Y; } set { LocationFloat = new PointFloat(LocationFloat.X, value); } }
         public float LeftF { get { return LocationFloat.X; } set { LocationFloat = new PointFloat(value, LocationFloat.Y); } }
         public float BottomF { get { return TopF + HeightF; } }
+        public Point Location { get { return new Point((int)LeftF, (int)TopF); } set { LocationFloat = new PointFloat(value.X, value.Y); } }
+        public Size Size { get { return new Size((int)WidthF, (int)HeightF); } set { SizeF = value; } }
+        public int Left { get { return (int)LeftF; } set { LeftF = value; } }
+        public int Top { get { return (int)TopF; } set { TopF = value; } }
+        public int Bottom { get { return (int)BottomF; } }
+        public int Right { get { return (int)RightF; } }
+        public StyleUsing ParentStyleUsing { get; } = new StyleUsing();
         public float RightF { get { return LeftF + WidthF; } }
         public RectangleF BoundsF { get { return new RectangleF(LeftF, TopF, WidthF, HeightF); } set { LocationFloat = new PointFloat(value.X, value.Y); SizeF = value.Size; } }
         public HorizontalAnchorStyles AnchorHorizontal { get; set; }
@@ -493,10 +534,12 @@ namespace DevExpress.XtraReports.UI
         public new void Add(XRControl c) { c.Parent = owner; base.Add(c); }
         public new void AddRange(IEnumerable<XRControl> controls) { foreach (XRControl c in controls) Add(c); }
         public XRControl this[string name] { get { return Find(c => c.Name == name); } }
+        public void SetChildIndex(XRControl control, int index) { if (Remove(control)) Insert(Math.Max(0, Math.Min(index, Count)), control); }
     }
 
     public class XRLabel : XRControl
     {
+        public string[] Lines { get { return (Text ?? string.Empty).Split(new[] { Environment.NewLine }, StringSplitOptions.None); } set { Text = value == null ? null : string.Join(Environment.NewLine, value); } }
         public bool Multiline { get; set; }
         public bool AutoWidth { get; set; }
         public bool AllowMarkupText { get; set; }
@@ -516,7 +559,7 @@ namespace DevExpress.XtraReports.UI
     public enum SummaryRunning { None, Group, Page, Report }
     public enum SummaryFunc { Count, Sum, Avg, Min, Max, RecordNumber }
 
-    public class XRCheckBox : XRControl { public bool Checked { get; set; } public CheckState CheckState { get; set; } }
+    public class XRCheckBox : XRControl { public bool Checked { get; set; } public CheckState CheckState { get; set; } public HorzAlignment GlyphAlignment { get; set; } }
     public class XRPanel : XRControl { public bool CanHaveChildren { get { return true; } } }
     public class XRPictureBox : XRControl
     {
@@ -531,6 +574,7 @@ namespace DevExpress.XtraReports.UI
     {
         public string Rtf { get; set; }
         public string Html { get; set; }
+        public string SerializableRtfString { get { return Rtf; } set { Rtf = value; } }
         public void LoadFile(string path) { Rtf = File.Exists(path) ? File.ReadAllText(path) : null; }
         public void LoadFile(Stream stream, XRRichTextStreamType type) { using (StreamReader r = new StreamReader(stream)) { string s = r.ReadToEnd(); if (type == XRRichTextStreamType.HtmlText) Html = s; else Rtf = s; } }
     }
@@ -550,6 +594,23 @@ namespace DevExpress.XtraReports.UI
         public DevExpress.XtraCharts.ChartTitleCollection Titles { get; } = new DevExpress.XtraCharts.ChartTitleCollection();
         public string PaletteName { get; set; }
         public DevExpress.XtraCharts.Palette PaletteRepository { get; set; }
+        /// <summary>Reads the series written by ChartControl.SaveToStream.</summary>
+        public void LoadFromStream(Stream stream)
+        {
+            Series.Clear();
+            StreamReader r = new StreamReader(stream);
+            string line;
+            while ((line = r.ReadLine()) != null)
+            {
+                string[] p = line.Split(';');
+                if (p.Length < 3) continue;
+                DevExpress.XtraCharts.Series s = Series.Find(x => x.Name == p[0]);
+                if (s == null) { s = new DevExpress.XtraCharts.Series(p[0], DevExpress.XtraCharts.ViewType.Bar); Series.Add(s); }
+                double v;
+                double.TryParse(p[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v);
+                s.Points.Add(new DevExpress.XtraCharts.SeriesPoint(p[1], v));
+            }
+        }
     }
 
     public class XRTableCell : XRControl { public float Weight { get; set; } = 1; public int RowSpan { get; set; } = 1; public bool Multiline { get; set; } public bool AllowMarkupText { get; set; } public XRSummary Summary { get; set; } = new XRSummary(); public string TextFormatString { get; set; } }
@@ -648,7 +709,7 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public int Level { get; set; }
         public string FilterString { get; set; }
-        public bool ReportPrintOptions2 { get; set; }
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
     }
 
     public class DataSourceRowEventArgs : EventArgs

@@ -30,7 +30,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public SortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
@@ -212,22 +212,41 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
 
 namespace DevExpress.XtraTreeList.ViewInfo
 {
+    public class CellInfo
+    {
+        public Rectangle Bounds { get; set; }
+        public TreeListColumn Column { get; set; }
+    }
+
     public class RowInfo
     {
         public TreeListNode Node { get; set; }
         public Rectangle Bounds { get; set; }
+        public Rectangle DataBounds { get { return Bounds; } }
+        public List<CellInfo> Cells { get; } = new List<CellInfo>();
+    }
+
+    public class RowsInfo : List<RowInfo>
+    {
+        public RowInfo this[TreeListNode node] { get { return Find(r => r.Node == node); } }
     }
 
     public class TreeListViewInfo
     {
         private readonly TreeList tree;
         internal TreeListViewInfo(TreeList tree) { this.tree = tree; }
-        public List<RowInfo> RowsInfo
+        public RowsInfo RowsInfo
         {
             get
             {
-                var list = new List<RowInfo>();
-                foreach (TreeListNode n in tree.AllNodes()) if (n.IsVisible) list.Add(new RowInfo { Node = n, Bounds = n.Bounds });
+                var list = new RowsInfo();
+                foreach (TreeListNode n in tree.AllNodes())
+                    if (n.IsVisible)
+                    {
+                        RowInfo r = new RowInfo { Node = n, Bounds = n.Bounds };
+                        r.Cells.Add(new CellInfo { Bounds = n.Bounds, Column = tree.Columns.Count > 0 ? tree.Columns[0] : null });
+                        list.Add(r);
+                    }
                 return list;
             }
         }
@@ -389,6 +408,8 @@ namespace DevExpress.XtraTreeList
             return n;
         }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex) { return AppendNode(nodeData, FindNodeByID(parentNodeId), imageIndex, selectImageIndex, stateImageIndex); }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag) { return AppendNode(nodeData, FindNodeByID(parentNodeId), tag); }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) { TreeListNode n = AppendNode(nodeData, parentNode); n.Tag = tag; return n; }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, int imageIndex, int selectImageIndex, int stateImageIndex)
         {
