@@ -424,7 +424,7 @@ namespace DevExpress.XtraBars
     {
         public BarDockControl() { AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; }
         public BarManager Manager { get; set; }
-        public bool CausesValidation2 { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class BarDockControls : List<BarDockControl>

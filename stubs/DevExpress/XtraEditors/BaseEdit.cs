@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public IStyleController StyleController { get; set; }
         public bool AllowHtmlTextInToolTip { get; set; }
+        public bool AutoSizeInLayoutControl { get; set; }
     }
 
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
@@ -779,18 +780,28 @@ namespace DevExpress.XtraEditors
                 p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
         }
         public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        public event EventHandler DateTimeChanged;
     }
 
-    public class TimeEdit : BaseEdit
+    public class TimeEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
         protected override Control CreateInnerControl()
         {
             DateTimePicker p = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
-            p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerValueChanged(p.Value); };
+            p.ValueChanged += (s, e) =>
+            {
+                if (UpdatingInner) return;
+                DateTime old = Time;
+                if (Spin != null) { SpinEventArgs a = new SpinEventArgs(p.Value > old); Spin(this, a); if (a.Handled) return; }
+                InnerValueChanged(p.Value);
+            };
             return p;
         }
-        public RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        protected override bool ShowButton(EditorButton button) { return false; }
+        public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        public event SpinEventHandler Spin;
         protected override void ValueToInner(object value)
         {
             if (inner is DateTimePicker p && value is DateTime d)

@@ -2,6 +2,7 @@
 // each derived from the closest WinForms control; appearance settings are applied as WinForms colours/fonts.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text.RegularExpressions;
@@ -449,58 +450,62 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A CheckedListBox showing a CheckedListBoxItemCollection; checking an item updates its CheckState.</summary>
     public class CheckedListBoxControl : CheckedListBox
     {
-        public CheckedListBoxControl() { CheckOnClick = true; }
+        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
+        private bool syncing;
+
+        public CheckedListBoxControl()
+        {
+            CheckOnClick = true;
+            items.CollectionChanged += (s, e) => SyncItems();
+        }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
         public CheckMode CheckMode { get; set; }
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public bool HotTrackItems { get; set; }
-        public new CheckedListBoxItemsView Items { get { return new CheckedListBoxItemsView(this); } }
         public bool ShowFocusRect { get; set; } = true;
+        public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
+        public new CheckedListBoxItemCollection Items { get { return items; } }
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        public object GetItemValue(int index) { object o = base.Items[index]; return o is ListBoxItem li ? li.Value : o; }
-        public CheckState GetItemCheckState(int index) { return base.GetItemCheckState(index); }
-        public bool GetItemChecked(int index) { return base.GetItemChecked(index); }
-        public void SetItemChecked(int index, bool value) { base.SetItemChecked(index, value); }
-        public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, false); }
+
+        private void SyncItems()
+        {
+            if (syncing) return;
+            syncing = true;
+            try
+            {
+                BeginUpdate();
+                base.Items.Clear();
+                foreach (CheckedListBoxItem i in items) base.Items.Add(i, i.CheckState);
+                EndUpdate();
+            }
+            finally { syncing = false; }
+        }
+
+        public object GetItemValue(int index) { return index >= 0 && index < items.Count ? items[index].Value : null; }
+        public new CheckState GetItemCheckState(int index) { return items[index].CheckState; }
+        public new bool GetItemChecked(int index) { return items[index].CheckState == CheckState.Checked; }
+        public new void SetItemChecked(int index, bool value) { items[index].CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        public new void SetItemCheckState(int index, CheckState state) { items[index].CheckState = state; }
+        public void CheckAll() { items.BeginUpdate(); foreach (CheckedListBoxItem i in items) i.CheckState = CheckState.Checked; items.EndUpdate(); }
+        public void UnCheckAll() { items.BeginUpdate(); foreach (CheckedListBoxItem i in items) i.CheckState = CheckState.Unchecked; items.EndUpdate(); }
         public void UnSelectAll() { ClearSelected(); }
+        public List<object> CheckedValues { get { return items.GetCheckedValues(); } }
+
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
             base.OnItemCheck(ice);
-            if (base.Items[ice.Index] is CheckedListBoxItem ci) ci.CheckState = ice.NewValue;
+            if (syncing || ice.Index < 0 || ice.Index >= items.Count) return;
+            syncing = true;
+            try { items[ice.Index].CheckState = ice.NewValue; }
+            finally { syncing = false; }
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
-    }
-
-    /// <summary>The items of a CheckedListBoxControl; an added CheckedListBoxItem brings its check state.</summary>
-    public class CheckedListBoxItemsView : IEnumerable
-    {
-        private readonly CheckedListBoxControl owner;
-        internal CheckedListBoxItemsView(CheckedListBoxControl owner) { this.owner = owner; }
-        private CheckedListBox.ObjectCollection Inner { get { return ((CheckedListBox)owner).Items; } }
-        public int Count { get { return Inner.Count; } }
-        public CheckedListBoxItem this[int index] { get { object o = Inner[index]; CheckedListBoxItem c = o as CheckedListBoxItem ?? new CheckedListBoxItem(o); c.CheckState = owner.GetItemCheckState(index); return c; } }
-        public int Add(object item) { CheckedListBoxItem c = item as CheckedListBoxItem; return Inner.Add(item, c != null ? c.CheckState : CheckState.Unchecked); }
-        public int Add(object item, bool isChecked) { return Inner.Add(item is CheckedListBoxItem ? item : new CheckedListBoxItem(item, isChecked), isChecked); }
-        public int Add(object value, string description, CheckState state, bool enabled) { return Inner.Add(new CheckedListBoxItem(value, description, state, enabled), state); }
-        public void AddRange(CheckedListBoxItem[] items) { foreach (CheckedListBoxItem i in items) Add(i); }
-        public void AddRange(object[] items) { foreach (object i in items) Add(i); }
-        public void Clear() { Inner.Clear(); }
-        public void Remove(object item) { Inner.Remove(item); }
-        public void RemoveAt(int index) { Inner.RemoveAt(index); }
-        public void BeginUpdate() { owner.BeginUpdate(); }
-        public void EndUpdate() { owner.EndUpdate(); }
-        public System.Collections.Generic.List<object> GetCheckedValues()
-        {
-            var list = new System.Collections.Generic.List<object>();
-            for (int i = 0; i < Count; i++) if (owner.GetItemChecked(i)) { object o = Inner[i]; list.Add(o is ListBoxItem li ? li.Value : o); }
-            return list;
-        }
-        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }
 
     public static class XtraMessageBox

@@ -24,7 +24,7 @@ namespace DevExpress.XtraTreeList
 
     public class TreeListOptionsColumn
     {
-        public DefaultBoolean AllowSort { get; set; }
+        public bool AllowSort { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; } = false;
