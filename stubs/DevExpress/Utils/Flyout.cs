@@ -200,8 +200,11 @@ namespace DevExpress.Utils.Animation
     }
 
     /// <summary>Keeps the transitions; starting and ending one just lets the control show its new state.</summary>
-    public class TransitionManager : Component
+    public class TransitionManager : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         public TransitionManager() { }
         public TransitionManager(IContainer container) { container?.Add(this); }
         public TransitionCollection Transitions { get; } = new TransitionCollection();

@@ -15,7 +15,7 @@ namespace DevExpress.Utils
         public ImageCollection Owner { get; private set; }
     }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, System.ComponentModel.ISupportInitialize
     {
         private readonly List<Image> images = new List<Image>();
         public ImageCollection() { Images = new ImageCollectionImages(this); }
@@ -59,8 +59,11 @@ namespace DevExpress.Utils
         public IEnumerator GetEnumerator() { return owner.List.GetEnumerator(); }
     }
 
-    public class SvgImageCollection : Component
+    public class SvgImageCollection : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public void Add(string name, object image) { }
@@ -148,8 +151,11 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Shows tooltips through a WinForms ToolTip; asks GetActiveObjectInfo for the text under the mouse.</summary>
-    public class ToolTipController : Component
+    public class ToolTipController : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly ToolTip toolTip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
@@ -230,8 +236,11 @@ namespace DevExpress.LookAndFeel
         public event EventHandler StyleChanged;
     }
 
-    public class DefaultLookAndFeel : System.ComponentModel.Component
+    public class DefaultLookAndFeel : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(System.ComponentModel.IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }

@@ -202,6 +202,7 @@ namespace DevExpress.XtraBars
         public bool ShowImageInToolbar { get; set; } = true;
         public bool AllowRightClickInMenu { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+        public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             ToolStripItem t = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel();
@@ -432,7 +433,7 @@ namespace DevExpress.XtraBars
         public new void Add(BarDockControl control) { base.Add(control); }
     }
 
-    public class BarAndDockingController : Component
+    public class BarAndDockingController : Component, System.ComponentModel.ISupportInitialize
     {
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
@@ -480,6 +481,8 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
+        public Form ActiveMdiChild { get { return (Form as Form)?.ActiveMdiChild; } }
+        public bool AllowGlyphSkinning { get; set; }
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowShowToolbarsPopup { get; set; }
@@ -551,14 +554,18 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu built from its item links.</summary>
-    public class PopupMenu : BarLinksHolder
+    public class PopupMenu : BarLinksHolder, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private ContextMenuStrip strip;
         public PopupMenu() { }
         public PopupMenu(BarManager manager) { Manager = manager; }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public MenuDrawMode MenuDrawMode { get; set; }
         public string MenuCaption { get; set; }
+        public int MinWidth { get; set; }
         public bool ShowCaption { get; set; }
         public bool ShowNavigationHeader { get; set; }
         public BarItemAppearance MenuAppearance { get; } = new BarItemAppearance();
@@ -611,6 +618,7 @@ namespace DevExpress.XtraBars
     {
         private ToolStripDropDown dropDown;
         public PopupControlContainer() { Visible = false; }
+        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public BarManager Manager { get; set; }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }

@@ -49,8 +49,11 @@ namespace DevExpress.XtraBars.Docking
         public AppearanceObject Tab { get; } = new AppearanceObject();
     }
 
-    public class DockPanel : Panel
+    public class DockPanel : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private DockVisibility visibility = DockVisibility.Visible;
         private DockingStyle dock;
 
@@ -284,7 +287,7 @@ namespace DevExpress.XtraNavBar
     public class BaseViewInfoRegistrator { }
 
     /// <summary>Lists each group as a header button followed by its links (or its control container).</summary>
-    public class NavBarControl : Panel
+    public class NavBarControl : Panel, System.ComponentModel.ISupportInitialize
     {
         private bool building;
         public NavBarControl()
@@ -427,8 +430,11 @@ namespace DevExpress.XtraTab
         }
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly List<XtraTabPage> allPages = new List<XtraTabPage>();
         private XtraTabPage lastPage;
         private bool changingVisibility;
@@ -550,8 +556,11 @@ namespace DevExpress.XtraTabbedMdi
     public delegate void MdiTabPageCancelEventHandler(object sender, MdiTabPageCancelEventArgs e);
 
     /// <summary>Keeps a page for each MDI child of its form; the children show maximized.</summary>
-    public class XtraTabbedMdiManager : Component
+    public class XtraTabbedMdiManager : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private Form mdiParent;
         private readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
         public XtraTabbedMdiManager() { }
@@ -687,8 +696,11 @@ namespace DevExpress.XtraWizard
     }
 
     /// <summary>Shows the selected page above a Back/Next/Finish/Cancel button row.</summary>
-    public class WizardControl : Panel
+    public class WizardControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         internal readonly List<BaseWizardPage> PageList = new List<BaseWizardPage>();
         private readonly FlowLayoutPanel buttons;
         private readonly Button back, next, finish, cancel;

@@ -14,7 +14,7 @@ using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 
 namespace DevExpress.XtraBars.Docking2010
 {
-    public class DocumentManager : Component
+    public class DocumentManager : Component, System.ComponentModel.ISupportInitialize
     {
         private BaseView view;
         public DocumentManager() { }
@@ -76,7 +76,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
     }
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
 
-    public class BaseView : Component
+    public class BaseView : Component, System.ComponentModel.ISupportInitialize
     {
         public BaseView() { Documents = new DocumentCollection(this); }
         public DocumentManager Manager { get; internal set; }
@@ -282,8 +282,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
     }
 
     /// <summary>Shows the active document's control filling the host form, above a bar of the container's actions.</summary>
-    public class WindowsUIView : BaseView
+    public class WindowsUIView : BaseView, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly Stack<object> history = new Stack<object>();
         private Panel host;
         private FlowLayoutPanel actionBar;

@@ -87,6 +87,7 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean LabelsVisibility { get; set; }
         public string LegendText { get; set; }
         public bool Visible { get; set; } = true;
+        public bool ShowInLegend { get; set; } = true;
         public object Tag { get; set; }
         internal void Changed() { Owner?.Invalidate(); }
         public void BeginInit() { }
@@ -102,10 +103,10 @@ namespace DevExpress.XtraCharts
         public Series this[string name] { get { return Find(s => s.Name == name); } }
     }
 
-    public class AxisRange { public object MinValue { get; set; } public object MaxValue { get; set; } public double SideMarginsValue { get; set; } public bool Auto { get; set; } = true; public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; } }
-    public class DateTimeScaleOptions { public DateTimeMeasureUnit MeasureUnit { get; set; } public DateTimeGridAlignment GridAlignment { get; set; } public bool AutoGrid { get; set; } = true; public SeriesAggregateFunction AggregateFunction { get; set; } }
+    public class AxisRange { public object MinValue { get; set; } public object MaxValue { get; set; } public double SideMarginsValue { get; set; } public bool AutoSideMargins { get; set; } = true; public bool Auto { get; set; } = true; public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; } }
+    public class DateTimeScaleOptions { public double GridOffset { get; set; } public double GridSpacing { get; set; } = 1; public DateTimeMeasureUnit MeasureUnit { get; set; } public DateTimeGridAlignment GridAlignment { get; set; } public bool AutoGrid { get; set; } = true; public SeriesAggregateFunction AggregateFunction { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; public double GridSpacing { get; set; } = 1; }
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public DefaultBoolean Visible { get; set; } }
+    public class AxisLabel { public DefaultBoolean EnableAntialiasing { get; set; } public string TextPattern { get; set; } public int Angle { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public DefaultBoolean Visible { get; set; } }
     public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
     public class GridLines { public bool Visible { get; set; } public Color Color { get; set; } }
 
@@ -126,7 +127,13 @@ namespace DevExpress.XtraCharts
         public Color Color { get; set; }
         public string Name { get; set; }
         public bool Visible { get; set; } = true;
+        public int MinorCount { get; set; } = 2;
+        public Tickmarks Tickmarks { get; } = new Tickmarks();
+        public string VisibleInPanesSerializable { get; set; }
     }
+
+    public class Tickmarks { public bool Visible { get; set; } = true; public bool MinorVisible { get; set; } = true; public int Length { get; set; } = 5; }
+    public class XYDiagramPane { public bool BorderVisible { get; set; } = true; public Color BackColor { get; set; } public BorderOptions BorderOptions { get; } = new BorderOptions(); public string Name { get; set; } }
 
     public class AxisX : AxisBase { }
     public class AxisY : AxisBase { }
@@ -144,6 +151,7 @@ namespace DevExpress.XtraCharts
         public bool EnableAxisXScrolling { get; set; }
         public bool EnableAxisXZooming { get; set; }
         public Color DefaultPaneBackColor { get; set; }
+        public XYDiagramPane DefaultPane { get; } = new XYDiagramPane();
     }
 
     public class Legend

@@ -33,8 +33,11 @@ namespace DevExpress.XtraEditors
     public interface IStyleController { }
 
     [DefaultEvent("EditValueChanged")]
-    public class BaseEdit : BaseControl
+    public class BaseEdit : BaseControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly RepositoryItem properties;
         protected Control inner;
         private object editValue;
@@ -428,6 +431,7 @@ namespace DevExpress.XtraEditors
         protected void ClosePopup(PopupCloseMode mode)
         {
             if (!popupOpen) return;
+            if (QueryCloseUp != null && mode != PopupCloseMode.Cancel) { CancelEventArgs q = new CancelEventArgs(); QueryCloseUp(this, q); if (q.Cancel) return; }
             popupOpen = false;
             ClosePopupCore();
             CloseUpEventArgs e = new CloseUpEventArgs(EditValue, mode != PopupCloseMode.Cancel) { CloseMode = mode };
@@ -454,6 +458,7 @@ namespace DevExpress.XtraEditors
         }
 
         public event CancelEventHandler QueryPopUp;
+        public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
@@ -725,6 +730,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+        public event DevExpress.XtraEditors.Popup.LookUpCustomDrawCellEventHandler CustomDrawCell { add { Properties.CustomDrawCell += value; } remove { Properties.CustomDrawCell -= value; } }
     }
 
     public class GridLookUpEdit : LookUpEditBase

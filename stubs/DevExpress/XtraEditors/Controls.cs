@@ -17,7 +17,9 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image { get; set; }
         public Image SvgImage { get; set; }
         public ImageLocation Location { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public bool EnableTransparency { get; set; } = true;
+        public ImageAlignToText ImageToTextAlignment { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
     }

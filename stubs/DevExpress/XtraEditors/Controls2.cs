@@ -31,8 +31,11 @@ namespace DevExpress.XtraEditors
     public class FormIconOptions { public Icon Icon { get; set; } public Image Image { get; set; } public bool ShowIcon { get; set; } = true; }
     public enum FormShowMode { Default, AfterInitialization }
 
-    public class XtraUserControl : UserControl
+    public class XtraUserControl : UserControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -45,8 +48,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class StyleController : Component, IStyleController
+    public class StyleController : Component, IStyleController, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         public StyleController() { }
         public StyleController(IContainer container) { container?.Add(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -77,8 +83,11 @@ namespace DevExpress.XtraEditors
         public ContentAlignment Alignment { get; set; }
     }
 
-    public class LabelControl : Label
+    public class LabelControl : Label, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private string rawText = string.Empty;
         private bool allowHtmlString;
         private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
@@ -101,6 +110,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; private set; }
         public ImageOptions ImageOptions { get; private set; }
         public ImageAlignToText ImageAlignToText { get; set; }
+        public int IndentBetweenImageAndText { get; set; }
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
@@ -179,8 +189,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject LinkAppearance { get; } = new AppearanceObject();
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private BaseStyleControlViewInfo viewInfo;
         private BaseControlPainter painter;
         private bool hot, pressed;
@@ -290,6 +303,8 @@ namespace DevExpress.XtraEditors
     {
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;
         protected override void OnClick(EventArgs e)
@@ -305,8 +320,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private BorderStyles borderStyle;
         public PanelControl()
         {
@@ -376,7 +394,7 @@ namespace DevExpress.XtraEditors
         }
         public bool IsSplitterFixed2 { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-        public Appearance AppearanceCaption { get; set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool AlwaysScrollActiveControlIntoView { get; set; }
         public bool ShowSplitGlyph { get; set; }
         public new BorderStyles BorderStyle { get; set; }
@@ -386,17 +404,20 @@ namespace DevExpress.XtraEditors
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
-    public class Appearance { }
 
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public bool HotTrackItems { get; set; }
         public bool HighlightedItemStyle { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public int ItemAutoHeight { get; set; }
+        public bool ItemAutoHeight { get; set; }
+        public bool ShowFocusRect { get; set; } = true;
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new ListBoxItemsView Items { get { return new ListBoxItemsView(this); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
@@ -451,8 +472,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A CheckedListBox showing a CheckedListBoxItemCollection; checking an item updates its CheckState.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
         private bool syncing;
 

@@ -41,11 +41,20 @@ namespace DevExpress.XtraEditors.Repository
     public class ContextImageOptions
     {
         public Image Image { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+    }
+
+    public class CheckEditImageOptions
+    {
+        public Image ImageChecked { get; set; }
+        public Image ImageUnchecked { get; set; }
+        public Image ImageGrayed { get; set; }
+        public object SvgImageChecked { get; set; }
+        public object SvgImageUnchecked { get; set; }
     }
 
     [ToolboxItem(false)]
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, System.ComponentModel.ISupportInitialize
     {
         private int updateCount;
         private bool readOnly;
@@ -92,6 +101,8 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public string Name { get; set; }
         public bool UseDisabledStatePainter { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
 
         public event CustomDisplayTextEventHandler CustomDisplayText;
@@ -274,7 +285,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoWidth { get; set; }
         public Image PictureChecked { get; set; }
         public Image PictureUnchecked { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
     }

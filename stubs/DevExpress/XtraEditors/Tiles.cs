@@ -53,7 +53,7 @@ namespace DevExpress.XtraEditors
         public AnchorAlignment AnchorAlignment { get; set; }
         public int AnchorElementIndex { get; set; } = -1;
         public Point AnchorOffset { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
         public int MaxWidth { get; set; }
@@ -69,6 +69,7 @@ namespace DevExpress.XtraEditors
 
     public class TileItemFrame
     {
+        public Image BackgroundImage { get; set; }
         public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public Image Image { get; set; }
         public int Interval { get; set; }
@@ -109,7 +110,19 @@ namespace DevExpress.XtraEditors
         public int RowCount { get; set; } = 1;
         public int CurrentFrameIndex { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public TileItemFrame CurrentFrame { get; private set; }
+        /// <summary>Shows a frame's elements, image and colours on the tile.</summary>
+        public void SetContent(TileItemFrame frame, bool animated)
+        {
+            CurrentFrame = frame;
+            if (frame == null) return;
+            if (frame.UseText && frame.Elements.Count > 0) { Elements.Clear(); foreach (TileItemElement e in frame.Elements) Elements.Add(e); }
+            if (frame.UseImage && frame.Image != null) Image = frame.Image;
+            if (frame.BackgroundImage != null) BackgroundImage = frame.BackgroundImage;
+            if (frame.Appearance.Normal.Options.UseBackColor) AppearanceItem.Normal.BackColor = frame.Appearance.Normal.BackColor;
+            Changed();
+        }
         public TileItemSize ItemSize { get { return itemSize; } set { itemSize = value; Changed(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
         public bool Visible { get { return visible; } set { visible = value; Control?.Rebuild(); } }
@@ -284,8 +297,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TileControl : ScrollableControl, ITileControl
+    public class TileControl : ScrollableControl, ITileControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private TileControlViewInfo viewInfo;
         private TileItem hot;
 
@@ -303,7 +319,7 @@ namespace DevExpress.XtraEditors
         public TileControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
 
         public TileGroupCollection Groups { get; private set; }
-        public TileControlAppearances AppearanceItem { get; } = new TileControlAppearances();
+        public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
         public TileControlAppearances AppearanceGroupText { get; } = new TileControlAppearances();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -325,8 +341,8 @@ namespace DevExpress.XtraEditors
         public bool ShowText { get; set; }
         public Size DragSize { get; set; }
         public TileControlScrollMode ScrollMode { get; set; }
-        public TileItemContentAlignment HorizontalContentAlignment { get; set; }
-        public TileItemContentAlignment VerticalContentAlignment { get; set; }
+        public HorzAlignment HorizontalContentAlignment { get; set; }
+        public VertAlignment VerticalContentAlignment { get; set; }
         public TileItemContentAlignment ItemContentAnimation { get; set; }
         public HorzAlignment HorizontalAlignment { get; set; }
         public VertAlignment VerticalAlignment { get; set; }
@@ -415,9 +431,9 @@ namespace DevExpress.XtraEditors
                 TileItem item = info.Item;
                 bool isHot = item == hot && AllowItemHover;
                 bool selected = item == SelectedItem || item.Checked;
-                Color back = selected ? Pick(item.AppearanceItem.Selected, AppearanceItem.ItemSelected, item.AppearanceItem.Normal, AppearanceItem.ItemNormal)
-                    : isHot ? Pick(item.AppearanceItem.Hovered, AppearanceItem.ItemHover, item.AppearanceItem.Normal, AppearanceItem.ItemNormal)
-                    : Pick(item.AppearanceItem.Normal, AppearanceItem.ItemNormal);
+                Color back = selected ? Pick(item.AppearanceItem.Selected, AppearanceItem.Selected, item.AppearanceItem.Normal, AppearanceItem.Normal)
+                    : isHot ? Pick(item.AppearanceItem.Hovered, AppearanceItem.Hovered, item.AppearanceItem.Normal, AppearanceItem.Normal)
+                    : Pick(item.AppearanceItem.Normal, AppearanceItem.Normal);
                 if (!item.Enabled) back = ControlPaint.Light(back);
                 Rectangle r = info.Bounds;
                 using (Brush b = new SolidBrush(back)) e.Graphics.FillRectangle(b, r);
@@ -436,7 +452,7 @@ namespace DevExpress.XtraEditors
                     if (string.IsNullOrEmpty(el.Text)) continue;
                     AppearanceObject a = el.Appearance.Normal;
                     Font f = a.Options.UseFont ? a.Font : item.AppearanceItem.Normal.Options.UseFont ? item.AppearanceItem.Normal.Font : Font;
-                    Color fore = selected ? PickFore(el.Appearance.Selected, a, item.AppearanceItem.Selected, item.AppearanceItem.Normal) : PickFore(a, item.AppearanceItem.Normal, AppearanceItem.ItemNormal);
+                    Color fore = selected ? PickFore(el.Appearance.Selected, a, item.AppearanceItem.Selected, item.AppearanceItem.Normal) : PickFore(a, item.AppearanceItem.Normal, AppearanceItem.Normal);
                     string text = System.Text.RegularExpressions.Regex.Replace(el.Text, "<[^>]+>", string.Empty);
                     Rectangle tr = content;
                     if (img != null && el.ImageToTextAlignment == TileControlImageToTextAlignment.Left) tr = new Rectangle(content.X + img.Width + 4, content.Y, content.Width - img.Width - 4, content.Height);

@@ -241,12 +241,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject SelectedCell { get; } = new AppearanceObject();
     }
 
-    public class BaseView : Component
+    public class BaseView : Component, System.ComponentModel.ISupportInitialize
     {
         private GridControl gridControl;
         private int updateCount;
 
-        public GridControl GridControl { get { return gridControl; } }
+        public GridControl GridControl { get { return gridControl; } set { SetGridControl(value); } }
         /// <summary>Ties the view to the grid that shows it.</summary>
         protected internal void SetGridControl(GridControl control) { gridControl = control; OnGridControlChanged(); }
         protected virtual void OnGridControlChanged() { }

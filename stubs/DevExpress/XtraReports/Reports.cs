@@ -723,8 +723,11 @@ namespace DevExpress.XtraReports.UI
     public class ReportPrintOptions { public bool PrintOnEmptyDataSource { get; set; } = true; public int DetailCount { get; set; } public int DetailCountOnEmptyDataSource { get; set; } = 1; public bool ActivateHyperlink { get; set; } }
 
     /// <summary>A report: bands holding controls, a data source, and a printing system for its document.</summary>
-    public class XtraReport : Band
+    public class XtraReport : Band, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private PrintingSystemBase printingSystem;
         public XtraReport() { Bands = new BandCollection(this); }
         public XtraReport(IContainer container) : this() { container?.Add(this); }

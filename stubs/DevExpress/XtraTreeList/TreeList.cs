@@ -316,8 +316,11 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>A TreeView holding TreeListNodes; raises the tree list events from the TreeView ones.</summary>
-    public class TreeList : TreeView
+    public class TreeList : TreeView, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private int nextId;
         private TreeListNode lastFocused;
         private object selectImageList, stateImageList;
