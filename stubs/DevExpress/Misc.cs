@@ -93,6 +93,10 @@ namespace DevExpress.XtraEditors.Popup
 {
     public class LookUpCustomDrawCellArgs : EventArgs
     {
+        public DevExpress.XtraEditors.Controls.LookUpColumnInfo Column { get; set; }
+        public object Row { get; set; }
+        public int RowIndex { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
         public Rectangle Bounds { get; set; }
         public string DisplayText { get; set; }
         public object Value { get; set; }

@@ -219,7 +219,13 @@ namespace DevExpress.Utils.Animation
 
 namespace DevExpress.XtraBars.Controls
 {
-    public class PopupMenuBarControl : Control { }
+    public class PopupMenuBarControl : Control
+    {
+        public PopupMenuBarControl() { }
+        public PopupMenuBarControl(PopupMenu menu, Form form) { Menu = menu; Form = form; }
+        public PopupMenu Menu { get; internal set; }
+        public Form Form { get; internal set; }
+    }
 }
 
 namespace DevExpress.XtraBars.Forms
@@ -232,9 +238,15 @@ namespace DevExpress.XtraBars.Forms
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>Where a menu opens: CalcX/CalcY from the asked point, given the menu's window size.</summary>
     public class LocationInfo
     {
-        public LocationInfo(Point showPoint) { ShowPoint = showPoint; }
-        public Point ShowPoint { get; set; }
+        private readonly Point point;
+        public LocationInfo(Point showPoint) { point = showPoint; }
+        public Size WindowSize { get; set; }
+        public Point Location { get { return point; } }
+        protected virtual int CalcX() { return point.X; }
+        protected virtual int CalcY() { return point.Y; }
+        public Point ShowPoint { get { return new Point(CalcX(), CalcY()); } }
     }
 }

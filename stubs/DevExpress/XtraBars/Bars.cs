@@ -263,12 +263,22 @@ namespace DevExpress.XtraBars
         public void ClearLinks() { ItemLinks.Clear(); }
         public void RemoveLink(BarItemLink link) { ItemLinks.Remove(link); }
         internal virtual void LinksChanged() { }
+        private bool applying;
+        internal bool Applying { get { return applying; } }
+
+        /// <summary>Turns the designer's persisted links into item links (once; the list is emptied).</summary>
         internal void ApplyPersistInfo()
         {
-            if (LinksPersistInfo.Count == 0) return;
-            ItemLinks.Clear();
-            foreach (LinkPersistInfo p in LinksPersistInfo) { BarItemLink l = ItemLinks.Add(p.Item); l.BeginGroup = p.BeginGroup; }
+            if (LinksPersistInfo.Count == 0 || applying) return;
+            List<LinkPersistInfo> infos = new List<LinkPersistInfo>(LinksPersistInfo);
             LinksPersistInfo.Clear();
+            applying = true;
+            try
+            {
+                ItemLinks.Clear();
+                foreach (LinkPersistInfo p in infos) { BarItemLink l = ItemLinks.Add(p.Item); l.BeginGroup = p.BeginGroup; }
+            }
+            finally { applying = false; }
         }
     }
 
@@ -402,7 +412,7 @@ namespace DevExpress.XtraBars
         public AppearanceObject Appearance { get { return BarAppearance.Normal; } }
         public BarDockControl DockControl { get; internal set; }
         internal ToolStrip Strip { get; set; }
-        internal override void LinksChanged() { Manager?.UpdateBars(); }
+        internal override void LinksChanged() { if (!Applying) Manager?.UpdateBars(); }
         public void ApplyDockRowCol() { }
         public int Offset { get; set; }
         /// <summary>Adds the links of a child bar (MDI merge) until UnMerge.</summary>
@@ -577,6 +587,9 @@ namespace DevExpress.XtraBars
 
         /// <summary>The control that opened the menu (a drop-down button), if any.</summary>
         public object Activator { get; internal set; }
+        private DevExpress.XtraBars.Controls.PopupMenuBarControl menuControl;
+        /// <summary>The control that stands for the open menu (its menu and form).</summary>
+        protected DevExpress.XtraBars.Controls.PopupMenuBarControl MenuControl { get { return menuControl ?? (menuControl = new DevExpress.XtraBars.Controls.PopupMenuBarControl(this, null)); } }
 
         protected virtual LocationInfo CalcLocationInfo(Point pt) { return new LocationInfo(pt); }
 
@@ -597,8 +610,16 @@ namespace DevExpress.XtraBars
             strip = new ContextMenuStrip();
             BarManager.FillItems(strip.Items, ItemLinks, true);
             strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            using (DevExpress.XtraBars.Forms.SubMenuControlForm form = CreateForm(manager, new DevExpress.XtraBars.Controls.PopupMenuBarControl())) { }
-            Point location = CalcLocationInfo(screenPoint).ShowPoint;
+            Size size = strip.PreferredSize;
+            using (DevExpress.XtraBars.Forms.SubMenuControlForm form = CreateForm(manager, MenuControl))
+            {
+                if (form != null && !form.Size.IsEmpty) size = form.Size;
+                MenuControl.Form = form;
+                LocationInfo info = CalcLocationInfo(screenPoint);
+                info.WindowSize = size;
+                screenPoint = info.ShowPoint;
+            }
+            Point location = screenPoint;
             Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(location);
         }

@@ -476,7 +476,6 @@ namespace DevExpress.XtraEditors
             {
                 if (rebuilding || UpdatingInner) return;
                 InnerValueChanged(ItemValue(c.SelectedItem));
-                OnSelectedIndexChanged();
             };
             c.TextChanged += (s, e) =>
             {
@@ -558,6 +557,15 @@ namespace DevExpress.XtraEditors
         {
             get { int i = SelectedIndex; return i >= 0 && i < SourceItems.Count ? SourceItems[i] : null; }
             set { int i = SourceItems.IndexOf(value); if (i >= 0) SelectedIndex = i; else EditValue = value; }
+        }
+
+        private int lastIndex = -1;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            int index = IndexOfValue(EditValue);
+            if (index != lastIndex) { lastIndex = index; OnSelectedIndexChanged(); }
         }
 
         protected virtual void OnSelectedIndexChanged()

@@ -124,6 +124,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public ComboBoxItem() { }
         public ComboBoxItem(object value) : base(value) { }
+        protected ComboBoxItem(object value, string description) : base(value, description) { }
     }
 
     public class CheckedListBoxItem : ListBoxItem
@@ -142,7 +143,7 @@ namespace DevExpress.XtraEditors.Controls
         public void InvertCheckState() { CheckState = CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked; }
     }
 
-    public class ImageComboBoxItem : ListBoxItem
+    public class ImageComboBoxItem : ComboBoxItem
     {
         public ImageComboBoxItem() { ImageIndex = -1; }
         public ImageComboBoxItem(object value) : base(value) { ImageIndex = -1; }
@@ -202,7 +203,7 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItemCollection : ListItemCollectionBase<CheckedListBoxItem>
     {
         public CheckedListBoxItem this[object value] { get { foreach (CheckedListBoxItem i in List) if (Equals(i.Value, value)) return i; return null; } }
-        public int Add(object value) { return Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public int Add(object value) { return base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public int Add(object value, bool isChecked) { return Add(new CheckedListBoxItem(value, isChecked)); }
         public int Add(object value, string description) { return Add(new CheckedListBoxItem(value, description)); }
         public int Add(object value, string description, CheckState state, bool enabled) { return Add(new CheckedListBoxItem(value, description, state, enabled)); }
@@ -218,14 +219,14 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItemCollection : ListItemCollectionBase<ImageComboBoxItem>
     {
-        public int Add(object value) { return Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value)); }
+        public int Add(object value) { return base.Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value)); }
         public ImageComboBoxItem GetItem(object value) { foreach (ImageComboBoxItem i in List) if (Equals(i.Value, value)) return i; return null; }
         public void AddEnum(Type enumType) { BeginUpdate(); try { foreach (object v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); } finally { EndUpdate(); } }
     }
 
     public class ImageListBoxItemCollection : ListItemCollectionBase<ImageListBoxItem>
     {
-        public int Add(object value) { return Add(value as ImageListBoxItem ?? new ImageListBoxItem(value)); }
+        public int Add(object value) { return base.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value)); }
         public int Add(object value, int imageIndex) { return Add(new ImageListBoxItem(value, imageIndex)); }
     }
 

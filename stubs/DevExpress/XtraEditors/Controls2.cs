@@ -124,7 +124,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
 
-        public bool AllowHtmlString { get { return allowHtmlString; } set { allowHtmlString = value; base.Text = DisplayOf(rawText); } }
+        public bool AllowHtmlString { get { return allowHtmlString; } set { allowHtmlString = value; base.Text = rawText; Invalidate(); } }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -140,7 +140,7 @@ namespace DevExpress.XtraEditors
         private void FitHeight()
         {
             if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
-            Size s = TextRenderer.MeasureText(base.Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
+            Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
             Height = s.Height + Padding.Vertical;
         }
 
@@ -150,7 +150,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return rawText; }
-            set { rawText = value ?? string.Empty; base.Text = DisplayOf(rawText); FitHeight(); }
+            set { rawText = value ?? string.Empty; base.Text = rawText; FitHeight(); Invalidate(); }
         }
 
         private string DisplayOf(string text)
@@ -168,6 +168,28 @@ namespace DevExpress.XtraEditors
                 TextAlign = Appearance.TextOptions.ToContentAlignment();
             if (Appearance.Image != null) Image = Appearance.Image;
             FitHeight();
+        }
+
+        private bool HasMarkup { get { return allowHtmlString && rawText.IndexOf('<') >= 0; } }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!HasMarkup) return base.GetPreferredSize(proposedSize);
+            Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font);
+            return new Size(s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
+        }
+
+        /// <summary>Text with markup is drawn without its tags.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!HasMarkup) { base.OnPaint(e); return; }
+            TextFormatFlags flags = TextFormatFlags.WordBreak;
+            string a = TextAlign.ToString();
+            if (a.EndsWith("Center")) flags |= TextFormatFlags.HorizontalCenter; else if (a.EndsWith("Right")) flags |= TextFormatFlags.Right;
+            if (a.StartsWith("Middle")) flags |= TextFormatFlags.VerticalCenter; else if (a.StartsWith("Bottom")) flags |= TextFormatFlags.Bottom;
+            if (Image != null) e.Graphics.DrawImage(Image, 0, (Height - Image.Height) / 2);
+            Rectangle r = new Rectangle(Padding.Left + (Image != null ? Image.Width + IndentBetweenImageAndText : 0), Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+            TextRenderer.DrawText(e.Graphics, DisplayOf(rawText), Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
 
         protected override void OnClick(EventArgs e)

@@ -87,8 +87,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; }
         public bool AllowFocused { get; set; }
         public bool AllowMouseWheel { get; set; }
-        public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowHtmlDrawValue { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
         public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; OnPropertiesChanged(); } }
         public string NullText { get; set; } = string.Empty;
