@@ -12,7 +12,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Execute_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Execute_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Execute_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -22,7 +22,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Export_Disabled {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Export_Disabled", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Export_Disabled", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -32,7 +32,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Export_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Export_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Export_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -42,7 +42,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Export_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Export_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Export_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -52,7 +52,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Export_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Export_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Export_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -62,7 +62,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_MaintenanceHover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_MaintenanceHover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_MaintenanceHover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -72,7 +72,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_MaintenanceNormal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_MaintenanceNormal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_MaintenanceNormal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -82,7 +82,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_MaintenancePressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_MaintenancePressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_MaintenancePressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -92,7 +92,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Print_Disabled {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Print_Disabled", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Print_Disabled", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -102,7 +102,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Print_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Print_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Print_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -112,7 +112,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Print_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Print_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Print_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -122,7 +122,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Print_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Print_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Print_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -132,7 +132,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Refresh_Disabled {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Disabled", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Disabled", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -142,7 +142,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Refresh_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -152,7 +152,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Refresh_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -162,7 +162,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Refresh_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Refresh_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -172,7 +172,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Scheduled_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -182,7 +182,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Scheduled_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -192,7 +192,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Scheduled_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Scheduled_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -202,7 +202,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Search_Disabled {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Search_Disabled", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Search_Disabled", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -212,7 +212,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Search_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Search_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Search_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -222,7 +222,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Search_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Search_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Search_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -232,7 +232,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Small_Search_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Small_Search_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Small_Search_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -242,7 +242,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Test_Hover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Test_Hover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Test_Hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -252,7 +252,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Test_Normal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Test_Normal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Test_Normal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -262,7 +262,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_Test_Pressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_Test_Pressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_Test_Pressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -272,7 +272,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_TrashDisabled_Dark {
             get {
-                object obj = ResourceManager.GetObject("Buttons_TrashDisabled_Dark", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_TrashDisabled_Dark", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -282,7 +282,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_TrashHover_Dark {
             get {
-                object obj = ResourceManager.GetObject("Buttons_TrashHover_Dark", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_TrashHover_Dark", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -292,7 +292,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_TrashNormal_Dark {
             get {
-                object obj = ResourceManager.GetObject("Buttons_TrashNormal_Dark", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_TrashNormal_Dark", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -302,7 +302,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_TrashPressed_Dark {
             get {
-                object obj = ResourceManager.GetObject("Buttons_TrashPressed_Dark", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_TrashPressed_Dark", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -312,7 +312,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_ValidateHover {
             get {
-                object obj = ResourceManager.GetObject("Buttons_ValidateHover", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_ValidateHover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -322,7 +322,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_ValidateNormal {
             get {
-                object obj = ResourceManager.GetObject("Buttons_ValidateNormal", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_ValidateNormal", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -332,7 +332,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_ValidateNormal_White {
             get {
-                object obj = ResourceManager.GetObject("Buttons_ValidateNormal_White", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_ValidateNormal_White", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -342,7 +342,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Buttons_ValidatePressed {
             get {
-                object obj = ResourceManager.GetObject("Buttons_ValidatePressed", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Buttons_ValidatePressed", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -352,7 +352,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cancel {
             get {
-                return ResourceManager.GetString("Cancel", BcGla9fO8C);
+                return ResourceManager.GetString("Cancel", resourceCulture);
             }
         }
         
@@ -361,7 +361,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Canceled {
             get {
-                return ResourceManager.GetString("Canceled", BcGla9fO8C);
+                return ResourceManager.GetString("Canceled", resourceCulture);
             }
         }
         
@@ -370,7 +370,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Changelog {
             get {
-                return ResourceManager.GetString("Changelog", BcGla9fO8C);
+                return ResourceManager.GetString("Changelog", resourceCulture);
             }
         }
         
@@ -379,7 +379,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Check {
             get {
-                object obj = ResourceManager.GetObject("Check", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Check", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -389,7 +389,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Check_MidOpacity {
             get {
-                object obj = ResourceManager.GetObject("Check_MidOpacity", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Check_MidOpacity", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -399,7 +399,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CheckAudit {
             get {
-                return ResourceManager.GetString("CheckAudit", BcGla9fO8C);
+                return ResourceManager.GetString("CheckAudit", resourceCulture);
             }
         }
         
@@ -408,7 +408,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Checkbox_Check {
             get {
-                object obj = ResourceManager.GetObject("Checkbox_Check", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Checkbox_Check", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -418,7 +418,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Checkbox_Uncheck {
             get {
-                object obj = ResourceManager.GetObject("Checkbox_Uncheck", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Checkbox_Uncheck", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -428,7 +428,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Checking {
             get {
-                return ResourceManager.GetString("Checking", BcGla9fO8C);
+                return ResourceManager.GetString("Checking", resourceCulture);
             }
         }
         
@@ -437,7 +437,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CleaningInProgress {
             get {
-                return ResourceManager.GetString("CleaningInProgress", BcGla9fO8C);
+                return ResourceManager.GetString("CleaningInProgress", resourceCulture);
             }
         }
         
@@ -446,7 +446,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CleanNow {
             get {
-                return ResourceManager.GetString("CleanNow", BcGla9fO8C);
+                return ResourceManager.GetString("CleanNow", resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap clear_gray_18 {
             get {
-                object obj = ResourceManager.GetObject("clear_gray_18", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("clear_gray_18", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -465,7 +465,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClickCheckDetails {
             get {
-                return ResourceManager.GetString("ClickCheckDetails", BcGla9fO8C);
+                return ResourceManager.GetString("ClickCheckDetails", resourceCulture);
             }
         }
         
@@ -474,7 +474,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClickToCancel {
             get {
-                return ResourceManager.GetString("ClickToCancel", BcGla9fO8C);
+                return ResourceManager.GetString("ClickToCancel", resourceCulture);
             }
         }
         
@@ -483,7 +483,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClickToDownloadAgain {
             get {
-                return ResourceManager.GetString("ClickToDownloadAgain", BcGla9fO8C);
+                return ResourceManager.GetString("ClickToDownloadAgain", resourceCulture);
             }
         }
         
@@ -492,7 +492,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClickToInstall {
             get {
-                return ResourceManager.GetString("ClickToInstall", BcGla9fO8C);
+                return ResourceManager.GetString("ClickToInstall", resourceCulture);
             }
         }
         
@@ -501,7 +501,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClientIPAddress {
             get {
-                return ResourceManager.GetString("ClientIPAddress", BcGla9fO8C);
+                return ResourceManager.GetString("ClientIPAddress", resourceCulture);
             }
         }
         
@@ -510,7 +510,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClientIPAddress1 {
             get {
-                return ResourceManager.GetString("ClientIPAddress1", BcGla9fO8C);
+                return ResourceManager.GetString("ClientIPAddress1", resourceCulture);
             }
         }
         
@@ -519,7 +519,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClientName {
             get {
-                return ResourceManager.GetString("ClientName", BcGla9fO8C);
+                return ResourceManager.GetString("ClientName", resourceCulture);
             }
         }
         
@@ -528,7 +528,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ClientName1 {
             get {
-                return ResourceManager.GetString("ClientName1", BcGla9fO8C);
+                return ResourceManager.GetString("ClientName1", resourceCulture);
             }
         }
         
@@ -537,7 +537,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Close {
             get {
-                return ResourceManager.GetString("Close", BcGla9fO8C);
+                return ResourceManager.GetString("Close", resourceCulture);
             }
         }
         
@@ -546,7 +546,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_20x20 {
             get {
-                object obj = ResourceManager.GetObject("Cloud_20x20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_20x20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -556,7 +556,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Account {
             get {
-                return ResourceManager.GetString("Cloud_Account", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Account", resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_AuditDone {
             get {
-                return ResourceManager.GetString("Cloud_AuditDone", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_AuditDone", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_AuditDoneDescription {
             get {
-                return ResourceManager.GetString("Cloud_AuditDoneDescription", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_AuditDoneDescription", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_AuditNow {
             get {
-                return ResourceManager.GetString("Cloud_AuditNow", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_AuditNow", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_Box_EN {
             get {
-                object obj = ResourceManager.GetObject("Cloud_Box_EN", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_Box_EN", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -602,7 +602,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_Box_FR {
             get {
-                object obj = ResourceManager.GetObject("Cloud_Box_FR", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_Box_FR", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -612,7 +612,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_ButtonBuyaddon {
             get {
-                return ResourceManager.GetString("Cloud_ButtonBuyaddon", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_ButtonBuyaddon", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_BuyAddon {
             get {
-                return ResourceManager.GetString("Cloud_BuyAddon", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_BuyAddon", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Connect {
             get {
-                return ResourceManager.GetString("Cloud_Connect", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Connect", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Description {
             get {
-                return ResourceManager.GetString("Cloud_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Description", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_Dropbox_EN {
             get {
-                object obj = ResourceManager.GetObject("Cloud_Dropbox_EN", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_Dropbox_EN", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -658,7 +658,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_Dropbox_FR {
             get {
-                object obj = ResourceManager.GetObject("Cloud_Dropbox_FR", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_Dropbox_FR", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -668,7 +668,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_FreeTrial {
             get {
-                return ResourceManager.GetString("Cloud_FreeTrial", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_FreeTrial", resourceCulture);
             }
         }
         
@@ -677,7 +677,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_GoogleDrive_EN {
             get {
-                object obj = ResourceManager.GetObject("Cloud_GoogleDrive_EN", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_GoogleDrive_EN", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -687,7 +687,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_GoogleDrive_FR {
             get {
-                object obj = ResourceManager.GetObject("Cloud_GoogleDrive_FR", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_GoogleDrive_FR", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -697,7 +697,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Num1Text1 {
             get {
-                return ResourceManager.GetString("Cloud_Num1Text1", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Num1Text1", resourceCulture);
             }
         }
         
@@ -706,7 +706,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Num1Text2 {
             get {
-                return ResourceManager.GetString("Cloud_Num1Text2", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Num1Text2", resourceCulture);
             }
         }
         
@@ -715,7 +715,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Num2Text1 {
             get {
-                return ResourceManager.GetString("Cloud_Num2Text1", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Num2Text1", resourceCulture);
             }
         }
         
@@ -724,7 +724,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Num3Text1 {
             get {
-                return ResourceManager.GetString("Cloud_Num3Text1", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Num3Text1", resourceCulture);
             }
         }
         
@@ -733,7 +733,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Num3TextError {
             get {
-                return ResourceManager.GetString("Cloud_Num3TextError", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Num3TextError", resourceCulture);
             }
         }
         
@@ -742,7 +742,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_OneDrive_EN {
             get {
-                object obj = ResourceManager.GetObject("Cloud_OneDrive_EN", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_OneDrive_EN", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -752,7 +752,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Cloud_OneDrive_FR {
             get {
-                object obj = ResourceManager.GetObject("Cloud_OneDrive_FR", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Cloud_OneDrive_FR", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -762,7 +762,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_OpenPage {
             get {
-                return ResourceManager.GetString("Cloud_OpenPage", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_OpenPage", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_PeriodEnding {
             get {
-                return ResourceManager.GetString("Cloud_PeriodEnding", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_PeriodEnding", resourceCulture);
             }
         }
         
@@ -780,7 +780,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_RemoveAudit {
             get {
-                return ResourceManager.GetString("Cloud_RemoveAudit", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_RemoveAudit", resourceCulture);
             }
         }
         
@@ -789,7 +789,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_RemoveAuditConfirm {
             get {
-                return ResourceManager.GetString("Cloud_RemoveAuditConfirm", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_RemoveAuditConfirm", resourceCulture);
             }
         }
         
@@ -798,7 +798,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Service {
             get {
-                return ResourceManager.GetString("Cloud_Service", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Service", resourceCulture);
             }
         }
         
@@ -807,7 +807,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Start {
             get {
-                return ResourceManager.GetString("Cloud_Start", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Start", resourceCulture);
             }
         }
         
@@ -816,7 +816,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_SubscribeDescription {
             get {
-                return ResourceManager.GetString("Cloud_SubscribeDescription", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_SubscribeDescription", resourceCulture);
             }
         }
         
@@ -825,7 +825,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_SubscribeTitle {
             get {
-                return ResourceManager.GetString("Cloud_SubscribeTitle", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_SubscribeTitle", resourceCulture);
             }
         }
         
@@ -834,7 +834,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Cloud_Title {
             get {
-                return ResourceManager.GetString("Cloud_Title", BcGla9fO8C);
+                return ResourceManager.GetString("Cloud_Title", resourceCulture);
             }
         }
         
@@ -843,7 +843,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddon {
             get {
-                return ResourceManager.GetString("CloudAddon", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddon", resourceCulture);
             }
         }
         
@@ -852,7 +852,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddon_FreeTrial {
             get {
-                return ResourceManager.GetString("CloudAddon_FreeTrial", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddon_FreeTrial", resourceCulture);
             }
         }
         
@@ -861,7 +861,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddon_No {
             get {
-                return ResourceManager.GetString("CloudAddon_No", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddon_No", resourceCulture);
             }
         }
         
@@ -870,7 +870,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddon_Offered {
             get {
-                return ResourceManager.GetString("CloudAddon_Offered", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddon_Offered", resourceCulture);
             }
         }
         
@@ -879,7 +879,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddon_Yes {
             get {
-                return ResourceManager.GetString("CloudAddon_Yes", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddon_Yes", resourceCulture);
             }
         }
         
@@ -888,7 +888,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddonDecription_Buy {
             get {
-                return ResourceManager.GetString("CloudAddonDecription_Buy", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddonDecription_Buy", resourceCulture);
             }
         }
         
@@ -897,7 +897,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddonDecription_FreeTrial {
             get {
-                return ResourceManager.GetString("CloudAddonDecription_FreeTrial", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddonDecription_FreeTrial", resourceCulture);
             }
         }
         
@@ -906,7 +906,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddonDecription_No {
             get {
-                return ResourceManager.GetString("CloudAddonDecription_No", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddonDecription_No", resourceCulture);
             }
         }
         
@@ -915,7 +915,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddonDecription_Offered {
             get {
-                return ResourceManager.GetString("CloudAddonDecription_Offered", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddonDecription_Offered", resourceCulture);
             }
         }
         
@@ -924,7 +924,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudAddonDecription_ReadMore {
             get {
-                return ResourceManager.GetString("CloudAddonDecription_ReadMore", BcGla9fO8C);
+                return ResourceManager.GetString("CloudAddonDecription_ReadMore", resourceCulture);
             }
         }
         
@@ -933,7 +933,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudConnection {
             get {
-                return ResourceManager.GetString("CloudConnection", BcGla9fO8C);
+                return ResourceManager.GetString("CloudConnection", resourceCulture);
             }
         }
         
@@ -942,7 +942,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudEvent {
             get {
-                return ResourceManager.GetString("CloudEvent", BcGla9fO8C);
+                return ResourceManager.GetString("CloudEvent", resourceCulture);
             }
         }
         
@@ -951,7 +951,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudOnly {
             get {
-                return ResourceManager.GetString("CloudOnly", BcGla9fO8C);
+                return ResourceManager.GetString("CloudOnly", resourceCulture);
             }
         }
         
@@ -960,7 +960,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudServers {
             get {
-                return ResourceManager.GetString("CloudServers", BcGla9fO8C);
+                return ResourceManager.GetString("CloudServers", resourceCulture);
             }
         }
         
@@ -969,7 +969,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudUsers {
             get {
-                return ResourceManager.GetString("CloudUsers", BcGla9fO8C);
+                return ResourceManager.GetString("CloudUsers", resourceCulture);
             }
         }
         
@@ -978,7 +978,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudUsersLimit {
             get {
-                return ResourceManager.GetString("CloudUsersLimit", BcGla9fO8C);
+                return ResourceManager.GetString("CloudUsersLimit", resourceCulture);
             }
         }
         
@@ -987,7 +987,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CloudUsersOutLimit {
             get {
-                return ResourceManager.GetString("CloudUsersOutLimit", BcGla9fO8C);
+                return ResourceManager.GetString("CloudUsersOutLimit", resourceCulture);
             }
         }
         
@@ -996,7 +996,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_Email {
             get {
-                object obj = ResourceManager.GetObject("Community_Email", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_Email", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1006,7 +1006,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_Google {
             get {
-                object obj = ResourceManager.GetObject("Community_Google", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_Google", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1016,7 +1016,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_LinkedIn {
             get {
-                object obj = ResourceManager.GetObject("Community_LinkedIn", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_LinkedIn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1026,7 +1026,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_Screenshot {
             get {
-                object obj = ResourceManager.GetObject("Community_Screenshot", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_Screenshot", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1036,7 +1036,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_Spiceworks {
             get {
-                object obj = ResourceManager.GetObject("Community_Spiceworks", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_Spiceworks", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1046,7 +1046,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Community_Twitter {
             get {
-                object obj = ResourceManager.GetObject("Community_Twitter", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Community_Twitter", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1056,7 +1056,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Computer {
             get {
-                return ResourceManager.GetString("Computer", BcGla9fO8C);
+                return ResourceManager.GetString("Computer", resourceCulture);
             }
         }
         
@@ -1065,7 +1065,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ConfigureByWorkWeek {
             get {
-                return ResourceManager.GetString("ConfigureByWorkWeek", BcGla9fO8C);
+                return ResourceManager.GetString("ConfigureByWorkWeek", resourceCulture);
             }
         }
         
@@ -1074,7 +1074,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ConfigureDayByDay {
             get {
-                return ResourceManager.GetString("ConfigureDayByDay", BcGla9fO8C);
+                return ResourceManager.GetString("ConfigureDayByDay", resourceCulture);
             }
         }
         
@@ -1083,7 +1083,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ConfiguringNtfsAudit {
             get {
-                return ResourceManager.GetString("ConfiguringNtfsAudit", BcGla9fO8C);
+                return ResourceManager.GetString("ConfiguringNtfsAudit", resourceCulture);
             }
         }
         
@@ -1092,7 +1092,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ConfirmPassword {
             get {
-                return ResourceManager.GetString("ConfirmPassword", BcGla9fO8C);
+                return ResourceManager.GetString("ConfirmPassword", resourceCulture);
             }
         }
         
@@ -1101,7 +1101,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Connection {
             get {
-                return ResourceManager.GetString("Connection", BcGla9fO8C);
+                return ResourceManager.GetString("Connection", resourceCulture);
             }
         }
         
@@ -1110,7 +1110,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Content {
             get {
-                return ResourceManager.GetString("Content", BcGla9fO8C);
+                return ResourceManager.GetString("Content", resourceCulture);
             }
         }
         
@@ -1119,7 +1119,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Continue {
             get {
-                return ResourceManager.GetString("Continue", BcGla9fO8C);
+                return ResourceManager.GetString("Continue", resourceCulture);
             }
         }
         
@@ -1128,7 +1128,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CopyPasteKey {
             get {
-                return ResourceManager.GetString("CopyPasteKey", BcGla9fO8C);
+                return ResourceManager.GetString("CopyPasteKey", resourceCulture);
             }
         }
         
@@ -1137,7 +1137,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CreateNewMonitorRule {
             get {
-                return ResourceManager.GetString("CreateNewMonitorRule", BcGla9fO8C);
+                return ResourceManager.GetString("CreateNewMonitorRule", resourceCulture);
             }
         }
         
@@ -1146,7 +1146,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Critical {
             get {
-                return ResourceManager.GetString("Critical", BcGla9fO8C);
+                return ResourceManager.GetString("Critical", resourceCulture);
             }
         }
         
@@ -1155,7 +1155,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string CurrentVersionNumber {
             get {
-                return ResourceManager.GetString("CurrentVersionNumber", BcGla9fO8C);
+                return ResourceManager.GetString("CurrentVersionNumber", resourceCulture);
             }
         }
         
@@ -1164,7 +1164,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Dashboard_Guide2 {
             get {
-                object obj = ResourceManager.GetObject("Dashboard_Guide2", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Dashboard_Guide2", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1174,7 +1174,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Dashboard_Notifications {
             get {
-                object obj = ResourceManager.GetObject("Dashboard_Notifications", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Dashboard_Notifications", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1184,7 +1184,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DatabaseConnection {
             get {
-                return ResourceManager.GetString("DatabaseConnection", BcGla9fO8C);
+                return ResourceManager.GetString("DatabaseConnection", resourceCulture);
             }
         }
         
@@ -1193,7 +1193,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DatabaseFailedSave {
             get {
-                return ResourceManager.GetString("DatabaseFailedSave", BcGla9fO8C);
+                return ResourceManager.GetString("DatabaseFailedSave", resourceCulture);
             }
         }
         
@@ -1202,7 +1202,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DatabaseInsertion {
             get {
-                return ResourceManager.GetString("DatabaseInsertion", BcGla9fO8C);
+                return ResourceManager.GetString("DatabaseInsertion", resourceCulture);
             }
         }
         
@@ -1211,7 +1211,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DatabaseManager {
             get {
-                return ResourceManager.GetString("DatabaseManager", BcGla9fO8C);
+                return ResourceManager.GetString("DatabaseManager", resourceCulture);
             }
         }
         
@@ -1220,7 +1220,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DatabaseSize {
             get {
-                return ResourceManager.GetString("DatabaseSize", BcGla9fO8C);
+                return ResourceManager.GetString("DatabaseSize", resourceCulture);
             }
         }
         
@@ -1229,7 +1229,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Date {
             get {
-                return ResourceManager.GetString("Date", BcGla9fO8C);
+                return ResourceManager.GetString("Date", resourceCulture);
             }
         }
         
@@ -1238,7 +1238,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DateAndTime {
             get {
-                return ResourceManager.GetString("DateAndTime", BcGla9fO8C);
+                return ResourceManager.GetString("DateAndTime", resourceCulture);
             }
         }
         
@@ -1247,7 +1247,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DateType {
             get {
-                return ResourceManager.GetString("DateType", BcGla9fO8C);
+                return ResourceManager.GetString("DateType", resourceCulture);
             }
         }
         
@@ -1256,7 +1256,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DateType_Accessed {
             get {
-                return ResourceManager.GetString("DateType_Accessed", BcGla9fO8C);
+                return ResourceManager.GetString("DateType_Accessed", resourceCulture);
             }
         }
         
@@ -1265,7 +1265,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DateType_Created {
             get {
-                return ResourceManager.GetString("DateType_Created", BcGla9fO8C);
+                return ResourceManager.GetString("DateType_Created", resourceCulture);
             }
         }
         
@@ -1274,7 +1274,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DateType_Modified {
             get {
-                return ResourceManager.GetString("DateType_Modified", BcGla9fO8C);
+                return ResourceManager.GetString("DateType_Modified", resourceCulture);
             }
         }
         
@@ -1283,7 +1283,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Days {
             get {
-                return ResourceManager.GetString("Days", BcGla9fO8C);
+                return ResourceManager.GetString("Days", resourceCulture);
             }
         }
         
@@ -1292,7 +1292,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Days2 {
             get {
-                return ResourceManager.GetString("Days2", BcGla9fO8C);
+                return ResourceManager.GetString("Days2", resourceCulture);
             }
         }
         
@@ -1301,7 +1301,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_AddArchive {
             get {
-                return ResourceManager.GetString("Db_AddArchive", BcGla9fO8C);
+                return ResourceManager.GetString("Db_AddArchive", resourceCulture);
             }
         }
         
@@ -1310,7 +1310,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archive {
             get {
-                return ResourceManager.GetString("Db_Archive", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archive", resourceCulture);
             }
         }
         
@@ -1319,7 +1319,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ArchiveFirstEvent {
             get {
-                return ResourceManager.GetString("Db_ArchiveFirstEvent", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ArchiveFirstEvent", resourceCulture);
             }
         }
         
@@ -1328,7 +1328,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ArchiveLastEvent {
             get {
-                return ResourceManager.GetString("Db_ArchiveLastEvent", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ArchiveLastEvent", resourceCulture);
             }
         }
         
@@ -1337,7 +1337,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ArchiveName {
             get {
-                return ResourceManager.GetString("Db_ArchiveName", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ArchiveName", resourceCulture);
             }
         }
         
@@ -1346,7 +1346,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ArchiveProvider {
             get {
-                return ResourceManager.GetString("Db_ArchiveProvider", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ArchiveProvider", resourceCulture);
             }
         }
         
@@ -1355,7 +1355,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ArchiveRecords {
             get {
-                return ResourceManager.GetString("Db_ArchiveRecords", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ArchiveRecords", resourceCulture);
             }
         }
         
@@ -1364,7 +1364,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving {
             get {
-                return ResourceManager.GetString("Db_Archiving", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving", resourceCulture);
             }
         }
         
@@ -1373,7 +1373,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_Completed {
             get {
-                return ResourceManager.GetString("Db_Archiving_Completed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_Completed", resourceCulture);
             }
         }
         
@@ -1382,7 +1382,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_Description {
             get {
-                return ResourceManager.GetString("Db_Archiving_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_Description", resourceCulture);
             }
         }
         
@@ -1391,7 +1391,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_Failed {
             get {
-                return ResourceManager.GetString("Db_Archiving_Failed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_Failed", resourceCulture);
             }
         }
         
@@ -1400,7 +1400,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_FromDb {
             get {
-                return ResourceManager.GetString("Db_Archiving_FromDb", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_FromDb", resourceCulture);
             }
         }
         
@@ -1409,7 +1409,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_Question {
             get {
-                return ResourceManager.GetString("Db_Archiving_Question", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_Question", resourceCulture);
             }
         }
         
@@ -1418,7 +1418,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Archiving_ToDb {
             get {
-                return ResourceManager.GetString("Db_Archiving_ToDb", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Archiving_ToDb", resourceCulture);
             }
         }
         
@@ -1427,7 +1427,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_AutomaticAuditMaintenance {
             get {
-                return ResourceManager.GetString("Db_AutomaticAuditMaintenance", BcGla9fO8C);
+                return ResourceManager.GetString("Db_AutomaticAuditMaintenance", resourceCulture);
             }
         }
         
@@ -1436,7 +1436,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_BeginDate {
             get {
-                return ResourceManager.GetString("Db_BeginDate", BcGla9fO8C);
+                return ResourceManager.GetString("Db_BeginDate", resourceCulture);
             }
         }
         
@@ -1445,7 +1445,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Cleaning {
             get {
-                return ResourceManager.GetString("Db_Cleaning", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Cleaning", resourceCulture);
             }
         }
         
@@ -1454,7 +1454,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Cleaning_Completed {
             get {
-                return ResourceManager.GetString("Db_Cleaning_Completed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Cleaning_Completed", resourceCulture);
             }
         }
         
@@ -1463,7 +1463,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Cleaning_Failed {
             get {
-                return ResourceManager.GetString("Db_Cleaning_Failed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Cleaning_Failed", resourceCulture);
             }
         }
         
@@ -1472,7 +1472,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ConfigInDays {
             get {
-                return ResourceManager.GetString("Db_ConfigInDays", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ConfigInDays", resourceCulture);
             }
         }
         
@@ -1481,7 +1481,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_ConnectionString {
             get {
-                return ResourceManager.GetString("Db_ConnectionString", BcGla9fO8C);
+                return ResourceManager.GetString("Db_ConnectionString", resourceCulture);
             }
         }
         
@@ -1490,7 +1490,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_DatabaseSize {
             get {
-                return ResourceManager.GetString("Db_DatabaseSize", BcGla9fO8C);
+                return ResourceManager.GetString("Db_DatabaseSize", resourceCulture);
             }
         }
         
@@ -1499,7 +1499,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_DaysToKeep {
             get {
-                return ResourceManager.GetString("Db_DaysToKeep", BcGla9fO8C);
+                return ResourceManager.GetString("Db_DaysToKeep", resourceCulture);
             }
         }
         
@@ -1508,7 +1508,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_DescriptionTitle {
             get {
-                return ResourceManager.GetString("Db_DescriptionTitle", BcGla9fO8C);
+                return ResourceManager.GetString("Db_DescriptionTitle", resourceCulture);
             }
         }
         
@@ -1517,7 +1517,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_DialogTitle {
             get {
-                return ResourceManager.GetString("Db_DialogTitle", BcGla9fO8C);
+                return ResourceManager.GetString("Db_DialogTitle", resourceCulture);
             }
         }
         
@@ -1526,7 +1526,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Duration {
             get {
-                return ResourceManager.GetString("Db_Duration", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Duration", resourceCulture);
             }
         }
         
@@ -1535,7 +1535,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Edit {
             get {
-                return ResourceManager.GetString("Db_Edit", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Edit", resourceCulture);
             }
         }
         
@@ -1544,7 +1544,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Edit_Description {
             get {
-                return ResourceManager.GetString("Db_Edit_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Edit_Description", resourceCulture);
             }
         }
         
@@ -1553,7 +1553,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_EditArchive_Description {
             get {
-                return ResourceManager.GetString("Db_EditArchive_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Db_EditArchive_Description", resourceCulture);
             }
         }
         
@@ -1562,7 +1562,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_EndDate {
             get {
-                return ResourceManager.GetString("Db_EndDate", BcGla9fO8C);
+                return ResourceManager.GetString("Db_EndDate", resourceCulture);
             }
         }
         
@@ -1571,7 +1571,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_EstimatedDataSize {
             get {
-                return ResourceManager.GetString("Db_EstimatedDataSize", BcGla9fO8C);
+                return ResourceManager.GetString("Db_EstimatedDataSize", resourceCulture);
             }
         }
         
@@ -1580,7 +1580,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_HHmm {
             get {
-                return ResourceManager.GetString("Db_HHmm", BcGla9fO8C);
+                return ResourceManager.GetString("Db_HHmm", resourceCulture);
             }
         }
         
@@ -1589,7 +1589,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_MaintenanceDesc {
             get {
-                return ResourceManager.GetString("Db_MaintenanceDesc", BcGla9fO8C);
+                return ResourceManager.GetString("Db_MaintenanceDesc", resourceCulture);
             }
         }
         
@@ -1598,7 +1598,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Name {
             get {
-                return ResourceManager.GetString("Db_Name", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Name", resourceCulture);
             }
         }
         
@@ -1607,7 +1607,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Operation {
             get {
-                return ResourceManager.GetString("Db_Operation", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Operation", resourceCulture);
             }
         }
         
@@ -1616,7 +1616,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Production {
             get {
-                return ResourceManager.GetString("Db_Production", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Production", resourceCulture);
             }
         }
         
@@ -1625,7 +1625,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Provider {
             get {
-                return ResourceManager.GetString("Db_Provider", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Provider", resourceCulture);
             }
         }
         
@@ -1634,7 +1634,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_RecordCount {
             get {
-                return ResourceManager.GetString("Db_RecordCount", BcGla9fO8C);
+                return ResourceManager.GetString("Db_RecordCount", resourceCulture);
             }
         }
         
@@ -1643,7 +1643,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Refresh {
             get {
-                return ResourceManager.GetString("Db_Refresh", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Refresh", resourceCulture);
             }
         }
         
@@ -1652,7 +1652,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Run {
             get {
-                return ResourceManager.GetString("Db_Run", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Run", resourceCulture);
             }
         }
         
@@ -1661,7 +1661,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_SelectArchive_Description {
             get {
-                return ResourceManager.GetString("Db_SelectArchive_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Db_SelectArchive_Description", resourceCulture);
             }
         }
         
@@ -1670,7 +1670,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Tansfer {
             get {
-                return ResourceManager.GetString("Db_Tansfer", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Tansfer", resourceCulture);
             }
         }
         
@@ -1679,7 +1679,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleConnection {
             get {
-                return ResourceManager.GetString("Db_TitleConnection", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleConnection", resourceCulture);
             }
         }
         
@@ -1688,7 +1688,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleDbInformation {
             get {
-                return ResourceManager.GetString("Db_TitleDbInformation", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleDbInformation", resourceCulture);
             }
         }
         
@@ -1697,7 +1697,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleFormAddArchive {
             get {
-                return ResourceManager.GetString("Db_TitleFormAddArchive", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleFormAddArchive", resourceCulture);
             }
         }
         
@@ -1706,7 +1706,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleFormArchiving {
             get {
-                return ResourceManager.GetString("Db_TitleFormArchiving", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleFormArchiving", resourceCulture);
             }
         }
         
@@ -1715,7 +1715,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleFormEdit {
             get {
-                return ResourceManager.GetString("Db_TitleFormEdit", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleFormEdit", resourceCulture);
             }
         }
         
@@ -1724,7 +1724,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleFormEditArchive {
             get {
-                return ResourceManager.GetString("Db_TitleFormEditArchive", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleFormEditArchive", resourceCulture);
             }
         }
         
@@ -1733,7 +1733,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleFormTransfer {
             get {
-                return ResourceManager.GetString("Db_TitleFormTransfer", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleFormTransfer", resourceCulture);
             }
         }
         
@@ -1742,7 +1742,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_TitleScheduling {
             get {
-                return ResourceManager.GetString("Db_TitleScheduling", BcGla9fO8C);
+                return ResourceManager.GetString("Db_TitleScheduling", resourceCulture);
             }
         }
         
@@ -1751,7 +1751,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_Completed {
             get {
-                return ResourceManager.GetString("Db_Transfer_Completed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_Completed", resourceCulture);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_Description {
             get {
-                return ResourceManager.GetString("Db_Transfer_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_Description", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_Failed {
             get {
-                return ResourceManager.GetString("Db_Transfer_Failed", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_Failed", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_FromDb {
             get {
-                return ResourceManager.GetString("Db_Transfer_FromDb", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_FromDb", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_Question {
             get {
-                return ResourceManager.GetString("Db_Transfer_Question", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_Question", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Db_Transfer_ToDb {
             get {
-                return ResourceManager.GetString("Db_Transfer_ToDb", BcGla9fO8C);
+                return ResourceManager.GetString("Db_Transfer_ToDb", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Deactivated {
             get {
-                return ResourceManager.GetString("Deactivated", BcGla9fO8C);
+                return ResourceManager.GetString("Deactivated", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Delete {
             get {
-                return ResourceManager.GetString("Delete", BcGla9fO8C);
+                return ResourceManager.GetString("Delete", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Deletes {
             get {
-                return ResourceManager.GetString("Deletes", BcGla9fO8C);
+                return ResourceManager.GetString("Deletes", resourceCulture);
             }
         }
 
@@ -81,7 +81,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Deny {
             get {
-                return ResourceManager.GetString("Deny", BcGla9fO8C);
+                return ResourceManager.GetString("Deny", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DescriptionScheduledSnapshot {
             get {
-                return ResourceManager.GetString("DescriptionScheduledSnapshot", BcGla9fO8C);
+                return ResourceManager.GetString("DescriptionScheduledSnapshot", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Disable {
             get {
-                return ResourceManager.GetString("Disable", BcGla9fO8C);
+                return ResourceManager.GetString("Disable", resourceCulture);
             }
         }
 
@@ -108,7 +108,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DisableAlert {
             get {
-                return ResourceManager.GetString("DisableAlert", BcGla9fO8C);
+                return ResourceManager.GetString("DisableAlert", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Disabled {
             get {
-                return ResourceManager.GetString("Disabled", BcGla9fO8C);
+                return ResourceManager.GetString("Disabled", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DisablingAudit {
             get {
-                return ResourceManager.GetString("DisablingAudit", BcGla9fO8C);
+                return ResourceManager.GetString("DisablingAudit", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DisplayExportedFile {
             get {
-                return ResourceManager.GetString("DisplayExportedFile", BcGla9fO8C);
+                return ResourceManager.GetString("DisplayExportedFile", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DisplayingData {
             get {
-                return ResourceManager.GetString("DisplayingData", BcGla9fO8C);
+                return ResourceManager.GetString("DisplayingData", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Domain {
             get {
-                return ResourceManager.GetString("Domain", BcGla9fO8C);
+                return ResourceManager.GetString("Domain", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Domain1 {
             get {
-                return ResourceManager.GetString("Domain1", BcGla9fO8C);
+                return ResourceManager.GetString("Domain1", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DomainName {
             get {
-                return ResourceManager.GetString("DomainName", BcGla9fO8C);
+                return ResourceManager.GetString("DomainName", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Done {
             get {
-                return ResourceManager.GetString("Done", BcGla9fO8C);
+                return ResourceManager.GetString("Done", resourceCulture);
             }
         }
 
@@ -189,7 +189,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DontUpdate {
             get {
-                return ResourceManager.GetString("DontUpdate", BcGla9fO8C);
+                return ResourceManager.GetString("DontUpdate", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Download {
             get {
-                return ResourceManager.GetString("Download", BcGla9fO8C);
+                return ResourceManager.GetString("Download", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DownloadDone {
             get {
-                return ResourceManager.GetString("DownloadDone", BcGla9fO8C);
+                return ResourceManager.GetString("DownloadDone", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DownloadingPercent {
             get {
-                return ResourceManager.GetString("DownloadingPercent", BcGla9fO8C);
+                return ResourceManager.GetString("DownloadingPercent", resourceCulture);
             }
         }
         
@@ -226,7 +226,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DownloadNewVersionAgain {
             get {
-                return ResourceManager.GetString("DownloadNewVersionAgain", BcGla9fO8C);
+                return ResourceManager.GetString("DownloadNewVersionAgain", resourceCulture);
             }
         }
         
@@ -235,7 +235,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string DropboxEvent {
             get {
-                return ResourceManager.GetString("DropboxEvent", BcGla9fO8C);
+                return ResourceManager.GetString("DropboxEvent", resourceCulture);
             }
         }
         
@@ -244,7 +244,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeEmail {
             get {
-                object obj = ResourceManager.GetObject("EdgeEmail", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeEmail", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -254,7 +254,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeExecutable {
             get {
-                object obj = ResourceManager.GetObject("EdgeExecutable", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeExecutable", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -264,7 +264,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeFavorite {
             get {
-                object obj = ResourceManager.GetObject("EdgeFavorite", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeFavorite", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -274,7 +274,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeFile {
             get {
-                object obj = ResourceManager.GetObject("EdgeFile", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeFile", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -284,7 +284,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeFolder {
             get {
-                object obj = ResourceManager.GetObject("EdgeFolder", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeFolder", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -294,7 +294,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeGroup {
             get {
-                object obj = ResourceManager.GetObject("EdgeGroup", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeGroup", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -304,7 +304,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeServer {
             get {
-                object obj = ResourceManager.GetObject("EdgeServer", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeServer", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -314,7 +314,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeUser {
             get {
-                object obj = ResourceManager.GetObject("EdgeUser", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeUser", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -324,7 +324,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EdgeUserAccount {
             get {
-                object obj = ResourceManager.GetObject("EdgeUserAccount", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EdgeUserAccount", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -334,7 +334,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Edit {
             get {
-                return ResourceManager.GetString("Edit", BcGla9fO8C);
+                return ResourceManager.GetString("Edit", resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EffectivePath {
             get {
-                return ResourceManager.GetString("EffectivePath", BcGla9fO8C);
+                return ResourceManager.GetString("EffectivePath", resourceCulture);
             }
         }
         
@@ -352,7 +352,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Email {
             get {
-                return ResourceManager.GetString("Email", BcGla9fO8C);
+                return ResourceManager.GetString("Email", resourceCulture);
             }
         }
         
@@ -361,7 +361,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailAddress {
             get {
-                return ResourceManager.GetString("EmailAddress", BcGla9fO8C);
+                return ResourceManager.GetString("EmailAddress", resourceCulture);
             }
         }
 
@@ -370,7 +370,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailBody {
             get {
-                return ResourceManager.GetString("EmailBody", BcGla9fO8C);
+                return ResourceManager.GetString("EmailBody", resourceCulture);
             }
         }
         
@@ -379,7 +379,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailNotifications {
             get {
-                return ResourceManager.GetString("EmailNotifications", BcGla9fO8C);
+                return ResourceManager.GetString("EmailNotifications", resourceCulture);
             }
         }
         
@@ -388,7 +388,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailNotificationsExplain {
             get {
-                return ResourceManager.GetString("EmailNotificationsExplain", BcGla9fO8C);
+                return ResourceManager.GetString("EmailNotificationsExplain", resourceCulture);
             }
         }
         
@@ -397,7 +397,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailSend {
             get {
-                return ResourceManager.GetString("EmailSend", BcGla9fO8C);
+                return ResourceManager.GetString("EmailSend", resourceCulture);
             }
         }
         
@@ -406,7 +406,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailSettingNotConfigure {
             get {
-                return ResourceManager.GetString("EmailSettingNotConfigure", BcGla9fO8C);
+                return ResourceManager.GetString("EmailSettingNotConfigure", resourceCulture);
             }
         }
         
@@ -415,7 +415,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmailSubject {
             get {
-                return ResourceManager.GetString("EmailSubject", BcGla9fO8C);
+                return ResourceManager.GetString("EmailSubject", resourceCulture);
             }
         }
         
@@ -424,7 +424,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EmptyBox1 {
             get {
-                object obj = ResourceManager.GetObject("EmptyBox1", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("EmptyBox1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -434,7 +434,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmptySnapshotGenerateNew {
             get {
-                return ResourceManager.GetString("EmptySnapshotGenerateNew", BcGla9fO8C);
+                return ResourceManager.GetString("EmptySnapshotGenerateNew", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmptySnapshotText {
             get {
-                return ResourceManager.GetString("EmptySnapshotText", BcGla9fO8C);
+                return ResourceManager.GetString("EmptySnapshotText", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EmptySnapshotTitle {
             get {
-                return ResourceManager.GetString("EmptySnapshotTitle", BcGla9fO8C);
+                return ResourceManager.GetString("EmptySnapshotTitle", resourceCulture);
             }
         }
 
@@ -461,7 +461,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Enable {
             get {
-                return ResourceManager.GetString("Enable", BcGla9fO8C);
+                return ResourceManager.GetString("Enable", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EnableAutomaticMaintenance {
             get {
-                return ResourceManager.GetString("EnableAutomaticMaintenance", BcGla9fO8C);
+                return ResourceManager.GetString("EnableAutomaticMaintenance", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Enabled {
             get {
-                return ResourceManager.GetString("Enabled", BcGla9fO8C);
+                return ResourceManager.GetString("Enabled", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EnablingAudit {
             get {
-                return ResourceManager.GetString("EnablingAudit", BcGla9fO8C);
+                return ResourceManager.GetString("EnablingAudit", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EnforceNtfsAuditInherit {
             get {
-                return ResourceManager.GetString("EnforceNtfsAuditInherit", BcGla9fO8C);
+                return ResourceManager.GetString("EnforceNtfsAuditInherit", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Error {
             get {
-                return ResourceManager.GetString("Error", BcGla9fO8C);
+                return ResourceManager.GetString("Error", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Error_PortNumber {
             get {
-                return ResourceManager.GetString("Error_PortNumber", BcGla9fO8C);
+                return ResourceManager.GetString("Error_PortNumber", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ErrorFilterGroup {
             get {
-                return ResourceManager.GetString("ErrorFilterGroup", BcGla9fO8C);
+                return ResourceManager.GetString("ErrorFilterGroup", resourceCulture);
             }
         }
         
@@ -533,7 +533,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ErrorReconnectService {
             get {
-                return ResourceManager.GetString("ErrorReconnectService", BcGla9fO8C);
+                return ResourceManager.GetString("ErrorReconnectService", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Evaluation {
             get {
-                return ResourceManager.GetString("Evaluation", BcGla9fO8C);
+                return ResourceManager.GetString("Evaluation", resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_ArchiveAll {
             get {
-                return ResourceManager.GetString("EventCleanOperation_ArchiveAll", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_ArchiveAll", resourceCulture);
             }
         }
         
@@ -560,7 +560,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_ArchiveOlderThan {
             get {
-                return ResourceManager.GetString("EventCleanOperation_ArchiveOlderThan", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_ArchiveOlderThan", resourceCulture);
             }
         }
         
@@ -569,7 +569,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_ClearAll {
             get {
-                return ResourceManager.GetString("EventCleanOperation_ClearAll", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_ClearAll", resourceCulture);
             }
         }
         
@@ -578,7 +578,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_DoNothing {
             get {
-                return ResourceManager.GetString("EventCleanOperation_DoNothing", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_DoNothing", resourceCulture);
             }
         }
         
@@ -587,7 +587,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_Maintenance {
             get {
-                return ResourceManager.GetString("EventCleanOperation_Maintenance", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_Maintenance", resourceCulture);
             }
         }
         
@@ -596,7 +596,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCleanOperation_RemoveOlderThan {
             get {
-                return ResourceManager.GetString("EventCleanOperation_RemoveOlderThan", BcGla9fO8C);
+                return ResourceManager.GetString("EventCleanOperation_RemoveOlderThan", resourceCulture);
             }
         }
         
@@ -605,7 +605,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventCount {
             get {
-                return ResourceManager.GetString("EventCount", BcGla9fO8C);
+                return ResourceManager.GetString("EventCount", resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventDetail {
             get {
-                return ResourceManager.GetString("EventDetail", BcGla9fO8C);
+                return ResourceManager.GetString("EventDetail", resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string events {
             get {
-                return ResourceManager.GetString("events", BcGla9fO8C);
+                return ResourceManager.GetString("events", resourceCulture);
             }
         }
         
@@ -632,7 +632,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventSection {
             get {
-                return ResourceManager.GetString("EventSection", BcGla9fO8C);
+                return ResourceManager.GetString("EventSection", resourceCulture);
             }
         }
         
@@ -641,7 +641,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string EventSource {
             get {
-                return ResourceManager.GetString("EventSource", BcGla9fO8C);
+                return ResourceManager.GetString("EventSource", resourceCulture);
             }
         }
         
@@ -650,7 +650,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludedAccounts {
             get {
-                return ResourceManager.GetString("ExcludedAccounts", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludedAccounts", resourceCulture);
             }
         }
         
@@ -659,7 +659,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludedExecutables {
             get {
-                return ResourceManager.GetString("ExcludedExecutables", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludedExecutables", resourceCulture);
             }
         }
         
@@ -668,7 +668,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludedExtensions {
             get {
-                return ResourceManager.GetString("ExcludedExtensions", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludedExtensions", resourceCulture);
             }
         }
         
@@ -677,7 +677,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludedFilePatterns {
             get {
-                return ResourceManager.GetString("ExcludedFilePatterns", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludedFilePatterns", resourceCulture);
             }
         }
         
@@ -686,7 +686,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludedHours_Text {
             get {
-                return ResourceManager.GetString("ExcludedHours_Text", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludedHours_Text", resourceCulture);
             }
         }
         
@@ -695,7 +695,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExcludeFollowingHours {
             get {
-                return ResourceManager.GetString("ExcludeFollowingHours", BcGla9fO8C);
+                return ResourceManager.GetString("ExcludeFollowingHours", resourceCulture);
             }
         }
         
@@ -704,7 +704,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_AddNewScript {
             get {
-                return ResourceManager.GetString("Exe_AddNewScript", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_AddNewScript", resourceCulture);
             }
         }
         
@@ -713,7 +713,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_AlertConcerned {
             get {
-                return ResourceManager.GetString("Exe_AlertConcerned", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_AlertConcerned", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Alerts {
             get {
-                return ResourceManager.GetString("Exe_Alerts", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Alerts", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Arguments {
             get {
-                return ResourceManager.GetString("Exe_Arguments", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Arguments", resourceCulture);
             }
         }
         
@@ -740,7 +740,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ChooseProcessName {
             get {
-                return ResourceManager.GetString("Exe_ChooseProcessName", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ChooseProcessName", resourceCulture);
             }
         }
         
@@ -749,7 +749,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ConfirmDelete1 {
             get {
-                return ResourceManager.GetString("Exe_ConfirmDelete1", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ConfirmDelete1", resourceCulture);
             }
         }
         
@@ -760,7 +760,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ConfirmDelete2 {
             get {
-                return ResourceManager.GetString("Exe_ConfirmDelete2", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ConfirmDelete2", resourceCulture);
             }
         }
         
@@ -769,7 +769,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Description {
             get {
-                return ResourceManager.GetString("Exe_Description", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Description", resourceCulture);
             }
         }
         
@@ -778,7 +778,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_DialogFilter {
             get {
-                return ResourceManager.GetString("Exe_DialogFilter", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_DialogFilter", resourceCulture);
             }
         }
         
@@ -787,7 +787,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Domain {
             get {
-                return ResourceManager.GetString("Exe_Domain", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Domain", resourceCulture);
             }
         }
         
@@ -796,7 +796,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Edit {
             get {
-                return ResourceManager.GetString("Exe_Edit", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Edit", resourceCulture);
             }
         }
         
@@ -805,7 +805,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_EditScript {
             get {
-                return ResourceManager.GetString("Exe_EditScript", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_EditScript", resourceCulture);
             }
         }
         
@@ -814,7 +814,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Executable {
             get {
-                return ResourceManager.GetString("Exe_Executable", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Executable", resourceCulture);
             }
         }
         
@@ -823,7 +823,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ExecutedScript {
             get {
-                return ResourceManager.GetString("Exe_ExecutedScript", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ExecutedScript", resourceCulture);
             }
         }
         
@@ -832,7 +832,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Name {
             get {
-                return ResourceManager.GetString("Exe_Name", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Name", resourceCulture);
             }
         }
         
@@ -841,7 +841,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Password {
             get {
-                return ResourceManager.GetString("Exe_Password", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Password", resourceCulture);
             }
         }
         
@@ -850,7 +850,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_PredefinedDesc {
             get {
-                return ResourceManager.GetString("Exe_PredefinedDesc", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_PredefinedDesc", resourceCulture);
             }
         }
         
@@ -859,7 +859,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_PredefinedScripts {
             get {
-                return ResourceManager.GetString("Exe_PredefinedScripts", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_PredefinedScripts", resourceCulture);
             }
         }
         
@@ -868,7 +868,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_RansomwareScript {
             get {
-                return ResourceManager.GetString("Exe_RansomwareScript", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_RansomwareScript", resourceCulture);
             }
         }
         
@@ -877,7 +877,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_SameNameProcess {
             get {
-                return ResourceManager.GetString("Exe_SameNameProcess", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_SameNameProcess", resourceCulture);
             }
         }
         
@@ -886,7 +886,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ScriptSettings {
             get {
-                return ResourceManager.GetString("Exe_ScriptSettings", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ScriptSettings", resourceCulture);
             }
         }
         
@@ -895,7 +895,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ScriptUsedBy {
             get {
-                return ResourceManager.GetString("Exe_ScriptUsedBy", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ScriptUsedBy", resourceCulture);
             }
         }
         
@@ -904,7 +904,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_StandardScript {
             get {
-                return ResourceManager.GetString("Exe_StandardScript", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_StandardScript", resourceCulture);
             }
         }
         
@@ -913,7 +913,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Username {
             get {
-                return ResourceManager.GetString("Exe_Username", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Username", resourceCulture);
             }
         }
         
@@ -922,7 +922,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_ViewScripts {
             get {
-                return ResourceManager.GetString("Exe_ViewScripts", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_ViewScripts", resourceCulture);
             }
         }
         
@@ -931,7 +931,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_Warning {
             get {
-                return ResourceManager.GetString("Exe_Warning", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_Warning", resourceCulture);
             }
         }
         
@@ -940,7 +940,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_WarningDelete {
             get {
-                return ResourceManager.GetString("Exe_WarningDelete", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_WarningDelete", resourceCulture);
             }
         }
         
@@ -949,7 +949,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Exe_WorkingFolder {
             get {
-                return ResourceManager.GetString("Exe_WorkingFolder", BcGla9fO8C);
+                return ResourceManager.GetString("Exe_WorkingFolder", resourceCulture);
             }
         }
         
@@ -958,7 +958,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Execution {
             get {
-                return ResourceManager.GetString("Execution", BcGla9fO8C);
+                return ResourceManager.GetString("Execution", resourceCulture);
             }
         }
         
@@ -967,7 +967,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Expand {
             get {
-                object obj = ResourceManager.GetObject("Expand", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Expand", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -977,7 +977,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExpandGrid {
             get {
-                return ResourceManager.GetString("ExpandGrid", BcGla9fO8C);
+                return ResourceManager.GetString("ExpandGrid", resourceCulture);
             }
         }
         
@@ -986,7 +986,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Expiration {
             get {
-                return ResourceManager.GetString("Expiration", BcGla9fO8C);
+                return ResourceManager.GetString("Expiration", resourceCulture);
             }
         }
         
@@ -995,7 +995,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExpirationDescription_Evaluation {
             get {
-                return ResourceManager.GetString("ExpirationDescription_Evaluation", BcGla9fO8C);
+                return ResourceManager.GetString("ExpirationDescription_Evaluation", resourceCulture);
             }
         }
         
@@ -1004,7 +1004,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExpirationDescription_Msp {
             get {
-                return ResourceManager.GetString("ExpirationDescription_Msp", BcGla9fO8C);
+                return ResourceManager.GetString("ExpirationDescription_Msp", resourceCulture);
             }
         }
         
@@ -1013,7 +1013,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExpirationDescription_Permanent {
             get {
-                return ResourceManager.GetString("ExpirationDescription_Permanent", BcGla9fO8C);
+                return ResourceManager.GetString("ExpirationDescription_Permanent", resourceCulture);
             }
         }
         
@@ -1022,7 +1022,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExpirationDescription_Subscription {
             get {
-                return ResourceManager.GetString("ExpirationDescription_Subscription", BcGla9fO8C);
+                return ResourceManager.GetString("ExpirationDescription_Subscription", resourceCulture);
             }
         }
         
@@ -1031,7 +1031,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Expired {
             get {
-                return ResourceManager.GetString("Expired", BcGla9fO8C);
+                return ResourceManager.GetString("Expired", resourceCulture);
             }
         }
         
@@ -1040,7 +1040,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Export {
             get {
-                return ResourceManager.GetString("Export", BcGla9fO8C);
+                return ResourceManager.GetString("Export", resourceCulture);
             }
         }
         
@@ -1049,7 +1049,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Export1 {
             get {
-                object obj = ResourceManager.GetObject("Export1", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Export1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1059,7 +1059,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ExportData {
             get {
-                return ResourceManager.GetString("ExportData", BcGla9fO8C);
+                return ResourceManager.GetString("ExportData", resourceCulture);
             }
         }
         
@@ -1068,7 +1068,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FailedConfigureNtfs {
             get {
-                return ResourceManager.GetString("FailedConfigureNtfs", BcGla9fO8C);
+                return ResourceManager.GetString("FailedConfigureNtfs", resourceCulture);
             }
         }
         
@@ -1077,7 +1077,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FailedEnableObjectAccess {
             get {
-                return ResourceManager.GetString("FailedEnableObjectAccess", BcGla9fO8C);
+                return ResourceManager.GetString("FailedEnableObjectAccess", resourceCulture);
             }
         }
         
@@ -1086,7 +1086,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FASupportQuestion {
             get {
-                return ResourceManager.GetString("FASupportQuestion", BcGla9fO8C);
+                return ResourceManager.GetString("FASupportQuestion", resourceCulture);
             }
         }
         
@@ -1095,7 +1095,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string File {
             get {
-                return ResourceManager.GetString("File", BcGla9fO8C);
+                return ResourceManager.GetString("File", resourceCulture);
             }
         }
         
@@ -1104,7 +1104,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string File2 {
             get {
-                return ResourceManager.GetString("File2", BcGla9fO8C);
+                return ResourceManager.GetString("File2", resourceCulture);
             }
         }
 
@@ -1113,7 +1113,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileAccessConfig_Title {
             get {
-                return ResourceManager.GetString("FileAccessConfig_Title", BcGla9fO8C);
+                return ResourceManager.GetString("FileAccessConfig_Title", resourceCulture);
             }
         }
         
@@ -1122,7 +1122,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileAccessViewer {
             get {
-                return ResourceManager.GetString("FileAccessViewer", BcGla9fO8C);
+                return ResourceManager.GetString("FileAccessViewer", resourceCulture);
             }
         }
         
@@ -1131,7 +1131,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileAuditSchedulerConfig_title {
             get {
-                return ResourceManager.GetString("FileAuditSchedulerConfig_title", BcGla9fO8C);
+                return ResourceManager.GetString("FileAuditSchedulerConfig_title", resourceCulture);
             }
         }
         
@@ -1140,7 +1140,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap FiledResultBad {
             get {
-                object obj = ResourceManager.GetObject("FiledResultBad", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("FiledResultBad", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1150,7 +1150,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap FiledResultOk {
             get {
-                object obj = ResourceManager.GetObject("FiledResultOk", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("FiledResultOk", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1160,7 +1160,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileName {
             get {
-                return ResourceManager.GetString("FileName", BcGla9fO8C);
+                return ResourceManager.GetString("FileName", resourceCulture);
             }
         }
         
@@ -1169,7 +1169,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_Archive {
             get {
-                return ResourceManager.GetString("FileProperties_Archive", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_Archive", resourceCulture);
             }
         }
         
@@ -1178,7 +1178,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_Compressed {
             get {
-                return ResourceManager.GetString("FileProperties_Compressed", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_Compressed", resourceCulture);
             }
         }
         
@@ -1187,7 +1187,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_CompressedSize {
             get {
-                return ResourceManager.GetString("FileProperties_CompressedSize", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_CompressedSize", resourceCulture);
             }
         }
         
@@ -1196,7 +1196,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_Encrypted {
             get {
-                return ResourceManager.GetString("FileProperties_Encrypted", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_Encrypted", resourceCulture);
             }
         }
         
@@ -1205,7 +1205,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_Hidden {
             get {
-                return ResourceManager.GetString("FileProperties_Hidden", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_Hidden", resourceCulture);
             }
         }
         
@@ -1214,7 +1214,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_ReadOnly {
             get {
-                return ResourceManager.GetString("FileProperties_ReadOnly", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_ReadOnly", resourceCulture);
             }
         }
         
@@ -1223,7 +1223,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_RealSize {
             get {
-                return ResourceManager.GetString("FileProperties_RealSize", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_RealSize", resourceCulture);
             }
         }
         
@@ -1232,7 +1232,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_RootSize {
             get {
-                return ResourceManager.GetString("FileProperties_RootSize", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_RootSize", resourceCulture);
             }
         }
         
@@ -1241,7 +1241,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_TimeAccessed {
             get {
-                return ResourceManager.GetString("FileProperties_TimeAccessed", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_TimeAccessed", resourceCulture);
             }
         }
         
@@ -1250,7 +1250,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_TimeCreated {
             get {
-                return ResourceManager.GetString("FileProperties_TimeCreated", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_TimeCreated", resourceCulture);
             }
         }
         
@@ -1259,7 +1259,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileProperties_TimeModified {
             get {
-                return ResourceManager.GetString("FileProperties_TimeModified", BcGla9fO8C);
+                return ResourceManager.GetString("FileProperties_TimeModified", resourceCulture);
             }
         }
         
@@ -1268,7 +1268,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileRecording {
             get {
-                return ResourceManager.GetString("FileRecording", BcGla9fO8C);
+                return ResourceManager.GetString("FileRecording", resourceCulture);
             }
         }
         
@@ -1277,7 +1277,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Files {
             get {
-                return ResourceManager.GetString("Files", BcGla9fO8C);
+                return ResourceManager.GetString("Files", resourceCulture);
             }
         }
         
@@ -1286,7 +1286,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Files2 {
             get {
-                return ResourceManager.GetString("Files2", BcGla9fO8C);
+                return ResourceManager.GetString("Files2", resourceCulture);
             }
         }
         
@@ -1295,7 +1295,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FileSection {
             get {
-                return ResourceManager.GetString("FileSection", BcGla9fO8C);
+                return ResourceManager.GetString("FileSection", resourceCulture);
             }
         }
         
@@ -1304,7 +1304,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FilesProperties {
             get {
-                return ResourceManager.GetString("FilesProperties", BcGla9fO8C);
+                return ResourceManager.GetString("FilesProperties", resourceCulture);
             }
         }
         
@@ -1313,7 +1313,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FilesSection {
             get {
-                return ResourceManager.GetString("FilesSection", BcGla9fO8C);
+                return ResourceManager.GetString("FilesSection", resourceCulture);
             }
         }
         
@@ -1322,7 +1322,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Filter {
             get {
-                return ResourceManager.GetString("Filter", BcGla9fO8C);
+                return ResourceManager.GetString("Filter", resourceCulture);
             }
         }
         
@@ -1331,7 +1331,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Filter_Application {
             get {
-                return ResourceManager.GetString("Filter_Application", BcGla9fO8C);
+                return ResourceManager.GetString("Filter_Application", resourceCulture);
             }
         }
         
@@ -1340,7 +1340,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FilterApplied {
             get {
-                return ResourceManager.GetString("FilterApplied", BcGla9fO8C);
+                return ResourceManager.GetString("FilterApplied", resourceCulture);
             }
         }
 
@@ -1349,7 +1349,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Filters {
             get {
-                return ResourceManager.GetString("Filters", BcGla9fO8C);
+                return ResourceManager.GetString("Filters", resourceCulture);
             }
         }
 
@@ -1358,7 +1358,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FiltersApplied {
             get {
-                return ResourceManager.GetString("FiltersApplied", BcGla9fO8C);
+                return ResourceManager.GetString("FiltersApplied", resourceCulture);
             }
         }
         
@@ -1367,7 +1367,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FilterServerSelected {
             get {
-                return ResourceManager.GetString("FilterServerSelected", BcGla9fO8C);
+                return ResourceManager.GetString("FilterServerSelected", resourceCulture);
             }
         }
 
@@ -1376,7 +1376,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap find_gray_18 {
             get {
-                object obj = ResourceManager.GetObject("find_gray_18", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("find_gray_18", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1386,7 +1386,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Finish {
             get {
-                return ResourceManager.GetString("Finish", BcGla9fO8C);
+                return ResourceManager.GetString("Finish", resourceCulture);
             }
         }
         
@@ -1395,7 +1395,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FirstWeek {
             get {
-                return ResourceManager.GetString("FirstWeek", BcGla9fO8C);
+                return ResourceManager.GetString("FirstWeek", resourceCulture);
             }
         }
         
@@ -1404,7 +1404,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Folder {
             get {
-                return ResourceManager.GetString("Folder", BcGla9fO8C);
+                return ResourceManager.GetString("Folder", resourceCulture);
             }
         }
         
@@ -1413,7 +1413,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Folder2 {
             get {
-                return ResourceManager.GetString("Folder2", BcGla9fO8C);
+                return ResourceManager.GetString("Folder2", resourceCulture);
             }
         }
         
@@ -1422,7 +1422,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Folders {
             get {
-                return ResourceManager.GetString("Folders", BcGla9fO8C);
+                return ResourceManager.GetString("Folders", resourceCulture);
             }
         }
         
@@ -1431,7 +1431,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Folders2 {
             get {
-                return ResourceManager.GetString("Folders2", BcGla9fO8C);
+                return ResourceManager.GetString("Folders2", resourceCulture);
             }
         }
         
@@ -1440,7 +1440,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FoldersProperties {
             get {
-                return ResourceManager.GetString("FoldersProperties", BcGla9fO8C);
+                return ResourceManager.GetString("FoldersProperties", resourceCulture);
             }
         }
         
@@ -1449,7 +1449,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FourthWeek {
             get {
-                return ResourceManager.GetString("FourthWeek", BcGla9fO8C);
+                return ResourceManager.GetString("FourthWeek", resourceCulture);
             }
         }
         
@@ -1458,7 +1458,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FrequencyAlerts {
             get {
-                return ResourceManager.GetString("FrequencyAlerts", BcGla9fO8C);
+                return ResourceManager.GetString("FrequencyAlerts", resourceCulture);
             }
         }
         
@@ -1467,7 +1467,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FrequencyAlerts_Explain {
             get {
-                return ResourceManager.GetString("FrequencyAlerts_Explain", BcGla9fO8C);
+                return ResourceManager.GetString("FrequencyAlerts_Explain", resourceCulture);
             }
         }
         
@@ -1476,7 +1476,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Friday {
             get {
-                return ResourceManager.GetString("Friday", BcGla9fO8C);
+                return ResourceManager.GetString("Friday", resourceCulture);
             }
         }
         
@@ -1485,7 +1485,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string From {
             get {
-                return ResourceManager.GetString("From", BcGla9fO8C);
+                return ResourceManager.GetString("From", resourceCulture);
             }
         }
         
@@ -1494,7 +1494,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string FromTheNetwork {
             get {
-                return ResourceManager.GetString("FromTheNetwork", BcGla9fO8C);
+                return ResourceManager.GetString("FromTheNetwork", resourceCulture);
             }
         }
         
@@ -1503,7 +1503,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Generate {
             get {
-                return ResourceManager.GetString("Generate", BcGla9fO8C);
+                return ResourceManager.GetString("Generate", resourceCulture);
             }
         }
         
@@ -1512,7 +1512,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GettingStartedGuidePdf {
             get {
-                return ResourceManager.GetString("GettingStartedGuidePdf", BcGla9fO8C);
+                return ResourceManager.GetString("GettingStartedGuidePdf", resourceCulture);
             }
         }
         
@@ -1521,7 +1521,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gif_disabling {
             get {
-                object obj = ResourceManager.GetObject("gif_disabling", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("gif_disabling", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1531,7 +1531,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gif_enabling {
             get {
-                object obj = ResourceManager.GetObject("gif_enabling", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("gif_enabling", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1541,7 +1541,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gif_revoking {
             get {
-                object obj = ResourceManager.GetObject("gif_revoking", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("gif_revoking", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1551,7 +1551,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Google {
             get {
-                return ResourceManager.GetString("Google", BcGla9fO8C);
+                return ResourceManager.GetString("Google", resourceCulture);
             }
         }
         
@@ -1560,7 +1560,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GoogleDriveEvent {
             get {
-                return ResourceManager.GetString("GoogleDriveEvent", BcGla9fO8C);
+                return ResourceManager.GetString("GoogleDriveEvent", resourceCulture);
             }
         }
         
@@ -1569,7 +1569,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridAccessMask {
             get {
-                return ResourceManager.GetString("GridAccessMask", BcGla9fO8C);
+                return ResourceManager.GetString("GridAccessMask", resourceCulture);
             }
         }
         
@@ -1578,7 +1578,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridAccessType {
             get {
-                return ResourceManager.GetString("GridAccessType", BcGla9fO8C);
+                return ResourceManager.GetString("GridAccessType", resourceCulture);
             }
         }
         
@@ -1587,7 +1587,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridClientAddress {
             get {
-                return ResourceManager.GetString("GridClientAddress", BcGla9fO8C);
+                return ResourceManager.GetString("GridClientAddress", resourceCulture);
             }
         }
         
@@ -1596,7 +1596,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridClientName {
             get {
-                return ResourceManager.GetString("GridClientName", BcGla9fO8C);
+                return ResourceManager.GetString("GridClientName", resourceCulture);
             }
         }
         
@@ -1605,7 +1605,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridComputer {
             get {
-                return ResourceManager.GetString("GridComputer", BcGla9fO8C);
+                return ResourceManager.GetString("GridComputer", resourceCulture);
             }
         }
         
@@ -1614,7 +1614,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridDomainName {
             get {
-                return ResourceManager.GetString("GridDomainName", BcGla9fO8C);
+                return ResourceManager.GetString("GridDomainName", resourceCulture);
             }
         }
         
@@ -1623,7 +1623,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridEventTime {
             get {
-                return ResourceManager.GetString("GridEventTime", BcGla9fO8C);
+                return ResourceManager.GetString("GridEventTime", resourceCulture);
             }
         }
         
@@ -1632,7 +1632,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridFilename {
             get {
-                return ResourceManager.GetString("GridFilename", BcGla9fO8C);
+                return ResourceManager.GetString("GridFilename", resourceCulture);
             }
         }
         
@@ -1641,7 +1641,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridObjectType {
             get {
-                return ResourceManager.GetString("GridObjectType", BcGla9fO8C);
+                return ResourceManager.GetString("GridObjectType", resourceCulture);
             }
         }
         
@@ -1650,7 +1650,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridProcess {
             get {
-                return ResourceManager.GetString("GridProcess", BcGla9fO8C);
+                return ResourceManager.GetString("GridProcess", resourceCulture);
             }
         }
         
@@ -1659,7 +1659,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridRecordNumber {
             get {
-                return ResourceManager.GetString("GridRecordNumber", BcGla9fO8C);
+                return ResourceManager.GetString("GridRecordNumber", resourceCulture);
             }
         }
         
@@ -1668,7 +1668,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridStatus {
             get {
-                return ResourceManager.GetString("GridStatus", BcGla9fO8C);
+                return ResourceManager.GetString("GridStatus", resourceCulture);
             }
         }
         
@@ -1677,7 +1677,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string GridUserAccount {
             get {
-                return ResourceManager.GetString("GridUserAccount", BcGla9fO8C);
+                return ResourceManager.GetString("GridUserAccount", resourceCulture);
             }
         }
         
@@ -1686,7 +1686,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Group {
             get {
-                return ResourceManager.GetString("Group", BcGla9fO8C);
+                return ResourceManager.GetString("Group", resourceCulture);
             }
         }
         
@@ -1695,7 +1695,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_Cancel {
             get {
-                object obj = ResourceManager.GetObject("Help_Cancel", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Help_Cancel", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1705,7 +1705,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_Download {
             get {
-                object obj = ResourceManager.GetObject("Help_Download", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Help_Download", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1715,7 +1715,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_Downloading {
             get {
-                object obj = ResourceManager.GetObject("Help_Downloading", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Help_Downloading", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1725,7 +1725,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_Install {
             get {
-                object obj = ResourceManager.GetObject("Help_Install", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Help_Install", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1735,7 +1735,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Help_Maintenance {
             get {
-                object obj = ResourceManager.GetObject("Help_Maintenance", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Help_Maintenance", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1745,7 +1745,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap HelpPage_Community {
             get {
-                object obj = ResourceManager.GetObject("HelpPage_Community", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("HelpPage_Community", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1755,7 +1755,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap HelpPage_Help {
             get {
-                object obj = ResourceManager.GetObject("HelpPage_Help", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("HelpPage_Help", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1765,7 +1765,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap HelpPage_Support {
             get {
-                object obj = ResourceManager.GetObject("HelpPage_Support", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("HelpPage_Support", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1775,7 +1775,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap HelpPage_Webpage {
             get {
-                object obj = ResourceManager.GetObject("HelpPage_Webpage", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("HelpPage_Webpage", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1785,7 +1785,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap HelpPage_Website {
             get {
-                object obj = ResourceManager.GetObject("HelpPage_Website", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("HelpPage_Website", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1795,7 +1795,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Hours {
             get {
-                return ResourceManager.GetString("Hours", BcGla9fO8C);
+                return ResourceManager.GetString("Hours", resourceCulture);
             }
         }
         
@@ -1804,7 +1804,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesCloudProviderForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesCloudProviderForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesCloudProviderForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1814,7 +1814,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFileFolderChangesForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFileFolderChangesForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFileFolderChangesForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1824,7 +1824,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesDeletedForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesDeletedForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesDeletedForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1834,7 +1834,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesExecutedForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesExecutedForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesExecutedForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1844,7 +1844,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesMoveForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesMoveForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesMoveForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1854,7 +1854,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesReadedForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesReadedForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesReadedForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1864,7 +1864,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesRenameForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesRenameForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesRenameForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1874,7 +1874,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesFilesWritingForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesFilesWritingForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesFilesWritingForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1884,7 +1884,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesPathForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesPathForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesPathForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1894,7 +1894,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesSaclControl {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesSaclControl", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesSaclControl", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1904,7 +1904,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AccessesWindowsServerForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AccessesWindowsServerForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AccessesWindowsServerForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1914,7 +1914,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_Accounts {
             get {
-                object obj = ResourceManager.GetObject("icon_Accounts", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_Accounts", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -9,7 +9,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_alert_mass_48x48_min {
             get {
-                object obj = ResourceManager.GetObject("icon_alert_mass_48x48_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_alert_mass_48x48_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -19,7 +19,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_alert_mass_64x64_min {
             get {
-                object obj = ResourceManager.GetObject("icon_alert_mass_64x64_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_alert_mass_64x64_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -29,7 +29,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_alert_single_48x48_min {
             get {
-                object obj = ResourceManager.GetObject("icon_alert_single_48x48_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_alert_single_48x48_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -39,7 +39,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_alert_single_64x64_min {
             get {
-                object obj = ResourceManager.GetObject("icon_alert_single_64x64_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_alert_single_64x64_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -49,7 +49,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_AlertAccessHistoryForm {
             get {
-                object obj = ResourceManager.GetObject("icon_AlertAccessHistoryForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_AlertAccessHistoryForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -59,7 +59,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_cloud_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_cloud_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_cloud_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -69,7 +69,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_column_chooser_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_column_chooser_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_column_chooser_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -79,7 +79,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_connected_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_connected_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_connected_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -89,7 +89,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_CustomizeLogoReport {
             get {
-                object obj = ResourceManager.GetObject("icon_CustomizeLogoReport", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_CustomizeLogoReport", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -99,7 +99,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_Database {
             get {
-                object obj = ResourceManager.GetObject("icon_Database", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_Database", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -109,7 +109,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_delete_24x24_min {
             get {
-                object obj = ResourceManager.GetObject("icon_delete_24x24_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_delete_24x24_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -119,7 +119,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_delete_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_delete_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_delete_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -129,7 +129,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_DeniedAccessForm {
             get {
-                object obj = ResourceManager.GetObject("icon_DeniedAccessForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_DeniedAccessForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -139,7 +139,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_disconnected_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_disconnected_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_disconnected_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -149,7 +149,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_EmailSettings {
             get {
-                object obj = ResourceManager.GetObject("icon_EmailSettings", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_EmailSettings", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -159,7 +159,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_error_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_error_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_error_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -169,7 +169,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_export_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_export_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_export_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -179,7 +179,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_FailedFileDeletionForm {
             get {
-                object obj = ResourceManager.GetObject("icon_FailedFileDeletionForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_FailedFileDeletionForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -189,7 +189,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_FailedFileReadingForm {
             get {
-                object obj = ResourceManager.GetObject("icon_FailedFileReadingForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_FailedFileReadingForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -199,7 +199,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_FailedFileWritingForm {
             get {
-                object obj = ResourceManager.GetObject("icon_FailedFileWritingForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_FailedFileWritingForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -209,7 +209,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favori_empty_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favori_empty_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favori_empty_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -219,7 +219,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favori_empty_black_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favori_empty_black_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favori_empty_black_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -229,7 +229,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favori_full_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favori_full_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favori_full_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -239,7 +239,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favori_full_black_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favori_full_black_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favori_full_black_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -249,7 +249,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favorite_empty_16 {
             get {
-                object obj = ResourceManager.GetObject("icon_favorite_empty_16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favorite_empty_16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -259,7 +259,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favorite_empty_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favorite_empty_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favorite_empty_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -269,7 +269,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favorite_full_16 {
             get {
-                object obj = ResourceManager.GetObject("icon_favorite_full_16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favorite_full_16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -279,7 +279,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favorite_full_20 {
             get {
-                object obj = ResourceManager.GetObject("icon_favorite_full_20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favorite_full_20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -289,7 +289,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_favorite_white_24 {
             get {
-                object obj = ResourceManager.GetObject("icon_favorite_white_24", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_favorite_white_24", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -299,7 +299,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_file_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_file_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_file_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -309,7 +309,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_file_20x20 {
             get {
-                object obj = ResourceManager.GetObject("icon_file_20x20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_file_20x20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -319,7 +319,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_FileAccessViewerForm {
             get {
-                object obj = ResourceManager.GetObject("icon_FileAccessViewerForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_FileAccessViewerForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -329,7 +329,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_filter_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_filter_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_filter_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -339,7 +339,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_folder_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_folder_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_folder_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -349,7 +349,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_folder_20x20 {
             get {
-                object obj = ResourceManager.GetObject("icon_folder_20x20", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_folder_20x20", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -359,7 +359,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_hub_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_hub_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_hub_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -369,7 +369,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_License {
             get {
-                object obj = ResourceManager.GetObject("icon_License", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_License", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -379,7 +379,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_new_scheduled_report {
             get {
-                object obj = ResourceManager.GetObject("icon_new_scheduled_report", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_new_scheduled_report", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -389,7 +389,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_options_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_options_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_options_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -399,7 +399,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_OwnershipChangesForm {
             get {
-                object obj = ResourceManager.GetObject("icon_OwnershipChangesForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_OwnershipChangesForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -409,7 +409,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_PermissionFilesFoldersPropertiesForm {
             get {
-                object obj = ResourceManager.GetObject("icon_PermissionFilesFoldersPropertiesForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_PermissionFilesFoldersPropertiesForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -419,7 +419,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_Permissions {
             get {
-                object obj = ResourceManager.GetObject("icon_Permissions", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_Permissions", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -429,7 +429,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_PermissionsAdvancedForm {
             get {
-                object obj = ResourceManager.GetObject("icon_PermissionsAdvancedForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_PermissionsAdvancedForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -439,7 +439,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_PermissionsChangesForm {
             get {
-                object obj = ResourceManager.GetObject("icon_PermissionsChangesForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_PermissionsChangesForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -449,7 +449,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_PermissionsChangesNewForm {
             get {
-                object obj = ResourceManager.GetObject("icon_PermissionsChangesNewForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_PermissionsChangesNewForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -459,7 +459,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_PermissionsSimplifiedForm {
             get {
-                object obj = ResourceManager.GetObject("icon_PermissionsSimplifiedForm", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_PermissionsSimplifiedForm", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -469,7 +469,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_print_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_print_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_print_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -479,7 +479,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_providers_box {
             get {
-                object obj = ResourceManager.GetObject("icon_providers_box", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_providers_box", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -489,7 +489,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_providers_dropbox {
             get {
-                object obj = ResourceManager.GetObject("icon_providers_dropbox", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_providers_dropbox", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -499,7 +499,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_providers_googledrive {
             get {
-                object obj = ResourceManager.GetObject("icon_providers_googledrive", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_providers_googledrive", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -509,7 +509,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_providers_onedrive {
             get {
-                object obj = ResourceManager.GetObject("icon_providers_onedrive", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_providers_onedrive", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -519,7 +519,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_realtime_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_realtime_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_realtime_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -529,7 +529,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_refresh_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_refresh_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_refresh_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -539,7 +539,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_save_24x24_min {
             get {
-                object obj = ResourceManager.GetObject("icon_save_24x24_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_save_24x24_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -549,7 +549,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_save_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_save_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_save_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -559,7 +559,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_save_40x40_min {
             get {
-                object obj = ResourceManager.GetObject("icon_save_40x40_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_save_40x40_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -569,7 +569,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_ScanOptions {
             get {
-                object obj = ResourceManager.GetObject("icon_ScanOptions", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_ScanOptions", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -579,7 +579,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_scheduled_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_scheduled_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_scheduled_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -589,7 +589,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_server_active {
             get {
-                object obj = ResourceManager.GetObject("icon_server_active", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_server_active", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -599,7 +599,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_server_add {
             get {
-                object obj = ResourceManager.GetObject("icon_server_add", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_server_add", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -609,7 +609,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_server_inactive {
             get {
-                object obj = ResourceManager.GetObject("icon_server_inactive", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_server_inactive", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -619,7 +619,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_server_unused {
             get {
-                object obj = ResourceManager.GetObject("icon_server_unused", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_server_unused", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -629,7 +629,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_Service {
             get {
-                object obj = ResourceManager.GetObject("icon_Service", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_Service", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -639,7 +639,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_show_group_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_show_group_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_show_group_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -649,7 +649,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_StatisticsControl {
             get {
-                object obj = ResourceManager.GetObject("icon_StatisticsControl", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_StatisticsControl", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -659,7 +659,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_subscribed_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_subscribed_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_subscribed_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -669,7 +669,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_test_24x24_min {
             get {
-                object obj = ResourceManager.GetObject("icon_test_24x24_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_test_24x24_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -679,7 +679,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_test_32x32_min {
             get {
-                object obj = ResourceManager.GetObject("icon_test_32x32_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_test_32x32_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -689,7 +689,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_test_40x40_min {
             get {
-                object obj = ResourceManager.GetObject("icon_test_40x40_min", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_test_40x40_min", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -699,7 +699,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon_windows_16x16 {
             get {
-                object obj = ResourceManager.GetObject("icon_windows_16x16", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("icon_windows_16x16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -709,7 +709,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap IconErrorFill {
             get {
-                object obj = ResourceManager.GetObject("IconErrorFill", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("IconErrorFill", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -719,7 +719,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap IconSuccessFill {
             get {
-                object obj = ResourceManager.GetObject("IconSuccessFill", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("IconSuccessFill", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -729,7 +729,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap IconWaitFill {
             get {
-                object obj = ResourceManager.GetObject("IconWaitFill", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("IconWaitFill", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -739,7 +739,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap IconWarningAlertFill {
             get {
-                object obj = ResourceManager.GetObject("IconWarningAlertFill", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("IconWarningAlertFill", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -749,7 +749,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap IconWarningFill {
             get {
-                object obj = ResourceManager.GetObject("IconWarningFill", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("IconWarningFill", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -759,7 +759,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ImpersonationAccounts {
             get {
-                return ResourceManager.GetString("ImpersonationAccounts", BcGla9fO8C);
+                return ResourceManager.GetString("ImpersonationAccounts", resourceCulture);
             }
         }
         
@@ -768,7 +768,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ImpersonationAccountsDesc {
             get {
-                return ResourceManager.GetString("ImpersonationAccountsDesc", BcGla9fO8C);
+                return ResourceManager.GetString("ImpersonationAccountsDesc", resourceCulture);
             }
         }
         
@@ -777,7 +777,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string InactiveAudit {
             get {
-                return ResourceManager.GetString("InactiveAudit", BcGla9fO8C);
+                return ResourceManager.GetString("InactiveAudit", resourceCulture);
             }
         }
         
@@ -786,7 +786,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Info {
             get {
-                object obj = ResourceManager.GetObject("Info", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("Info", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -796,7 +796,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Information {
             get {
-                return ResourceManager.GetString("Information", BcGla9fO8C);
+                return ResourceManager.GetString("Information", resourceCulture);
             }
         }
         
@@ -805,7 +805,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Inherited {
             get {
-                return ResourceManager.GetString("Inherited", BcGla9fO8C);
+                return ResourceManager.GetString("Inherited", resourceCulture);
             }
         }
         
@@ -814,7 +814,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Initializing {
             get {
-                return ResourceManager.GetString("Initializing", BcGla9fO8C);
+                return ResourceManager.GetString("Initializing", resourceCulture);
             }
         }
         
@@ -823,7 +823,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string InstallNow {
             get {
-                return ResourceManager.GetString("InstallNow", BcGla9fO8C);
+                return ResourceManager.GetString("InstallNow", resourceCulture);
             }
         }
         
@@ -832,7 +832,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Invalid {
             get {
-                return ResourceManager.GetString("Invalid", BcGla9fO8C);
+                return ResourceManager.GetString("Invalid", resourceCulture);
             }
         }
         
@@ -841,7 +841,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string InvalidIEVersion {
             get {
-                return ResourceManager.GetString("InvalidIEVersion", BcGla9fO8C);
+                return ResourceManager.GetString("InvalidIEVersion", resourceCulture);
             }
         }
         
@@ -850,7 +850,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string InvalidPassword {
             get {
-                return ResourceManager.GetString("InvalidPassword", BcGla9fO8C);
+                return ResourceManager.GetString("InvalidPassword", resourceCulture);
             }
         }
         
@@ -859,7 +859,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string InvalidPath {
             get {
-                return ResourceManager.GetString("InvalidPath", BcGla9fO8C);
+                return ResourceManager.GetString("InvalidPath", resourceCulture);
             }
         }
         
@@ -868,7 +868,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string JoinUserCommunity {
             get {
-                return ResourceManager.GetString("JoinUserCommunity", BcGla9fO8C);
+                return ResourceManager.GetString("JoinUserCommunity", resourceCulture);
             }
         }
         
@@ -877,7 +877,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string KeyIsInvalid {
             get {
-                return ResourceManager.GetString("KeyIsInvalid", BcGla9fO8C);
+                return ResourceManager.GetString("KeyIsInvalid", resourceCulture);
             }
         }
         
@@ -886,7 +886,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string KeyIsValid {
             get {
-                return ResourceManager.GetString("KeyIsValid", BcGla9fO8C);
+                return ResourceManager.GetString("KeyIsValid", resourceCulture);
             }
         }
         
@@ -895,7 +895,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LargerThan {
             get {
-                return ResourceManager.GetString("LargerThan", BcGla9fO8C);
+                return ResourceManager.GetString("LargerThan", resourceCulture);
             }
         }
         
@@ -904,7 +904,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Last4Weeks {
             get {
-                return ResourceManager.GetString("Last4Weeks", BcGla9fO8C);
+                return ResourceManager.GetString("Last4Weeks", resourceCulture);
             }
         }
         
@@ -913,7 +913,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LastWeek {
             get {
-                return ResourceManager.GetString("LastWeek", BcGla9fO8C);
+                return ResourceManager.GetString("LastWeek", resourceCulture);
             }
         }
         
@@ -922,7 +922,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LeavePage {
             get {
-                return ResourceManager.GetString("LeavePage", BcGla9fO8C);
+                return ResourceManager.GetString("LeavePage", resourceCulture);
             }
         }
         
@@ -931,7 +931,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LeavePageQuestion {
             get {
-                return ResourceManager.GetString("LeavePageQuestion", BcGla9fO8C);
+                return ResourceManager.GetString("LeavePageQuestion", resourceCulture);
             }
         }
         
@@ -940,7 +940,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelCriticalText {
             get {
-                return ResourceManager.GetString("LevelCriticalText", BcGla9fO8C);
+                return ResourceManager.GetString("LevelCriticalText", resourceCulture);
             }
         }
         
@@ -949,7 +949,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelErrorDesc {
             get {
-                return ResourceManager.GetString("LevelErrorDesc", BcGla9fO8C);
+                return ResourceManager.GetString("LevelErrorDesc", resourceCulture);
             }
         }
         
@@ -958,7 +958,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelErrorText {
             get {
-                return ResourceManager.GetString("LevelErrorText", BcGla9fO8C);
+                return ResourceManager.GetString("LevelErrorText", resourceCulture);
             }
         }
         
@@ -967,7 +967,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelInformationDesc {
             get {
-                return ResourceManager.GetString("LevelInformationDesc", BcGla9fO8C);
+                return ResourceManager.GetString("LevelInformationDesc", resourceCulture);
             }
         }
         
@@ -976,7 +976,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelInformationText {
             get {
-                return ResourceManager.GetString("LevelInformationText", BcGla9fO8C);
+                return ResourceManager.GetString("LevelInformationText", resourceCulture);
             }
         }
         
@@ -985,7 +985,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelWarningDesc {
             get {
-                return ResourceManager.GetString("LevelWarningDesc", BcGla9fO8C);
+                return ResourceManager.GetString("LevelWarningDesc", resourceCulture);
             }
         }
         
@@ -994,7 +994,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LevelWarningText {
             get {
-                return ResourceManager.GetString("LevelWarningText", BcGla9fO8C);
+                return ResourceManager.GetString("LevelWarningText", resourceCulture);
             }
         }
         
@@ -1003,7 +1003,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap LicenceExpired {
             get {
-                object obj = ResourceManager.GetObject("LicenceExpired", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("LicenceExpired", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1013,7 +1013,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap LicenceExtend {
             get {
-                object obj = ResourceManager.GetObject("LicenceExtend", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("LicenceExtend", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1023,7 +1023,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string License {
             get {
-                return ResourceManager.GetString("License", BcGla9fO8C);
+                return ResourceManager.GetString("License", resourceCulture);
             }
         }
         
@@ -1032,7 +1032,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseAuditedServer {
             get {
-                return ResourceManager.GetString("LicenseAuditedServer", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseAuditedServer", resourceCulture);
             }
         }
         
@@ -1041,7 +1041,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseExpiration {
             get {
-                return ResourceManager.GetString("LicenseExpiration", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseExpiration", resourceCulture);
             }
         }
         
@@ -1050,7 +1050,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseKey {
             get {
-                return ResourceManager.GetString("LicenseKey", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseKey", resourceCulture);
             }
         }
         
@@ -1059,7 +1059,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseNotAuditedServer {
             get {
-                return ResourceManager.GetString("LicenseNotAuditedServer", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseNotAuditedServer", resourceCulture);
             }
         }
         
@@ -1068,7 +1068,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseNotAuditedServerNoRights {
             get {
-                return ResourceManager.GetString("LicenseNotAuditedServerNoRights", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseNotAuditedServerNoRights", resourceCulture);
             }
         }
         
@@ -1077,7 +1077,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseType {
             get {
-                return ResourceManager.GetString("LicenseType", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseType", resourceCulture);
             }
         }
         
@@ -1086,7 +1086,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseTypeDescription_Evaluation {
             get {
-                return ResourceManager.GetString("LicenseTypeDescription_Evaluation", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseTypeDescription_Evaluation", resourceCulture);
             }
         }
         
@@ -1095,7 +1095,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseTypeDescription_Permanent {
             get {
-                return ResourceManager.GetString("LicenseTypeDescription_Permanent", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseTypeDescription_Permanent", resourceCulture);
             }
         }
         
@@ -1104,7 +1104,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseTypeDescription_Subscription {
             get {
-                return ResourceManager.GetString("LicenseTypeDescription_Subscription", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseTypeDescription_Subscription", resourceCulture);
             }
         }
         
@@ -1113,7 +1113,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LicenseUpgradePlan {
             get {
-                return ResourceManager.GetString("LicenseUpgradePlan", BcGla9fO8C);
+                return ResourceManager.GetString("LicenseUpgradePlan", resourceCulture);
             }
         }
         
@@ -1122,7 +1122,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LinkedIn {
             get {
-                return ResourceManager.GetString("LinkedIn", BcGla9fO8C);
+                return ResourceManager.GetString("LinkedIn", resourceCulture);
             }
         }
         
@@ -1131,7 +1131,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LoadingFromDatabase {
             get {
-                return ResourceManager.GetString("LoadingFromDatabase", BcGla9fO8C);
+                return ResourceManager.GetString("LoadingFromDatabase", resourceCulture);
             }
         }
         
@@ -1140,7 +1140,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LocalPath {
             get {
-                return ResourceManager.GetString("LocalPath", BcGla9fO8C);
+                return ResourceManager.GetString("LocalPath", resourceCulture);
             }
         }
         
@@ -1149,7 +1149,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LocalProcess {
             get {
-                return ResourceManager.GetString("LocalProcess", BcGla9fO8C);
+                return ResourceManager.GetString("LocalProcess", resourceCulture);
             }
         }
         
@@ -1158,7 +1158,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string LogonId {
             get {
-                return ResourceManager.GetString("LogonId", BcGla9fO8C);
+                return ResourceManager.GetString("LogonId", resourceCulture);
             }
         }
         
@@ -1167,7 +1167,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MailMessage {
             get {
-                return ResourceManager.GetString("MailMessage", BcGla9fO8C);
+                return ResourceManager.GetString("MailMessage", resourceCulture);
             }
         }
         
@@ -1176,7 +1176,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MailTemplate {
             get {
-                return ResourceManager.GetString("MailTemplate", BcGla9fO8C);
+                return ResourceManager.GetString("MailTemplate", resourceCulture);
             }
         }
         
@@ -1185,7 +1185,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Main {
             get {
-                return ResourceManager.GetString("Main", BcGla9fO8C);
+                return ResourceManager.GetString("Main", resourceCulture);
             }
         }
         
@@ -1194,7 +1194,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Maintenance {
             get {
-                return ResourceManager.GetString("Maintenance", BcGla9fO8C);
+                return ResourceManager.GetString("Maintenance", resourceCulture);
             }
         }
         
@@ -1203,7 +1203,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MaintenanceExpiration {
             get {
-                return ResourceManager.GetString("MaintenanceExpiration", BcGla9fO8C);
+                return ResourceManager.GetString("MaintenanceExpiration", resourceCulture);
             }
         }
         
@@ -1212,7 +1212,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MaintenanceExpired {
             get {
-                return ResourceManager.GetString("MaintenanceExpired", BcGla9fO8C);
+                return ResourceManager.GetString("MaintenanceExpired", resourceCulture);
             }
         }
         
@@ -1221,7 +1221,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MassAccess {
             get {
-                object obj = ResourceManager.GetObject("MassAccess", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("MassAccess", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1231,7 +1231,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Maximum {
             get {
-                return ResourceManager.GetString("Maximum", BcGla9fO8C);
+                return ResourceManager.GetString("Maximum", resourceCulture);
             }
         }
         
@@ -1240,7 +1240,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Message {
             get {
-                return ResourceManager.GetString("Message", BcGla9fO8C);
+                return ResourceManager.GetString("Message", resourceCulture);
             }
         }
         
@@ -1249,7 +1249,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MicrosoftObjectAudit {
             get {
-                return ResourceManager.GetString("MicrosoftObjectAudit", BcGla9fO8C);
+                return ResourceManager.GetString("MicrosoftObjectAudit", resourceCulture);
             }
         }
         
@@ -1258,7 +1258,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Minimum {
             get {
-                return ResourceManager.GetString("Minimum", BcGla9fO8C);
+                return ResourceManager.GetString("Minimum", resourceCulture);
             }
         }
         
@@ -1267,7 +1267,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string ModifyMonitorRule {
             get {
-                return ResourceManager.GetString("ModifyMonitorRule", BcGla9fO8C);
+                return ResourceManager.GetString("ModifyMonitorRule", resourceCulture);
             }
         }
         
@@ -1276,7 +1276,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Monday {
             get {
-                return ResourceManager.GetString("Monday", BcGla9fO8C);
+                return ResourceManager.GetString("Monday", resourceCulture);
             }
         }
         
@@ -1285,7 +1285,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MonitoredPaths {
             get {
-                return ResourceManager.GetString("MonitoredPaths", BcGla9fO8C);
+                return ResourceManager.GetString("MonitoredPaths", resourceCulture);
             }
         }
         
@@ -1294,7 +1294,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MonitoredPaths2 {
             get {
-                return ResourceManager.GetString("MonitoredPaths2", BcGla9fO8C);
+                return ResourceManager.GetString("MonitoredPaths2", resourceCulture);
             }
         }
         
@@ -1303,7 +1303,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MonitorRuleDeleted {
             get {
-                return ResourceManager.GetString("MonitorRuleDeleted", BcGla9fO8C);
+                return ResourceManager.GetString("MonitorRuleDeleted", resourceCulture);
             }
         }
         
@@ -1312,7 +1312,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MonitorRuleNameAlreadyExists {
             get {
-                return ResourceManager.GetString("MonitorRuleNameAlreadyExists", BcGla9fO8C);
+                return ResourceManager.GetString("MonitorRuleNameAlreadyExists", resourceCulture);
             }
         }
         
@@ -1321,7 +1321,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MonitorRuleSaved {
             get {
-                return ResourceManager.GetString("MonitorRuleSaved", BcGla9fO8C);
+                return ResourceManager.GetString("MonitorRuleSaved", resourceCulture);
             }
         }
         
@@ -1330,7 +1330,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string MSP {
             get {
-                return ResourceManager.GetString("MSP", BcGla9fO8C);
+                return ResourceManager.GetString("MSP", resourceCulture);
             }
         }
         
@@ -1339,7 +1339,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NeedMoreServers {
             get {
-                return ResourceManager.GetString("NeedMoreServers", BcGla9fO8C);
+                return ResourceManager.GetString("NeedMoreServers", resourceCulture);
             }
         }
         
@@ -1348,7 +1348,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NeedMoreServersDescription {
             get {
-                return ResourceManager.GetString("NeedMoreServersDescription", BcGla9fO8C);
+                return ResourceManager.GetString("NeedMoreServersDescription", resourceCulture);
             }
         }
         
@@ -1357,7 +1357,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap New_Version_Check {
             get {
-                object obj = ResourceManager.GetObject("New_Version_Check", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("New_Version_Check", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1367,7 +1367,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap New_Version_Download {
             get {
-                object obj = ResourceManager.GetObject("New_Version_Download", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("New_Version_Download", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1377,7 +1377,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap New_Version_New {
             get {
-                object obj = ResourceManager.GetObject("New_Version_New", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("New_Version_New", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1387,7 +1387,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap New_Version_Ok {
             get {
-                object obj = ResourceManager.GetObject("New_Version_Ok", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("New_Version_Ok", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1397,7 +1397,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NewMonitorRule {
             get {
-                return ResourceManager.GetString("NewMonitorRule", BcGla9fO8C);
+                return ResourceManager.GetString("NewMonitorRule", resourceCulture);
             }
         }
         
@@ -1406,7 +1406,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NewVersionAvailable {
             get {
-                return ResourceManager.GetString("NewVersionAvailable", BcGla9fO8C);
+                return ResourceManager.GetString("NewVersionAvailable", resourceCulture);
             }
         }
         
@@ -1415,7 +1415,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NewVersionAvailable1 {
             get {
-                return ResourceManager.GetString("NewVersionAvailable1", BcGla9fO8C);
+                return ResourceManager.GetString("NewVersionAvailable1", resourceCulture);
             }
         }
         
@@ -1424,7 +1424,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NewVersionAvailable2 {
             get {
-                return ResourceManager.GetString("NewVersionAvailable2", BcGla9fO8C);
+                return ResourceManager.GetString("NewVersionAvailable2", resourceCulture);
             }
         }
         
@@ -1433,7 +1433,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NewVersionNumber {
             get {
-                return ResourceManager.GetString("NewVersionNumber", BcGla9fO8C);
+                return ResourceManager.GetString("NewVersionNumber", resourceCulture);
             }
         }
         
@@ -1442,7 +1442,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string Next {
             get {
-                return ResourceManager.GetString("Next", BcGla9fO8C);
+                return ResourceManager.GetString("Next", resourceCulture);
             }
         }
         
@@ -1451,7 +1451,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string No {
             get {
-                return ResourceManager.GetString("No", BcGla9fO8C);
+                return ResourceManager.GetString("No", resourceCulture);
             }
         }
         
@@ -1460,7 +1460,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoAccessEventFound {
             get {
-                return ResourceManager.GetString("NoAccessEventFound", BcGla9fO8C);
+                return ResourceManager.GetString("NoAccessEventFound", resourceCulture);
             }
         }
         
@@ -1469,7 +1469,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoAccessEventFoundComma {
             get {
-                return ResourceManager.GetString("NoAccessEventFoundComma", BcGla9fO8C);
+                return ResourceManager.GetString("NoAccessEventFoundComma", resourceCulture);
             }
         }
         
@@ -1478,7 +1478,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoAvailableData {
             get {
-                return ResourceManager.GetString("NoAvailableData", BcGla9fO8C);
+                return ResourceManager.GetString("NoAvailableData", resourceCulture);
             }
         }
         
@@ -1487,7 +1487,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoData {
             get {
-                return ResourceManager.GetString("NoData", BcGla9fO8C);
+                return ResourceManager.GetString("NoData", resourceCulture);
             }
         }
         
@@ -1496,7 +1496,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoDataDescription {
             get {
-                return ResourceManager.GetString("NoDataDescription", BcGla9fO8C);
+                return ResourceManager.GetString("NoDataDescription", resourceCulture);
             }
         }
         
@@ -1505,7 +1505,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap NoDataLogo {
             get {
-                object obj = ResourceManager.GetObject("NoDataLogo", BcGla9fO8C);
+                object obj = ResourceManager.GetObject("NoDataLogo", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1515,7 +1515,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoExcludedHours {
             get {
-                return ResourceManager.GetString("NoExcludedHours", BcGla9fO8C);
+                return ResourceManager.GetString("NoExcludedHours", resourceCulture);
             }
         }
         
@@ -1524,7 +1524,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoFilterActivated {
             get {
-                return ResourceManager.GetString("NoFilterActivated", BcGla9fO8C);
+                return ResourceManager.GetString("NoFilterActivated", resourceCulture);
             }
         }
         
@@ -1533,7 +1533,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoLicenseAvailable {
             get {
-                return ResourceManager.GetString("NoLicenseAvailable", BcGla9fO8C);
+                return ResourceManager.GetString("NoLicenseAvailable", resourceCulture);
             }
         }
         
@@ -1542,7 +1542,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string None {
             get {
-                return ResourceManager.GetString("None", BcGla9fO8C);
+                return ResourceManager.GetString("None", resourceCulture);
             }
         }
         
@@ -1551,7 +1551,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string None2 {
             get {
-                return ResourceManager.GetString("None2", BcGla9fO8C);
+                return ResourceManager.GetString("None2", resourceCulture);
             }
         }
         
@@ -1560,7 +1560,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoPermissionFound {
             get {
-                return ResourceManager.GetString("NoPermissionFound", BcGla9fO8C);
+                return ResourceManager.GetString("NoPermissionFound", resourceCulture);
             }
         }
         
@@ -1569,7 +1569,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoRemainingLicenses {
             get {
-                return ResourceManager.GetString("NoRemainingLicenses", BcGla9fO8C);
+                return ResourceManager.GetString("NoRemainingLicenses", resourceCulture);
             }
         }
         
@@ -1578,7 +1578,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NoSnapshot {
             get {
-                return ResourceManager.GetString("NoSnapshot", BcGla9fO8C);
+                return ResourceManager.GetString("NoSnapshot", resourceCulture);
             }
         }
         
@@ -1587,7 +1587,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NotAllowSeeFileAccessData {
             get {
-                return ResourceManager.GetString("NotAllowSeeFileAccessData", BcGla9fO8C);
+                return ResourceManager.GetString("NotAllowSeeFileAccessData", resourceCulture);
             }
         }
         
@@ -1596,7 +1596,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NothingToDo {
             get {
-                return ResourceManager.GetString("NothingToDo", BcGla9fO8C);
+                return ResourceManager.GetString("NothingToDo", resourceCulture);
             }
         }
         
@@ -1605,7 +1605,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAudit {
             get {
-                return ResourceManager.GetString("NtfsAudit", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAudit", resourceCulture);
             }
         }
         
@@ -1614,7 +1614,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditAlreadyConfigured {
             get {
-                return ResourceManager.GetString("NtfsAuditAlreadyConfigured", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditAlreadyConfigured", resourceCulture);
             }
         }
         
@@ -1623,7 +1623,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditAlreadyConfiguredNoRights {
             get {
-                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredNoRights", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredNoRights", resourceCulture);
             }
         }
         
@@ -1632,7 +1632,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditAlreadyConfiguredNotReplaced {
             get {
-                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredNotReplaced", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredNotReplaced", resourceCulture);
             }
         }
         
@@ -1641,7 +1641,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditAlreadyConfiguredReplaced {
             get {
-                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredReplaced", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditAlreadyConfiguredReplaced", resourceCulture);
             }
         }
         
@@ -1650,7 +1650,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditConfiguredPath {
             get {
-                return ResourceManager.GetString("NtfsAuditConfiguredPath", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditConfiguredPath", resourceCulture);
             }
         }
         
@@ -1659,7 +1659,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditConfiured {
             get {
-                return ResourceManager.GetString("NtfsAuditConfiured", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditConfiured", resourceCulture);
             }
         }
         
@@ -1668,7 +1668,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditInheritedConfigured {
             get {
-                return ResourceManager.GetString("NtfsAuditInheritedConfigured", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditInheritedConfigured", resourceCulture);
             }
         }
         
@@ -1677,7 +1677,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditInheritedNeedConfigured {
             get {
-                return ResourceManager.GetString("NtfsAuditInheritedNeedConfigured", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditInheritedNeedConfigured", resourceCulture);
             }
         }
         
@@ -1686,7 +1686,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditInheritedNeedConfiguredNoRights {
             get {
-                return ResourceManager.GetString("NtfsAuditInheritedNeedConfiguredNoRights", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditInheritedNeedConfiguredNoRights", resourceCulture);
             }
         }
         
@@ -1695,7 +1695,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditNeedConfiguredPath {
             get {
-                return ResourceManager.GetString("NtfsAuditNeedConfiguredPath", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditNeedConfiguredPath", resourceCulture);
             }
         }
         
@@ -1704,7 +1704,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         /// </summary>
         internal static string NtfsAuditNeedConfiguredPathNoRights {
             get {
-                return ResourceManager.GetString("NtfsAuditNeedConfiguredPathNoRights", BcGla9fO8C);
+                return ResourceManager.GetString("NtfsAuditNeedConfiguredPathNoRights", resourceCulture);
             }
         }
     }

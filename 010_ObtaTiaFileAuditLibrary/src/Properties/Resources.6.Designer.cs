@@ -13,7 +13,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("User1", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("User1", Resources.resourceCulture);
       }
     }
 
@@ -21,7 +21,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("UserAccesses", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("UserAccesses", Resources.resourceCulture);
       }
     }
 
@@ -29,7 +29,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("UserName", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("UserName", Resources.resourceCulture);
       }
     }
 
@@ -37,7 +37,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("UsersAndGroups", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("UsersAndGroups", Resources.resourceCulture);
       }
     }
 
@@ -45,7 +45,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Validate", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Validate", Resources.resourceCulture);
       }
     }
 
@@ -53,7 +53,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("ViewPaths", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("ViewPaths", Resources.resourceCulture);
       }
     }
 
@@ -61,7 +61,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Warning", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Warning", Resources.resourceCulture);
       }
     }
 
@@ -69,7 +69,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (WarningIcon), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (WarningIcon), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -78,7 +78,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (WarningIconDark), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (WarningIconDark), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -87,7 +87,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WarningPath", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WarningPath", Resources.resourceCulture);
       }
     }
 
@@ -95,7 +95,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WarningPermissions", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WarningPermissions", Resources.resourceCulture);
       }
     }
 
@@ -103,7 +103,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WarningPortFirewall", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WarningPortFirewall", Resources.resourceCulture);
       }
     }
 
@@ -111,7 +111,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WarningWildcard", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WarningWildcard", Resources.resourceCulture);
       }
     }
 
@@ -119,7 +119,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WebView2NotInstalled", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WebView2NotInstalled", Resources.resourceCulture);
       }
     }
 
@@ -127,7 +127,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Wednesday", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Wednesday", Resources.resourceCulture);
       }
     }
 
@@ -135,7 +135,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Week", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Week", Resources.resourceCulture);
       }
     }
 
@@ -143,7 +143,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Weeks", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Weeks", Resources.resourceCulture);
       }
     }
 
@@ -151,7 +151,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("What", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("What", Resources.resourceCulture);
       }
     }
 
@@ -159,7 +159,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("When", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("When", Resources.resourceCulture);
       }
     }
 
@@ -167,7 +167,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WhichInformation", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WhichInformation", Resources.resourceCulture);
       }
     }
 
@@ -175,7 +175,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WhichObjects", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WhichObjects", Resources.resourceCulture);
       }
     }
 
@@ -183,7 +183,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Who", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Who", Resources.resourceCulture);
       }
     }
 
@@ -191,7 +191,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (Windows_16x16), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (Windows_16x16), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -200,7 +200,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (Windows_20x20), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (Windows_20x20), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -209,7 +209,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString(nameof (windowsServers), Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString(nameof (windowsServers), Resources.resourceCulture);
       }
     }
 
@@ -217,7 +217,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinServers", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinServers", Resources.resourceCulture);
       }
     }
 
@@ -225,7 +225,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinServersLimit", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinServersLimit", Resources.resourceCulture);
       }
     }
 
@@ -233,7 +233,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinServersViewList", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinServersViewList", Resources.resourceCulture);
       }
     }
 
@@ -241,7 +241,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinUsers", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinUsers", Resources.resourceCulture);
       }
     }
 
@@ -249,7 +249,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinUsersLimit", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinUsersLimit", Resources.resourceCulture);
       }
     }
 
@@ -257,7 +257,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WinUsersOutLimit", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WinUsersOutLimit", Resources.resourceCulture);
       }
     }
 
@@ -265,7 +265,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WithAdvancedDetails", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WithAdvancedDetails", Resources.resourceCulture);
       }
     }
 
@@ -273,7 +273,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WithBasicDetails", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WithBasicDetails", Resources.resourceCulture);
       }
     }
 
@@ -281,7 +281,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WithoutDetails", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WithoutDetails", Resources.resourceCulture);
       }
     }
 
@@ -289,7 +289,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (wizard_alert), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (wizard_alert), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -298,7 +298,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (wizard_error), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (wizard_error), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -307,7 +307,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        object obj = Resources.ResourceManager.GetObject(nameof (wizard_info), Resources.BcGla9fO8C);
+        object obj = Resources.ResourceManager.GetObject(nameof (wizard_info), Resources.resourceCulture);
         return (global::System.Drawing.Bitmap) obj;
       }
     }
@@ -316,7 +316,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardItemsCannotConfigured", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardItemsCannotConfigured", Resources.resourceCulture);
       }
     }
 
@@ -324,7 +324,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardItemsNeedConfigured", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardItemsNeedConfigured", Resources.resourceCulture);
       }
     }
 
@@ -332,7 +332,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageEnforceNtfsAuditInheritAuto", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageEnforceNtfsAuditInheritAuto", Resources.resourceCulture);
       }
     }
 
@@ -340,7 +340,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageEnforceNtfsAuditInheritConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageEnforceNtfsAuditInheritConfig", Resources.resourceCulture);
       }
     }
 
@@ -348,7 +348,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageLicenseAuto", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageLicenseAuto", Resources.resourceCulture);
       }
     }
 
@@ -356,7 +356,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageLicenseConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageLicenseConfig", Resources.resourceCulture);
       }
     }
 
@@ -364,7 +364,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAlreadyAuto", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAlreadyAuto", Resources.resourceCulture);
       }
     }
 
@@ -372,7 +372,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAlreadyConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAlreadyConfig", Resources.resourceCulture);
       }
     }
 
@@ -380,7 +380,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAuto", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageNtfsAuditAuto", Resources.resourceCulture);
       }
     }
 
@@ -388,7 +388,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageNtfsAuditConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageNtfsAuditConfig", Resources.resourceCulture);
       }
     }
 
@@ -396,7 +396,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageObjectAccessAuditAuto", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageObjectAccessAuditAuto", Resources.resourceCulture);
       }
     }
 
@@ -404,7 +404,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageObjectAccessAuditConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageObjectAccessAuditConfig", Resources.resourceCulture);
       }
     }
 
@@ -412,7 +412,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageScheduleConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageScheduleConfig", Resources.resourceCulture);
       }
     }
 
@@ -420,7 +420,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPageScheduleNoConfig", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPageScheduleNoConfig", Resources.resourceCulture);
       }
     }
 
@@ -428,7 +428,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Actions", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Actions", Resources.resourceCulture);
       }
     }
 
@@ -436,7 +436,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_LocalPath", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_LocalPath", Resources.resourceCulture);
       }
     }
 
@@ -444,7 +444,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page0", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page0", Resources.resourceCulture);
       }
     }
 
@@ -452,7 +452,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page1", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page1", Resources.resourceCulture);
       }
     }
 
@@ -460,7 +460,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page10", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page10", Resources.resourceCulture);
       }
     }
 
@@ -468,7 +468,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page2", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page2", Resources.resourceCulture);
       }
     }
 
@@ -476,7 +476,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page3", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page3", Resources.resourceCulture);
       }
     }
 
@@ -484,7 +484,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page4", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page4", Resources.resourceCulture);
       }
     }
 
@@ -492,7 +492,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page5", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page5", Resources.resourceCulture);
       }
     }
 
@@ -500,7 +500,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page6", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page6", Resources.resourceCulture);
       }
     }
 
@@ -508,7 +508,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page7", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page7", Resources.resourceCulture);
       }
     }
 
@@ -516,7 +516,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page8", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page8", Resources.resourceCulture);
       }
     }
 
@@ -524,7 +524,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Page9", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Page9", Resources.resourceCulture);
       }
     }
 
@@ -532,7 +532,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Path", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Path", Resources.resourceCulture);
       }
     }
 
@@ -540,7 +540,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_Server", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_Server", Resources.resourceCulture);
       }
     }
 
@@ -548,7 +548,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("WizardPath_UnusedLicenses", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("WizardPath_UnusedLicenses", Resources.resourceCulture);
       }
     }
 
@@ -556,7 +556,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Working", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Working", Resources.resourceCulture);
       }
     }
 
@@ -564,7 +564,7 @@ namespace ObtaTia.FileAuditLibrary.Properties
     {
       get
       {
-        return Resources.ResourceManager.GetString("Yes", Resources.BcGla9fO8C);
+        return Resources.ResourceManager.GetString("Yes", Resources.resourceCulture);
       }
     }
   }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ObtaTia.FileAuditAPI;
 
-namespace ObtaTia.FileAudit
+namespace ObtaTia.FileAuditLibrary
 {
     /// <summary>
     /// Lets event lists be merged and deduplicated by treating events as equal when their event
