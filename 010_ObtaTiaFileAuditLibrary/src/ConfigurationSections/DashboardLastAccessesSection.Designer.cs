@@ -177,11 +177,11 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void UpdateAccessEventFilter() {
-            AccessEventFilter.BeginModeEx = (DocumentConfigurations.DocumentConfigurations.BeginTimeMode)dGsf3dTPGf.SelectedIndex;
+            AccessEventFilter.BeginModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode)dGsf3dTPGf.SelectedIndex;
             AccessEventFilter.FromDateTime = iJ9fsbG8tm.DateTime;
-            AccessEventFilter.EndModeEx = (DocumentConfigurations.DocumentConfigurations.EndTimeMode)kt8f1Y1NIq.SelectedIndex;
+            AccessEventFilter.EndModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode)kt8f1Y1NIq.SelectedIndex;
             AccessEventFilter.ToDateTime = ncmfIHNeD4.DateTime;
-            AccessEventFilter.TimeFrameMode = DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Last;
+            AccessEventFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Last;
             AccessEventFilter.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)ptUfUGJVX5.EditValue);
             AccessEventFilter.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)D6Wfe3S78K.EditValue);
             AccessEventFilter.ObjectType = ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue);

@@ -649,7 +649,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 case DatabaseWizard.ProviderTypeEnumeration.SQLite:
                     ArchiveDbProvider = "System.Data.SQLite"; break;
                 default:
-                    DevExpress.XtraEditors.XtraMessageBox.Show(DocumentConfigurations.Properties.Resources.DatabaseProviderNotSupported);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(global::ObtaTia.DocumentConfigurations.Properties.Resources.DatabaseProviderNotSupported);
                     return;
             }
             ArchiveDbPassword = wizard.Password;

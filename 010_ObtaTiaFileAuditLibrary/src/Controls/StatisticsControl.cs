@@ -116,10 +116,10 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 // The Ex modes are set here because LoadAccessEvolution uses them to decide
                 // whether the chart range comes from the filter or from the data.
                 _filter.BeginMode = !metroCalendarStats.BeginModeSelected;
-                _filter.BeginModeEx = _filter.BeginMode ? DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Custom : DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None;
+                _filter.BeginModeEx = _filter.BeginMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Custom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None;
                 _filter.FromDateTime = metroCalendarStats.BeginDateTime;
                 _filter.EndMode = !metroCalendarStats.EndModeSelected;
-                _filter.EndModeEx = _filter.EndMode ? DocumentConfigurations.DocumentConfigurations.EndTimeMode.Custom : DocumentConfigurations.DocumentConfigurations.EndTimeMode.None;
+                _filter.EndModeEx = _filter.EndMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.Custom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.None;
                 _filter.ToDateTime = metroCalendarStats.EndDateTime;
 
                 try
@@ -592,12 +592,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
                 // With no start bound, the chart starts at the earliest event date in the data
                 // instead of at the filter's date. The same applies to the end bound below.
-                if (_filter.BeginModeEx == DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None)
+                if (_filter.BeginModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None)
                 {
                     _fromDate = (DateTime)_accessEvolution.Compute("min([EventDate])", "");
                 }
 
-                if (_filter.EndModeEx == DocumentConfigurations.DocumentConfigurations.EndTimeMode.None)
+                if (_filter.EndModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.None)
                 {
                     _toDate = (DateTime)_accessEvolution.Compute("max([EventDate])", "");
                 }

@@ -59,7 +59,7 @@ public class FileAuditConfig : FileAccessConfigBase
 	protected override void AddPages()
 	{
 		// The report's own page goes first, ahead of the pages added by the base class.
-		AddPage("ReportConfig", _configurationTitle, typeof(FileAuditSection));
+		AddPage("ReportConfig", _configurationTitle, typeof(ConfigurationSections.FileAuditSection));
 		base.AddPages();
 	}
 

@@ -811,17 +811,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			base.ResumeLayout(false);
 		}
 
-		[AccessedThroughProperty("tableLayoutHeader")]
-		private TableLayoutPanel tableLayoutHeader;
-
 		[AccessedThroughProperty("buttonFilters")]
 		private MetroNoBorderButton buttonFilters;
-
-		[AccessedThroughProperty("buttonGenerate")]
-		private MetroNoBorderButton buttonGenerate;
-
-		[AccessedThroughProperty("metroCalendarViewer")]
-		private MetroCalendarControl metroCalendarViewer;
 
 		[AccessedThroughProperty("buttonEditFind")]
 		private ButtonEdit buttonEditFind;
@@ -883,20 +874,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		[AccessedThroughProperty("labelExport")]
 		private LabelControl labelExport;
 
-		[AccessedThroughProperty("tableLayoutPanelGridView")]
-		private TableLayoutPanel tableLayoutPanelGridView;
-
-		[AccessedThroughProperty("tableLayoutPanelStatus")]
-		private TableLayoutPanel tableLayoutPanelStatus;
-
-		[AccessedThroughProperty("labelQueryTime")]
-		private LabelControl labelQueryTime;
-
 		[AccessedThroughProperty("labelStatusResult")]
 		private LabelControl labelStatusResult;
-
-		[AccessedThroughProperty("labelStatus")]
-		private LabelControl labelStatus;
 
 		[AccessedThroughProperty("labelQueryTimeResult")]
 		private LabelControl labelQueryTimeResult;
@@ -916,29 +895,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		[AccessedThroughProperty("imageCollection2")]
 		private ImageCollection imageCollection2;
 
-		[AccessedThroughProperty("gridColumnServer")]
-		private GridColumn gridColumnServer;
-
 		[AccessedThroughProperty("gridColumnFile")]
 		private GridColumn gridColumnFile;
-
-		[AccessedThroughProperty("gridColumnNewFileName")]
-		private GridColumn gridColumnNewFileName;
-
-		[AccessedThroughProperty("gridColumnAccessType")]
-		private GridColumn gridColumnAccessType;
-
-		[AccessedThroughProperty("gridColumnStatus")]
-		private GridColumn gridColumnStatus;
-
-		[AccessedThroughProperty("gridColumnTime")]
-		private GridColumn gridColumnTime;
-
-		[AccessedThroughProperty("gridColumnUser")]
-		private GridColumn gridColumnUser;
-
-		[AccessedThroughProperty("gridColumnDomain")]
-		private GridColumn gridColumnDomain;
 
 		[AccessedThroughProperty("gridColumnSource")]
 		private GridColumn gridColumnSource;
@@ -951,15 +909,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
 		[AccessedThroughProperty("gridColumnLogonId")]
 		private GridColumn gridColumnLogonId;
-
-		[AccessedThroughProperty("gridColumnAccessMask")]
-		private GridColumn gridColumnAccessMask;
-
-		[AccessedThroughProperty("gridColumnProcess")]
-		private GridColumn gridColumnProcess;
-
-		[AccessedThroughProperty("gridColumnClientName")]
-		private GridColumn gridColumnClientName;
 
 		[AccessedThroughProperty("gridColumnClientAddress")]
 		private GridColumn gridColumnClientAddress;
@@ -976,9 +925,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		[AccessedThroughProperty("repositoryItemImageComboBox3")]
 		private RepositoryItemImageComboBox repositoryItemImageComboBox3;
 
-		[AccessedThroughProperty("imageCollectionServer")]
-		private ImageCollection imageCollectionServer;
-
 		[AccessedThroughProperty("repositoryItemImageComboBox4")]
 		private RepositoryItemImageComboBox repositoryItemImageComboBox4;
 
@@ -987,15 +933,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
 		[AccessedThroughProperty("saveFileDialogCsv")]
 		private SaveFileDialog saveFileDialogCsv;
-
-		[AccessedThroughProperty("imagePermissionType")]
-		private ImageCollection imagePermissionType;
-
-		[AccessedThroughProperty("imageCollectionChekbox")]
-		private ImageCollection imageCollectionChekbox;
-
-		[AccessedThroughProperty("imageCollectionArrow")]
-		private ImageCollection imageCollectionArrow;
 
 		[AccessedThroughProperty("tableLayoutPanelMain")]
 		private TableLayoutPanel tableLayoutPanelMain;

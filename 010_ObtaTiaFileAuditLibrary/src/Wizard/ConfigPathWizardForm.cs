@@ -511,7 +511,6 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleResultCount;
         private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleAggregation;
         private DevExpress.XtraTab.XtraTabPage tabPageResult;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPaths;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPathValues;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelStatus;
@@ -533,9 +532,6 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         private DevExpress.XtraEditors.LabelControl labelControlMonitorStatus;
         private System.Windows.Forms.PictureBox pictureBoxServerMonitored;
         private DevExpress.XtraEditors.LabelControl labelControlActionsStatus;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonNext;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonCancel;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonFinish;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAudit;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAuditHeader;
         private DevExpress.XtraEditors.LabelControl labelControlPageStatus;

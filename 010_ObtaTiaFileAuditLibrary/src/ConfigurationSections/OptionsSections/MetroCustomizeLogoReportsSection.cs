@@ -10,7 +10,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
     /// Settings section that saves the current section on every change to a logo or header option,
     /// rather than waiting for an explicit save.
     /// </summary>
-    public class MetroCustomizeLogoReportsSection : DocumentConfigurations.ConfigurationSections.CustomizeLogoReportsSection
+    public class MetroCustomizeLogoReportsSection : global::ObtaTia.DocumentConfigurations.ConfigurationSections.CustomizeLogoReportsSection
     {
         IFileAudit fileAudit;
 

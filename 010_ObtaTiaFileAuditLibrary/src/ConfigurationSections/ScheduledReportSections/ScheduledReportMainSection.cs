@@ -274,7 +274,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     repo.FileSystemFilter.EndModeEx = propertiesBaseControl1.EndModeEx;
                     // File-list reports always store an explicit from/to time frame with no day
                     // count, whatever the frame was before.
-                    repo.FileSystemFilter.TimeFrameMode = DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
+                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
                     repo.FileSystemFilter.NumberOfDays = 0;
                     repo.FileSystemFilter.SizeFilterMode = propertiesBaseControl1.SizeFilterMode;
                     repo.FileSystemFilter.SizeLimit = propertiesBaseControl1.SizeLimit;

@@ -148,20 +148,20 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 			set { comboBoxPeriod.EndDateTime = value; }
 		}
 
-		public DocumentConfigurations.DocumentConfigurations.BeginTimeMode BeginModeEx
+		public global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode BeginModeEx
 		{
 			// A selected begin mode means a fixed start date. Otherwise the period starts at the
 			// beginning of time.
-			get { return comboBoxPeriod.BeginModeSelected ? DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate : DocumentConfigurations.DocumentConfigurations.BeginTimeMode.beginOfTime; }
-			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate ? 1 : 0); }
+			get { return comboBoxPeriod.BeginModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.beginOfTime; }
+			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate ? 1 : 0); }
 		}
 
-		public DocumentConfigurations.DocumentConfigurations.EndTimeMode EndModeEx
+		public global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode EndModeEx
 		{
 			// A selected end mode means a fixed end date. Otherwise the period runs to the end of
 			// time.
-			get { return comboBoxPeriod.EndModeSelected ? DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate : DocumentConfigurations.DocumentConfigurations.EndTimeMode.endOfTime; }
-			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate ? 1 : 0); }
+			get { return comboBoxPeriod.EndModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.endOfTime; }
+			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate ? 1 : 0); }
 		}
 
 		public SizeFilterMode SizeFilterMode
