@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ObtaTia.DocumentLibrary.MetroHelper;
+using static ObtaTia.DocumentLibrary.MetroHelper;
 using ObtaTia.DocumentLibrary.Properties;
 
 namespace ObtaTia.ConfigurationItems

@@ -1,4 +1,3 @@
-using ObtaTia.Chart.DocumentLibrary;
 using ObtaTia.DocumentLibrary;
 using System;
 using System.Drawing;

@@ -13,10 +13,6 @@ using ObtaTia.DocumentConfigurations.Properties;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.Operations.Calculations;
-using ObtaTia.DocumentLibrary.Operations.Calculations.DateTimes;
-using ObtaTia.DocumentLibrary.Operations.Control;
-using ObtaTia.DocumentLibrary.ReportDefinition.Data;
 
 namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 {

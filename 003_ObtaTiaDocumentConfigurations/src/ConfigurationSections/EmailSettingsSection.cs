@@ -16,7 +16,6 @@ using ObtaTia.DocumentConfigurations.Properties;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Forms;
-using ObtaTia.DocumentLibrary.NET;
 
 namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 {

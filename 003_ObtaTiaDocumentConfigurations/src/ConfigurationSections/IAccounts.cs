@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using NativeLibrary.Connection;
+using static NativeLibrary.Connection;
 using System.ServiceModel;
 
 namespace ObtaTia.DocumentConfigurations.ConfigurationSections

@@ -7,9 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ObtaTia.ConfigurationItems;
-using ObtaTia.DocumentLibrary.DocumentManagement;
 using DevExpress.Data.Filtering.Helpers;
-using ObtaTia.DocumentLibrary.Enumerations;
 using DevExpress.XtraReports;
 
 namespace ObtaTia.DocumentConfigurations.ConfigurationSections

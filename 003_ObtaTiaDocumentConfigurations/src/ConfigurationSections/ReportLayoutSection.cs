@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ObtaTia.DocumentLibrary.Jobs;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using System.Drawing;
 

@@ -1,7 +1,7 @@
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using System.Windows.Forms;
-using NativeLibrary.Connection;
+using static NativeLibrary.Connection;
 
 namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using ObtaTia.Base;
-using ObtaTia.DocumentConfigurations.Configurations.DatabaseManager;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
@@ -14,7 +13,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
     /// Holds the purge settings and runs them. Clean and CleanAlerts each build a new engine that
     /// reports to the trace log rather than to a window.
     /// </summary>
-    public class EventCleanerConfigBase : DocumentConfigurations.DatabaseConfiguration, IEventCleanerConfig
+    public class EventCleanerConfigBase : DatabaseConfiguration, IEventCleanerConfig
     {
         #region Constructor...
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Columns;
-using ObtaTia.DocumentConfigurations.Configurations.DatabaseManager;
 using ObtaTia.DocumentConfigurations.Properties;
 using ObtaTia.DocumentLibrary.DocumentForms;
 

@@ -4,11 +4,9 @@ using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using ObtaTia.DocumentConfigurations.ConfigurationSections.NetworkDomainConfigurationSection;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.Forms;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.NativeServices;
 
 namespace ObtaTia.DocumentConfigurations.DocumentConfigurations;
 

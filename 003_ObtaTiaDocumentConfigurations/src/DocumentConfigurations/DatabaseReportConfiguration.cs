@@ -12,7 +12,6 @@ using DevExpress.XtraReports.UI;
 
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DataSources;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.Properties;

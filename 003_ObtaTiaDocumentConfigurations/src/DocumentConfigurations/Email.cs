@@ -7,13 +7,13 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 	public class Email
 	{
 		/// <summary>
-		/// Authentication values below Password use NetEmail; Password and higher, including
-		/// OAuth2, use MailKit.
+		/// Authentication values below ProvideCredentials (None, Windows) use NetEmail;
+		/// ProvideCredentials and higher, including OAuth2, use MailKit.
 		/// </summary>
 		public static DocumentLibrary.IEmail CreateEmail(EmailSmtpSettings smtpSettings)
 		{
 			var authenticationType = smtpSettings.Authentication;
-			if (authenticationType < DocumentLibrary.SmtpAuthentication.Password)
+			if (authenticationType < DocumentLibrary.SmtpAuthentication.ProvideCredentials)
 			{
 				return new NetEmail(smtpSettings);
 			}

@@ -8,7 +8,6 @@ using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.Helpers;
 using Environment = System.Environment;
 
 namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
@@ -71,7 +70,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			SmtpPort = section.ReadInt("SmtpPort", 25);
 			EnableSsl = section.ReadBool("EnableSsl", false);
 			Authentication = (SmtpAuthentication) section.ReadInt("Authentication", 0);
-			if (Authentication == SmtpAuthentication.Password)
+			if (Authentication == SmtpAuthentication.ProvideCredentials)
 			{
 				UserName = section.ReadString("UserName", string.Empty);
 				string password = section.ReadString("Password", string.Empty);

@@ -112,7 +112,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			SmtpSettings = new EmailSmtpSettings();
 
 			SmtpSettings = smtpSettings;
-			if (smtpSettings.Authentication == DocumentLibrary.SmtpAuthentication.Password)
+			if (smtpSettings.Authentication == DocumentLibrary.SmtpAuthentication.ProvideCredentials)
 			{
 				mUserName = SmtpSettings.UserName;
 				mPassword = SmtpSettings.Password;
@@ -187,9 +187,9 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 					throw new Exception($"{string.Format(Resources.SmtpConnectionError + ". " + Resources.ContactAdmin + ".", serverAddress)}");
 				}
 
-				// Anonymous skips sign-in entirely. OAuth2 uses the XOAUTH2 mechanism with the
+				// None skips sign-in entirely. OAuth2 uses the XOAUTH2 mechanism with the
 				// token; other modes use the user name and password.
-				if (SmtpSettings.Authentication != DocumentLibrary.SmtpAuthentication.Anonymous)
+				if (SmtpSettings.Authentication != DocumentLibrary.SmtpAuthentication.None)
 				{
 					try
 					{

@@ -142,7 +142,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 				{
 					smtpClient.Credentials = System.Net.CredentialCache.DefaultNetworkCredentials;
 				}
-				else if (_smtpSettings.Authentication == DocumentLibrary.SmtpAuthentication.Basic)
+				else if (_smtpSettings.Authentication == DocumentLibrary.SmtpAuthentication.ProvideCredentials)
 				{
 					smtpClient.Credentials = new System.Net.NetworkCredential(_smtpSettings.UserName, _smtpSettings.Password);
 				}

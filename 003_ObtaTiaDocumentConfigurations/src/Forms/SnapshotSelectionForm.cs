@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ObtaTia.DocumentConfigurations.ConfigurationSections.SnapshotEvolutionSection;
+using static ObtaTia.DocumentConfigurations.ConfigurationSections.SnapshotEvolutionSection;
 using ObtaTia.DocumentLibrary.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
