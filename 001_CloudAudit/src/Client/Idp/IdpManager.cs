@@ -4,11 +4,9 @@ using System.Management;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Cloud.Audit.Client.Constants;
 using Cloud.Audit.Client.Exceptions;
 using Cloud.Audit.Client.Http;
 using Cloud.Audit.Client.Interfaces;
-using Cloud.Audit.Client.Models;
 using Cloud.Audit.Client.Logic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -136,18 +134,33 @@ namespace Cloud.Audit.Client.Idp
         public bool IsAuthenticated => JwtToken is { HasExpired: false };
 
         /// <summary>
+        /// Built once by InitInstance: the slot map and the default address are the production
+        /// IDP ones; the domain of this machine is the account name sent with a registration.
+        /// </summary>
+        private IdpManager(Slot slot, string email, string password, string installationId, ISimpleLogger logger,
+            string userAgent)
+            : base(IdpProdFunctionUrl, slot, IdpProdMergeRegionUrl, logger, userAgent)
+        {
+            _accountEmail = email;
+            _accountPassword = password;
+            _installationId = installationId;
+            _accountName = GetWindowsDomainName();
+            _idpRequestManager = new IdpRequestManager(logger, userAgent);
+        }
+
+        /// <summary>
         /// Initialize and return a singleton instance of IdpManager.
         /// </summary>
         /// <param name="slot">The slot application executable, providing a file namespace.</param>
-        /// <param name="email">Client's email address used to authenticate to Idp.</param>
+        /// <param name="user">Client's email address used to authenticate to Idp.</param>
         /// <param name="password">Client's password used to authenticate to Idp.</param>
-        /// <param name="installationId">A presumably unique substitute for client's MAC address.</param>
-        /// <param name="doNeedRegistration">Whether to call external IDP for initial registration.</param>
-        /// <param name="logger">A logger instance (can be null).</param>
-        /// <param name="userAgent">The user agent to store along in the registration event.</param>
+        /// <param name="adid">A presumably unique substitute for client's MAC address.</param>
+        /// <param name="create">Whether to call external IDP for initial registration.</param>
+        /// <param name="simpleLogger">A logger instance (can be null).</param>
+        /// <param name="appName">The user agent to store along in the registration event.</param>
         /// <returns>A singleton IdpManager instance if successful, otherwise null.</returns>
-        public static IdpManager InitInstance(Slot slot, string email, string password, string installationId,
-            bool doNeedRegistration, ISimpleLogger logger, string userAgent)
+        public static IdpManager InitInstance(Slot slot, string user, string password, string adid,
+            bool create, ISimpleLogger simpleLogger, string appName)
         {
             // When the instance already exists, only the credentials are replaced. The slot,
             // logger and user agent from the first call stay in use. The registration flag is
@@ -155,11 +168,11 @@ namespace Cloud.Audit.Client.Idp
             lock (PLock)
             {
                 if (_instance == null)
-                    _instance = new IdpManager(slot, email, password, installationId, logger, userAgent);
+                    _instance = new IdpManager(slot, user, password, adid, simpleLogger, appName);
                 else
-                    _instance.ExchangeCredentials(email, password, installationId);
+                    _instance.ExchangeCredentials(user, password, adid);
 
-                _instance._doNeedRegistration = doNeedRegistration;
+                _instance._doNeedRegistration = create;
 
                 return _instance;
             }

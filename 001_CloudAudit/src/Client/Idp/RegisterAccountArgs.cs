@@ -26,5 +26,16 @@ namespace Cloud.Audit.Client.Idp
             get => _installationId; 
             set => _installationId = value; 
         }
+
+        /// <summary>
+        /// The registered account as its listeners store it: the email is the account name and
+        /// the installation id its domain.
+        /// </summary>
+        public ApiAccount account => new ApiAccount
+        {
+            account_name = _email,
+            password = _password,
+            ADDomainNEW = _installationId
+        };
     }
 }

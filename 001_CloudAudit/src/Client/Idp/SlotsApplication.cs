@@ -137,10 +137,10 @@ namespace Cloud.Audit.Client.Idp
                 foreach (var kvp in raw)
                 {
                     // 1) Intentar por nombre del enum
-                    if (!Enum.TryParse<Slot>(kvp.Key, /* ignoreCase: */ true, out var slot))
+                    if (!System.Enum.TryParse<Slot>(kvp.Key, /* ignoreCase: */ true, out var slot))
                     {
                         // 2) Si no coincide por nombre, intentar por número
-                        if (int.TryParse(kvp.Key, out var n) && Enum.IsDefined(typeof(Slot), n))
+                        if (int.TryParse(kvp.Key, out var n) && System.Enum.IsDefined(typeof(Slot), n))
                         {
                             slot = (Slot)n;
                         }

@@ -28,7 +28,7 @@ namespace Cloud.Audit.Client.Logic
         #region Shorten
 
         // for JwtTokens
-        public static string Shorten(this JwtToken jwt)
+        public static string Shorten(this Idp.JwtToken jwt)
         {
             try
             {
@@ -39,7 +39,7 @@ namespace Cloud.Audit.Client.Logic
 
                 // Only the token strings are shortened; expires_in is copied as is so the logged
                 // JSON keeps its meaning.
-                var m = new JwtToken { access_token = jwt.access_token?.Shorten(7), refresh_token = jwt.refresh_token?.Shorten(7), expires_in = jwt.expires_in };
+                var m = new Idp.JwtToken { access_token = jwt.access_token?.Shorten(7), refresh_token = jwt.refresh_token?.Shorten(7), expires_in = jwt.expires_in };
                 // Any failure, including serialization, yields an empty string rather than
                 // throwing from a logging helper.
                 return JsonConvert.SerializeObject(m);

@@ -9,7 +9,7 @@ namespace Cloud.Audit.Client.Logic
         /// Reads the token without validating its signature and returns the "sub" claim; it throws
         /// if access_token is null or is not a JWT.
         /// </summary>
-        internal static string GetUserName(this JwtToken token)
+        internal static string GetUserName(this Idp.JwtToken token)
         {
             var handler = new JwtSecurityTokenHandler();
             var jwt = handler.ReadToken(token.access_token);
