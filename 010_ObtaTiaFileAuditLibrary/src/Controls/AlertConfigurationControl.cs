@@ -19,7 +19,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 		private bool _bIsNew = false;
 		private bool _FrequencyMonitor = false;
 		private MonitorRule _MonitorRuleSelected;
-		private MonitorRuleDocument _monitorRuleDocument;
+		private DocumentConfigurations.MonitorRuleDocumentConfiguration _monitorRuleDocument;
 		private bool _itemNameOk;
 		private TabState _tabMainState;
 		private TabState _tabPathsState;
@@ -332,7 +332,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
 		private void LoadConfigurationSections()
 		{
-			_monitorRuleDocument = new MonitorRuleDocument(base.FileAudit, _FileAuditCallBack, _MonitorRuleSelected, true);
+			_monitorRuleDocument = new DocumentConfigurations.MonitorRuleDocumentConfiguration(base.FileAudit, _FileAuditCallBack, _MonitorRuleSelected, true);
 			// Kept so that a later save can rename the stored rule from its old name before
 			// writing it under the new one.
 			_originalName = ((RealTimeAccessEventFilter)_MonitorRuleSelected).Name;

@@ -16,9 +16,6 @@ using ObtaTia.DocumentLibrary.Security;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAccessLibrary.DocumentForms;
 using ObtaTia.FileAccessLibrary.ReportConfiguration;
-using ObtaTia.FileAudit;
-using ObtaTia.FileAudit.ConfigurationControls;
-using ObtaTia.FileAudit.DocumentConfigurations;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections;
@@ -39,7 +36,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
     #region Local variables
     private bool fNewItem;
     private object fScheduledReportSelected;
-    private ScheduledReportSections fScheduledReportSections;
+    private DocumentConfigurations.ScheduledReportDocumentConfiguration fScheduledReportSections;
     private bool fItemNameOk = true;
     private FileAuditConfigurationControl.TabState fTabMainState;
     private FileAuditConfigurationControl.TabState fTabPathsState;
@@ -375,7 +372,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
     /// </summary>
     private void LoadScheduledReport()
     {
-      fScheduledReportSections = new ScheduledReportSections(FileAudit, _FileAuditCallBack, (ScheduledReportBase) fScheduledReportSelected,
+      fScheduledReportSections = new DocumentConfigurations.ScheduledReportDocumentConfiguration(FileAudit, _FileAuditCallBack, (ScheduledReportBase) fScheduledReportSelected,
         true);
 
       // Keeps the name as it was on load, before any section edits it.
