@@ -58,7 +58,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // Returns null when no maintenance task exists, so callers treat null as
                 // "maintenance not scheduled".
-                if (LX69jHPwaY("FileAuditMaintenance") is false)
+                if (TaskExists("FileAuditMaintenance") is false)
                     return null;
 
                 FileAuditAPI.ScheduledMaintenance result;
@@ -142,7 +142,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 kEJyjtm49D.GetWorkerThread(0).Thread.Name = "fileaudit maintenance";
             }
-            ccA9sOkle5(kEJyjtm49D, operation);
+            ProduceAsyncOperation(kEJyjtm49D, operation);
         }
 
         /// <summary>
@@ -182,14 +182,14 @@ namespace ObtaTia.FileAuditAPI
                 this.ScheduledMaintenance = null;
                 TraceLog.TraceWarning("Exception creating the scheduled maintenance. Exception: {0}", ex.Message);
             }
-            this.VvC9f5q1yi<AsyncThreadPool>(out kEJyjtm49D, "fileaudit maintenance");
+            this.StartThreadPool<AsyncThreadPool>(out kEJyjtm49D, "fileaudit maintenance");
         }
         /// <summary>
         /// Stops the monitoring maintenance.
         /// </summary>
         private void StopMonitoringMaintenance()
         {
-            sWy9F4v4QB(kEJyjtm49D, "fileaudit maintenance");
+            StopThreadPool(kEJyjtm49D, "fileaudit maintenance");
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="operationId">The operation identifier.</param>
         public void MaintenanceAsync(Guid operationId)
         {
-            CallWorker(new MaintenanceAsyncOperation(this, operationId, AEVBP4jX7L()));
+            CallWorker(new MaintenanceAsyncOperation(this, operationId, fileAuditCallBack));
         }
         #endregion cheduled maintenance
         #region Streaming file system and access event data
@@ -261,7 +261,7 @@ namespace ObtaTia.FileAuditAPI
             Dictionary<string, string> dictColumnsNamesAndTypes = new Dictionary<string, string>();
             try
             {
-                using (DbConnectionEx connection = JvJ98ax7YJ(filter))
+                using (DbConnectionEx connection = GetDbConnectionEx(filter))
                 {
                     string query = GetQueryFromFilter(filter, connection);
                     // Only one row is fetched; it is enough for the DataTable to learn the column
@@ -344,7 +344,7 @@ namespace ObtaTia.FileAuditAPI
         private void StreamData(IFilter filter, MemoryStream memoryStream, bool selectAll = true)
         {
             TraceLog.TraceInformation("Start streaming data");
-            using (DbConnectionEx connection = JvJ98ax7YJ(filter))
+            using (DbConnectionEx connection = GetDbConnectionEx(filter))
             {
                 string query = GetQueryFromFilter(filter, connection, selectAll);             
 
@@ -584,7 +584,7 @@ namespace ObtaTia.FileAuditAPI
 
         #region ISimpleLogger implementation. used by FileAccessLibrary, so we can Debug cloud audits
 
-        bool ISimpleLogger.IsCloudEnabled => M1Juiqdsqo != null && M1Juiqdsqo.EnableCloudLogs;
+        bool ISimpleLogger.IsCloudEnabled => options != null && options.EnableCloudLogs;
         void ISimpleLogger.Debug(string message) => TraceLog.TraceInformation(message);
         void ISimpleLogger.Info(string message) => TraceLog.TraceInformation(message);
         void ISimpleLogger.Warning(string message) => TraceLog.TraceWarning(message);

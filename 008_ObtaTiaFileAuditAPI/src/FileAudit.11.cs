@@ -27,16 +27,6 @@ namespace ObtaTia.FileAuditAPI
 {
     public partial class FileAudit : ConfigurationBase, IFileAudit, IAccounts, ObtaTia.Base.TaskScheduler.IScheduler, IFileAuditSerializer, ISimpleLogger
     {
-        static FileAudit()
-        {
-            FILEAUDIT_REGISTRY_KEY = @"Software\ObtaTia\FileAudit";
-            LICENSED_USERS_PERIOD_IN_DAYS = 30;
-            AgTuYTIlwk = new object();
-            FILEAUDIT_USER_AGENT = "FileAudit-Svc-" + DatabaseDefinition.ProductDatabaseVersionNumber;
-            vNHyv2RM48 = new object();
-            GT6yMQPjW7 = new object();
-        }
-
         #region OnDiskSpaceThresholdReached event handling
         public event SystemPerformanceEventHandler OnRemainingDiskSpaceThresholdReached
         {
@@ -122,20 +112,20 @@ namespace ObtaTia.FileAuditAPI
         private void TimerMonitorDiskSpace_Elapsed(object sender, ElapsedEventArgs e)
         {
             // reading config might have disabled the disk space monitoring, do nothing
-            if (M1Juiqdsqo.DiskSpaceWarningFrequency == ServiceEventFrequency.Never) { return; }
+            if (options.DiskSpaceWarningFrequency == ServiceEventFrequency.Never) { return; }
 
             var productionDbPath = GetPathToProductionDatabase();
             var diskAvailableSpace = PerformanceMonitor.GetDiskAvailableSpace(productionDbPath);
             // A result of zero or less is taken as "unknown" and raises no warning. This covers
             // the empty path returned for non-SQLite databases and for errors.
-            if (diskAvailableSpace > 0 && diskAvailableSpace < M1Juiqdsqo.RemainingDiskSpaceThreshold)
+            if (diskAvailableSpace > 0 && diskAvailableSpace < options.RemainingDiskSpaceThreshold)
             {
                 // should we send the disk low event?
                 var compareDateTime = DateTime.UtcNow;
                 // compareDateTime is moved back by one period, so a warning goes out only when the
                 // last one is older than that period. OnTriggering leaves it at now, so every tick
                 // below the threshold warns again.
-                switch (M1Juiqdsqo.DiskSpaceWarningFrequency)
+                switch (options.DiskSpaceWarningFrequency)
                 {
                     case ServiceEventFrequency.Hourly:
                         compareDateTime = compareDateTime.AddHours(-1);
@@ -153,12 +143,12 @@ namespace ObtaTia.FileAuditAPI
                         // default is ok, always send
                         break;
                 }
-                if (M1Juiqdsqo.LackOfDiskSpaceLastSentTime < compareDateTime)
+                if (options.LackOfDiskSpaceLastSentTime < compareDateTime)
                 {
                     InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.Performance, $"{Math.Round(diskAvailableSpace, 2)} GB remaining on disk {Path.GetPathRoot(productionDbPath)} where your production database is located");
                     // The send time is recorded only after the event is inserted, so the next tick
                     // measures its period from this warning.
-                    M1Juiqdsqo.LackOfDiskSpaceLastSentTime = DateTime.UtcNow;
+                    options.LackOfDiskSpaceLastSentTime = DateTime.UtcNow;
                 }
             }
         }
@@ -248,10 +238,10 @@ namespace ObtaTia.FileAuditAPI
 
         public string ScriptsFolder
         {
-            get { return M1Juiqdsqo.ScriptsFolder; }
+            get { return options.ScriptsFolder; }
             set
             {
-                M1Juiqdsqo.ScriptsFolder = value;
+                options.ScriptsFolder = value;
             }
         }
 
@@ -333,7 +323,7 @@ namespace ObtaTia.FileAuditAPI
                 if (MspManager.IsMspLicenseKey(licenseKey))
                 {
                     InitMspManager();
-                    newLicense = Task.Run(async () => await fxNumDSZKt.GetLicenceInformation()).GetAwaiter().GetResult();
+                    newLicense = Task.Run(async () => await mspManagerWeb.GetLicenceInformation()).GetAwaiter().GetResult();
                 }
                 else if (LicenseHelper.TestLicenseKey(licenseKey, Product.FILEAUDIT, ref newLicense))
                 {
@@ -422,10 +412,10 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                if (s0SuEA0ctA == null)
+                if (cloudAccessEventsMonitor == null)
                     return DateTime.MinValue;
                 else
-                    return s0SuEA0ctA.CloudExpiration;
+                    return cloudAccessEventsMonitor.CloudExpiration;
             }
         }
 
@@ -443,7 +433,7 @@ namespace ObtaTia.FileAuditAPI
         public int RemainingLicenses
         {
             // This can go negative when more servers are configured than the licence allows.
-            get { return MaxLicensedServers - dyBut11fjk.Count; }
+            get { return MaxLicensedServers - licensedServers.Count; }
         }
 
         public int MaxLicensedOnPremiseUsers
@@ -583,7 +573,7 @@ namespace ObtaTia.FileAuditAPI
                 // Managed-provider licences count users over the provider's number of days. All
                 // others count over the last 30 days.
                 int daysToConsider = IsMspLicense
-                    ? fxNumDSZKt.GetLicensingDays()
+                    ? mspManagerWeb.GetLicensingDays()
                     : LICENSED_USERS_PERIOD_IN_DAYS;
 
                 AccessEventFilter usersFilter = new AccessEventFilter
@@ -748,7 +738,7 @@ namespace ObtaTia.FileAuditAPI
                     if (isMSP)
                     {
                         InitMspManager();
-                        this.FileAuditLicense.LicenseInformation = fxNumDSZKt.GetLicenceInformation(15000);
+                        this.FileAuditLicense.LicenseInformation = mspManagerWeb.GetLicenceInformation(15000);
                     }
                     else
                         this.FileAuditLicense.CheckLicenseKey();
@@ -803,10 +793,10 @@ namespace ObtaTia.FileAuditAPI
                 return LicenseStatus.Valid;
 
             // A missing provider manager is treated the same as an expired key.
-            if (fxNumDSZKt == null || fxNumDSZKt.LicenseKeyStatus == MspLicenseKeyStatus.Expired)
+            if (mspManagerWeb == null || mspManagerWeb.LicenseKeyStatus == MspLicenseKeyStatus.Expired)
                 return LicenseStatus.Expired;
 
-            switch (fxNumDSZKt.LicenseKeyStatus)
+            switch (mspManagerWeb.LicenseKeyStatus)
             {
                 case MspLicenseKeyStatus.Offline:
                     return LicenseStatus.Offline;
@@ -930,7 +920,7 @@ namespace ObtaTia.FileAuditAPI
 
         void IdpAccount_NewProvisonalRealmSecret(object sender, RegisterAccountArgs e)
         {
-            NativeLibrary.Connection.SaveIdpAccount(Mx6ukRWXmJ); // to save hash secret
+            NativeLibrary.Connection.SaveIdpAccount(idpAccount); // to save hash secret
         }
 
         void MonitorRules_RulesUpdated(MonitorRule rule)

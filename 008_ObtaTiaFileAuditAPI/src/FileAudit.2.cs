@@ -164,7 +164,7 @@ namespace ObtaTia.FileAuditAPI
 
             // The configured servers collection is shared with other threads. It is only searched
             // under its lock, and the match is kept for use after the lock is released.
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 foreach (var rule in ConfiguredServers)
                 {
@@ -260,7 +260,7 @@ namespace ObtaTia.FileAuditAPI
         /// <returns>Configured server</returns>
         private ConfiguredServer GetConfiguredServer(ComputerItem computer)
         {
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 // The lookup and the add happen inside one lock, so two concurrent callers cannot
                 // both add the same server.
@@ -334,7 +334,7 @@ namespace ObtaTia.FileAuditAPI
 			// The server is taken out of the configured list under the servers lock. Its activity
 			// entry is then removed under the activity lock, so both locks are never held at once
 			// here.
-			lock (YsDuXVmDpH)
+			lock (configuredServersLock)
 			{
 				serverts = FindConfiguredServer(computer);
 
@@ -804,7 +804,7 @@ namespace ObtaTia.FileAuditAPI
             // check.
             if (string.IsNullOrEmpty(serverName) || serverName == "*") return true;
 
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 foreach (var rule in ConfiguredServers)
                 {
@@ -839,12 +839,12 @@ namespace ObtaTia.FileAuditAPI
 		    // A rule with no recipients sends nothing, and no email object is built for it.
 		    if (monitorRule.Recipients.Count == 0) return;
                         
-            var email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(M1Juiqdsqo.SmtpSettings);
+            var email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(options.SmtpSettings);
             // The subject and body are built by expanding the rule's templates with the event's
             // values.
             email.Subject = accessEvent.ToString(monitorRule.MailSubjectTemplate);
             email.Body = accessEvent.ToString(monitorRule.MailBodyTemplate);
-            email.From = M1Juiqdsqo.SmtpSettings.GetSender();
+            email.From = options.SmtpSettings.GetSender();
             var recipients = new List<EmailAddress>();
             foreach (var recipient in monitorRule.Recipients)
             {
@@ -889,9 +889,9 @@ namespace ObtaTia.FileAuditAPI
 
 				// Matching rules are copied out under the rules lock, and the emails are sent
 				// after it is released, so slow SMTP never holds the lock.
-				lock (sZiuoOaTtk)
+				lock (objMonitorRules)
 				{
-					foreach (var rule in R9buU00YSD)
+					foreach (var rule in monitorRules)
 					{
 						if (rule.Disabled) continue;
 						if (rule.Validate(accessEvent))

@@ -41,9 +41,9 @@ namespace ObtaTia.FileAuditAPI
                 accessEvent.NewOwner = accessEvent.AccessType == AccessType.ChangeOwner ? StrAccessMaskDifference(accessEvent) : string.Empty;
                 if (accessEvent.NewFileName == null) accessEvent.NewFileName = string.Empty;
                 List<MonitorRule> monitorRuleList = new List<MonitorRule>();
-                lock (sZiuoOaTtk)
+                lock (objMonitorRules)
                 {
-                    foreach (MonitorRule monitorRule in R9buU00YSD)
+                    foreach (MonitorRule monitorRule in monitorRules)
                     {
                         if (!monitorRule.Disabled)
                         {
@@ -464,9 +464,9 @@ namespace ObtaTia.FileAuditAPI
         public List<MonitorRule> GetFilteredMonitorRules(AuditedPath auditedPath)
         {
             List<MonitorRule> result = new List<MonitorRule>();
-            lock (sZiuoOaTtk)
+            lock (objMonitorRules)
             {
-                foreach (MonitorRule rule in this.R9buU00YSD)
+                foreach (MonitorRule rule in this.monitorRules)
                 {
                     foreach (AuditedPath path in rule.PathFilters)
                     {
@@ -488,9 +488,9 @@ namespace ObtaTia.FileAuditAPI
         /// <returns>The MonitorRule if exists, else null.</returns>
         public MonitorRule FindMonitorRule(string ruleName)
         {
-            lock (sZiuoOaTtk)
+            lock (objMonitorRules)
             {
-                foreach (MonitorRule rule in this.R9buU00YSD)
+                foreach (MonitorRule rule in this.monitorRules)
                 {
                     if (rule.Name == ruleName)
                     {
@@ -517,12 +517,12 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="ruleName">The Name of the MonitorRule to delete.</param>
         public void DeleteMonitorRule(string ruleName)
         {
-            lock (sZiuoOaTtk)
+            lock (objMonitorRules)
             {
                 MonitorRule rule = this.FindMonitorRule(ruleName);
                 if (rule != null)
                 {
-                    this.R9buU00YSD.Remove(rule);
+                    this.monitorRules.Remove(rule);
                 }
                 this.MonitorEngines.Remove(ruleName);
             }
@@ -542,21 +542,21 @@ namespace ObtaTia.FileAuditAPI
             {
                 this.UpdateProcessInformation(processInformation);
             }
-            lock (sZiuoOaTtk)
+            lock (objMonitorRules)
             {
-                for (int i = 0; i < R9buU00YSD.Count; i++)
+                for (int i = 0; i < monitorRules.Count; i++)
                 {
-                    if (R9buU00YSD[i].Name == monitorRule.Name)
+                    if (monitorRules[i].Name == monitorRule.Name)
                     {
                         // check if we need to recreate an engine
-                        bool needNewEngine = monitorRule.IsNewEngineNeeded(R9buU00YSD[i]);
-                        R9buU00YSD[i] = monitorRule;
+                        bool needNewEngine = monitorRule.IsNewEngineNeeded(monitorRules[i]);
+                        monitorRules[i] = monitorRule;
                         if (needNewEngine)
                             MonitorEngines[monitorRule.Name] = monitorRule.GetNewMonitorRuleEngine();
                         return;
                     }
                 }
-                R9buU00YSD.Add(monitorRule);
+                monitorRules.Add(monitorRule);
                 MonitorRuleEngine engine = monitorRule.GetNewMonitorRuleEngine();
                 if (engine != null)
                 {
@@ -572,7 +572,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="newName">The new name of the rule.</param>
         public void RenameMonitorRule(string oldName, string newName)
         {
-            lock (sZiuoOaTtk)
+            lock (objMonitorRules)
             {
                 MonitorRule rule = this.FindMonitorRule(oldName);
                 if (rule != null)
@@ -637,7 +637,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="server">The computer to schedule.</param>
         public void AddServerToSchedule(ComputerItem server)
         {
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 ConfiguredServer configuredServer = this.FindConfiguredServer(server);
                 if (configuredServer == null)
@@ -664,7 +664,7 @@ namespace ObtaTia.FileAuditAPI
         private ConfiguredServer FindConfiguredServer(string uniqueId)
         {
             ConfiguredServer result = null;
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 foreach (ConfiguredServer item in this.ConfiguredServers)
                 {
@@ -720,9 +720,9 @@ namespace ObtaTia.FileAuditAPI
             result.DatabaseProvider = cs.DatabaseProvider;
             result.DatabasePassword = cs.Password;
 
-            result.ExcludedExecutables = M1Juiqdsqo.ExcludedExecutables;
-            result.ExcludedExtensions = M1Juiqdsqo.ExcludedExtensions;
-            result.ExcludedFilePatterns = M1Juiqdsqo.ExcludedFilePatterns;
+            result.ExcludedExecutables = options.ExcludedExecutables;
+            result.ExcludedExtensions = options.ExcludedExtensions;
+            result.ExcludedFilePatterns = options.ExcludedFilePatterns;
             if (result.ExcludedExtensions != null)
             {
                 for (int i = 0; i < result.ExcludedExtensions.Length; i++)
@@ -731,16 +731,16 @@ namespace ObtaTia.FileAuditAPI
                         result.ExcludedExtensions[i] = result.ExcludedExtensions[i].Substring(1);
                 }
             }
-            result.ExcludedAccounts = M1Juiqdsqo.ExcludedAccounts;
-            result.IgnoreReadExe = M1Juiqdsqo.IgnoreReadExe;
-            result.AuditWriteAttributes = M1Juiqdsqo.AuditWriteAttributes;
-            result.Booster = M1Juiqdsqo.Booster;
+            result.ExcludedAccounts = options.ExcludedAccounts;
+            result.IgnoreReadExe = options.IgnoreReadExe;
+            result.AuditWriteAttributes = options.AuditWriteAttributes;
+            result.Booster = options.Booster;
             result.DisableDebugPopup = true;
-            result.DatabaseFlushTriggerTransactionsCount = M1Juiqdsqo.DatabaseFlushTriggerTransactionsCount;
-            result.IgnoreReadFolderDenied = M1Juiqdsqo.IgnoreReadFolderDenied;
-            result.IgnoreNoAuditedLocations = M1Juiqdsqo.IgnoreNoAuditedLocations;
+            result.DatabaseFlushTriggerTransactionsCount = options.DatabaseFlushTriggerTransactionsCount;
+            result.IgnoreReadFolderDenied = options.IgnoreReadFolderDenied;
+            result.IgnoreNoAuditedLocations = options.IgnoreNoAuditedLocations;
             result.ConfiguredPaths = ConfiguredPaths;
-            result.AccessEventAnalyzerGap = M1Juiqdsqo.AccessEventAnalyzerGap;
+            result.AccessEventAnalyzerGap = options.AccessEventAnalyzerGap;
             return result;
         }
 
@@ -830,7 +830,7 @@ namespace ObtaTia.FileAuditAPI
 
                 try
                 {
-                    s0SuEA0ctA?.StartAsync(scanAuditConfig).Wait();
+                    cloudAccessEventsMonitor?.StartAsync(scanAuditConfig).Wait();
                 }
                 catch (Exception ex)
                 {
@@ -874,8 +874,8 @@ namespace ObtaTia.FileAuditAPI
         private void ReleaseMonitorAndFlushDatabase()
         {
             TraceLog.TraceInformation("Triggering Scheduler Routine");
-            if (FMwyE1dYQi != null)
-                FMwyE1dYQi.Set();
+            if (FlushingUpdatesAreFinished != null)
+                FlushingUpdatesAreFinished.Set();
         }
 
         #endregion SchedulerThread

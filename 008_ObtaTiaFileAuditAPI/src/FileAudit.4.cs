@@ -42,7 +42,7 @@ namespace ObtaTia.FileAuditAPI
 
                     deou7bcL9o.StopRealTime(isShutdown);
 
-                    if (s0SuEA0ctA != null)
+                    if (cloudAccessEventsMonitor != null)
                     {
                         var stopped = new ManualResetEventSlim();
                         Exception stopException = null;
@@ -50,7 +50,7 @@ namespace ObtaTia.FileAuditAPI
                         {
                             try
                             {
-                                await s0SuEA0ctA.StopMonitoring();
+                                await cloudAccessEventsMonitor.StopMonitoring();
                             }
                             catch (Exception exception)
                             {
@@ -130,7 +130,7 @@ namespace ObtaTia.FileAuditAPI
                 accessEventFilter.PathFilters.Add(new AuditedPath("*", "*", null));
             }
 
-            var callback = AEVBP4jX7L();
+            var callback = fileAuditCallBack;
             var item = new RealTimeView
             {
                 AccessEventFilter = accessEventFilter,
@@ -262,7 +262,7 @@ namespace ObtaTia.FileAuditAPI
                 kSAy3mn2cZ.Add(configId, config);
                 // Queuing happens under the same lock as the Add, so the operation cannot look up
                 // its id before the entry exists.
-                k1P9YpbSCE(new AsyncScanFolder(this, operationId, AEVBP4jX7L(), configId, config));
+                QueueAsyncScanFolderOperation(new AsyncScanFolder(this, operationId, fileAuditCallBack, configId, config));
             }
         }
 
@@ -385,7 +385,7 @@ namespace ObtaTia.FileAuditAPI
 
         public void CleanAlertsAsync(EventCleanOperation operation, int daysToKeep, Guid operationId)
         {
-            wXx9atTKvE(new CleanAlertsAsyncOperation(this, operationId, AEVBP4jX7L(), operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new CleanAlertsAsyncOperation(this, operationId, fileAuditCallBack, operation, daysToKeep));
         }
 
         public void CleanEvents(EventCleanOperation operation, int daysToKeep)
@@ -418,9 +418,9 @@ namespace ObtaTia.FileAuditAPI
         {
             // Both operations share one operationId and the same cleaning arguments, so one
             // request cleans both events and alerts.
-            wXx9atTKvE(new CleanAsyncOperation(this, operationId, AEVBP4jX7L(), operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new CleanAsyncOperation(this, operationId, fileAuditCallBack, operation, daysToKeep));
 
-            wXx9atTKvE(new CleanAlertsAsyncOperation(this, operationId, AEVBP4jX7L(), operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new CleanAlertsAsyncOperation(this, operationId, fileAuditCallBack, operation, daysToKeep));
         }
 
         /// <summary>
@@ -525,11 +525,11 @@ namespace ObtaTia.FileAuditAPI
                             catch (Exception ex)
                             {
                                 // A failed compact is only traced. The code still continues with
-                                // Q2s9Q4oPRZ.
+                                // ScanLocalMachine.
                                 Trace.TraceError("Compacting database {0} {1}", ex.Message, ex.InnerException == null ? string.Empty : ex.InnerException.Message);
                             }
 
-                            Q2s9Q4oPRZ();
+                            ScanLocalMachine();
                         }
                         TraceLog.TraceInformation("CompactDatabase - ScanScanEngineLock Lock Released.");
                     }
@@ -664,7 +664,7 @@ namespace ObtaTia.FileAuditAPI
 
         public EventTableInfo GetEventTableInformation()
         {
-            using (var con2 = JvJ98ax7YJ(null))
+            using (var con2 = GetDbConnectionEx(null))
             {
                 return EventCleanerSectionBase.GetEventTableInformation(con2, typeof(DatabaseHelper.FA_Events).Name);
             }
@@ -693,7 +693,7 @@ namespace ObtaTia.FileAuditAPI
         /// <returns></returns>
         public DataTable GetFilteredAccessEvents(AccessEventFilter accessEventFilter, out bool limitReached)
         {
-            using (var con2 = JvJ98ax7YJ(accessEventFilter))
+            using (var con2 = GetDbConnectionEx(accessEventFilter))
             {
                 var dataSource = accessEventFilter.GetDataSource(con2, true);
                 // 500000 is treated as the row cap. Reaching it exactly counts as limited.
@@ -706,7 +706,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // Unlike the unlimited overload, the connection is opened without the filter and
             // passes false to GetDataSource.
-            using (var con2 = JvJ98ax7YJ(null))
+            using (var con2 = GetDbConnectionEx(null))
             {
                 var dataSource = accessEventFilter.GetDataSource(con2,false);
                 limitReached = dataSource.Rows.Count >= 500000;
@@ -727,7 +727,7 @@ namespace ObtaTia.FileAuditAPI
 
         public ObtaTia.FileAccessLibrary.AccessEvent[] GetAccessEvents(AccessEventFilter accessEventFilter, int maxRecords)
         {
-            using (var con2 = JvJ98ax7YJ(accessEventFilter))
+            using (var con2 = GetDbConnectionEx(accessEventFilter))
             {
                 return accessEventFilter.GetAccessEvents(con2, maxRecords);
             }

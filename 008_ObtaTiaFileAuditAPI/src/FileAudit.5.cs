@@ -94,10 +94,10 @@ namespace ObtaTia.FileAuditAPI
                     lock (SA5yJgkofR)
                     {
                         TraceLog.TraceInformation("Options validation - _DBLock Acquired.");
-                        M1Juiqdsqo.ConnectionString = dbCnxStrKeep;
-                        M1Juiqdsqo.DatabaseProvider = dbCnxSettingsDst.DatabaseProvider;
-                        M1Juiqdsqo.DatabasePassword = dbCnxSettingsDst.Password;
-                        Options = M1Juiqdsqo;
+                        options.ConnectionString = dbCnxStrKeep;
+                        options.DatabaseProvider = dbCnxSettingsDst.DatabaseProvider;
+                        options.DatabasePassword = dbCnxSettingsDst.Password;
+                        Options = options;
 
                         SaveToFile();
                         TraceLog.TraceInformation("FileAudit production database updated.");

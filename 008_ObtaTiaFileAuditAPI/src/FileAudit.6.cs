@@ -192,7 +192,7 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public void LoadFromFile()
         {
-            this.dyBut11fjk = PathManager.GetLicensedServers();
+            this.licensedServers = PathManager.GetLicensedServers();
             bool success = false; // no file read succeed
 
             try
@@ -398,7 +398,7 @@ namespace ObtaTia.FileAuditAPI
         /// <value>The options.</value>
         public OptionsConfig Options
         {
-            get { return M1Juiqdsqo; }
+            get { return options; }
             set
             {
                 QueryHelper.CommandTimeout = value.CommandTimeout;
@@ -406,12 +406,12 @@ namespace ObtaTia.FileAuditAPI
                 bool requireNewDataBaseConnection = false;
                 // The connection has to be renewed only when the connection string or the provider
                 // changes. Other option changes keep the current connection.
-                if (M1Juiqdsqo.ConnectionString != value.ConnectionString || M1Juiqdsqo.DatabaseProvider != value.DatabaseProvider)
+                if (options.ConnectionString != value.ConnectionString || options.DatabaseProvider != value.DatabaseProvider)
                     requireNewDataBaseConnection = true;
 
                 // The NTFS audit mode is pushed only when the write-attributes setting actually
                 // changes.
-                if (M1Juiqdsqo.AuditWriteAttributes != value.AuditWriteAttributes)
+                if (options.AuditWriteAttributes != value.AuditWriteAttributes)
                     PathManager.SetNtfsAuditMode(value.AuditWriteAttributes);
 
                 EngineManager.NoFileSystemAccess = value.NoFileSystemAccess;
@@ -435,9 +435,9 @@ namespace ObtaTia.FileAuditAPI
                
                 // This cast depends on the 0/1 normalisation just above.
                 var searchMode = (ADServices.SearchMode)value.ActiveDirectoryEnumerationMode;
-                if (y9mua5wmSh.SearchMode != searchMode)
+                if (aDServicesManager.SearchMode != searchMode)
                 {
-                    y9mua5wmSh.SearchMode = searchMode;
+                    aDServicesManager.SearchMode = searchMode;
                 }
 
                 // check database flush trigger user config and sets it correctly if not
@@ -468,7 +468,7 @@ namespace ObtaTia.FileAuditAPI
                 lock (SA5yJgkofR)
                 {
                     TraceLog.TraceInformation("Options validation - _DBLock Acquired.");
-                    M1Juiqdsqo = value;
+                    options = value;
 
                     PushServiceSettings();
                 }
@@ -477,32 +477,32 @@ namespace ObtaTia.FileAuditAPI
 
         public string ReportHeaderLogoPath
         {
-            get { return M1Juiqdsqo.ReportHeaderLogoPath; }
+            get { return options.ReportHeaderLogoPath; }
         }
 
         public string ReportFooterLogoPath
         {
-            get { return M1Juiqdsqo.ReportFooterLogoPath; }
+            get { return options.ReportFooterLogoPath; }
         }
 
         public string ReportHeaderText
         {
-            get { return M1Juiqdsqo.ReportHeaderText; }
+            get { return options.ReportHeaderText; }
         }
 
         public bool NoReportHeaderLogo
         {
-            get { return M1Juiqdsqo.NoReportHeaderLogo; }
+            get { return options.NoReportHeaderLogo; }
         }
 
         public bool NoReportFooterLogo
         {
-            get { return M1Juiqdsqo.NoReportFooterLogo; }
+            get { return options.NoReportFooterLogo; }
         }
 
         public bool NoHeaderText
         {
-            get { return M1Juiqdsqo.NoHeaderText; }
+            get { return options.NoHeaderText; }
         }
 
         private int CheckAndCorrectDatabaseFlushTriggerTimeoutLimits(int value)
@@ -749,7 +749,7 @@ namespace ObtaTia.FileAuditAPI
 
         #region Database connection
 
-        public bool RefreshWithFlushToDatabase { get { return this.M1Juiqdsqo.RefreshWithFlushToDatabase;} }
+        public bool RefreshWithFlushToDatabase { get { return this.options.RefreshWithFlushToDatabase;} }
 
         private DbConnectionEx EstablishDatabaseConnectionWithoutLock()
         {

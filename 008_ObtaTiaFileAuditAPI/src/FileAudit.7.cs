@@ -231,7 +231,7 @@ namespace ObtaTia.FileAuditAPI
                 {
                     try
                     {
-                        this.fileAuditConfiguration.SmtpSettings.CheckEmailSenderIsValid();
+                        this.options.SmtpSettings.CheckEmailSenderIsValid();
                         // The "resolved" event is inserted only after a prior warning, so recovery
                         // is reported once.
                         if (ProbeEventLevel == ServiceEventLevel.Warning)
@@ -287,7 +287,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 if (this.SyncDatabaseConnectionSettings == null)
                 {
-                    this.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAuditConfiguration.ConnectionString, fileAuditConfiguration.DatabaseProvider, fileAuditConfiguration.DatabasePassword);
+                    this.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
                 }
             }
 
@@ -338,7 +338,7 @@ namespace ObtaTia.FileAuditAPI
                                         // Settings are refreshed from the configuration before the
                                         // version check so that an edited connection string is
                                         // used for table creation or upgrade.
-                                        this.SyncDatabaseConnectionSettings.UpdateDatabaseConnectionSettings(fileAuditConfiguration.ConnectionString, fileAuditConfiguration.DatabaseProvider, fileAuditConfiguration.DatabasePassword);
+                                        this.SyncDatabaseConnectionSettings.UpdateDatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
 
                                         TraceLog.TraceInformation("Scheduler Routine - Check Database Version");
                                         this.SyncDatabaseVersionWithServiceEx();
@@ -581,22 +581,22 @@ namespace ObtaTia.FileAuditAPI
             {
                 // Idempotent: a running manager is kept, and StopADEngine clears it to allow a
                 // restart.
-                if (adServices == null)
+                if (aDServicesManager == null)
                 {
                     // The latency option is in seconds and is multiplied to milliseconds, e.g. 2
                     // becomes 2000.
-                    adServices = new ADServicesManager(
+                    aDServicesManager = new ADServicesManager(
                         Options.ActiveDirectoryQueriesLatency * 1000,
                         Options.ActiveDirectoryDomain,
                         Options.ActiveDirectoryUser,
                         Options.ActiveDirectoryUserPassword);
 
-                    adServices.SearchMode = (SearchMode)Options.ActiveDirectoryEnumerationMode;
-                    adServices.OnStartQuery += OnStartADQuery;
-                    adServices.OnEndQuery += OnEndADQuery;
+                    aDServicesManager.SearchMode = (SearchMode)Options.ActiveDirectoryEnumerationMode;
+                    aDServicesManager.OnStartQuery += OnStartADQuery;
+                    aDServicesManager.OnEndQuery += OnEndADQuery;
 
                     TraceLog.TraceInformation("Starting AD Services Thread");
-                    var adServicesStarted = adServices.Start();
+                    var adServicesStarted = aDServicesManager.Start();
 
                     TraceLog.TraceInformation($"AD Services Thread {(adServicesStarted ? "started" : "failed to start.")}.");
                 }
@@ -647,16 +647,16 @@ namespace ObtaTia.FileAuditAPI
 
         private void StopADEngine()
         {
-            if (adServices != null)
+            if (aDServicesManager != null)
             {
-                adServices.Stop();
-                adServices = null;
+                aDServicesManager.Stop();
+                aDServicesManager = null;
             }
         }
 
         public ADServicesObjects GetADServices()
         {
-            return new ADServicesObjects(adServices);
+            return new ADServicesObjects(aDServicesManager);
         }
 
         public HashSet<ADUser> GetGroupMembers(string groupname)
@@ -665,9 +665,9 @@ namespace ObtaTia.FileAuditAPI
             // set rather than null.
             string lcGroupName = groupname.ToLower();
 
-            if (adServices != null && adServices.IsInitialized)
+            if (aDServicesManager != null && aDServicesManager.IsInitialized)
             {
-                var group = adServices.GetGroup(lcGroupName);
+                var group = aDServicesManager.GetGroup(lcGroupName);
                 if (group != null) return group.users;
             }
 
@@ -676,19 +676,19 @@ namespace ObtaTia.FileAuditAPI
 
         public bool IsValidGroup(string sid)
         {
-            return adServices != null && adServices.IsInitialized && adServices.IsValidGroup(sid);
+            return aDServicesManager != null && aDServicesManager.IsInitialized && aDServicesManager.IsValidGroup(sid);
         }
 
         internal ADUser GetADUser(SecurityIdentifier sid)
         {
-            // Throws if the AD engine has not been started, since adServices is not null-checked
+            // Throws if the AD engine has not been started, since aDServicesManager is not null-checked
             // here.
-            return adServices.GetUser(sid);
+            return aDServicesManager.GetUser(sid);
         }
 
         internal ADUser GetADUser(string email)
         {
-            return adServices.GetUser(email);
+            return aDServicesManager.GetUser(email);
         }
         #endregion
 
@@ -770,13 +770,13 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public Tuple<string, string, bool?> GetCloudAccount()
         {
-            if (cloudEventsMonitor == null)
+            if (cloudAccessEventsMonitor == null)
             {
                 TraceLog.TraceError("GetCloudAccount - Cloud Monitor is null!");
                 return null;
             }
 
-            return cloudEventsMonitor?.GetAccount();
+            return cloudAccessEventsMonitor?.GetAccount();
         }
 
         public async Task<string> GetCloudSubscriptionUrlAsync(Cloud.FileAuditProvider provider, string internalId)
@@ -821,18 +821,18 @@ namespace ObtaTia.FileAuditAPI
         /// <summary>
         /// List of existing cloud subscriptions visible to the current identity.
         /// </summary>
-        public List<CloudSubscription> CloudSubscriptions => cloudEventsMonitor == null ? new List<CloudSubscription>() : cloudEventsMonitor.CloudSubscriptions;
+        public List<CloudSubscription> CloudSubscriptions => cloudAccessEventsMonitor == null ? new List<CloudSubscription>() : cloudAccessEventsMonitor.CloudSubscriptions;
 
         /// <summary>
         /// Cloud Access service state.
         /// </summary>
-        public string AzureServiceStatus => cloudEventsMonitor?.AzureServiceStatus.ToString()
+        public string AzureServiceStatus => cloudAccessEventsMonitor?.AzureServiceStatus.ToString()
                                             ?? "Unknown";
 
         /// <summary>
         /// Host printable login status.
         /// </summary>
-        public string LoginStatus => cloudEventsMonitor?.LoginStatus.ToString()
+        public string LoginStatus => cloudAccessEventsMonitor?.LoginStatus.ToString()
                                      ?? "Unknown";
 
         /// <summary>
@@ -842,7 +842,7 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                cloudEventsMonitor = new CloudAccessEventsMonitor(this, Options.CloudMagicNumber);
+                cloudAccessEventsMonitor = new CloudAccessEventsMonitor(this, Options.CloudMagicNumber);
             }
             catch (Exception e)
             {
@@ -852,15 +852,15 @@ namespace ObtaTia.FileAuditAPI
 
         private void StopCloudServices()
         {
-            if (cloudEventsMonitor == null)
+            if (cloudAccessEventsMonitor == null)
             {
                 return;
             }
 
             TraceLog.TraceInformation("Stopping Cloud Services");
             // Sync so that this completes before service is closed.
-            cloudEventsMonitor.StopAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-            cloudEventsMonitor = null;
+            cloudAccessEventsMonitor.StopAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            cloudAccessEventsMonitor = null;
 
             // Auto-connect is set for the next start whenever any cloud provider remains
             // configured.
@@ -894,15 +894,15 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         private void StartMspServices()
         {
-            if (mspManager == null)
+            if (mspManagerWeb == null)
             {
                 lock (MspLock)
                 {
                     // Double-checked so concurrent callers create only one manager.
-                    if (mspManager == null)
+                    if (mspManagerWeb == null)
                     {
-                        mspManager = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
-                            ? fileAuditConfiguration.CloudMagicNumber
+                        mspManagerWeb = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
+                            ? options.CloudMagicNumber
                             : Slot.LANRODEX_OnPremise_API.Number, FILEAUDIT_USER_AGENT);
                     }
                 }
@@ -912,7 +912,7 @@ namespace ObtaTia.FileAuditAPI
         /// <summary>
         /// MSP AccountId if any.
         /// </summary>
-        public string MspAccountId => mspManager?.MspAccountId;
+        public string MspAccountId => mspManagerWeb?.MspAccountId;
         #endregion
 
         #region Scheduler methods
@@ -945,68 +945,68 @@ namespace ObtaTia.FileAuditAPI
 
         #region IScheduler Members
 
-        public List<ScheduledTask> ScheduledTasks => _taskSchedulerEx.ScheduledTasks;
+        public List<ScheduledTask> ScheduledTasks => productScheduler.ScheduledTasks;
 
-        public List<string> TaskNames => _taskSchedulerEx.TaskNames;
+        public List<string> TaskNames => productScheduler.TaskNames;
 
         public void SetTask(ScheduledTask scheduledTask)
         {
-            _taskSchedulerEx.SetTask(scheduledTask);
+            productScheduler.SetTask(scheduledTask);
         }
 
         public void SetTaskConfig(string taskName, string xmlConfig)
         {
-            _taskSchedulerEx.SetTaskConfig(taskName, xmlConfig);
+            productScheduler.SetTaskConfig(taskName, xmlConfig);
         }
 
         public void SetTaskActionDisplayName(string taskName, string actionName, string displayName)
         {
-            _taskSchedulerEx.SetTaskActionDisplayName(taskName, actionName, displayName);
+            productScheduler.SetTaskActionDisplayName(taskName, actionName, displayName);
         }
 
         public void DeleteTaskAction(string taskName, string actionName)
         {
-            _taskSchedulerEx.DeleteTaskAction(taskName, actionName);
+            productScheduler.DeleteTaskAction(taskName, actionName);
         }
 
         public ScheduledTask GetTask(string taskName)
         {
-            return _taskSchedulerEx.GetTask(taskName);
+            return productScheduler.GetTask(taskName);
         }
 
         public string GetTaskConfig(string taskName)
         {
-            return _taskSchedulerEx.GetTaskConfig(taskName);
+            return productScheduler.GetTaskConfig(taskName);
         }
 
         public void RenameTask(string oldName, string newName)
         {
-            _taskSchedulerEx.RenameTask(oldName, newName);
+            productScheduler.RenameTask(oldName, newName);
         }
 
         public void DeleteTask(string taskName)
         {
-            _taskSchedulerEx.DeleteTask(taskName);
+            productScheduler.DeleteTask(taskName);
         }
 
         public void StartTask(string taskName)
         {
-            _taskSchedulerEx.StartTask(taskName);
+            productScheduler.StartTask(taskName);
         }
 
         public void TerminateTask(string taskName)
         {
-            _taskSchedulerEx.TerminateTask(taskName);
+            productScheduler.TerminateTask(taskName);
         }
 
         public void ExecuteTask(string taskName)
         {
-            _taskSchedulerEx.ExecuteTask(taskName);
+            productScheduler.ExecuteTask(taskName);
         }
 
         public void DisplayTaskForEdit(string taskName)
         {
-            _taskSchedulerEx.DisplayTaskForEdit(taskName);
+            productScheduler.DisplayTaskForEdit(taskName);
         }
 
         #endregion

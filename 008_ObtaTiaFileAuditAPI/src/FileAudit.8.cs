@@ -32,37 +32,37 @@ namespace ObtaTia.FileAuditAPI
 
         public void CreateTaskIfNeeded(string taskName)
         {
-            P4yuDY2yoV.CreateTaskIfNeeded(taskName);
+            productScheduler.CreateTaskIfNeeded(taskName);
         }
 
         public ScheduledTask GetCreateTask(string taskName)
         {
-            return P4yuDY2yoV.GetCreateTask(taskName);
+            return productScheduler.GetCreateTask(taskName);
         }
 
         public void ReloadScheduledTask(string taskName)
         {
-            P4yuDY2yoV.ReloadScheduledTask(taskName);
+            productScheduler.ReloadScheduledTask(taskName);
         }
 
         public void SetTaskAccountInformation(string taskName, string accountName, SecureString password)
         {
-            P4yuDY2yoV.SetTaskAccountInformation(taskName, accountName, password);
+            productScheduler.SetTaskAccountInformation(taskName, accountName, password);
         }
 
         public void SetTaskAccountInformationUnsafe(string taskName, string accountName, string password)
         {
-            P4yuDY2yoV.SetTaskAccountInformationUnsafe(taskName, accountName, password);
+            productScheduler.SetTaskAccountInformationUnsafe(taskName, accountName, password);
         }
 
         public void SetTaskAccount(string taskName, string accountName, string domainName)
         {
-            P4yuDY2yoV.SetTaskAccount(taskName, accountName, domainName);
+            productScheduler.SetTaskAccount(taskName, accountName, domainName);
         }
 
         public bool FindActionInTasks(string actionType, out string taskName, out string actionName)
         {
-            return P4yuDY2yoV.FindActionInTasks(actionType, out taskName, out actionName);
+            return productScheduler.FindActionInTasks(actionType, out taskName, out actionName);
         }
         #endregion
 

@@ -57,10 +57,10 @@ namespace ObtaTia.FileAuditAPI
 			if (levels.Count == 0 || !levels.Contains(serviceEvent.Level))
 				return;
 
-			IEmail email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(M1Juiqdsqo.SmtpSettings); 
+			IEmail email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(options.SmtpSettings); 
 			email.Subject = $"FileAudit service {serviceEvent.Level}";
 			email.Body = $"Id: {serviceEvent.Id}{Environment.NewLine}Server: {Environment.MachineName}{Environment.NewLine}Level: {serviceEvent.Level}{Environment.NewLine}Message: {serviceEvent.Message}{Environment.NewLine}EventTime: {serviceEvent.EventTime}{Environment.NewLine}EventNumber: {serviceEvent.EventNumber}{Environment.NewLine}";
-			email.From = M1Juiqdsqo.SmtpSettings.GetSender();
+			email.From = options.SmtpSettings.GetSender();
 			List<EmailAddress> addresses = new List<EmailAddress>();
 			// Addresses are separated by ';', and empty entries from a trailing or doubled
 			// separator are skipped.
@@ -635,11 +635,11 @@ namespace ObtaTia.FileAuditAPI
 		{
 			get
 			{
-				return this.M1Juiqdsqo.EnableAutomaticSnapshotClean;
+				return this.options.EnableAutomaticSnapshotClean;
 			}
 			set
 			{
-				this.M1Juiqdsqo.EnableAutomaticSnapshotClean = value;
+				this.options.EnableAutomaticSnapshotClean = value;
 			}
 		}
 
@@ -647,11 +647,11 @@ namespace ObtaTia.FileAuditAPI
 		{
 			get
 			{
-				return this.M1Juiqdsqo.AutomaticSnapshotCleanDaysToKeep;
+				return this.options.AutomaticSnapshotCleanDaysToKeep;
 			}
 			set
 			{
-				this.M1Juiqdsqo.AutomaticSnapshotCleanDaysToKeep = value;
+				this.options.AutomaticSnapshotCleanDaysToKeep = value;
 			}
 		}
 
