@@ -1,0 +1,33 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using ObtaTia.Base;
+using Xunit;
+
+namespace Security.Tests.Base
+{
+    public class TraceLogTests
+    {
+        [Fact]
+        public void LevelledLinesReachTheConsoleListener()
+        {
+            var oldOut = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            var listener = new ConsoleTraceListenerEx();
+            Trace.Listeners.Add(listener);
+            try
+            {
+                TraceLog.TraceWarning("disk {0} almost full", "D:");
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+                Console.SetOut(oldOut);
+            }
+
+            Assert.StartsWith("Warning: ", output.ToString());
+            Assert.Contains(" Warning disk D: almost full", output.ToString());
+        }
+    }
+}
