@@ -34,7 +34,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             try
             {
-                _plTitle.Text          = string.Empty;
+                labelQueryTimeResult.Text          = string.Empty;
                 FileAudit.KeepAlive();
 
                 // The live view is stopped before reloading, so real-time events are not added to
@@ -42,16 +42,16 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 StopRTViewSync();
                 SetStatus(Resources.Initializing);
                 Application.DoEvents();
-                _ucFileAccessObjects.DataSource   = null;
-                _bExpandGroups        = false;
-                _htServers.Clear();
-                _PathFilters          = new List<AuditedPath>();
+                customGridControlAccesses.DataSource   = null;
+                _expandedData        = false;
+                NamesCacheTable.Clear();
+                _auditedPathList          = new List<AuditedPath>();
 
                 ReleaseExitingData();
 
-                if (_Filters.AuditedPath != "*" && !string.IsNullOrEmpty(_Filters.AuditedPath))
+                if (_accessFilters.AuditedPath != "*" && !string.IsNullOrEmpty(_accessFilters.AuditedPath))
                 {
-                    string[] arrPaths = _Filters.AuditedPath.QuotedSplit(',');
+                    string[] arrPaths = _accessFilters.AuditedPath.QuotedSplit(',');
 
                     // Only the first path's folder is used as the base directory for every path
                     // checked in the loop below.
@@ -70,25 +70,25 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                         if (FileSystem.IsCloudProvider(cloudProvider))
                         {
                             auditedPath  = new AuditedPath(cloudProvider, GetCloudPath(pathCommaValidated), null);
-                            _PathFilters.Add(auditedPath);
-                            _htServers[auditedPath.ServerName] = auditedPath.Server;
+                            _auditedPathList.Add(auditedPath);
+                            NamesCacheTable[auditedPath.ServerName] = auditedPath.Server;
                         }
-                        else if (!string.IsNullOrWhiteSpace(_Filters.Server))
+                        else if (!string.IsNullOrWhiteSpace(_accessFilters.Server))
                         {
-                            auditedPath  = new AuditedPath(_Filters.Server, _Filters.AuditedPath, null);
-                            _PathFilters.Add(auditedPath);
-                            _htServers[auditedPath.ServerName] = auditedPath.Server;
+                            auditedPath  = new AuditedPath(_accessFilters.Server, _accessFilters.AuditedPath, null);
+                            _auditedPathList.Add(auditedPath);
+                            NamesCacheTable[auditedPath.ServerName] = auditedPath.Server;
                         }
                         else
                         {
                             // A copy goes in by ref. When the user declines to configure auditing,
                             // the AuditedPath left in it by CheckConfigureAudit replaces the
                             // current filter value.
-                            Filters filtersTemp = _Filters;
-                            if (CheckConfigureAudit(pathDir, DecodePath(pathCommaValidated), out auditedPath, FileAudit, _ClientController, this, ref filtersTemp))
+                            Filters filtersTemp = _accessFilters;
+                            if (CheckConfigureAudit(pathDir, DecodePath(pathCommaValidated), out auditedPath, FileAudit, _fileAuditCallBack, this, ref filtersTemp))
                             {
-                                _PathFilters.Add(auditedPath);
-                                _htServers[auditedPath.ServerName] = auditedPath.Server;
+                                _auditedPathList.Add(auditedPath);
+                                NamesCacheTable[auditedPath.ServerName] = auditedPath.Server;
 
                                 // These documents are initialised only after a path was newly
                                 // accepted for auditing, so their views include it.
@@ -100,44 +100,44 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                             }
                             else
                             {
-                                _Filters.AuditedPath = filtersTemp.AuditedPath;
+                                _accessFilters.AuditedPath = filtersTemp.AuditedPath;
                             }
                         }
                     }
                     // Every path was declined, so no retrieval starts. Controls are still enabled
                     // here because EnableControls(false) has not run yet.
-                    if (_PathFilters.Count == 0)
+                    if (_auditedPathList.Count == 0)
                     {
                         SetStatus(Resources.Canceled);
                         return;
                     }
                     // The path text goes into the recent-values list only when at least one path
                     // was accepted.
-                    _Filters.InsertValueInStatList(_Filters.AuditedPath, _Filters.AuditedPathsStatList);
+                    _accessFilters.InsertValueInStatList(_accessFilters.AuditedPath, _accessFilters.AuditedPathsStatList);
                     var stringMerger = new StringMerger();
-                    foreach (string key in _htServers.Keys)
+                    foreach (string key in NamesCacheTable.Keys)
                         stringMerger.MergeWithComa(key);
                 }
-                else if (string.IsNullOrEmpty(_Filters.AuditedPath) && !string.IsNullOrEmpty(_Filters.Server))
+                else if (string.IsNullOrEmpty(_accessFilters.AuditedPath) && !string.IsNullOrEmpty(_accessFilters.Server))
                 {
                     // A server with no path becomes a "*" path on that server. An empty path with
-                    // no server, or "*", leaves _PathFilters empty, and FilterPath then accepts
+                    // no server, or "*", leaves _auditedPathList empty, and FilterPath then accepts
                     // every event.
-                    _PathFilters.Add(new AuditedPath(_Filters.Server, "*", null));
+                    _auditedPathList.Add(new AuditedPath(_accessFilters.Server, "*", null));
                 }
 
-                _statusLabel.Visible = true;
+                labelStatusResult.Visible = true;
                 SetStatus(Resources.Working);
                 // Controls stay disabled while the background load runs. OnCompleted and OnFailed
                 // turn them back on.
                 EnableControls(false);
                 // This start time feeds the elapsed-time text shown in DisplayData.
-                _BeginRetrieveDate = DateTime.Now;
-                _plTitle.Text      = string.Empty;
+                _dateLoad = DateTime.Now;
+                labelQueryTimeResult.Text      = string.Empty;
                 tableLayoutPanelGridView.Visible = true;
 
-                timePassed.Text = Resources.Refresh;
-                MetroHelper.ActivateProgressPanel(_ucFileAccessObjects, true, "", false);
+                buttonGenerate.Text = Resources.Refresh;
+                MetroHelper.ActivateProgressPanel(customGridControlAccesses, true, "", false);
                 Start();
             }
             catch (Exception ex)
@@ -148,7 +148,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 // before the error is shown.
                 if (ex is CommunicationObjectFaultedException commEx)
                 {
-                    ReconnectClientController();
+                    CallDisconnected();
                     Global.DisplayError(this, commEx.Message);
                 }
                 else if (ex is FaultException fex && fex.Code != null && fex.Code.Name == "5" && 
@@ -157,7 +157,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                     Global.DisplayException(this, ex);
                     // BeginInvoke posts HandleAccessDenied so it runs only after this handler and
                     // the error dialog have returned.
-                    BeginInvoke(new MethodInvoker(HandleAccessDenied));
+                    BeginInvoke(new MethodInvoker(ReturnToHub));
                 }
                 else
                 {
@@ -168,33 +168,33 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         public void ReleaseExitingData()
         {
-            _eventsDataView.ReleaseExitingData();
+            ReleaseData();
         }
 
         public void ReleaseData()
         {
-            _ucFileAccessObjects.DataSource = null;
+            customGridControlAccesses.DataSource = null;
 
-            if (_dsFilesEvents != null)
+            if (_fileAccessViewerDataSet != null)
             {
                 // Constraints are removed before the relations are cleared.
-                if (_dsFilesEvents.Relations.Count > 0)
+                if (_fileAccessViewerDataSet.Relations.Count > 0)
                 {
                     ClearConstraints();
-                    _dsFilesEvents.Relations.Clear();
+                    _fileAccessViewerDataSet.Relations.Clear();
                 }
 
-                _dsFilesEvents.Tables.Clear();
-                _dsFilesEvents.Clear();
+                _fileAccessViewerDataSet.Tables.Clear();
+                _fileAccessViewerDataSet.Clear();
             }
 
-            _dsFilesEvents = null;
+            _fileAccessViewerDataSet = null;
             GC.Collect();
         }
 
         private void ClearConstraints()
         {
-            foreach (DataTable table in _dsFilesEvents.Tables)
+            foreach (DataTable table in _fileAccessViewerDataSet.Tables)
             {
                 // The loop walks backwards because each removal shifts the indexes of the later
                 // constraints. Constraints that CanRemove rejects are left in place.
@@ -230,19 +230,19 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         private AccessEventFilter GetAccessEventFilter()
         {
-            var accessEventFilter = new AccessEventFilter(PathFilters, _Filters.User.Trim(),
-                null, _Filters.Domain.Trim(),
-                _Filters.BeginDateTimeConfig.DateTime, _Filters.EndDateTimeConfig.DateTime,
-                (BeginTimeMode)_Filters.BeginModeSelected,
-                (EndTimeMode)_Filters.EndModeSelected,
+            var accessEventFilter = new AccessEventFilter(PathFilters, _accessFilters.User.Trim(),
+                null, _accessFilters.Domain.Trim(),
+                _accessFilters.BeginDateTimeConfig.DateTime, _accessFilters.EndDateTimeConfig.DateTime,
+                (BeginTimeMode)_accessFilters.BeginModeSelected,
+                (EndTimeMode)_accessFilters.EndModeSelected,
                 TimeFrameSelectionMode.UserDefined,
-                0, FileAuditAPI.MonitorRules.AccessTypeConverter.StringToAccessTypes((string)_Filters.AccessTypesEdit),
-                _Filters.AccessStatus, _Filters.LocalProcess.Trim(), _Filters.ClientIp.Trim(),
-                _Filters.ClientName.Trim(),
-                FileAuditAPI.MonitorRules.ObjectTypeConverter.StringToObjectTypes((string)_Filters.ObjectTypesEdit),
-                _Filters.Group.Trim());
+                0, FileAuditAPI.MonitorRules.AccessTypeConverter.StringToAccessTypes((string)_accessFilters.AccessTypesEdit),
+                _accessFilters.AccessStatus, _accessFilters.LocalProcess.Trim(), _accessFilters.ClientIp.Trim(),
+                _accessFilters.ClientName.Trim(),
+                FileAuditAPI.MonitorRules.ObjectTypeConverter.StringToObjectTypes((string)_accessFilters.ObjectTypesEdit),
+                _accessFilters.Group.Trim());
 
-            accessEventFilter.DatabaseConnectionSettings = _Filters.DatabaseInfo?.DbCnxSettings;
+            accessEventFilter.DatabaseConnectionSettings = _accessFilters.DatabaseInfo?.DbCnxSettings;
             return accessEventFilter;
         }
 
@@ -252,8 +252,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // back to true. In a scheduled export the load is skipped, so SaveLayout stays false
             // and the layout is never written.
             SaveLayout = false;
-            _ucFileAccessObjects.DataSource = ((DataSet)GetDataSource(filter)).Tables[0];
-            CustomGridViewColumn(_gvEvents);
+            customGridControlAccesses.DataSource = ((DataSet)GetDataSource(filter)).Tables[0];
+            CustomGridViewColumn(customGridViewAccesses);
         }
 
         protected virtual void CustomGridViewColumn(CustomGridView customGridView)
@@ -267,19 +267,19 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             // The layout is captured once. It is rewound after each restore so the same stream can
             // serve the next reset.
-            defaultViewLayoutStream = new MemoryStream();
-            _gvEvents.SaveLayoutToStream(defaultViewLayoutStream);
-            defaultViewLayoutStream.Seek(0, SeekOrigin.Begin);
+            _saveLayoutData = new MemoryStream();
+            customGridViewAccesses.SaveLayoutToStream(_saveLayoutData);
+            _saveLayoutData.Seek(0, SeekOrigin.Begin);
         }
 
         public virtual bool ResetViewLayout()
         {
             // Nothing is bound yet, so there is no layout to reset.
-            if (_ucFileAccessObjects.DataSource == null)
+            if (customGridControlAccesses.DataSource == null)
                 return false;
-            _gvEvents.RestoreLayoutFromStream(defaultViewLayoutStream);
-            defaultViewLayoutStream.Seek(0, SeekOrigin.Begin);
-            _ucFileAccessObjects.ForceInitialize();
+            customGridViewAccesses.RestoreLayoutFromStream(_saveLayoutData);
+            _saveLayoutData.Seek(0, SeekOrigin.Begin);
+            customGridControlAccesses.ForceInitialize();
             return true;
         }
 
@@ -293,7 +293,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 // registry failure is swallowed so closing or refreshing is never blocked.
                 if (Name != string.Empty && SaveLayout)
                 {
-                    _gvEvents.SaveLayoutToRegistry(string.Format(@"HKEY_CURRENT_USER\Software\ObtaTia\{1}\{2}\{0}", 
+                    customGridViewAccesses.SaveLayoutToRegistry(string.Format(@"HKEY_CURRENT_USER\Software\ObtaTia\{1}\{2}\{0}", 
                         Name, Global.ApplicationName, Global.GridViewLayoutsKey));
                 }
             }
@@ -312,7 +312,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 // missing key or a read error is ignored.
                 if (GetType().Name != string.Empty)
                 {
-                _gvEvents.RestoreLayoutFromRegistry(string.Format(@"HKEY_CURRENT_USER\Software\ObtaTia\{1}\{2}\{0}",
+                customGridViewAccesses.RestoreLayoutFromRegistry(string.Format(@"HKEY_CURRENT_USER\Software\ObtaTia\{1}\{2}\{0}",
                     GetType().Name, Global.ApplicationName, Global.GridViewLayoutsKey));
             }
             }
@@ -326,7 +326,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             // The rights check runs before any query, so a user without ReadData gets a
             // UserException and no data is fetched.
-            if ((FileAudit.GetMyRights() & SecurityRights.ReadData) == 0)
+            if ((FileAudit.GetMyRights() & FileAuditRights.Auditor) == 0)
                 throw new UserException(Resources.NotAllowSeeFileAccessData);
             return GetDataSource(GetAccessEventFilter());
         }
@@ -342,7 +342,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // DisplayData then shows the count prefixed with "≥".
             var dataSet = new DataSet
                               {
-                                  Tables = { FileAudit.GetFilteredAccessEventsLimited(accessEventFilter, ref _isClipped) }
+                                  Tables = { FileAudit.GetFilteredAccessEventsLimited(accessEventFilter, out _isClipped) }
                               };
             return dataSet;
         }
@@ -364,29 +364,29 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         private void DisplayData()
         {
             SetStatus(Resources.DisplayingData);
-            _sNoDataMessage = Resources.NoAccessEventFound;
+            _selectFolderRefreshText = Resources.NoAccessEventFound;
             // A comma in the path filter adds a hint to the empty-grid message, because several
             // paths may have been parsed from it.
-            if (_Filters.AuditedPath.Contains(","))
+            if (_accessFilters.AuditedPath.Contains(","))
             {
-                _sNoDataMessage = string.Format("{0}{1}{1}{2}", _sNoDataMessage, Environment.NewLine, Resources.NoAccessEventFoundComma);
+                _selectFolderRefreshText = string.Format("{0}{1}{1}{2}", _selectFolderRefreshText, Environment.NewLine, Resources.NoAccessEventFoundComma);
             }
             
-            _plTitle.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + getDurationString(DateTime.Now - _BeginRetrieveDate) + "</size></color>";            
+            labelQueryTimeResult.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + getDurationString(DateTime.Now - _dateLoad) + "</size></color>";            
             Application.DoEvents();
             using (new HourGlass())
             {
-                _ucFileAccessObjects.DataSource = _dsFilesEvents.Tables[0];
+                customGridControlAccesses.DataSource = _fileAccessViewerDataSet.Tables[0];
                 
                 SetStatus(
                     (_isClipped ? "≥" : string.Empty) +
-                _dsFilesEvents.Tables[0].Rows.Count + " " + Prefs.Resources.Events);
-                CustomGridViewColumn(_gvEvents);
+                _fileAccessViewerDataSet.Tables[0].Rows.Count + " " + Prefs.Resources.Events);
+                CustomGridViewColumn(customGridViewAccesses);
             }
-            MetroHelper.ActivateProgressPanel(_ucFileAccessObjects, false, "", false);
+            MetroHelper.ActivateProgressPanel(customGridControlAccesses, false, "", false);
         }
 
-        public DataSet DataSetSource => _dsFilesEvents;
+        public DataSet DataSetSource => _fileAccessViewerDataSet;
 
         private void RefreshFlushToDatabase()
         {
@@ -395,13 +395,13 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
             // An empty server table means every server is searched, so the whole database flush is
             // used.
-            if (_htServers.Count == 0) //Searching all servers
+            if (NamesCacheTable.Count == 0) //Searching all servers
             {
                 FileAudit.FlushToDatabase();
             }
             else
             {
-                foreach (KeyValuePair<string, ComputerItem> entry in _htServers)
+                foreach (KeyValuePair<string, ComputerItem> entry in NamesCacheTable)
                 {
                     // A wildcard server name cannot be scanned directly, so one server name with
                     // "*" or "?" switches to a full flush.
@@ -413,7 +413,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 }
 
                 // Only the named servers are scanned before reading from the database.
-                FileAudit.ScanEx(_htServers.Values);
+                FileAudit.ScanEx(NamesCacheTable.Values);
             }
         }
 
@@ -425,12 +425,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             RefreshFlushToDatabase();
 
             SetStatusThreaded(Resources.LoadingFromDatabase);
-            _dsFilesEvents = (DataSet)GetDataSource();
+            _fileAccessViewerDataSet = (DataSet)GetDataSource();
         }
 
         public void SetStatus(string status)
         {
-            _guidedBrowseStatusLabel.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + status + "</size></color>";
+            labelStatusResult.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + status + "</size></color>";
         }
 
         private void SetStatusThreaded(string status)
@@ -458,13 +458,13 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             EnableControls(true);
             // Real-time display starts only after the loaded table is bound, so live rows are
             // appended to it.
-            if (_Filters.RealTime) StartRealTimeDisplay();
+            if (_accessFilters.RealTime) StartRealTimeDisplay();
             this.Text                  = Resources.FileAccessViewer;
         }
 
         protected override void OnFailed(Exception ex)
         {
-            MetroHelper.ActivateProgressPanel(_ucFileAccessObjects, false, "", false);
+            MetroHelper.ActivateProgressPanel(customGridControlAccesses, false, "", false);
             EnableControls(true);
             this.Text = Resources.FileAccessViewer;
             Application.DoEvents();
@@ -476,14 +476,14 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             InitializeFromFilters();
         }
 
-        public virtual List<AuditedPath> PathFilters => _PathFilters;
+        public virtual List<AuditedPath> PathFilters => _auditedPathList;
 
         public bool FilterPath(string pathToFilter)
         {
-            if (_PathFilters.Count == 0)
+            if (_auditedPathList.Count == 0)
                 return true;
 
-            foreach (AuditedPath auditedPath in _PathFilters)
+            foreach (AuditedPath auditedPath in _auditedPathList)
             {
                 if (auditedPath.ValidateLocalPath(pathToFilter))
                 {
@@ -514,7 +514,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         private void _ucFileAccessObjects_FocusedViewChanged(object sender, EventArgs e)
         {
-            _bExpandGroups = true;
+            _expandedData = true;
         }
 
         public static void SaveStatsValues(XmlSection fileAccessViewerSection, IList<StatValue> objectValues, string newVariable)
@@ -546,21 +546,21 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 {
                     var section = new XmlSection(XmlDataHelper.GetCreateNode(Global.UserConfigNode, Name));
                     
-                    SaveStatsValues(section, _Filters.AuditedPathsStatList.Values, "AuditedPaths");
-                    SaveStatsValues(section , _Filters.DomainsStatList.Values, "Domains");
-                    SaveStatsValues(section , _Filters.GroupsStatList.Values, "Groups");
-                    SaveStatsValues(section , _Filters.UsersStatList.Values, "Accounts");
-                    SaveStatsValues(section , _Filters.ClientIPsStatList.Values, "ClientIPs");
-                    SaveStatsValues(section , _Filters.ClientNamesStatList.Values, "ClientNames");
-                    SaveStatsValues(section , _Filters.LocalProcessesStatList.Values, "Processes");
-                    SaveStatsValues(section , _LocalProcessesStatsValues.Values, "Sources");
+                    SaveStatsValues(section, _accessFilters.AuditedPathsStatList.Values, "AuditedPaths");
+                    SaveStatsValues(section , _accessFilters.DomainsStatList.Values, "Domains");
+                    SaveStatsValues(section , _accessFilters.GroupsStatList.Values, "Groups");
+                    SaveStatsValues(section , _accessFilters.UsersStatList.Values, "Accounts");
+                    SaveStatsValues(section , _accessFilters.ClientIPsStatList.Values, "ClientIPs");
+                    SaveStatsValues(section , _accessFilters.ClientNamesStatList.Values, "ClientNames");
+                    SaveStatsValues(section , _accessFilters.LocalProcessesStatList.Values, "Processes");
+                    SaveStatsValues(section , _statValues.Values, "Sources");
                     SaveConfigDate(section);
-                    section.WriteBool("RealTime", _Filters.RealTime);
+                    section.WriteBool("RealTime", _accessFilters.RealTime);
                 }
 
                 // In-process only, the audit instance is saved to file and its scheduler stopped
                 // when the event log was reset.
-                if (_ResetEventLog && FileAuditAPI.FileAuditHelper.InProcess)
+                if (_iAmTheServer && FileAuditAPI.FileAuditHelper.InProcess)
                 {
                     var fileAudit = FileAuditAPI.FileAuditHelper.DefaultInstance as FileAuditAPI.FileAudit;
                     if (fileAudit != null)
@@ -594,36 +594,36 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             AccessEventFilter filter = GetAccessEventFilter();
 
             // The view is registered first, because its id is needed to start the real-time feed.
-            // _ViewID of -1 means no view is active.
-            _ViewID = _ClientController.RegisterClientView(this);
-            FileAudit.StartRealTimeView((RealTimeAccessEventFilter)filter, _ClientController.ClientId, _ViewID);
+            // _intPath of -1 means no view is active.
+            _intPath = _fileAuditCallBack.RegisterClientView(this);
+            FileAudit.StartRealTimeView((RealTimeAccessEventFilter)filter, _fileAuditCallBack.ClientId, _intPath);
         }
 
         private void StopRTViewSync()
         {
-            if (_ViewID == -1)
+            if (_intPath == -1)
                 return;
 
             try
             {
                 // A failure to stop on the service side is ignored, so the local view is still
-                // unregistered and _ViewID reset.
-                FileAudit.StopRealTimeView(_ClientController.ClientId, _ViewID);
+                // unregistered and _intPath reset.
+                FileAudit.StopRealTimeView(_fileAuditCallBack.ClientId, _intPath);
             }
             catch (Exception )
             {
             }
 
-            _ClientController.UnregisterClientView(_ViewID);
-            _ViewID = -1;
+            _fileAuditCallBack.UnregisterClientView(_intPath);
+            _intPath = -1;
         }
 
         private void StopRealTimeDisplay()
         {
             try
             {
-                // Starts or stops the live view according to _Filters.RealTime.
-                if (_Filters.RealTime)
+                // Starts or stops the live view according to _accessFilters.RealTime.
+                if (_accessFilters.RealTime)
                     StartRealTimeDisplay();
                 else
                     StopRTViewSync();
@@ -708,25 +708,25 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             switch (extension)
             {
                 case ".PDF":
-                    _ucFileAccessObjects.ExportToPdf(filePath);
+                    customGridControlAccesses.ExportToPdf(filePath);
                     break;
                 case ".XLS":
-                    _ucFileAccessObjects.ExportToXls(filePath);
+                    customGridControlAccesses.ExportToXls(filePath);
                     break;
                 case ".CSV":
-                    _ucFileAccessObjects.ExportToCsv(filePath);
+                    customGridControlAccesses.ExportToCsv(filePath);
                     break;
                 case ".HTM":
-                    _ucFileAccessObjects.ExportToHtml(filePath);
+                    customGridControlAccesses.ExportToHtml(filePath);
                     break;
                 case ".MHT":
-                    _ucFileAccessObjects.ExportToMht(filePath);
+                    customGridControlAccesses.ExportToMht(filePath);
                     break;
                 case ".RTF":
-                    _ucFileAccessObjects.ExportToRtf(filePath);
+                    customGridControlAccesses.ExportToRtf(filePath);
                     break;
                 case ".TXT":
-                    _ucFileAccessObjects.ExportToText(filePath);
+                    customGridControlAccesses.ExportToText(filePath);
                     break;
             }
         }
@@ -740,16 +740,16 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             }
 
             bool startDisplay;
-            lock (_AccessEventQueue)
+            lock (_accessEventQueue)
             {
-                _AccessEventQueue.Enqueue(accessEvent);
+                _accessEventQueue.Enqueue(accessEvent);
                 // Only the enqueue that finds the queue empty starts a drain task. Events arriving
                 // while that task runs are picked up by its loop.
-                startDisplay = _AccessEventQueue.Count == 1;
+                startDisplay = _accessEventQueue.Count == 1;
             }
             if (startDisplay)
             {
-                System.Threading.Tasks.Task.Factory.StartNew(new Action(DisplayQueuedRows));
+                System.Threading.Tasks.Task.Factory.StartNew(new Action(DisplayAvailableNewRows));
             }
         }
 
@@ -774,7 +774,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 {
                     foreach (DataRow row in available)
                     {
-                        _ucFileAccessObjects.Add(row);
+                        customGridControlAccesses.Add(row);
                     }
                 }));
             }
@@ -786,17 +786,17 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         protected AccessEvent GetNewRowToDisplay()
         {
-            lock (_AccessEventQueue)
+            lock (_accessEventQueue)
             {
-                return _AccessEventQueue.Dequeue();
+                return _accessEventQueue.Dequeue();
             }
         }
 
         protected int GetNewRowsCount()
         {
-            lock (_AccessEventQueue)
+            lock (_accessEventQueue)
             {
-                return _AccessEventQueue.Count;
+                return _accessEventQueue.Count;
             }
         }
 

@@ -55,9 +55,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private void ButtonModifyFilters_Click(object sender, EventArgs e)
 		{
 			tableLayoutPanelGridView.Visible = false;
-			nwZpGGLWoo.Text = ResxResources.Generate;
-			QUtWCm2SsG(true);
-			oVQWO4qGxm();
+			buttonGenerate.Text = ResxResources.Generate;
+			CreateSearchPanelFilter(true);
+			UpdateFiltersIndicators();
 		}
 
 		private void OnReportReset()
@@ -66,15 +66,15 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
 		public object ScheduledReportSelected
 		{
-			get { return aaYpmA3yfI; }
-			set { aaYpmA3yfI = value; }
+			get { return _scheduledReportSelected; }
+			set { _scheduledReportSelected = value; }
 		}
 
 		private void ScheduleReport()
 		{
 			try
 			{
-				var report = new ScheduledAccessEventReport(r0qjDdwmKE());
+				var report = new ScheduledAccessEventReport(GetAccessEventFilter());
 				report.Name = FileAuditAPI.Properties.Resources.NewScheduledReport;
 				// When the report path names a different server than the one this audit is
 				// connected to, that server name is replaced so the scheduled report points at the
@@ -104,71 +104,71 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// otherwise a single "no filter" message is drawn. This condition and the per-filter
 			// checks below must stay in step, or the summary can end up empty while filters are
 			// active.
-			if (DJ9WMcwd0x.BeginModeSelected == 1
-				|| DJ9WMcwd0x.EndModeSelected == 1
-				|| DJ9WMcwd0x.AccessStatus != AccessStatus.All
-				|| (int)AccessTypeConverter.StringToAccessTypes(DJ9WMcwd0x.AccessTypesEdit.ToString()) != 16777215
-				|| ObjectTypeConverter.StringToObjectTypes(DJ9WMcwd0x.ObjectTypesEdit.ToString()) != FileSystemObjectTypeFilter.All
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.Domain)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.Group)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.User)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.ClientIp)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.ClientName)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.LocalProcess)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.AuditedPath)
-				|| !string.IsNullOrEmpty(DJ9WMcwd0x.Server))
+			if (_accessFilters.BeginModeSelected == 1
+				|| _accessFilters.EndModeSelected == 1
+				|| _accessFilters.AccessStatus != AccessStatus.All
+				|| (int)AccessTypeConverter.StringToAccessTypes(_accessFilters.AccessTypesEdit.ToString()) != 16777215
+				|| ObjectTypeConverter.StringToObjectTypes(_accessFilters.ObjectTypesEdit.ToString()) != FileSystemObjectTypeFilter.All
+				|| !string.IsNullOrEmpty(_accessFilters.Domain)
+				|| !string.IsNullOrEmpty(_accessFilters.Group)
+				|| !string.IsNullOrEmpty(_accessFilters.User)
+				|| !string.IsNullOrEmpty(_accessFilters.ClientIp)
+				|| !string.IsNullOrEmpty(_accessFilters.ClientName)
+				|| !string.IsNullOrEmpty(_accessFilters.LocalProcess)
+				|| !string.IsNullOrEmpty(_accessFilters.AuditedPath)
+				|| !string.IsNullOrEmpty(_accessFilters.Server))
 			{
-				if (DJ9WMcwd0x.BeginModeSelected == 1)
+				if (_accessFilters.BeginModeSelected == 1)
 				{
-					summary.MergeWithSeparator(ResxResources.From + " " + DJ9WMcwd0x.BeginDateTimeConfig.DateTime.ToString(), " -- ");
+					summary.MergeWithSeparator(ResxResources.From + " " + _accessFilters.BeginDateTimeConfig.DateTime.ToString(), " -- ");
 				}
-				if (DJ9WMcwd0x.EndModeSelected == 1)
+				if (_accessFilters.EndModeSelected == 1)
 				{
-					summary.MergeWithSeparator(ResxResources.To + " " + DJ9WMcwd0x.EndDateTimeConfig.DateTime.ToString(), " -- ");
+					summary.MergeWithSeparator(ResxResources.To + " " + _accessFilters.EndDateTimeConfig.DateTime.ToString(), " -- ");
 				}
-				if (DJ9WMcwd0x.AccessStatus != AccessStatus.All)
+				if (_accessFilters.AccessStatus != AccessStatus.All)
 				{
-					summary.MergeWithSeparator(ResxResources.Status + " " + DJ9WMcwd0x.AccessStatusText, " -- ");
+					summary.MergeWithSeparator(ResxResources.Status + " " + _accessFilters.AccessStatusText, " -- ");
 				}
-				if ((int)DJ9WMcwd0x.AccessTypes != 16777215)
+				if ((int)_accessFilters.AccessTypes != 16777215)
 				{
-					summary.MergeWithSeparator(ResxResources.AccessType + " " + DJ9WMcwd0x.AccessTypesText, " -- ");
+					summary.MergeWithSeparator(ResxResources.AccessType + " " + _accessFilters.AccessTypesText, " -- ");
 				}
-				if (DJ9WMcwd0x.ObjectTypes != FileSystemObjectTypeFilter.All)
+				if (_accessFilters.ObjectTypes != FileSystemObjectTypeFilter.All)
 				{
-					summary.MergeWithSeparator(ResxResources.ObjectType + ": " + DJ9WMcwd0x.ObjectTypesText, " -- ");
+					summary.MergeWithSeparator(ResxResources.ObjectType + ": " + _accessFilters.ObjectTypesText, " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.Domain))
+				if (!string.IsNullOrEmpty(_accessFilters.Domain))
 				{
-					summary.MergeWithSeparator(ResxResources.Domain + " " + DJ9WMcwd0x.Domain.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.Domain + " " + _accessFilters.Domain.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.Group))
+				if (!string.IsNullOrEmpty(_accessFilters.Group))
 				{
-					summary.MergeWithSeparator(ResxResources.Group + " " + DJ9WMcwd0x.Group.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.Group + " " + _accessFilters.Group.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.User))
+				if (!string.IsNullOrEmpty(_accessFilters.User))
 				{
-					summary.MergeWithSeparator(ResxResources.User + " " + DJ9WMcwd0x.User.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.User + " " + _accessFilters.User.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.ClientIp))
+				if (!string.IsNullOrEmpty(_accessFilters.ClientIp))
 				{
-					summary.MergeWithSeparator(ResxResources.ClientIPAddress + " " + DJ9WMcwd0x.ClientIp.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.ClientIPAddress + " " + _accessFilters.ClientIp.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.ClientName))
+				if (!string.IsNullOrEmpty(_accessFilters.ClientName))
 				{
-					summary.MergeWithSeparator(ResxResources.ClientName + " " + DJ9WMcwd0x.ClientName.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.ClientName + " " + _accessFilters.ClientName.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.LocalProcess))
+				if (!string.IsNullOrEmpty(_accessFilters.LocalProcess))
 				{
-					summary.MergeWithSeparator(ResxResources.LocalProcess + " " + DJ9WMcwd0x.LocalProcess.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.LocalProcess + " " + _accessFilters.LocalProcess.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.AuditedPath))
+				if (!string.IsNullOrEmpty(_accessFilters.AuditedPath))
 				{
-					summary.MergeWithSeparator(ResxResources.Path + ": " + DJ9WMcwd0x.AuditedPath.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.Path + ": " + _accessFilters.AuditedPath.Trim(), " -- ");
 				}
-				if (!string.IsNullOrEmpty(DJ9WMcwd0x.Server))
+				if (!string.IsNullOrEmpty(_accessFilters.Server))
 				{
-					summary.MergeWithSeparator(ResxResources.Server + ": " + DJ9WMcwd0x.Server.Trim(), " -- ");
+					summary.MergeWithSeparator(ResxResources.Server + ": " + _accessFilters.Server.Trim(), " -- ");
 				}
 			}
 			else
@@ -191,7 +191,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
 		private void ButtonGenerate_Click(object sender, EventArgs e)
 		{
-			fwqjMP9J87();
+			InitializeFromFilters();
 		}
 
 		private void GridView_CustomDrawEmptyForeground(object sender, CustomDrawEventArgs e)
@@ -212,13 +212,13 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// Centres the logo horizontally and places it 48 pixels above the vertical middle, so
 			// it sits above the centred message text.
 			e.Graphics.DrawImage(logo, e.Bounds.Width / 2 - logo.Width / 2, e.Bounds.Height / 2 + e.Bounds.Y - logo.Height - 48, logo.Width, logo.Height);
-			e.Graphics.DrawString(HespawrjAs, new Font(FontHelper.FamilyName, 12f, FontStyle.Bold), new SolidBrush(ColorTranslator.FromHtml(ColorHelper.TextPrimary900)), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), format);
+			e.Graphics.DrawString(_selectFolderRefreshText, new Font(FontHelper.FamilyName, 12f, FontStyle.Bold), new SolidBrush(ColorTranslator.FromHtml(ColorHelper.TextPrimary900)), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), format);
 		}
 
 		private void ButtonExport_Click(object sender, EventArgs e)
 		{
-			new PrintReport(this, FileAudit, ((Button)sender).Name, e7YpXAIigV, r0qjDdwmKE(), false) { DocumentConfigTitle = wSPWd9Zo15() }.Print();
-			MetroHelper.DisplayPopupControlContainer(kOlp8DNZVr, true);
+			new PrintReport(this, FileAudit, ((Button)sender).Name, customGridControlAccesses, GetAccessEventFilter(), false) { DocumentConfigTitle = ReportTitleComboBox() }.Print();
+			MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
 		}
 
 		private void ButtonExport_MouseUp(object sender, MouseEventArgs e)
@@ -226,8 +226,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// Ctrl plus a left click asks for the exported file to be opened once it is written;
 			// any other click only exports.
 			bool openAfterExport = e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.Control;
-			new PrintReport(this, FileAudit, ((Button)sender).Name, e7YpXAIigV, r0qjDdwmKE(), openAfterExport) { DocumentConfigTitle = wSPWd9Zo15() }.Print();
-			MetroHelper.DisplayPopupControlContainer(kOlp8DNZVr, true);
+			new PrintReport(this, FileAudit, ((Button)sender).Name, customGridControlAccesses, GetAccessEventFilter(), openAfterExport) { DocumentConfigTitle = ReportTitleComboBox() }.Print();
+			MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
 		}
 
 		private void GridView_DoubleClick(object sender, EventArgs e)
@@ -257,14 +257,14 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// One dashboard page per report form, keyed by this form's Name.
 			string pageName = string.Format("DashboardControl_{0}", Name);
 
-			if (hitInfo.InRowCell && hitInfo.Column == X57pYcppH5)
+			if (hitInfo.InRowCell && hitInfo.Column == gridColumnUser)
 			{
 				string userAccount = view.GetRowCellValue(hitInfo.RowHandle, hitInfo.Column).ToString();
 				ConfigurationViewSection.UserAccount = userAccount;
 				FileAuditMetroHelper.ActivatePage(pageName, string.Format("{0} {1}", ResxResources.User, userAccount));
 			}
 
-			if (hitInfo.InRowCell && hitInfo.Column == DeAplfbKk6)
+			if (hitInfo.InRowCell && hitInfo.Column == gridColumnFile)
 			{
 				DataRow row = view.GetDataRow(hitInfo.RowHandle);
 				var auditedPath = new AuditedPath(row["Computer"].ToString(), row["Filename"].ToString(), row["FileUniqueId"].ToString());
@@ -329,7 +329,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private void ShowActionMenu()
 		{
 			// While this flag is set the action menu is not shown at all.
-			if (za6WzuehwK)
+			if (_bDoNotEnableAutomatic)
 			{
 				return;
 			}
@@ -346,7 +346,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// states.
 			if (_PopupMenuActions == null)
 			{
-				_PopupMenuActions = new MyPopupMenu(gB7pE0vT6F);
+				_PopupMenuActions = new MyPopupMenu(components);
 				_PopupMenuActions.Manager = _BarManager;
 				_BarManager.Form = ParentForm;
 				_PopupMenuActions.Popup += _PopupMenuActions_Popup;
@@ -364,19 +364,19 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				IsFavoriteReport ? ResxResources.icon_favorite_full_20 : ResxResources.icon_favorite_empty_20, null);
 
 			// Grid-dependent entries are enabled only once a data source is bound.
-			bool hasData = ke7pArHwua.DataSource != null;
+			bool hasData = customGridViewAccesses.DataSource != null;
 			// Missing database info counts as production; scheduling and real-time mode are
 			// offered only for production databases.
-			bool isProductionDatabase = DJ9WMcwd0x.DatabaseInfo == null || DJ9WMcwd0x.DatabaseInfo.DbType == DbType.Production;
+			bool isProductionDatabase = _accessFilters.DatabaseInfo == null || _accessFilters.DatabaseInfo.DbType == DbType.Production;
 
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "ShowGroup",
-				ke7pArHwua.OptionsView.ShowGroupPanel ? ResxResources.Popup_HideGroupBox : ResxResources.Popup_ShowGroupBox,
+				customGridViewAccesses.OptionsView.ShowGroupPanel ? ResxResources.Popup_HideGroupBox : ResxResources.Popup_ShowGroupBox,
 				ButtonShowGroup_ItemClick, hasData, false, ResxResources.icon_show_group_16x16, null);
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "ColumnChooser",
-				ke7pArHwua.CustomizationForm == null ? ResxResources.Popup_ShowColumnChooser : ResxResources.Popup_HideColumnChooser,
+				customGridViewAccesses.CustomizationForm == null ? ResxResources.Popup_ShowColumnChooser : ResxResources.Popup_HideColumnChooser,
 				ButtonColumnChooser_ItemClick, hasData, false, ResxResources.icon_column_chooser_16x16, null);
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "FilterEditor",
-				ke7pArHwua.IsShowFilterPanel ? ResxResources.Popup_HideFilterPanel : ResxResources.Popup_ShowFilterPanel,
+				customGridViewAccesses.IsShowFilterPanel ? ResxResources.Popup_HideFilterPanel : ResxResources.Popup_ShowFilterPanel,
 				ButtonFilterEditor_ItemClick, hasData, false, ResxResources.icon_filter_16x16, null);
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "Print", ResxResources.Print,
 				ButtonPrint_ItemClick, hasData, false, ResxResources.icon_print_16x16, new BarShortcut(Keys.P | Keys.Control));
@@ -384,8 +384,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				ButtonExportData_ItemClick, hasData, false, ResxResources.icon_export_16x16, null);
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "ScheduleThisReport", ResxResources.Popup_ScheduleReport,
 				ButtonScheduleReport_ItemClick, TestRight(FileAuditRights.ScheduleReports) & isProductionDatabase, true, ResxResources.icon_scheduled_16x16, null);
-			sT2W55KbMj(_PopupMenuActions.ItemLinks, "RealTime", ResxResources.Popup_RealTime,
-				ButtonRealTime_ItemClick, hasData & isProductionDatabase, true, ResxResources.icon_realtime_16x16, DJ9WMcwd0x.RealTime);
+			AddCheckBoxMenuButton(_PopupMenuActions.ItemLinks, "RealTime", ResxResources.Popup_RealTime,
+				ButtonRealTime_ItemClick, hasData & isProductionDatabase, true, ResxResources.icon_realtime_16x16, _accessFilters.RealTime);
 		}
 
 		protected void ButtonAddRemoveFavorite_ItemClick(object sender, ItemClickEventArgs e)
@@ -395,24 +395,24 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
 		private void ButtonShowGroup_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			ke7pArHwua.OptionsView.ShowGroupPanel = !ke7pArHwua.OptionsView.ShowGroupPanel;
+			customGridViewAccesses.OptionsView.ShowGroupPanel = !customGridViewAccesses.OptionsView.ShowGroupPanel;
 		}
 
 		private void ButtonColumnChooser_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			ke7pArHwua.ShowCustomization();
+			customGridViewAccesses.ShowCustomization();
 		}
 
 		private void ButtonFilterEditor_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (ke7pArHwua.IsShowFilterPanel)
+			if (customGridViewAccesses.IsShowFilterPanel)
 			{
-				ke7pArHwua.HideEditor();
+				customGridViewAccesses.HideEditor();
 				return;
 			}
 			// Opens the filter editor on the first visible column; this needs at least one visible
 			// column.
-			ke7pArHwua.ShowFilterEditor(ke7pArHwua.VisibleColumns[0]);
+			customGridViewAccesses.ShowFilterEditor(customGridViewAccesses.VisibleColumns[0]);
 		}
 
 		private void ButtonPrint_ItemClick(object sender, ItemClickEventArgs e)
@@ -426,12 +426,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// popup is shown; they are not re-enabled here.
 			if (_BarManager.ActiveMdiChild.Name == "PermissionsChangesNewForm")
 			{
-				KoXp3YUWIF.Enabled = false;
-				U2ipeGo8n9.Enabled = false;
-				zUNpTC3ZEG.Enabled = false;
-				TBXpfLDjgC.Enabled = false;
+				metroButtonCSV.Enabled = false;
+				metroButtonTXT.Enabled = false;
+				metroButtonXLS.Enabled = false;
+				metroButtonXLSX.Enabled = false;
 			}
-			MetroHelper.DisplayPopupControlContainer(kOlp8DNZVr);
+			MetroHelper.DisplayPopupControlContainer(popupControlExport);
 		}
 
 		private void ButtonScheduleReport_ItemClick(object sender, ItemClickEventArgs e)
@@ -442,8 +442,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private void ButtonRealTime_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			// Toggles real-time mode and then applies the new state.
-			DJ9WMcwd0x.RealTime = !DJ9WMcwd0x.RealTime;
-			GEGj8yOUYa();
+			_accessFilters.RealTime = !_accessFilters.RealTime;
+			InitializeFromFilters();
 		}
 	}
 }

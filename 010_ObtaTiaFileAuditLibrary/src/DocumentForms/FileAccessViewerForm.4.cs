@@ -30,10 +30,10 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         private void btnFilters_Click(object sender, EventArgs e)
         {
-            // DJ9WMcwd0x is passed by ref, so the flyout can replace the filter object before it
+            // _accessFilters is passed by ref, so the flyout can replace the filter object before it
             // is read below.
             DialogResult dialogResult = FileAuditMetroHelper.ShowFlyoutFilters(this, FileAudit,
-                l46WBB1fQp, ref DJ9WMcwd0x);
+                _fileAuditCallBack, ref _accessFilters);
 
             // The indicator is refreshed even when the flyout is cancelled, since the filters may
             // have been replaced through the ref argument.
@@ -41,8 +41,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
             if (dialogResult == DialogResult.OK)
             {
-                UpadeteCheckedComboBox(DJ9WMcwd0x);
-                HandleQuery();
+                UpadeteCheckedComboBox(_accessFilters);
+                InitializeFromFilters();
             }
         }
 
@@ -54,12 +54,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 return;
 
             // A selected mode is stored as 0 and an unselected one as 1.
-            DJ9WMcwd0x.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1;
-            DJ9WMcwd0x.EndModeSelected = metroCalendarViewer.EndModeSelected? 0 : 1;
-            DJ9WMcwd0x.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
-            DJ9WMcwd0x.EndDateTimeConfig = metroCalendarViewer.EndDateTimeConfig;
+            _accessFilters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1;
+            _accessFilters.EndModeSelected = metroCalendarViewer.EndModeSelected? 0 : 1;
+            _accessFilters.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
+            _accessFilters.EndDateTimeConfig = metroCalendarViewer.EndDateTimeConfig;
 
-            UpadeteCheckedComboBox(DJ9WMcwd0x);
+            UpadeteCheckedComboBox(_accessFilters);
         }
 
         protected virtual void UpadeteCheckedComboBox(AccessFilters accessFilters)
@@ -131,28 +131,28 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         /// </summary>
         private void _ckbLatest_CheckedChanged(object sender, EventArgs e)
         {
-            DJ9WMcwd0x.BeginModeSelected =  metroCalendarViewer.BeginModeSelected ? 0 : 1;
-            DJ9WMcwd0x.EndModeSelected =  metroCalendarViewer.EndModeSelected ? 0 : 1;
-            DJ9WMcwd0x.BeginDateTimeConfig =  metroCalendarViewer.BeginDateTimeConfig;
-            DJ9WMcwd0x.EndDateTimeConfig =  metroCalendarViewer.EndDateTimeConfig;
+            _accessFilters.BeginModeSelected =  metroCalendarViewer.BeginModeSelected ? 0 : 1;
+            _accessFilters.EndModeSelected =  metroCalendarViewer.EndModeSelected ? 0 : 1;
+            _accessFilters.BeginDateTimeConfig =  metroCalendarViewer.BeginDateTimeConfig;
+            _accessFilters.EndDateTimeConfig =  metroCalendarViewer.EndDateTimeConfig;
 
             CreateSearchPanelFilter(true);
-            HandleQuery();
+            InitializeFromFilters();
         }
 
         private void UpdateFiltersIndicators()
         {
-            if (DJ9WMcwd0x.GetActiveFilters == 0)
+            if (_accessFilters.GetActiveFilters == 0)
             {
-                e2Op7BUyWd.IsActive = false;
-                e2Op7BUyWd.Text = Properties.Resources.Filters;
+                buttonFilters.IsActive = false;
+                buttonFilters.Text = Properties.Resources.Filters;
             }
             else
             {
-                e2Op7BUyWd.IsActive = true;
+                buttonFilters.IsActive = true;
                 // The count picks the singular resource only when it equals 1. For example, "3" is
                 // followed by the plural resource.
-                e2Op7BUyWd.Text = $"{DJ9WMcwd0x.GetActiveFilters} {(DJ9WMcwd0x.GetActiveFilters == 1
+                buttonFilters.Text = $"{_accessFilters.GetActiveFilters} {(_accessFilters.GetActiveFilters == 1
                 ? Properties.Resources.FilterApplied : Properties.Resources.FiltersApplied)}";
             }
         }
@@ -160,29 +160,29 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         private void CreateSearchPanelFilter(bool resetFilterText = false)
         {
             // The built-in find panel stays hidden because searching goes through the separate
-            // X6jpUFMhO8 text box.
-            if (ke7pArHwua.IsFindPanelVisible)
+            // buttonEditFind text box.
+            if (customGridViewAccesses.IsFindPanelVisible)
             {
-                ke7pArHwua.HideFindPanel();
+                customGridViewAccesses.HideFindPanel();
             }
 
             if (resetFilterText)
             {
-                ke7pArHwua.ApplyFindFilter("");
-                X6jpUFMhO8.Text = "";
+                customGridViewAccesses.ApplyFindFilter("");
+                buttonEditFind.Text = "";
             }
 
-            if (!string.IsNullOrWhiteSpace(X6jpUFMhO8.Text))
+            if (!string.IsNullOrWhiteSpace(buttonEditFind.Text))
             {
-                X6jpUFMhO8.Properties.Buttons[0].Visible = true;
+                buttonEditFind.Properties.Buttons[0].Visible = true;
                 // Every call with non-empty text adds one more handler, so the cancel button can
                 // hold several subscriptions. Each call with empty text removes only one of them.
-                X6jpUFMhO8.Properties.Buttons[0].Click += SearchPanelFilterBtnCancel_Click;
+                buttonEditFind.Properties.Buttons[0].Click += SearchPanelFilterBtnCancel_Click;
             }
             else
             {
-                X6jpUFMhO8.Properties.Buttons[0].Visible = false;
-                X6jpUFMhO8.Properties.Buttons[0].Click -= SearchPanelFilterBtnCancel_Click;
+                buttonEditFind.Properties.Buttons[0].Visible = false;
+                buttonEditFind.Properties.Buttons[0].Click -= SearchPanelFilterBtnCancel_Click;
             }
         }
 
@@ -299,7 +299,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         private void SearchPanelFilterTextBox_EditValueChanged(object sender, EventArgs e)
         {
-            ke7pArHwua.FindFilterText = X6jpUFMhO8.Text;
+            customGridViewAccesses.FindFilterText = buttonEditFind.Text;
             CreateSearchPanelFilter();
         }
 
@@ -341,10 +341,10 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         protected override void Dispose(bool disposing)
         {
-            // gB7pE0vT6F is disposed before base.Dispose, and only when disposing is true.
-            if (disposing && (gB7pE0vT6F != null))
+            // components is disposed before base.Dispose, and only when disposing is true.
+            if (disposing && (components != null))
             {
-                gB7pE0vT6F.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

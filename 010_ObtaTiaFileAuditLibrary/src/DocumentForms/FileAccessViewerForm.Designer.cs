@@ -1,5 +1,6 @@
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary.Controls;
+using MetroButton = ObtaTia.DocumentLibrary.Controls.MetroButton;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Properties;
@@ -174,7 +175,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.buttonFilters.IsBackgroundDark = false;
 			this.buttonFilters.Name = "buttonFilters";
 			this.buttonFilters.WithBorder = true;
-			this.buttonFilters.Click += new EventHandler(this.ButtonFilters_Click);
+			this.buttonFilters.Click += new EventHandler(this.btnFilters_Click);
 			resources.ApplyResources(this.buttonGenerate, "buttonGenerate");
 			this.buttonGenerate.Appearance.BackColor = (Color)resources.GetObject("buttonGenerate.Appearance.BackColor");
 			this.buttonGenerate.Appearance.BorderColor = (Color)resources.GetObject("buttonGenerate.Appearance.BorderColor");
@@ -207,7 +208,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.buttonGenerate.IsBackgroundDark = false;
 			this.buttonGenerate.Name = "buttonGenerate";
 			this.buttonGenerate.WithBorder = true;
-			this.buttonGenerate.Click += new EventHandler(this.LinkQuery_Click);
+			this.buttonGenerate.Click += new EventHandler(this.ButtonGenerate_Click);
 			resources.ApplyResources(this.metroCalendarViewer, "metroCalendarViewer");
 			this.metroCalendarViewer.BeginDateTime = new DateTime(2026, 4, 27, 0, 0, 0, 0);
 			this.metroCalendarViewer.BeginModeSelected = false;
@@ -218,7 +219,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroCalendarViewer.EndRelativeDate = 0;
 			this.metroCalendarViewer.Name = "metroCalendarViewer";
 			this.metroCalendarViewer.SelectedPredefinedPeriod = MetroCalendarControl.PredefinedPeriod.Tomorrow;
-			this.metroCalendarViewer.Closed += new ClosedEventHandler(this.MetroCalendarViewer_Closed);
+			this.metroCalendarViewer.Closed += new ClosedEventHandler(this.ChkDateRelative_ClosedEventHandler);
 			resources.ApplyResources(this.buttonEditFind, "buttonEditFind");
 			this.buttonEditFind.Name = "buttonEditFind";
 			this.buttonEditFind.Properties.AllowNullInput = DefaultBoolean.True;
@@ -239,7 +240,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.buttonEditFind.Properties.ContextImageOptions.Image = (Image)resources.GetObject("buttonEditFind.Properties.ContextImageOptions.Image");
 			this.buttonEditFind.Properties.NullValuePrompt = resources.GetString("buttonEditFind.Properties.NullValuePrompt");
 			this.buttonEditFind.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject("buttonEditFind.Properties.NullValuePromptShowForEmptyValue");
-			this.buttonEditFind.EditValueChanged += new EventHandler(this.FilterByUser_EditValueChanged);
+			this.buttonEditFind.EditValueChanged += new EventHandler(this.SearchPanelFilterTextBox_EditValueChanged);
 			this.popupControlExport.Appearance.BackColor = (Color)resources.GetObject("popupControlExport.Appearance.BackColor");
 			this.popupControlExport.Appearance.Options.UseBackColor = true;
 			this.popupControlExport.BorderStyle = BorderStyles.NoBorder;
@@ -287,7 +288,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonPDF.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonPDF.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonPDF.ToolTipText = null;
-			this.metroButtonPDF.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonPDF.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonRAW, "metroButtonRAW");
 			this.metroButtonRAW.Appearance.Font = (Font)resources.GetObject("metroButtonRAW.Appearance.Font");
 			this.metroButtonRAW.Appearance.Options.UseFont = true;
@@ -307,7 +308,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonRAW.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonRAW.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonRAW.ToolTipText = null;
-			this.metroButtonRAW.MetroButtonClick += new EventHandler(this.closePopup_Click);
+			this.metroButtonRAW.MetroButtonClick += new EventHandler(this.ButtonExport_Click);
 			resources.ApplyResources(this.metroButtonXLSX, "metroButtonXLSX");
 			this.metroButtonXLSX.Appearance.Font = (Font)resources.GetObject("metroButtonXLSX.Appearance.Font");
 			this.metroButtonXLSX.Appearance.Options.UseFont = true;
@@ -327,7 +328,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonXLSX.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonXLSX.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonXLSX.ToolTipText = null;
-			this.metroButtonXLSX.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonXLSX.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonMHT, "metroButtonMHT");
 			this.metroButtonMHT.Appearance.Font = (Font)resources.GetObject("metroButtonMHT.Appearance.Font");
 			this.metroButtonMHT.Appearance.Options.UseFont = true;
@@ -347,7 +348,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonMHT.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonMHT.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonMHT.ToolTipText = null;
-			this.metroButtonMHT.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonMHT.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonCSV, "metroButtonCSV");
 			this.metroButtonCSV.Appearance.Font = (Font)resources.GetObject("metroButtonCSV.Appearance.Font");
 			this.metroButtonCSV.Appearance.Options.UseFont = true;
@@ -367,7 +368,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonCSV.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonCSV.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonCSV.ToolTipText = null;
-			this.metroButtonCSV.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonCSV.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonXLS, "metroButtonXLS");
 			this.metroButtonXLS.Appearance.Font = (Font)resources.GetObject("metroButtonXLS.Appearance.Font");
 			this.metroButtonXLS.Appearance.Options.UseFont = true;
@@ -387,7 +388,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonXLS.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonXLS.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonXLS.ToolTipText = null;
-			this.metroButtonXLS.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonXLS.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonHTML, "metroButtonHTML");
 			this.metroButtonHTML.Appearance.Font = (Font)resources.GetObject("metroButtonHTML.Appearance.Font");
 			this.metroButtonHTML.Appearance.Options.UseFont = true;
@@ -407,7 +408,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonHTML.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonHTML.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonHTML.ToolTipText = null;
-			this.metroButtonHTML.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonHTML.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonTXT, "metroButtonTXT");
 			this.metroButtonTXT.Appearance.Font = (Font)resources.GetObject("metroButtonTXT.Appearance.Font");
 			this.metroButtonTXT.Appearance.Options.UseFont = true;
@@ -427,7 +428,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonTXT.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonTXT.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonTXT.ToolTipText = null;
-			this.metroButtonTXT.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonTXT.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			resources.ApplyResources(this.metroButtonRTF, "metroButtonRTF");
 			this.metroButtonRTF.Appearance.Font = (Font)resources.GetObject("metroButtonRTF.Appearance.Font");
 			this.metroButtonRTF.Appearance.Options.UseFont = true;
@@ -447,7 +448,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonRTF.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonRTF.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.metroButtonRTF.ToolTipText = null;
-			this.metroButtonRTF.MetroButtonMouseDown += new MouseEventHandler(this.ExportClick);
+			this.metroButtonRTF.MetroButtonMouseDown += new MouseEventHandler(this.ButtonExport_MouseUp);
 			this.panel2.BackColor = ColorTranslator.FromHtml("#343351");
 			this.panel2.Controls.Add(this.tableLayoutPanel2);
 			resources.ApplyResources(this.panel2, "panel2");
@@ -478,7 +479,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonCancelExport.TextAlign = ContentAlignment.MiddleCenter;
 			this.metroButtonCancelExport.TextImageRelation = TextImageRelation.ImageAboveText;
 			this.metroButtonCancelExport.ToolTipText = null;
-			this.metroButtonCancelExport.MetroButtonClick += new EventHandler(this.closePopup_Click);
+			this.metroButtonCancelExport.MetroButtonClick += new EventHandler(this.ButtonExport_Click);
 			this.pictureEdit1.EditValue = Resources.Export1;
 			resources.ApplyResources(this.pictureEdit1, "pictureEdit1");
 			this.pictureEdit1.Name = "pictureEdit1";
@@ -576,12 +577,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			{
 				new GridColumnSortInfo(this.gridColumnTime, ColumnSortOrder.Descending)
 			});
-			this.customGridViewAccesses.CustomDrawFooter += new RowObjectCustomDrawEventHandler(this.CustomGridViewDocuments_CustomDrawFooter);
-			this.customGridViewAccesses.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.CustomGridViewAccesses_CustomRowCellEdit);
-			this.customGridViewAccesses.CustomDrawEmptyForeground += new CustomDrawEventHandler(this.CustomGridViewAccesses_CustomDrawEmptyForeground);
-			this.customGridViewAccesses.Click += new EventHandler(this.CustomGridViewAccesses_Click);
-			this.customGridViewAccesses.DoubleClick += new EventHandler(this.CustomGridViewAccesses_DoubleClick);
-			this.customGridViewAccesses.Layout += new EventHandler(this.OnLayout);
+			this.customGridViewAccesses.CustomDrawFooter += new RowObjectCustomDrawEventHandler(this.GridView_CustomDrawFilterSummary);
+			this.customGridViewAccesses.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.GridView_CustomRowColumnEdit);
+			this.customGridViewAccesses.CustomDrawEmptyForeground += new CustomDrawEventHandler(this.GridView_CustomDrawEmptyForeground);
+			this.customGridViewAccesses.Click += new EventHandler(this.GridView_Click);
+			this.customGridViewAccesses.DoubleClick += new EventHandler(this.GridView_DoubleClick);
+			this.customGridViewAccesses.Layout += (s, e) => SaveViewLayout();
 			resources.ApplyResources(this.gridColumnImage, "gridColumnImage");
 			this.gridColumnImage.ColumnEdit = this.repositoryItemImageComboBox1;
 			this.gridColumnImage.FieldName = "_ImageIndex";
@@ -773,8 +774,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			base.Name = "FileAccessViewerForm";
 			base.SplitterPosition = 250;
 			base.SplitterPositionBackup = 250;
-			base.FormClosing += new FormClosingEventHandler(this.FileActivityViewerForm_FormClosing);
-			base.Load += new EventHandler(this.DocumentForm_Load);
+			base.FormClosing += new FormClosingEventHandler(this.OnClosingFileAccessViewerForm);
+			base.Load += new EventHandler(this.ButtonModifyFilters_Click);
 			((ISupportInitialize)this.splitContainerControlDoc).EndInit();
 			this.splitContainerControlDoc.ResumeLayout(false);
 			this.tableLayoutHeader.ResumeLayout(false);

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
+using MetroButton = ObtaTia.DocumentLibrary.Controls.MetroButton;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.FileAccessLibrary;
@@ -58,6 +59,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private bool _canExportRawValues;
 		private List<AuditedPath> _auditedPathList = new List<AuditedPath>();
 		private bool _selectAll;
+		private object _scheduledReportSelected;
+		private bool _isClipped;
+		private bool _bDoNotEnableAutomatic;
 		private int _intPath = -1;
 		private DocumentForm _openedForm;
 		private DocumentForm _relatedForm;
@@ -132,6 +136,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private PictureEdit pictureEditExport;
 		private LabelControl labelExportData;
 		private TableLayoutPanel tableLayoutPanelStatus;
+
+		public enum SelectAccountEnum
+		{
+			User,
+			Group
+		}
 
 		public static void LoadRecentValues(XmlSection fileAccessViewerSection, SortedList<string, StatValue> sortedList, ComboBoxEdit comboBox, string xmlValue)
 		{
@@ -350,12 +360,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				// Find is expected to match an entry for this report in the current session and
 				// service type. If nothing matches, reading Favorite from the result fails. The
 				// setter has the same requirement.
-				return rList.Find(r => r.Id == ReportId && r.ST.ToString() == $@"{Process.GetCurrentProcess().SessionId}\{ServiceType}\AuditSystem").Favorite;
+				return rList.Find(r => r.ControlName == Name).Favorite;
 			}
 			set
 			{
 				var rList = new ReportList();
-				rList.Find(r => r.Id == ReportId && r.ST.ToString() == $@"{Process.GetCurrentProcess().SessionId}\{ServiceType}\AuditSystem").Favorite = value;
+				rList.Find(r => r.ControlName == Name).Favorite = value;
 			}
 		}
 		public bool IsDisplayColumnNewFileName
@@ -402,6 +412,25 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         private void CallDisconnected()
 		{
 			_mainForm?.OnDisconnected();
+		}
+
+		private void TimerStatus_Tick(object sender, EventArgs e)
+		{
+			if (!IsConnected)
+				return;
+			try
+			{
+				FileAudit.KeepAlive();
+			}
+			catch (CommunicationException)
+			{
+				CallDisconnected();
+			}
+		}
+
+		private bool IsFileAccessReport(Report report)
+		{
+			return report.ControlName == Name;
 		}
 
 		public IFileAudit FileAudit
