@@ -31,7 +31,15 @@ public partial class ConnectionException : Exception
         Warnings = 17,
 
         ProcessLaunch = 18,
-        PipeOpen = 19
+        PipeOpen = 19,
+
+        NotLicensed = 20,
+        AccessDenied = 21,
+        ComputerNotFound = 22,
+        LicenseExpired = 23,
+        ServiceEmpty = 24,
+        ServiceNotFound = 25,
+        ServiceStartFailed = 26
     }
     private Reason m_Reason;
 

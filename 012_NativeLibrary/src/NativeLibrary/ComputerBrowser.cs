@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace NativeLibrary
 {
-    public class ComputerBrowser
+    public partial class ComputerBrowser
     {
         public static unsafe IntPtr BrowserWindow
         {

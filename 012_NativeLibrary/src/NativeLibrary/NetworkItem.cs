@@ -51,7 +51,7 @@ namespace NativeLibrary
         }
     }
 
-    public class NetDomainItem : NetworkItem
+    public partial class NetDomainItem : NetworkItem
     {
         public string NetBIOSName;
         public string FQDN;
@@ -113,7 +113,7 @@ namespace NativeLibrary
         }
     }
 
-    public class DomainException : Exception
+    public partial class DomainException : Exception
     {
         public string Info;
         public int Step;
