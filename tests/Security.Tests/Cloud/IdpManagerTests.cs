@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Security.Tests.Cloud
 {
+    [Collection("IdpManager")]
     public class IdpManagerTests
     {
         [Fact]

@@ -140,9 +140,7 @@ namespace Cloud.Audit.Client.Idp
 
                 var url = $"{baseUrl}/api/auth/refresh";
 
-                // The header name is the literal text "REFRESH_COOKIE_NAME" produced by nameof,
-                // not the cookie name the field holds.
-                var headers = new Dictionary<string, string>{{ nameof(REFRESH_COOKIE_NAME), refreshToken }};
+                var headers = new Dictionary<string, string>{{ REFRESH_COOKIE_NAME, refreshToken }};
                 // Merge runs after the refresh header is added, so the tenant and User-Agent
                 // headers are appended to it.
                 headers.Merge(IdpHeaders);

@@ -26,6 +26,11 @@ namespace Cloud.Audit.Client.Idp
         private string _slotsUrl;
 
         /// <summary>
+        /// Address of the cloud services run on this machine, which the Local slot uses.
+        /// </summary>
+        public const string LocalUrl = "http://localhost:53263";
+
+        /// <summary>
         /// Get or set Url where caller can consult slot definitions for state-connector application
         /// </summary>
         protected string SlotsUrl
@@ -39,6 +44,10 @@ namespace Cloud.Audit.Client.Idp
         /// </summary>
         protected async Task<string> GetApiUrlAsync()
         {
+            // The Local slot is the cloud services run on this machine; no slot map is consulted.
+            if (_slot == Slot.Local)
+                return LocalUrl;
+
             try
             {
                 // SlotsUrl.Count() throws when SlotsUrl is null; the catch below then returns the

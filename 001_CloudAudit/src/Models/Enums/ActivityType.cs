@@ -19,5 +19,9 @@ namespace Cloud.Audit.Models.Enums
         /// Admin activity
         /// </summary>
         Admin = 2,
+        /// <summary>
+        /// The whole account of a provider, file and admin activity together
+        /// </summary>
+        Root = 3,
     }
 }

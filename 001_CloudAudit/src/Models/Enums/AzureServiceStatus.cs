@@ -9,6 +9,10 @@ namespace Cloud.Audit.Models.Enums
         /// No indication on status of the service
         /// </summary>
         Unknown = -2,
+        /// <summary>
+        /// No client to tell the status of the service
+        /// </summary>
+        UnhandledError = Unknown,
 
         /// <summary>
         /// The service is running

@@ -9,6 +9,10 @@ namespace Cloud.Audit.Models.Enums
         /// Default Value
         /// </summary>
         Unknown = 0,
+        /// <summary>
+        /// No login attempted yet
+        /// </summary>
+        Undefined = Unknown,
 
         // Addin Disconnection reason starts from here
         /// <summary>

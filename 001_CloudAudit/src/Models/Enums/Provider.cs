@@ -29,6 +29,10 @@ namespace Cloud.Audit.Models.Enums
         /// Microsoft cloud provider
         /// </summary>
         Microsoft = 4,
+        /// <summary>
+        /// OneDrive, the Microsoft cloud provider's storage
+        /// </summary>
+        OneDrive = Microsoft,
 
         /// <summary>
         /// All cloud providers
