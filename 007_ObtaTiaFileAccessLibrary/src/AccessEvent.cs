@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using ObtaTia.FileAccessLibrary.Properties;
+using ObtaTia.FileAuditAPI;
 
 #endregion
 
@@ -139,6 +140,11 @@ namespace ObtaTia.FileAccessLibrary
 		public string DisplayObjectType
 		{
 			get { return DatabaseHelper.FileAccessFieldTranslator.ObjectTypes[(int)ObjectType]; }
+		}
+
+		public string DisplayStatus
+		{
+			get { return DatabaseHelper.FileAccessFieldTranslator.AcceptedId[Accepted ? 1 : 0]; }
 		}
 
 		public string Source

@@ -2,6 +2,7 @@ using System;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAccessLibrary.Properties;
 using ObtaTia.DocumentLibrary;
+using ObtaTia.FileAuditAPI;
 
 namespace ObtaTia.FileAccessLibrary.DatabaseHelper
 {

@@ -14,5 +14,10 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper
 		{
 			FieldTranslation = new FieldTranslator.TranslateFields (FileAccessFieldTranslator.TranslateFileAccessFields);
 		}
+
+		public QueryFileAccess(string connectionString, string databaseProvider, string query)
+			: base(FileAccessFieldTranslator.TranslateFileAccessFields, connectionString, databaseProvider, query)
+		{
+		}
 	}
 }

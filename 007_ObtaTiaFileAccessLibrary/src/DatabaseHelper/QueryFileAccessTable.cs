@@ -9,5 +9,11 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper {
           , string query)
           : this(connectionString, databaseProvider, query, "QueryResults") {
         }
+
+        public QueryFileAccessTable(string connectionString, string databaseProvider
+          , string query, string tableName)
+          : base(FileAccessFieldTranslator.TranslateFileAccessFields, connectionString, databaseProvider, query) {
+            TableName = tableName;
+        }
     }
 }

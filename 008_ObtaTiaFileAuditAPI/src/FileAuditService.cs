@@ -13,14 +13,14 @@ using ObtaTia.Base;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAccessLibrary;
-using ObtaTia.FileAuditLibrary.DocumentConfigurations;
-using ObtaTia.FileAuditNative;
+using ObtaTia.FileAuditAPI.DocumentConfigurations;
+using ObtaTia.FileAuditAPI.MonitorRules;
 using NativeLibrary;
-using NativeLibrary.Connection;
+using static NativeLibrary.Connection;
 
-namespace ObtaTia.FileAuditLibrary
+namespace ObtaTia.FileAuditAPI
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true)]
     public class FileAuditService : IFileAudit, IAccounts, IScheduler
@@ -337,9 +337,9 @@ namespace ObtaTia.FileAuditLibrary
         /// <param name="forceInherit">Should inherit setting be forced ON/OFF?</param>
         /// <returns>True if configuration is required, false if it has been made</returns>
         [PrincipalPermission(SecurityAction.Demand, Role = "AuditConfigurator")]
-        public bool ConfigureNtfsAuditEx(AuditedPath auditedPath, bool manual, bool forceInherit)
+        public bool ConfigureNtfsAuditEx(AuditedPath auditedPath, bool manual, bool forceInherit, bool keepNotFileAuditConfig = false)
         {
-            return fileAudit.ConfigureNtfsAuditEx(auditedPath, manual, forceInherit);
+            return fileAudit.ConfigureNtfsAuditEx(auditedPath, manual, forceInherit, keepNotFileAuditConfig);
         }
 
         /// <summary>
@@ -372,9 +372,9 @@ namespace ObtaTia.FileAuditLibrary
         /// <param name="forceInherit">Should inherit setting be forced ON/OFF?</param>
         /// <returns>True if configuration is required, false if it has been made</returns>
         [PrincipalPermission(SecurityAction.Demand, Role = "AuditConfigurator")]
-        public bool ReConfigureNtfsAudit(AuditedPath auditedPath, bool forceInherit)
+        public bool ReConfigureNtfsAudit(AuditedPath auditedPath, bool forceInherit, bool keepNotFileAuditConfig = false)
         {
-            return fileAudit.ReConfigureNtfsAudit(auditedPath, forceInherit);
+            return fileAudit.ReConfigureNtfsAudit(auditedPath, forceInherit, keepNotFileAuditConfig);
         }
 
         /// <summary>
@@ -415,9 +415,9 @@ namespace ObtaTia.FileAuditLibrary
         /// </summary>
         /// <param name="auditedPath">Path to remove audit from</param>
         [PrincipalPermission(SecurityAction.Demand, Role = "AuditConfigurator")]
-        public void RemoveNTFSAudit(AuditedPath auditedPath)
+        public void RemoveNTFSAudit(AuditedPath auditedPath, bool keepNotFileAuditConfig = false)
         {
-            fileAudit.RemoveNTFSAudit(auditedPath);
+            fileAudit.RemoveNTFSAudit(auditedPath, keepNotFileAuditConfig);
         }
 
         /// <summary>
@@ -831,9 +831,9 @@ namespace ObtaTia.FileAuditLibrary
         /// <param name="databaseProvider">Provider to use</param>
         /// <param name="connectionString">Connection string to test</param>
         [PrincipalPermission(SecurityAction.Demand, Role = "ServerAdmin")]
-        public DbImplementation TestDatabaseConnection(string databaseProvider, string connectionString)
+        public DbImplementation TestDatabaseConnection(string databaseProvider, string connectionString, string databasePassword)
         {
-            return fileAudit.TestDatabaseConnection(databaseProvider, connectionString);
+            return fileAudit.TestDatabaseConnection(databaseProvider, connectionString, databasePassword);
         }
 
         /// <summary>
@@ -1257,6 +1257,493 @@ namespace ObtaTia.FileAuditLibrary
         public void StopRealTimeServiceEvents(Guid clientId)
         {
             fileAudit.StopRealTimeServiceEvents(clientId);
+        }
+        #endregion
+
+        #region Members of the current IFileAudit, handed to FileAudit
+
+        public DataTable GetRawFileSystemObjects(FileSystemFilter fileSystemFilter, int maxRecords)
+        {
+            return fileAudit.GetRawFileSystemObjects(fileSystemFilter, maxRecords);
+        }
+
+        public DataTable GetRawPermissions(PermissionsFilter permissionsFilter, int maxRecords)
+        {
+            return fileAudit.GetRawPermissions(permissionsFilter, maxRecords);
+        }
+
+        public DataTable GetPermissions(PermissionsFilter permissionsFilter)
+        {
+            return fileAudit.GetPermissions(permissionsFilter);
+        }
+
+        public DataTable GetFileSystemObjects(FileSystemFilter fileSystemFilter)
+        {
+            return fileAudit.GetFileSystemObjects(fileSystemFilter);
+        }
+
+        public DataTable GetAlerts(Alerts.AlertFilter alertFilter)
+        {
+            return fileAudit.GetAlerts(alertFilter);
+        }
+
+        public int GetValuesCountEx(AccessEventFilter accessEventFilter, IList<string> fields)
+        {
+            return fileAudit.GetValuesCountEx(accessEventFilter, fields);
+        }
+
+        public List<TriggeredProcess> TriggeredProcess
+        {
+            get { return fileAudit.TriggeredProcess; }
+        }
+
+        public void SetTriggeredProcess(TriggeredProcess process)
+        {
+            fileAudit.SetTriggeredProcess(process);
+        }
+
+        public void DeleteTriggeredProcess(string processName)
+        {
+            fileAudit.DeleteTriggeredProcess(processName);
+        }
+
+        public void RevokeLicenseAsync(string serverName, Guid operationId)
+        {
+            fileAudit.RevokeLicenseAsync(serverName, operationId);
+        }
+
+        public void RevokeLicenseAndRemoveNtfsAuditAsync(string serverName, Guid operationId)
+        {
+            fileAudit.RevokeLicenseAndRemoveNtfsAuditAsync(serverName, operationId);
+        }
+
+        public DateTime CloudExpiration
+        {
+            get { return fileAudit.CloudExpiration; }
+        }
+
+        public int MaxLicensedOnPremiseUsers
+        {
+            get { return fileAudit.MaxLicensedOnPremiseUsers; }
+        }
+
+        public int MaxLicensedCloudUsers
+        {
+            get { return fileAudit.MaxLicensedCloudUsers; }
+        }
+
+        public bool IsCloudAllowed
+        {
+            get { return fileAudit.IsCloudAllowed; }
+        }
+
+        public bool IsSubscriptionLicense
+        {
+            get { return fileAudit.IsSubscriptionLicense; }
+        }
+
+        public bool IsMspLicense
+        {
+            get { return fileAudit.IsMspLicense; }
+        }
+
+        public int ActiveLicensedOnPremiseUsers
+        {
+            get { return fileAudit.ActiveLicensedOnPremiseUsers; }
+        }
+
+        public int ActiveLicensedCloudUsers
+        {
+            get { return fileAudit.ActiveLicensedCloudUsers; }
+        }
+
+        public void AddCloudProvider(Cloud.FileAuditProvider provider)
+        {
+            fileAudit.AddCloudProvider(provider);
+        }
+
+        public void ScanFolderSync(bool files, bool folders, bool getPermissions)
+        {
+            fileAudit.ScanFolderSync(files, folders, getPermissions);
+        }
+
+        public void ScanFolderAsync(bool files, bool folders, bool getPermissions, Guid operationId)
+        {
+            fileAudit.ScanFolderAsync(files, folders, getPermissions, operationId);
+        }
+
+        public void ScanFolder(int id, Scanner.ScanFolderConfig config)
+        {
+            fileAudit.ScanFolder(id, config);
+        }
+
+        public void RemoveSnapshots(IEnumerable<int> ids)
+        {
+            fileAudit.RemoveSnapshots(ids);
+        }
+
+        public IList<Scanner.SnapshotInfo> Snapshots
+        {
+            get { return fileAudit.Snapshots; }
+        }
+
+        public IList<Scanner.SnapshotInfo> GetSnapshots(DocumentLibrary.ArchiveDatabaseConnectionSettings archiveDbCnxSettings = null)
+        {
+            return fileAudit.GetSnapshots(archiveDbCnxSettings);
+        }
+
+        public void CleanEventsServer(EventCleanOperation operation, string serverName)
+        {
+            fileAudit.CleanEventsServer(operation, serverName);
+        }
+
+        public ScheduledArchiving ScheduledArchiving
+        {
+            get { return fileAudit.ScheduledArchiving; }
+            set { fileAudit.ScheduledArchiving = value; }
+        }
+
+        public ScheduledMaintenance ScheduledMaintenance
+        {
+            get { return fileAudit.ScheduledMaintenance; }
+            set { fileAudit.ScheduledMaintenance = value; }
+        }
+
+        public void GetDatabaseInformationAsync(bool full, Guid operationId)
+        {
+            fileAudit.GetDatabaseInformationAsync(full, operationId);
+        }
+
+        public DataTable GetFilteredAccessEventsLimited(AccessEventFilter accessEventFilter, out bool limitReached)
+        {
+            return fileAudit.GetFilteredAccessEventsLimited(accessEventFilter, out limitReached);
+        }
+
+        public void MoveDatabase(DocumentLibrary.DatabaseConnectionSettings dbCnxSettingsDst, EventCleanOperation operation, int daysToKeep)
+        {
+            fileAudit.MoveDatabase(dbCnxSettingsDst, operation, daysToKeep);
+        }
+
+        public void MoveDatabaseAsync(DocumentLibrary.DatabaseConnectionSettings dbCnxSettingsDst, Guid operationId, EventCleanOperation operation, int daysToKeep)
+        {
+            fileAudit.MoveDatabaseAsync(dbCnxSettingsDst, operationId, operation, daysToKeep);
+        }
+
+        public void DatabaseOperation(DocumentLibrary.DatabaseConnectionSettings dbCnxSettingsDst, EventCleanOperation operation, int daysToKeep, bool isArchiving)
+        {
+            fileAudit.DatabaseOperation(dbCnxSettingsDst, operation, daysToKeep, isArchiving);
+        }
+
+        public void ArchiveDatabaseAsync(DocumentLibrary.DatabaseConnectionSettings dbCnxSettingsDst, Guid operationId, EventCleanOperation operation, int daysToKeep)
+        {
+            fileAudit.ArchiveDatabaseAsync(dbCnxSettingsDst, operationId, operation, daysToKeep);
+        }
+
+        public List<Alerts.Alert> Alerts
+        {
+            get { return fileAudit.Alerts; }
+        }
+
+        public void CleanAlerts(EventCleanOperation operation, int daysToKeep)
+        {
+            fileAudit.CleanAlerts(operation, daysToKeep);
+        }
+
+        public void CleanAlertsAsync(EventCleanOperation operation, int daysToKeep, Guid operationId)
+        {
+            fileAudit.CleanAlertsAsync(operation, daysToKeep, operationId);
+        }
+
+        public DataSet GetAccessEvolution(AccessEventFilter accessEventFilter)
+        {
+            return fileAudit.GetAccessEvolution(accessEventFilter);
+        }
+
+        public DatabaseHelper.SyncDatabaseConnectionSettings SyncDatabaseConnectionSettings
+        {
+            get { return fileAudit.SyncDatabaseConnectionSettings; }
+        }
+
+        public StateInfo TestFileAuditDatabaseConnection()
+        {
+            return fileAudit.TestFileAuditDatabaseConnection();
+        }
+
+        public bool InitFileAuditRights
+        {
+            get { return fileAudit.InitFileAuditRights; }
+            set { fileAudit.InitFileAuditRights = value; }
+        }
+
+        public int TcpPortStreaming
+        {
+            get { return fileAudit.TcpPortStreaming; }
+            set { fileAudit.TcpPortStreaming = value; }
+        }
+
+        public string AdminEmailAddress
+        {
+            get { return fileAudit.AdminEmailAddress; }
+            set { fileAudit.AdminEmailAddress = value; }
+        }
+
+        public string ServiceEmailNotificationLevels
+        {
+            get { return fileAudit.ServiceEmailNotificationLevels; }
+            set { fileAudit.ServiceEmailNotificationLevels = value; }
+        }
+
+        public ClientServerCompatibility CheckCompatibility()
+        {
+            return fileAudit.CheckCompatibility();
+        }
+
+        public Version ServerCommandSetVersion
+        {
+            get { return fileAudit.ServerCommandSetVersion; }
+        }
+
+        public List<ScheduledScan> ScheduledScans
+        {
+            get { return fileAudit.ScheduledScans; }
+        }
+
+        public List<ScheduledReportBase> AllScheduledReports
+        {
+            get { return fileAudit.AllScheduledReports; }
+        }
+
+        public List<ScheduledTask> ScanScheduledTasks
+        {
+            get { return fileAudit.ScanScheduledTasks; }
+        }
+
+        public void SetScheduledScan(ScheduledScan scheduledScan)
+        {
+            fileAudit.SetScheduledScan(scheduledScan);
+        }
+
+        public void SetAnyScheduledReport(ScheduledReportBase scheduledReport)
+        {
+            fileAudit.SetAnyScheduledReport(scheduledReport);
+        }
+
+        public void RemoveScheduledScan(ScheduledScan scheduledScan)
+        {
+            fileAudit.RemoveScheduledScan(scheduledScan);
+        }
+
+        public void RemoveAnyScheduledReport(ScheduledReportBase scheduledReport)
+        {
+            fileAudit.RemoveAnyScheduledReport(scheduledReport);
+        }
+
+        public void RemoveServiceEvent(long idServiceEvent)
+        {
+            fileAudit.RemoveServiceEvent(idServiceEvent);
+        }
+
+        public ADServices.ADServicesObjects GetADServices()
+        {
+            return fileAudit.GetADServices();
+        }
+
+        public HashSet<ADServices.ADUser> GetGroupMembers(string groupname)
+        {
+            return fileAudit.GetGroupMembers(groupname);
+        }
+
+        public bool IsValidGroup(string sid)
+        {
+            return fileAudit.IsValidGroup(sid);
+        }
+
+        public System.Threading.Tasks.Task<bool> CloudConnectAsync(string sid)
+        {
+            return fileAudit.CloudConnectAsync(sid);
+        }
+
+        public System.Threading.Tasks.Task CloudSignoutAsync()
+        {
+            return fileAudit.CloudSignoutAsync();
+        }
+
+        public System.Threading.Tasks.Task<bool> CloudUnsubscribeAsync(CloudProvider provider)
+        {
+            return fileAudit.CloudUnsubscribeAsync(provider);
+        }
+
+        public Tuple<string, string, bool?> GetCloudAccount()
+        {
+            return fileAudit.GetCloudAccount();
+        }
+
+        public System.Threading.Tasks.Task<string> GetCloudSubscriptionUrlAsync(Cloud.FileAuditProvider provider, string internalId)
+        {
+            return fileAudit.GetCloudSubscriptionUrlAsync(provider, internalId);
+        }
+
+        public void RestartService()
+        {
+            fileAudit.RestartService();
+        }
+
+        public string GetProcessOnPort(int port)
+        {
+            return fileAudit.GetProcessOnPort(port);
+        }
+
+        public bool CheckScheduledReportUncPath(string path)
+        {
+            return fileAudit.CheckScheduledReportUncPath(path);
+        }
+
+        public string AzureServiceStatus
+        {
+            get { return fileAudit.AzureServiceStatus; }
+        }
+
+        public string LoginStatus
+        {
+            get { return fileAudit.LoginStatus; }
+        }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<ConfiguredServer> OnPremiseServers
+        {
+            get { return fileAudit.OnPremiseServers; }
+        }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<CloudProvider> CloudProviders
+        {
+            get { return fileAudit.CloudProviders; }
+        }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<ConfiguredPath> OnPremisePaths
+        {
+            get { return fileAudit.OnPremisePaths; }
+        }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<ConfiguredPath> CloudPaths
+        {
+            get { return fileAudit.CloudPaths; }
+        }
+
+        public string ReportHeaderLogoPath
+        {
+            get { return fileAudit.ReportHeaderLogoPath; }
+        }
+
+        public string ReportFooterLogoPath
+        {
+            get { return fileAudit.ReportFooterLogoPath; }
+        }
+
+        public string ReportHeaderText
+        {
+            get { return fileAudit.ReportHeaderText; }
+        }
+
+        public bool NoReportHeaderLogo
+        {
+            get { return fileAudit.NoReportHeaderLogo; }
+        }
+
+        public bool NoReportFooterLogo
+        {
+            get { return fileAudit.NoReportFooterLogo; }
+        }
+
+        public bool NoHeaderText
+        {
+            get { return fileAudit.NoHeaderText; }
+        }
+
+        public bool EnableAutomaticSnapshotClean
+        {
+            get { return fileAudit.EnableAutomaticSnapshotClean; }
+            set { fileAudit.EnableAutomaticSnapshotClean = value; }
+        }
+
+        public int AutomaticSnapshotCleanDaysToKeep
+        {
+            get { return fileAudit.AutomaticSnapshotCleanDaysToKeep; }
+            set { fileAudit.AutomaticSnapshotCleanDaysToKeep = value; }
+        }
+
+        public string MspAccountId
+        {
+            get { return fileAudit.MspAccountId; }
+        }
+
+        public void AuditConfigurationCheckInBackground()
+        {
+            fileAudit.AuditConfigurationCheckInBackground();
+        }
+
+        public void MaintenanceAsync(Guid operationId)
+        {
+            fileAudit.MaintenanceAsync(operationId);
+        }
+
+        public Dictionary<string, string> GetColumnsNamesAndTypesFromFilter(FileSystemFilter fileSystemFilter)
+        {
+            return fileAudit.GetColumnsNamesAndTypesFromFilter(fileSystemFilter);
+        }
+
+        public void StreamingAccessEventDataAsync(AccessEventFilter filter, bool selectAll = true)
+        {
+            fileAudit.StreamingAccessEventDataAsync(filter, selectAll);
+        }
+
+        public void StreamingFileSystemDataAsync(FileSystemFilter filter)
+        {
+            fileAudit.StreamingFileSystemDataAsync(filter);
+        }
+
+        public System.IO.MemoryStream GetAccessEventStreamDataChunk(out bool state)
+        {
+            return fileAudit.GetAccessEventStreamDataChunk(out state);
+        }
+
+        public System.IO.MemoryStream GetFileSystemStreamDataChunk(out bool state)
+        {
+            return fileAudit.GetFileSystemStreamDataChunk(out state);
+        }
+
+        public List<DocumentLibrary.ArchiveDatabaseConnectionSettings> ArchiveConnections
+        {
+            get { return fileAudit.ArchiveConnections; }
+            set { fileAudit.ArchiveConnections = value; }
+        }
+
+        public StateInfo AddArchiveDatabaseConnection(DocumentLibrary.ArchiveDatabaseConnectionSettings connectionSettings, bool isFromArchiving = false)
+        {
+            return fileAudit.AddArchiveDatabaseConnection(connectionSettings, isFromArchiving);
+        }
+
+        public StateInfo RemoveArchiveDatabaseConnection(DocumentLibrary.ArchiveDatabaseConnectionSettings connectionSettings)
+        {
+            return fileAudit.RemoveArchiveDatabaseConnection(connectionSettings);
+        }
+
+        public StateInfo EditArchiveDatabaseConnection(DocumentLibrary.ArchiveDatabaseConnectionSettings oldConnectionSettings, DocumentLibrary.ArchiveDatabaseConnectionSettings newConnectionSettings)
+        {
+            return fileAudit.EditArchiveDatabaseConnection(oldConnectionSettings, newConnectionSettings);
+        }
+
+        public TriggeredProcess[] TemplateScripts
+        {
+            get { return fileAudit.TemplateScripts; }
+        }
+
+        public string GetDatabaseName(DocumentLibrary.DatabaseConnectionSettings connectionSettings)
+        {
+            return fileAudit.GetDatabaseName(connectionSettings);
+        }
+
+        public StateInfo IsDatabaseValid(string connectionString, string databaseProvider, string password)
+        {
+            return fileAudit.IsDatabaseValid(connectionString, databaseProvider, password);
         }
         #endregion
     }
