@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IdentityModel.Claims;
 using System.IdentityModel.Policy;
 using System.Runtime.CompilerServices;
@@ -7,8 +9,8 @@ using ObtaTia.FileAuditAPI;
 namespace FileAuditPolicies
 {
     /// <summary>
-    /// Authorization policy built around a FileAudit instance; Evaluate grants every caller without
-    /// reading or adding claims.
+    /// Authorization policy built around a FileAudit instance; Evaluate gives the caller's Windows
+    /// identity a CustomPrincipal, whose roles are its rights in the FileAudit permissions.
     /// </summary>
     class FileAuditPolicy : IAuthorizationPolicy
     {
@@ -19,19 +21,35 @@ namespace FileAuditPolicies
         public FileAuditPolicy(FileAudit fileAudit)
         {
             _fileAudit = fileAudit;
+            _id = Guid.NewGuid().ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Evaluate(EvaluationContext evaluationContext, ref object state)
         {
+            // PrincipalPermissionMode.Custom takes the thread principal from Properties["Principal"].
+            object identities;
+            if (evaluationContext.Properties.TryGetValue("Identities", out identities) && identities is IList<IIdentity>)
+            {
+                foreach (IIdentity identity in (IList<IIdentity>)identities)
+                {
+                    WindowsIdentity windowsIdentity = identity as WindowsIdentity;
+                    if (windowsIdentity != null)
+                    {
+                        evaluationContext.Properties["Principal"] = new CustomPrincipal(windowsIdentity, new PrivateSecuredObject(_fileAudit.Permissions));
+                        break;
+                    }
+                }
+            }
+
             // Returning true tells WCF this policy is finished and need not be evaluated again.
             return true;
         }
 
         /// <summary>
-        /// A null Issuer and Id mean this policy supplies no issuer claim set and no identifier.
+        /// A null Issuer means this policy supplies no issuer claim set.
         /// </summary>
         public ClaimSet Issuer { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-        public string Id { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        public string Id { [MethodImpl(MethodImplOptions.NoInlining)] get { return _id; } }
     }
 }

@@ -4,13 +4,14 @@ using System.ServiceModel.Description;
 namespace FileAuditService
 {
     /// <summary>
-    /// Endpoint behavior added to every service endpoint; it changes nothing on the endpoint
+    /// Endpoint behavior added to every service endpoint; it adds the CulutureMessageInspector to the
+    /// endpoint's dispatcher
     /// </summary>
 	public class CultureBehaviour : System.ServiceModel.Description.IEndpointBehavior
 	{
 		/// <summary>
-		/// All four members are empty, so adding this behavior to each endpoint changes no binding
-		/// parameters, dispatch or validation.
+		/// Only ApplyDispatchBehavior does anything: binding parameters, client and validation are
+		/// left unchanged.
 		/// </summary>
 		public void AddBindingParameters(ServiceEndpoint endpoint, System.ServiceModel.Channels.BindingParameterCollection bindingParameters)
 		{
@@ -22,6 +23,7 @@ namespace FileAuditService
 
 		public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
 		{
+			endpointDispatcher.DispatchRuntime.MessageInspectors.Add(new CulutureMessageInspector());
 		}
 
 		public void Validate(ServiceEndpoint endpoint)

@@ -4,16 +4,20 @@ using System.ServiceModel;
 using ObtaTia.FileAuditLibrary;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
+using System.Globalization;
+using System.Threading;
 
 namespace FileAuditService
 {
     /// <summary>
-    /// Dispatch message inspector; it leaves requests and replies unchanged
+    /// Dispatch message inspector; it copies the client's CustomHeader (version and client id) into
+    /// the request properties, where the engine reads it, and runs the call in the client's culture
     /// </summary>
     public class CulutureMessageInspector : System.ServiceModel.Dispatcher.IDispatchMessageInspector
     {
         /// <summary>
-        /// Called after a request is received; no correlation state is kept
+        /// Called after a request is received, on the thread that runs the operation; no
+        /// correlation state is kept
         /// </summary>
         /// <param name="request"></param>
         /// <param name="channel"></param>
@@ -21,8 +25,26 @@ namespace FileAuditService
         /// <returns></returns>
         public object AfterReceiveRequest(ref System.ServiceModel.Channels.Message request, System.ServiceModel.IClientChannel channel, System.ServiceModel.InstanceContext instanceContext)
         {
-            // The correlation state is null, so BeforeSendReply always receives null. Requests and
-            // replies pass through unchanged, and this inspector changes no culture.
+            CultureInfo culture = Global.Culture;
+            for (int i = 0; i < request.Headers.Count; i++)
+            {
+                string headerName = request.Headers[i].Name;
+                if (headerName == "CustomHeader")
+                {
+                    // FileAudit.ClientCommandSetVersion looks for it in OperationContext.IncomingMessageProperties
+                    request.Properties["CustomHeader"] = request.Headers.GetHeader<CustomHeader>(i);
+                }
+                else if (headerName == "Culture")
+                {
+                    culture = new CultureInfo(request.Headers.GetHeader<string>(i));
+                }
+            }
+            if (culture != null)
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+
+            // The correlation state is null, so BeforeSendReply always receives null.
             return null; // not necessary for this scenario
         }
 

@@ -4,12 +4,12 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using ObtaTia.FileAuditAPI;
 using System.Runtime.CompilerServices;
+using ObtaTia.Base;
 
 namespace FileAuditService
 {
     /// <summary>
-    /// Operation invoker that forwards calls to the base invoker; as written the constructor stores
-    /// nothing.
+    /// Operation invoker that forwards calls to the base invoker and logs the errors they raise.
     /// </summary>
     public class ErrorLoggingOperationInvoker : IOperationInvoker
     {
@@ -19,6 +19,8 @@ namespace FileAuditService
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorLoggingOperationInvoker(IOperationInvoker baseInvoker, DispatchOperation operation)
         {
+            _baseInvoker = baseInvoker;
+            _operationName = operation.Name;
         }
 
         /// <summary>
@@ -30,31 +32,49 @@ namespace FileAuditService
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object[] AllocateInputs()
         {
-            // A null input array leaves the dispatcher nothing to fill with deserialized
-            // parameters.
-            return null;
+            return _baseInvoker.AllocateInputs();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object Invoke(object instance, object[] inputs, out object[] outputs)
         {
-            // An out parameter must be assigned before return, so outputs is set even though
-            // nothing runs.
-            outputs = null;
-            return null;
+            try
+            {
+                return _baseInvoker.Invoke(instance, inputs, out outputs);
+            }
+            catch (Exception ex)
+            {
+                TraceLog.TraceError(string.Format("Operation {0} failed: {1}", _operationName, ex));
+                throw;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
         {
-            return null;
+            try
+            {
+                return _baseInvoker.InvokeBegin(instance, inputs, callback, state);
+            }
+            catch (Exception ex)
+            {
+                TraceLog.TraceError(string.Format("Operation {0} failed: {1}", _operationName, ex));
+                throw;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
         {
-            outputs = null;
-            return null;
+            try
+            {
+                return _baseInvoker.InvokeEnd(instance, out outputs, result);
+            }
+            catch (Exception ex)
+            {
+                TraceLog.TraceError(string.Format("Operation {0} failed: {1}", _operationName, ex));
+                throw;
+            }
         }        
     }
 }

@@ -3,6 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using ObtaTia.FileAuditAPI;
+using ObtaTia.Base;
 
 namespace FileAuditService
 {
@@ -19,6 +20,8 @@ namespace FileAuditService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ErrorLoggingOperationInvokerAsync(IOperationInvoker baseInvoker, DispatchOperation operation)
         {
+            _baseInvoker = baseInvoker;
+            _operationName = operation.Name;
         }
 
         /// <summary>
@@ -29,31 +32,56 @@ namespace FileAuditService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public object[] AllocateInputs()
         {
-            return null;
+            return _baseInvoker.AllocateInputs();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public object Invoke(object instance, object[] inputs, out object[] outputs)
         {
-            // Outputs must be assigned on every path because it is an out parameter.
-            outputs = null;
-            return null;
+            _operationStarted = DateTime.Now;
+            try
+            {
+                return _baseInvoker.Invoke(instance, inputs, out outputs);
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                throw;
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
         {
-            // A null IAsyncResult gives the caller no handle to wait on or pass to InvokeEnd.
-            return null;
+            _operationStarted = DateTime.Now;
+            try
+            {
+                return _baseInvoker.InvokeBegin(instance, inputs, callback, state);
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                throw;
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
         {
-            // InvokeEnd must also assign outputs before it returns, as required for out
-            // parameters.
-            outputs = null;
-            return null;
+            try
+            {
+                return _baseInvoker.InvokeEnd(instance, out outputs, result);
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                throw;
+            }
+        }
+
+        private void LogError(Exception ex)
+        {
+            TraceLog.TraceError(string.Format("Operation {0} started at {1} failed: {2}", _operationName, _operationStarted, ex));
         }
     }
 }

@@ -22,6 +22,7 @@ namespace FileAuditService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ApplyDispatchBehavior(OperationDescription operationDescription, DispatchOperation dispatchOperation)
         {
+            dispatchOperation.Invoker = new ErrorLoggingOperationInvoker(dispatchOperation.Invoker, dispatchOperation);
         }
 
         /// <summary>

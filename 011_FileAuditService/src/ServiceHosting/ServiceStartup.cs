@@ -4,14 +4,36 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using ObtaTia.DocumentLibrary;
 using System.Runtime.CompilerServices;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using FileAuditService;
+using NativeLibrary;
+using ObtaTia.Base;
+using ObtaTia.FileAuditLibrary.DocumentConfigurations;
+using ObtaTia.FileAuditAPI.DocumentConfigurations;
+using ObtaTia.DocumentLibrary.Scheduler;
 
 namespace ServiceHosting
 {
     static class ServiceStartup
     {
+        /// <summary>
+        /// Engine and host of the console mode; WaitForm stops them on Exit.
+        /// </summary>
+        internal static FileAudit ConsoleFileAudit;
+        internal static ServiceHost ConsoleServiceHost;
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            PerformStuff(args);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LogMessage(string message)
         {
+            TraceLog.TraceInformation(message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,16 +59,82 @@ namespace ServiceHosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void MainStuff(string[] args)
         {   
+            Global.ApplicationName = "FileAudit";
+            Global.InitRegistryKeys();
+            Global.InitCommonApplicationDataFolder(true);
+            Global.InitCulture();
+            Global.InitLogFile(true, "ServiceLog");
+
+            // ProductScheduler saves every Windows task as: <this exe> /EXECUTETASK "<task name>"
+            if ((args.Length > 1) && (args[0].ToUpper() == "/EXECUTETASK"))
+            {
+                FAService.LoadDocumentConfigurations();
+                new ProductScheduler(Application.ExecutablePath).ExecuteTask(args[1]);
+                return;
+            }
+
+            if (StartedByServiceManager())
+            {
+                RunService();
+            }
+            else
+            {
+                RunConsole(Application.ExecutablePath);
+            }
+        }
+
+        /// <summary>
+        /// Mono reports every process as non-interactive; there the service manager is mono-service,
+        /// which registers its runner in ServiceBase before it calls Main.
+        /// </summary>
+        private static bool StartedByServiceManager()
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return !Environment.UserInteractive;
+            }
+            return typeof(ServiceBase).GetField("RunService", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RunConsole(string execFileName)
         {
+            ConsoleHelper.ShowConsole(true);
+            Trace.Listeners.Add(new ConsoleTraceListenerEx());
+            TraceLog.TraceInformation(string.Format("Starting FileAudit Service in console mode ({0})", execFileName));
+
+            // The same start as FAService.OnStart
+            FileAuditDocumentGenerator documentGenerator = new FileAuditDocumentGenerator();
+            FileAccessFilterConfig.DocumentGenerator = documentGenerator;
+            FileSystemFilterConfig.DocumentGenerator = documentGenerator;
+            FilePermissionsFilterConfig.DocumentGenerator = documentGenerator;
+            AlertFilterConfig.DocumentGenerator = documentGenerator;
+
+            NativeLibrary.Connection.LoadPasswords();
+            FAService.LoadDocumentConfigurations();
+
+            ConsoleFileAudit = new FileAudit(new FileAuditServiceCallBackProvider());
+            FileAudit.DefaultInstance = ConsoleFileAudit;
+            try
+            {
+                ConsoleServiceHost = FAService.CreateServiceHost(ConsoleFileAudit);
+            }
+            catch (Exception ex)
+            {
+                TraceLog.TraceError("FileAudit Service console start exception");
+                TraceLog.TraceException(ex);
+            }
+
+            ConsoleFileAudit.Start();
+            TraceLog.TraceInformation("FileAudit Service started");
+
+            Application.Run(new WaitForm());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RunService()
         {
+            ServiceBase.Run(new FAService());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
