@@ -114,7 +114,7 @@ namespace FileAuditCmd
                                     new AuditedPath(@"\\" + server.NetAddress)
                                 },
                                 FromDaysFromToday = 7,
-                                AccessStatus = ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Allowed | ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Denied,
+                                AccessStatus = ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Accepted | ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Refused,
                                 AccessTypes = ObtaTia.FileAuditAPI.MonitorRules.AccessTypeFilter.All
                             };
 
@@ -202,7 +202,7 @@ namespace FileAuditCmd
                                                    new AuditedPath(cloudProvider.NetBIOSName, @"*")
                                                },
                             FromDaysFromToday = 7,
-                            AccessStatus = MonitorRules.AccessStatus.Allowed | MonitorRules.AccessStatus.Denied,
+                            AccessStatus = MonitorRules.AccessStatus.Accepted | MonitorRules.AccessStatus.Refused,
                             AccessTypes = MonitorRules.AccessTypeFilter.All
                         };
 
@@ -293,7 +293,7 @@ namespace FileAuditCmd
                                     path
                                 },
                                 FromDaysFromToday = 7,
-                                AccessStatus = ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Allowed | ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Denied,
+                                AccessStatus = ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Accepted | ObtaTia.FileAuditAPI.MonitorRules.AccessStatus.Refused,
                                 AccessTypes = ObtaTia.FileAuditAPI.MonitorRules.AccessTypeFilter.All
                             };
 
@@ -348,7 +348,7 @@ namespace FileAuditCmd
 
                 AccessEventFilter eventFilter7 = new AccessEventFilter() {
                     FromDaysFromToday = 7,
-                    AccessStatus = MonitorRules.AccessStatus.Allowed | MonitorRules.AccessStatus.Denied,
+                    AccessStatus = MonitorRules.AccessStatus.Accepted | MonitorRules.AccessStatus.Refused,
                     AccessTypes = MonitorRules.AccessTypeFilter.All
                 };
 
@@ -360,19 +360,19 @@ namespace FileAuditCmd
                 // Log running active users
                 AccessEventFilter eventFilter365 = new AccessEventFilter() {
                     FromDaysFromToday = 365,
-                    AccessStatus = MonitorRules.AccessStatus.Allowed | MonitorRules.AccessStatus.Denied,
+                    AccessStatus = MonitorRules.AccessStatus.Accepted | MonitorRules.AccessStatus.Refused,
                     AccessTypes = MonitorRules.AccessTypeFilter.All
                 };
-                int activeUsersCount = _FileAudit.GetValuesCount(eventFilter365, nameof(AccessEvent.UserAccount));
+                int activeUsersCount = _FileAudit.GetValuesCount(eventFilter365, "UserAccount");
                 text += string.Format("Diferent users since 365 days in the database: {1}{0}", Environment.NewLine, activeUsersCount);
 
                 // Log licensed users
                 AccessEventFilter eventFilterLic = new AccessEventFilter() {
                     FromDaysFromToday = FileAudit.LICENSED_USERS_PERIOD_IN_DAYS,
-                    AccessStatus = MonitorRules.AccessStatus.Allowed | MonitorRules.AccessStatus.Denied,
+                    AccessStatus = MonitorRules.AccessStatus.Accepted | MonitorRules.AccessStatus.Refused,
                     AccessTypes = MonitorRules.AccessTypeFilter.All
                 };
-                int licensedUsersCount = _FileAudit.GetValuesCount(eventFilterLic, nameof(AccessEvent.UserAccount));
+                int licensedUsersCount = _FileAudit.GetValuesCount(eventFilterLic, "UserAccount");
                 // The label states 30 days, but the filter uses LICENSED_USERS_PERIOD_IN_DAYS. The
                 // label only matches while that constant equals 30.
                 text += string.Format("Diferent users since 30 days in the database: {1}{0}", Environment.NewLine, licensedUsersCount);
@@ -395,7 +395,7 @@ namespace FileAuditCmd
                     // The user lists are read with GetDistinctValues directly against the database
                     // using the connection string and password. They are written one account per
                     // line in sorted order.
-                    SortedSet<string> users = eventFilterLic.GetDistinctValues(databaseConnectionSettings.ConnectionString, databaseConnectionSettings.DatabaseProvider, databaseConnectionSettings.Password, nameof(AccessEvent.UserAccount));
+                    SortedSet<string> users = eventFilterLic.GetDistinctValues(databaseConnectionSettings.ConnectionString, databaseConnectionSettings.DatabaseProvider, databaseConnectionSettings.Password, "UserAccount");
                     File.WriteAllLines(csvUsersFile, users);
 
                 }
@@ -403,7 +403,7 @@ namespace FileAuditCmd
                 if (_FileAudit.CloudProviders.Count > 0) {
                     List<AuditedPath> pathFilters = _FileAudit.CloudProviders.Select(provider => new AuditedPath(provider.NetBIOSName, @"*")).ToList();
                     eventFilterLic.PathFilters = pathFilters;
-                    SortedSet<string> cloudusers = eventFilterLic.GetDistinctValues(databaseConnectionSettings.ConnectionString, databaseConnectionSettings.DatabaseProvider, databaseConnectionSettings.Password, nameof(AccessEvent.UserAccount));
+                    SortedSet<string> cloudusers = eventFilterLic.GetDistinctValues(databaseConnectionSettings.ConnectionString, databaseConnectionSettings.DatabaseProvider, databaseConnectionSettings.Password, "UserAccount");
                     File.WriteAllLines(csvCloudUsersFile, cloudusers);
 
                 }
