@@ -1,7 +1,7 @@
 #pragma warning disable 0618
 namespace ObtaTia.FileAuditAPI
 {
-    using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+    using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
     using System;
     using System.Runtime.Serialization;
 

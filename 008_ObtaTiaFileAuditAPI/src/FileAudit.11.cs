@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using System.Timers;
-using FileAccessLibrary;
 using ObtaTia.FileAuditAPI.ADServices;
 using ObtaTia.FileAuditAPI.Cloud;
 using ObtaTia.FileAuditAPI.DatabaseHelper;

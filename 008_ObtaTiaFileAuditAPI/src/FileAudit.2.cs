@@ -17,36 +17,24 @@ using System.Threading;
 using ObtaTia.Base;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia;
-using ObtaTia.DocumentLibrary.Data;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.FileSystem;
+using static ObtaTia.DocumentLibrary.FileSystem;
 using ObtaTia.DocumentLibrary.FileSystem.DFS;
 using ObtaTia.DocumentLibrary.FileSystem.File;
 using ObtaTia.DocumentLibrary.FileSystem.SharePoint.Online;
 using ObtaTia.DocumentLibrary.FileSystem.SMB;
 using ObtaTia.DocumentLibrary.Scheduler;
-using ObtaTia.DocumentLibrary.Security.ActiveDirectory;
-using ObtaTia.DocumentLibrary.Security.Directory;
-using ObtaTia.DocumentLibrary.Security.Directory.Objects;
-using ObtaTia.DocumentLibrary.Security.Restructuring;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.DataExport;
-using ObtaTia.FileAuditAPI.Logs;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.Properties;
-using ObtaTia.FileAuditPACS;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary.FileSystem.SharePoint.OnPremises;
-using ObtaTia.FileAuditAPI.ADIncludeExclude;
 using Cloud.Audit.Client.Interfaces;
-using ObtaTia.FileAuditAPI.ServiceUpdater;
 using DatabaseVersionUpdater = ObtaTia.DocumentLibrary.DatabaseVersionUpdater;
-using ObtaTia.FileAuditAPI.Configuration;
-using ObtaTia.FileAuditAPI.Threading;
 
 /// <summary>
 /// The file audit API namespace

@@ -5,7 +5,6 @@ using System.IO;
 using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Database.Crud;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.Alerts;
@@ -13,12 +12,6 @@ using NativeLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditAPI.Serialization;
-using ObtaTia.FileAuditAPI.Audit;
-using ObtaTia.FileAuditAPI.Views;
-using ObtaTia.DocumentLibrary.Crud;
-using ObtaTia.DocumentLibrary.DocumentStorage;
-using ObtaTia.FileAuditAPI.Database.Enums;
 using ObtaTia.FileAuditAPI.Cloud;
 
 

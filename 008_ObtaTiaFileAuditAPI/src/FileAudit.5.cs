@@ -18,13 +18,7 @@ using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
-using ObtaTia.FileAuditAPI.Events;
-using ObtaTia.FileAuditAPI.FileSystem;
-using ObtaTia.FileAuditAPI.FileSystem.Smb;
-using ObtaTia.FileAuditAPI.FileSystem.Udp;
-using ObtaTia.FileAuditAPI.Objects;
 using ObtaTia.FileAuditAPI.Properties;
-using ObtaTia.FileAuditAPI.Reports;
 using ObtaTia.FileAuditAPI.Scanner;
 using NativeLibrary;
 

@@ -8,7 +8,7 @@ using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseInformationProvider;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;

@@ -2,9 +2,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.IO.AccessControl;
 using ObtaTia.DocumentLibrary.Scheduler;
-using ObtaTia.ActiveDirectory;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
@@ -20,9 +18,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Timers;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
-using ObtaTia.DocumentConfigurations.Interfaces;
-using ObtaTia.DocumentLibrary.IO;
-using ObtaTia.DocumentLibrary.AccessControl.SecurityPolicy;
 
 namespace ObtaTia.FileAuditAPI
 {

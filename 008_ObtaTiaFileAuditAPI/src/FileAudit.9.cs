@@ -30,7 +30,6 @@ using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 using Cloud.Audit.Client.Interfaces;
-using ObtaTia.Base.Serializers.Protection;
 using Task = System.Threading.Tasks.Task;
 
 namespace ObtaTia.FileAuditAPI

@@ -16,7 +16,6 @@ using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditNative;
 using static NativeLibrary.Connection;
 using Newtonsoft.Json;
 using System;

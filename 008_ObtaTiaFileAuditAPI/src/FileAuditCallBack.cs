@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.DataModel;
 using ObtaTia.FileAccessLibrary;
 using System;
 using System.Collections.Generic;

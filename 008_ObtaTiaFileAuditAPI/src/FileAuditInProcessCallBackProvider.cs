@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.DataModel;
 #nullable disable
 namespace ObtaTia.FileAuditAPI
 {

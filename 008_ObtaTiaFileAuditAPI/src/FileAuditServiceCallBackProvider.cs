@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.DataModel;
 using System.ServiceModel;
 #nullable disable
 namespace ObtaTia.FileAuditAPI

@@ -11,7 +11,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAccessLibrary.DatabaseHelper;
 using ObtaTia.FileAuditAPI.MonitorRules;

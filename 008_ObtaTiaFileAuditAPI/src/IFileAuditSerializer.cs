@@ -1,17 +1,10 @@
 using ObtaTia.DocumentConfigurations.DatabaseManager;
-using ObtaTia.DocumentConfigurations.MonitorRules;
-using ObtaTia.DocumentConfigurations.Serialization;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.Cloud;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.Syslog;
 using System.Collections.Concurrent;
 using System.ServiceModel;
-using ObtaTia.AzureProxy.ProxyContext.Cloud;
-using ObtaTia.AzureProxy.ProxyContext.Constants;
-using ObtaTia.AzureProxy.ProxyContext.Messages;
 using System.ServiceProcess;
-using ObtaTia.FileAuditAPI.MicrosoftStore;
 
 namespace ObtaTia.FileAuditAPI
 {

@@ -1,7 +1,6 @@
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.FileAccessLibrary.Internals.Filters;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.DataModel;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 #nullable disable

@@ -6,13 +6,8 @@ using System.Windows.Forms;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.FileAudit;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
-using ObtaTia.FileAuditAPI.Types.EventFilters;
-using ObtaTia.FileAuditAPI.Types.FilterOperation;
-using ObtaTia.FileAuditAPI.Types.Filters;
-using ObtaTia.BaseLibrary.Methods;
 using ObtaTia.Base.TaskScheduler;
 using TaskScheduler = ObtaTia.Base.TaskScheduler.TaskScheduler;
 

@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.DataModel;
 using ObtaTia.FileAccessLibrary;
 #nullable disable
 namespace ObtaTia.FileAuditAPI

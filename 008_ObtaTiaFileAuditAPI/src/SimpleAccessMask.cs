@@ -1,6 +1,5 @@
 #region
 
-using ObtaTia.FileAuditAPI.Updater;
 using System;
 using System.ServiceModel;
 

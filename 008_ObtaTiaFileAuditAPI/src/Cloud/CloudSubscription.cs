@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using ObtaTia.FileAuditNative.Model;
 
 namespace ObtaTia.FileAuditAPI.Cloud
 {

@@ -2,9 +2,7 @@ using System.Data.Common;
 using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using ObtaTia.DocumentLibrary.Document;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.Workflow;
 using ObtaTia.Base;
 
 using System.Threading;

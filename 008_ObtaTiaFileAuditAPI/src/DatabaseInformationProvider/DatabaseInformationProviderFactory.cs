@@ -1,7 +1,7 @@
 namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
 {
     using ObtaTia.DocumentLibrary.DatabaseHelper;
-    using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+    using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
     internal class DatabaseInformationProviderFactory
     {

@@ -4,7 +4,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
     using System.Data;
 
     using ObtaTia.DocumentLibrary.DatabaseHelper;
-    using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+    using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
     /// <summary>
     /// A database information provider that doesn't use any database specific functionality

@@ -1,4 +1,4 @@
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
 namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
 {

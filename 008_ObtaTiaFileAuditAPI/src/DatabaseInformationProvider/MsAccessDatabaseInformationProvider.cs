@@ -5,7 +5,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
     using System.IO;
 
     using ObtaTia.DocumentLibrary.DatabaseHelper;
-    using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+    using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
     internal class MsAccessDatabaseInformationProvider : GenericDatabaseInformationProvider
     {

@@ -6,7 +6,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
     using System.Globalization;
 
     using ObtaTia.DocumentLibrary.DatabaseHelper;
-    using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+    using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
     internal class SqlServerDatabaseInformationProvider : GenericDatabaseInformationProvider
     {

@@ -11,14 +11,11 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAccessLibrary;
-using ObtaTia.FileAccessLibrary.Database;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
 using NativeLibrary;
-using ObtaTia.Common;
 using System.Diagnostics;
-using ObtaTia.BaseLibrary.Database;
 
 namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 {

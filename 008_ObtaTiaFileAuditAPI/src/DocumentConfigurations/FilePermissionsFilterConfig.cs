@@ -10,12 +10,9 @@ using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.FileAccessLibrary.Database;
 using ObtaTia.FileAuditAPI.Alerts;
-using ObtaTia.FileAuditAPI.Database;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.Common;
 using NativeLibrary;
 
 

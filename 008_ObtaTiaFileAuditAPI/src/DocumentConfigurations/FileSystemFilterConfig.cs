@@ -13,7 +13,6 @@ using System.Linq;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.Configurations;
 
 namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 {

@@ -9,7 +9,6 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
     using ObtaTia.DocumentLibrary.DocumentConfigurations;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
     using ObtaTia.DocumentLibrary;
-    using ObtaTia.DocumentLibrary.RiskLibrary;
 
     /// <summary>
     /// Per-user sliding-window counter for one frequency rule. Accesses are grouped into buckets of

@@ -7,7 +7,6 @@ using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.RiskLibrary;
 
 namespace ObtaTia.FileAuditAPI.MonitorRules
 {

@@ -9,7 +9,6 @@ using ObtaTia.FileAccessLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.RiskLibrary;
 
 
 namespace ObtaTia.FileAuditAPI.MonitorRules

@@ -1,9 +1,6 @@
-using Cloud.Audit.Client.Model;
 using ObtaTia.Base;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAccessLibrary;
-using ObtaTia.FileAuditNative;
-using ObtaTia.FileAuditNative.FileServerAudit.Native.InstanceAccess.LanrodexLib;
 using System;
 using System.Collections.Generic;
 using System.IO;

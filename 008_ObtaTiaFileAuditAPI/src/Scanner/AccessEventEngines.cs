@@ -1,4 +1,3 @@
-using ObtaTia.FileAuditNative.Logger;
 using System.Collections.Generic;
 
 namespace ObtaTia.FileAuditAPI.Scanner

@@ -7,7 +7,6 @@ namespace ObtaTia.FileAuditAPI.Scanner
 
 
 	using ObtaTia.DocumentLibrary;
-	using ObtaTia.DocumentLibrary.TableDefinitions;
 	using ObtaTia.DocumentLibrary.DatabaseHelper;
 	using ObtaTia.DocumentLibrary.DocumentConfigurations;
 	
@@ -15,7 +14,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 	using ObtaTia.FileAuditAPI.DocumentConfigurations;
 
-	using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+	using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 	
 	#endregion
 

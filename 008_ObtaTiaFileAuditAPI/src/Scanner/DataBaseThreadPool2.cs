@@ -1,6 +1,5 @@
 using System.Data;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Configuration;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 

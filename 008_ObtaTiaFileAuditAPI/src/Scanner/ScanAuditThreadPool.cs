@@ -3,7 +3,7 @@ using System.Data;
 using System.Threading;
 using ObtaTia.Base;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
 namespace ObtaTia.FileAuditAPI.Scanner
 {

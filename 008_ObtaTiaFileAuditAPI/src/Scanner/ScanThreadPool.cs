@@ -5,7 +5,6 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	using System.Security.Cryptography;
 
 	using ObtaTia.DocumentLibrary;
-	using ObtaTia.DocumentLibrary.TableDefinitions;
 	using ObtaTia.DocumentLibrary.DatabaseHelper;
 	using ObtaTia.FileAuditAPI.DatabaseHelper;
 	using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
@@ -21,7 +20,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	using System.Collections.Generic;
 
 	using NativeLibrary;
-	using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+	using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 	using ObtaTia.FileAuditAPI.DocumentConfigurations;
 	
 	#endregion

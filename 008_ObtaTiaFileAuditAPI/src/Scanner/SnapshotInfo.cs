@@ -12,7 +12,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 	using ObtaTia.FileAuditAPI.DocumentConfigurations;
 	using NativeLibrary;
-	using DocumentLibrary.DatabaseHelper.SqlGenerator;
+	using static DocumentLibrary.DatabaseHelper.SqlGenerator;
 
 	#endregion
 

@@ -2,12 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using RelativePath = System.IO.Path;
 using System.IO;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using System.Collections.Generic;
-using Cloud.Audit.BaseLibrary.Database.SqlGenerator;
 
 namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {

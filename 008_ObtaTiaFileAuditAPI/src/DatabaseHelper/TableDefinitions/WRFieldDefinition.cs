@@ -2,7 +2,7 @@ using System.Data.Common;
 using System.Data.SqlTypes;
 using ObtaTia.FileAuditAPI.Scanner;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
 namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {

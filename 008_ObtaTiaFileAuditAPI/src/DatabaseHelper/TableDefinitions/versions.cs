@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary;
 

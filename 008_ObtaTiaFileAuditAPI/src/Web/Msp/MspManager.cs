@@ -5,8 +5,6 @@ using Cloud.Audit.Client.Http;
 using Cloud.Audit.Client.Idp;
 using Cloud.Audit.Client.Logic;
 using ObtaTia.Base;
-using ObtaTia.FileAuditAPI.Collector.SidInformationCollection.Native;
-using ObtaTia.FileAuditAPI.Web.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Net = System.Net;
