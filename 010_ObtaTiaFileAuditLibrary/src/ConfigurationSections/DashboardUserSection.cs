@@ -667,10 +667,15 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
 
         private void MetroButtonExport_Click(object sender, EventArgs e)
         {
+            MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
         }
 
         private void MetroButtonExport_MouseDown(object sender, MouseEventArgs e)
         {
+            // Same export as the report forms: the format is the button's name, Ctrl + left click
+            // opens the file once written.
+            bool withModifier = e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.Control;
+            new PrintReport(this, FileAudit, ((Control)sender).Name, gridControlLastAccesses, AccessEventFilter, withModifier) { DocumentConfigTitle = labelAccesses.Text }.Print();
         }
 
         #endregion
