@@ -6,28 +6,13 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Classes;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.Cultures;
-using ObtaTia.DocumentLibrary.DataSources;
-using ObtaTia.DocumentLibrary.Documents;
 using ObtaTia.DocumentLibrary.Forms;
-using ObtaTia.DocumentLibrary.LocalizationSecurity.UserGroups;
 using ObtaTia.FileAccessLibrary;
-using ObtaTia.FileAuditLibrary.AuditCloudTables;
-using ObtaTia.FileAuditLibrary.LocalizationSecurity;
 using ObtaTia.FileAuditLibrary.Properties;
-using ObtaTia.TimerLibrary;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraWizard;
-using Microsoft.Web.WebView2.WinForms;
-using ObtaTia.FileAuditLibrary.AuditCloudTables.FileAuditGenerate.Filters;
-using ObtaTia.FileAuditLibrary.AuditCloudTables.FileAuditGenerate.ResultColumns;
-using ObtaTia.FileAuditLibrary.AuditCloudTables.FileAuditGenerate.Sources;
-using ObtaTia.FileAuditLibrary.AuditCloudTables.FileAuditGenerate;
-using ObtaTia.FileAuditLibrary.FileAuditGenerate.Filters;
-using ObtaTia.FileAuditLibrary.Print;
 using DevExpress.XtraEditors;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections
@@ -312,9 +297,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.customGridViewAccesses.OptionsView.ShowGroupPanel = false;
             this.customGridViewAccesses.OptionsView.ShowIndicator = false;
             this.customGridViewAccesses.RowHeight = 24;
-            this.customGridViewAccesses.CustomDrawFooter += new DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler(this.customGridViewAccesses_CustomDrawFooter);
-            this.customGridViewAccesses.Click += new System.EventHandler(this.customGridViewAccesses_Click);
-            this.customGridViewAccesses.DoubleClick += new System.EventHandler(this.customGridViewAccesses_DoubleClick);
+            this.customGridViewAccesses.CustomDrawFooter += new DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler(this.backupGridview_CustomDrawGroupRow);
+            this.customGridViewAccesses.Click += new System.EventHandler(this.gridView_DoubleClick);
+            this.customGridViewAccesses.DoubleClick += new System.EventHandler(this.GridView_ShowEventDetail);
             // 
             // gridColumnServerImage
             // 
@@ -513,7 +498,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.hyperlinkReduceGrid.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.hyperlinkReduceGrid.Cursor = System.Windows.Forms.Cursors.Hand;
             this.hyperlinkReduceGrid.Name = "hyperlinkReduceGrid";
-            this.hyperlinkReduceGrid.Click += new System.EventHandler(this.hyperlinkReduceGrid_Click);
+            this.hyperlinkReduceGrid.Click += new System.EventHandler(this.GoToUserSection);
             // 
             // tableLayoutPanelButtons
             // 
@@ -546,7 +531,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonPrint.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonPrint.ToolTipText = null;
-            this.metroButtonPrint.MetroButtonClick += new System.EventHandler(this.metroButtonPrint_MetroButtonClick);
+            this.metroButtonPrint.MetroButtonClick += new System.EventHandler(this.btPrint_Click);
             // 
             // metroButtonFilter
             // 
@@ -569,7 +554,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonFilter.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonFilter.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonFilter.ToolTipText = null;
-            this.metroButtonFilter.MetroButtonClick += new System.EventHandler(this.metroButtonFilter_MetroButtonClick);
+            this.metroButtonFilter.MetroButtonClick += new System.EventHandler(this.filterMetroButton_Click);
             // 
             // metroButtonRefresh
             // 
@@ -592,7 +577,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonRefresh.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonRefresh.ToolTipText = null;
-            this.metroButtonRefresh.MetroButtonClick += new System.EventHandler(this.metroButtonRefresh_MetroButtonClick);
+            this.metroButtonRefresh.MetroButtonClick += new System.EventHandler(this.RefreshButton_Click);
             // 
             // metroButtonExportData
             // 
@@ -615,7 +600,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonExportData.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonExportData.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.metroButtonExportData.ToolTipText = null;
-            this.metroButtonExportData.MetroButtonClick += new System.EventHandler(this.metroButtonExportData_MetroButtonClick);
+            this.metroButtonExportData.MetroButtonClick += new System.EventHandler(this.exportMetroButton_Click);
             // 
             // labelStatusResult
             // 
@@ -809,7 +794,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.comboBoxEditFilterGroup.Properties.AutoHeight = ((bool)(resources.GetObject("comboBoxEditFilterGroup.Properties.AutoHeight")));
             this.comboBoxEditFilterGroup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("comboBoxEditFilterGroup.Properties.Buttons"))))});
-            this.comboBoxEditFilterGroup.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditFilterGroup_SelectedIndexChanged);
+            this.comboBoxEditFilterGroup.SelectedIndexChanged += new System.EventHandler(this.AccountCombo_SelectedIndexChanged);
             // 
             // comboBoxEditAccount
             // 
@@ -820,7 +805,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.comboBoxEditAccount.Properties.AutoHeight = ((bool)(resources.GetObject("comboBoxEditAccount.Properties.AutoHeight")));
             this.comboBoxEditAccount.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("comboBoxEditAccount.Properties.Buttons"))))});
-            this.comboBoxEditAccount.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditFilterGroup_SelectedIndexChanged);
+            this.comboBoxEditAccount.SelectedIndexChanged += new System.EventHandler(this.AccountCombo_SelectedIndexChanged);
             // 
             // labelUser
             // 
@@ -896,8 +881,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetObject("checkedComboAccess.Properties.Items"), resources.GetString("checkedComboAccess.Properties.Items1"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboAccess.Properties.Items2")))),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetObject("checkedComboAccess.Properties.Items3"), resources.GetString("checkedComboAccess.Properties.Items4"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboAccess.Properties.Items5"))))});
             this.checkedComboAccess.Properties.PopupSizeable = false;
-            this.checkedComboAccess.EditValueChanged += new System.EventHandler(this.checkedCombo_EditValueChanged);
-            this.checkedComboAccess.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.checkedComboAccess_CustomDisplayText);
+            this.checkedComboAccess.EditValueChanged += new System.EventHandler(this.FilterCheckedCombo_EditValueChanged);
+            this.checkedComboAccess.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.cbStatus_DisplayText);
             // 
             // labelAccessType
             // 
@@ -933,8 +918,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetString("checkedComboAccessType.Properties.Items30"), resources.GetString("checkedComboAccessType.Properties.Items31"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboAccessType.Properties.Items32")))),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetString("checkedComboAccessType.Properties.Items33"), resources.GetString("checkedComboAccessType.Properties.Items34"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboAccessType.Properties.Items35"))))});
             this.checkedComboAccessType.Properties.PopupSizeable = false;
-            this.checkedComboAccessType.EditValueChanged += new System.EventHandler(this.checkedCombo_EditValueChanged);
-            this.checkedComboAccessType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.checkedComboAccessType_CustomDisplayText);
+            this.checkedComboAccessType.EditValueChanged += new System.EventHandler(this.FilterCheckedCombo_EditValueChanged);
+            this.checkedComboAccessType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.CheckedComboBoxMask_DisplayText);
             // 
             // labelObjectType
             // 
@@ -960,8 +945,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetObject("checkedComboObjectType.Properties.Items3"), resources.GetString("checkedComboObjectType.Properties.Items4"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboObjectType.Properties.Items5")))),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(resources.GetObject("checkedComboObjectType.Properties.Items6"), resources.GetString("checkedComboObjectType.Properties.Items7"), ((System.Windows.Forms.CheckState)(resources.GetObject("checkedComboObjectType.Properties.Items8"))))});
             this.checkedComboObjectType.Properties.PopupSizeable = false;
-            this.checkedComboObjectType.EditValueChanged += new System.EventHandler(this.checkedCombo_EditValueChanged);
-            this.checkedComboObjectType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.checkedComboObjectType_CustomDisplayText);
+            this.checkedComboObjectType.EditValueChanged += new System.EventHandler(this.FilterCheckedCombo_EditValueChanged);
+            this.checkedComboObjectType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.clbObjectTypes_DisplayText);
             // 
             // tableLayoutPanel9
             // 
@@ -1009,7 +994,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.BeginMode.TextEditDisabled = true;
             this.BeginMode.UseBackColorWithoutSkin = true;
             this.BeginMode.UseInternalValue = false;
-            this.BeginMode.OnChanged += new System.EventHandler(this.BeginMode_OnChanged);
+            this.BeginMode.OnChanged += new System.EventHandler(this.cbStartDate_SelectedIndexChanged);
             // 
             // labelWhen
             // 
@@ -1037,7 +1022,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.dateTimeConfigFrom.ToolTipOnTime = "";
             this.dateTimeConfigFrom.UseBorderColor = false;
             this.dateTimeConfigFrom.UseForeColor = false;
-            this.dateTimeConfigFrom.OnChanged += new System.EventHandler(this.dateTimeConfig_OnChanged);
+            this.dateTimeConfigFrom.OnChanged += (s, e) => ValidateDateRange();
             // 
             // dateTimeConfigTo
             // 
@@ -1058,7 +1043,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.dateTimeConfigTo.ToolTipOnTime = "";
             this.dateTimeConfigTo.UseBorderColor = false;
             this.dateTimeConfigTo.UseForeColor = false;
-            this.dateTimeConfigTo.OnChanged += new System.EventHandler(this.dateTimeConfig_OnChanged);
+            this.dateTimeConfigTo.OnChanged += (s, e) => ValidateDateRange();
             // 
             // EndMode
             // 
@@ -1096,7 +1081,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.EndMode.TextEditDisabled = true;
             this.EndMode.UseBackColorWithoutSkin = true;
             this.EndMode.UseInternalValue = false;
-            this.EndMode.OnChanged += new System.EventHandler(this.EndMode_OnChanged);
+            this.EndMode.OnChanged += new System.EventHandler(this.cbEndtDate_SelectedIndexChanged);
             // 
             // panel4
             // 
@@ -1146,7 +1131,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonReset.IsBackgroundDark = true;
             this.metroButtonReset.Name = "metroButtonReset";
             this.metroButtonReset.WithBorder = true;
-            this.metroButtonReset.Click += new System.EventHandler(this.metroButtonReset_Click);
+            this.metroButtonReset.Click += new System.EventHandler(this.ResetButton_Click);
             // 
             // metroButtonValidate
             // 
@@ -1182,7 +1167,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonValidate.IsBackgroundDark = true;
             this.metroButtonValidate.Name = "metroButtonValidate";
             this.metroButtonValidate.WithBorder = true;
-            this.metroButtonValidate.Click += new System.EventHandler(this.metroButtonValidate_Click);
+            this.metroButtonValidate.Click += new System.EventHandler(this.RefreshButton_Click);
             // 
             // metroButtonCancel
             // 
@@ -1217,7 +1202,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonCancel.IsBackgroundDark = true;
             this.metroButtonCancel.Name = "metroButtonCancel";
             this.metroButtonCancel.WithBorder = true;
-            this.metroButtonCancel.Click += new System.EventHandler(this.metroButtonCancel_Click);
+            this.metroButtonCancel.Click += (s, e) => { RestoreFilterControls(); MetroHelper.DisplayPopupControlContainer(popupControlFilters, true); };
             // 
             // labelFilter
             // 
@@ -1287,8 +1272,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonPDF.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonPDF.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonPDF.ToolTipText = null;
-            this.metroButtonPDF.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonPDF.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonPDF.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonPDF.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonRAW
             // 
@@ -1311,8 +1296,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonRAW.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonRAW.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonRAW.ToolTipText = null;
-            this.metroButtonRAW.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonRAW.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonRAW.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonRAW.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonXLSX
             // 
@@ -1335,8 +1320,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonXLSX.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonXLSX.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonXLSX.ToolTipText = null;
-            this.metroButtonXLSX.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonXLSX.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonXLSX.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonXLSX.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonMHT
             // 
@@ -1359,8 +1344,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonMHT.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonMHT.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonMHT.ToolTipText = null;
-            this.metroButtonMHT.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonMHT.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonMHT.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonMHT.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonCSV
             // 
@@ -1383,8 +1368,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonCSV.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonCSV.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonCSV.ToolTipText = null;
-            this.metroButtonCSV.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonCSV.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonCSV.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonCSV.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonXLS
             // 
@@ -1407,8 +1392,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonXLS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonXLS.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonXLS.ToolTipText = null;
-            this.metroButtonXLS.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonXLS.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonXLS.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonXLS.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonHTML
             // 
@@ -1431,8 +1416,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonHTML.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonHTML.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonHTML.ToolTipText = null;
-            this.metroButtonHTML.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonHTML.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonHTML.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonHTML.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonTXT
             // 
@@ -1455,8 +1440,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonTXT.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonTXT.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonTXT.ToolTipText = null;
-            this.metroButtonTXT.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonTXT.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonTXT.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonTXT.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // metroButtonRTF
             // 
@@ -1479,8 +1464,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonRTF.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonRTF.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.metroButtonRTF.ToolTipText = null;
-            this.metroButtonRTF.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.metroButtonExport_MetroButtonMouseDown);
-            this.metroButtonRTF.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonRTF.MetroButtonMouseDown += new System.Windows.Forms.MouseEventHandler(this.ExportButton_MouseClick);
+            this.metroButtonRTF.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // panel2
             // 
@@ -1523,7 +1508,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonCancelExport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroButtonCancelExport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.metroButtonCancelExport.ToolTipText = null;
-            this.metroButtonCancelExport.MetroButtonClick += new System.EventHandler(this.metroButtonExport_MetroButtonClick);
+            this.metroButtonCancelExport.MetroButtonClick += (s, e) => MetroHelper.DisplayPopupControlContainer(popupControlExport, true);
             // 
             // pictureEdit1
             // 
@@ -1555,7 +1540,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.Controls.Add(this.tableLayoutPanelMain);
             resources.ApplyResources(this, "$this");
             this.Name = "DashboardLastAccessesSection";
-            this.Load += new System.EventHandler(this.DashboardLastAccessesSection_Load);
+            this.Load += (s, e) => StartLoading();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection40)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.styleControllerTitle)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.styleControllerBold)).EndInit();
@@ -1619,5 +1604,101 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.pictureEdit1.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
+        private DevExpress.Utils.ImageCollection imageCollection2;
+        private ObtaTia.DocumentLibrary.Controls.CustomGridControl customGridControlAccesses;
+        private ObtaTia.DocumentLibrary.Controls.CustomGridView customGridViewAccesses;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnServerImage;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox2;
+        private DevExpress.Utils.ImageCollection imageCollectionServer;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnComputer;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnImage;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnFilename;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnAccessType;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnStatusImage;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox3;
+        private DevExpress.Utils.ImageCollection imageCollectionAccepted;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnEventTime;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnSource;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnUserAccount;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnDomainName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnObjectType;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnRecordNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnLogonId;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnAccessMask;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnProcess;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnClientName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnClientAddress;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEditUser;
+        private DevExpress.XtraEditors.HyperlinkLabelControl hyperlinkReduceGrid;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonPrint;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonFilter;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonRefresh;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonExportData;
+        private DevExpress.XtraEditors.LabelControl labelStatusResult;
+        private DevExpress.XtraEditors.LabelControl labelStatus;
+        private DevExpress.XtraBars.PopupControlContainer popupControlFilters;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel5;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel10;
+        private DevExpress.XtraEditors.LabelControl labelSource;
+        private DevExpress.XtraEditors.LabelControl labelClientIPAddress;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditClientIPAddress;
+        private DevExpress.XtraEditors.LabelControl labelClientName;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditClientName;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditLocalProcess;
+        private DevExpress.XtraEditors.LabelControl labelLocalProcess;
+        private DevExpress.XtraEditors.LabelControl labelProcessOnly;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel11;
+        private DevExpress.XtraEditors.LabelControl labelDomain;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditDomain;
+        private DevExpress.XtraEditors.LabelControl labelGroup;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditFilterGroup;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditAccount;
+        private DevExpress.XtraEditors.LabelControl labelUser;
+        private DevExpress.XtraEditors.PictureEdit pictureErrorFilterGroup;
+        private DevExpress.XtraEditors.LabelControl labelWho;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel8;
+        private DevExpress.XtraEditors.LabelControl labelWhat;
+        private DevExpress.XtraEditors.LabelControl labelAccessStatus;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboAccess;
+        private DevExpress.XtraEditors.LabelControl labelAccessType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboAccessType;
+        private DevExpress.XtraEditors.LabelControl labelObjectType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboObjectType;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel9;
+        private ObtaTia.ConfigurationItems.CheckComboConfig BeginMode;
+        private DevExpress.XtraEditors.LabelControl labelWhen;
+        private ObtaTia.ConfigurationItems.DateTimeConfig dateTimeConfigFrom;
+        private ObtaTia.ConfigurationItems.DateTimeConfig dateTimeConfigTo;
+        private ObtaTia.ConfigurationItems.CheckComboConfig EndMode;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
+        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroButtonReset;
+        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroButtonValidate;
+        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroButtonCancel;
+        private DevExpress.XtraEditors.LabelControl labelFilter;
+        private DevExpress.XtraBars.PopupControlContainer popupControlExport;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPopupVersion;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonPDF;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonRAW;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonXLSX;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonMHT;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonCSV;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonXLS;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonHTML;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonTXT;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonRTF;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
+        private ObtaTia.DocumentLibrary.Controls.MetroButton metroButtonCancelExport;
+        private DevExpress.XtraEditors.PictureEdit pictureEdit1;
+        private DevExpress.XtraEditors.LabelControl labelExport;
     }
 }

@@ -1,8 +1,6 @@
 using ObtaTia.FileAuditAPI;
-using ObtaTia.FileAuditAPI.UIElementTemplates;
 using System.Windows.Forms;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.FileAuditLibrary.UIElements;
 using DevExpress.XtraCharts;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections
@@ -23,6 +21,20 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             // Resumes the section before the overlay is switched off, mirroring ShowLoading.
             ResumeSection();
             MetroHelper.ActivateProgressPanel(this, false, "", false);
+        }
+
+        private void SuspendSection()
+        {
+            Enabled = false;
+        }
+
+        /// <summary>
+        /// Shows the rows the last load read, then lets the section be used again.
+        /// </summary>
+        private void ResumeSection()
+        {
+            DisplayLast30Access();
+            Enabled = true;
         }
     }
 }

@@ -19,16 +19,16 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
             CheckedComboBoxEdit editor = sender as CheckedComboBoxEdit;
             bool hasError = false;
 
-            if(editor == SVyfc97L2n) {
-                hasError = ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue) == FileSystemObjectTypeFilter.Undefined;
+            if(editor == checkedComboObjectType) {
+                hasError = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined;
             }
 
-            if(editor == ptUfUGJVX5) {
-                hasError = AccessTypeConverter.StringToAccessTypes((string)ptUfUGJVX5.EditValue) == AccessTypeFilter.Undefined;
+            if(editor == checkedComboAccessType) {
+                hasError = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined;
             }
 
-            if(editor == D6Wfe3S78K) {
-                hasError = AccessStatusConverter.StringToAccessStatus((string)D6Wfe3S78K.EditValue) == AccessStatus.Undefined;
+            if(editor == checkedComboAccess) {
+                hasError = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.Undefined;
             }
 
             FileAuditMetroHelper.BorderColorError(editor, hasError);
@@ -39,38 +39,38 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
             ComboBoxEdit combo = sender as ComboBoxEdit;
 
             if(combo.SelectedIndex == 0) {
-                SelectAccount(combo == etRfi2pEbl ? FileAccessViewerForm.SelectAccountEnum.User : FileAccessViewerForm.SelectAccountEnum.Group, combo, combo == etRfi2pEbl ? WYsB4GsA7a : Fb2Bsj4Wyr, combo == etRfi2pEbl ? null : qXJfHwmHJE);
+                SelectAccount(combo == comboBoxEditAccount ? FileAccessViewerForm.SelectAccountEnum.User : FileAccessViewerForm.SelectAccountEnum.Group, combo, combo == comboBoxEditAccount ? signaturesDictionary : eventsDictionary, combo == comboBoxEditAccount ? null : pictureErrorFilterGroup);
             } else {
-                FileAuditMetroHelper.BorderColorError(combo, false, combo == etRfi2pEbl ? null : qXJfHwmHJE);
+                FileAuditMetroHelper.BorderColorError(combo, false, combo == comboBoxEditAccount ? null : pictureErrorFilterGroup);
             }
 
             UpdateApplyButtonState();
         }
 
         private void ValidateDateRange() {
-            if(dGsf3dTPGf.SelectedIndex == 1 && kt8f1Y1NIq.SelectedIndex == 1) {
-                if(iJ9fsbG8tm.DateTime >= ncmfIHNeD4.DateTime) {
-                    iJ9fsbG8tm.BorderColor = Color.FromArgb(219, 66, 36);
-                    ncmfIHNeD4.BorderColor = Color.FromArgb(219, 66, 36);
-                    iJ9fsbG8tm.ForeColor = Color.FromArgb(219, 66, 36);
-                    ncmfIHNeD4.ForeColor = Color.FromArgb(219, 66, 36);
-                    euTB0cMAMQ = true;
+            if(BeginMode.SelectedIndex == 1 && EndMode.SelectedIndex == 1) {
+                if(dateTimeConfigFrom.DateTime >= dateTimeConfigTo.DateTime) {
+                    dateTimeConfigFrom.BorderColor = Color.FromArgb(219, 66, 36);
+                    dateTimeConfigTo.BorderColor = Color.FromArgb(219, 66, 36);
+                    dateTimeConfigFrom.ForeColor = Color.FromArgb(219, 66, 36);
+                    dateTimeConfigTo.ForeColor = Color.FromArgb(219, 66, 36);
+                    dateRangeError = true;
                 } else {
-                    euTB0cMAMQ = false;
+                    dateRangeError = false;
                 }
             } else {
-                euTB0cMAMQ = false;
+                dateRangeError = false;
             }
 
-            iJ9fsbG8tm.UseBorderColor = euTB0cMAMQ;
-            ncmfIHNeD4.UseBorderColor = euTB0cMAMQ;
-            iJ9fsbG8tm.UseForeColor = euTB0cMAMQ;
-            ncmfIHNeD4.UseForeColor = euTB0cMAMQ;
+            dateTimeConfigFrom.UseBorderColor = dateRangeError;
+            dateTimeConfigTo.UseBorderColor = dateRangeError;
+            dateTimeConfigFrom.UseForeColor = dateRangeError;
+            dateTimeConfigTo.UseForeColor = dateRangeError;
             UpdateApplyButtonState();
         }
 
         private void UpdateApplyButtonState() {
-            ciF7RiQqmk.Enabled = AccessStatusConverter.StringToAccessStatus((string)D6Wfe3S78K.EditValue) == AccessStatus.Undefined || AccessTypeConverter.StringToAccessTypes((string)ptUfUGJVX5.EditValue) == AccessTypeFilter.Undefined || ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue) == FileSystemObjectTypeFilter.Undefined || iJ9fsbG8tm.UseBorderColor || s47fvSidQO.Properties.BorderStyle == BorderStyles.Simple ? false : true;
+            metroButtonValidate.Enabled = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.Undefined || AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined || dateTimeConfigFrom.UseBorderColor || comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple ? false : true;
         }
 
         private void SelectAccount(FileAccessViewerForm.SelectAccountEnum accountType, ComboBoxEdit combo, SortedList<string, FileAuditLibrary.DocumentForms.StatValue> values, PictureEdit picture = null) {
@@ -126,71 +126,71 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void RestoreFilterControls() {
-            D6Wfe3S78K.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            ptUfUGJVX5.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            SVyfc97L2n.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            dGsf3dTPGf.SelectedIndex = YU4BJuhgAX;
-            kt8f1Y1NIq.SelectedIndex = tqVBIO6tnM;
-            iJ9fsbG8tm.DateTime = QePBTCaeH7;
-            ncmfIHNeD4.DateTime = fSABckeecK;
-            ncmfIHNeD4.Grayed = kt8f1Y1NIq.SelectedIndex == 0;
-            D6Wfe3S78K.EditValue = B2pBbybTU2;
-            D6Wfe3S78K.RefreshEditValue();
-            ptUfUGJVX5.EditValue = JxBBRtOu0t;
-            ptUfUGJVX5.RefreshEditValue();
-            SVyfc97L2n.EditValue = LfGB2cQGdl;
-            SVyfc97L2n.RefreshEditValue();
-            I7kffM9HbS.EditValue = f15Be3Yker;
-            s47fvSidQO.EditValue = mtRB35F4tw;
-            etRfi2pEbl.EditValue = G7LBdLKfEH;
-            fDjfBVrVum.EditValue = m7rBDE2ySe;
-            CqJf7QJBhd.EditValue = CusBMGP9f1;
-            xUHf83gqlc.EditValue = ucABNBP2Su;
-            D6Wfe3S78K.EditValueChanged += FilterCheckedCombo_EditValueChanged;
-            ptUfUGJVX5.EditValueChanged += FilterCheckedCombo_EditValueChanged;
-            SVyfc97L2n.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboAccess.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            checkedComboAccessType.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            checkedComboObjectType.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            BeginMode.SelectedIndex = lastFilterStartDateIndex;
+            EndMode.SelectedIndex = lastFilterEndDateIndex;
+            dateTimeConfigFrom.DateTime = lastFilterRevisionStartDate;
+            dateTimeConfigTo.DateTime = lastFilterRevisionEndDate;
+            dateTimeConfigTo.Grayed = EndMode.SelectedIndex == 0;
+            checkedComboAccess.EditValue = lastFilterStatusSettings;
+            checkedComboAccess.RefreshEditValue();
+            checkedComboAccessType.EditValue = lastFilterAccessType;
+            checkedComboAccessType.RefreshEditValue();
+            checkedComboObjectType.EditValue = lastFilterObjectType;
+            checkedComboObjectType.RefreshEditValue();
+            comboBoxEditDomain.EditValue = lastFilterDomain;
+            comboBoxEditFilterGroup.EditValue = lastFilterGroup;
+            comboBoxEditAccount.EditValue = lastFilterUser;
+            comboBoxEditClientIPAddress.EditValue = lastFilterUserDomain;
+            comboBoxEditClientName.EditValue = lastFilterClientName;
+            comboBoxEditLocalProcess.EditValue = lastFilterlocalProcess;
+            checkedComboAccess.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboAccessType.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboObjectType.EditValueChanged += FilterCheckedCombo_EditValueChanged;
         }
 
         private void ResetFilterControls() {
-            D6Wfe3S78K.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            ptUfUGJVX5.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            SVyfc97L2n.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
-            dGsf3dTPGf.SelectedIndex = ysmBnATFSL;
-            kt8f1Y1NIq.SelectedIndex = hVpBF4x9FA;
-            iJ9fsbG8tm.DateTime = zv0BGKEQWv;
-            ncmfIHNeD4.DateTime = CWvBUXcKGI;
-            D6Wfe3S78K.EditValue = uxeBodjy7k;
-            D6Wfe3S78K.RefreshEditValue();
-            ptUfUGJVX5.EditValue = bR4BxHsJtG;
-            ptUfUGJVX5.RefreshEditValue();
-            SVyfc97L2n.EditValue = stPB1nZyVa;
-            SVyfc97L2n.RefreshEditValue();
-            I7kffM9HbS.EditValue = r2PBBCiYSY;
-            s47fvSidQO.EditValue = xCyBftaAtI;
-            etRfi2pEbl.EditValue = pyTB7BHqSE;
-            fDjfBVrVum.EditValue = V3kBvhncAx;
-            CqJf7QJBhd.EditValue = vpMB8ZFBCl;
-            xUHf83gqlc.EditValue = petBirAXtH;
-            D6Wfe3S78K.EditValueChanged += FilterCheckedCombo_EditValueChanged;
-            ptUfUGJVX5.EditValueChanged += FilterCheckedCombo_EditValueChanged;
-            SVyfc97L2n.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboAccess.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            checkedComboAccessType.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            checkedComboObjectType.EditValueChanged -= FilterCheckedCombo_EditValueChanged;
+            BeginMode.SelectedIndex = savedFilterStartDateIndex;
+            EndMode.SelectedIndex = savedFilterEndDateIndex;
+            dateTimeConfigFrom.DateTime = savedFilterRevisionStartDate;
+            dateTimeConfigTo.DateTime = savedFilterRevisionEndDate;
+            checkedComboAccess.EditValue = savedFilterStatusSettings;
+            checkedComboAccess.RefreshEditValue();
+            checkedComboAccessType.EditValue = savedFilterAccessType;
+            checkedComboAccessType.RefreshEditValue();
+            checkedComboObjectType.EditValue = savedFilterObjectType;
+            checkedComboObjectType.RefreshEditValue();
+            comboBoxEditDomain.EditValue = savedFilterDomain;
+            comboBoxEditFilterGroup.EditValue = savedFilterGroup;
+            comboBoxEditAccount.EditValue = lastUserAccount;
+            comboBoxEditClientIPAddress.EditValue = savedFilterUserDomain;
+            comboBoxEditClientName.EditValue = savedFilterClientName;
+            comboBoxEditLocalProcess.EditValue = savedFilterLocalProcess;
+            checkedComboAccess.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboAccessType.EditValueChanged += FilterCheckedCombo_EditValueChanged;
+            checkedComboObjectType.EditValueChanged += FilterCheckedCombo_EditValueChanged;
         }
 
         private void UpdateAccessEventFilter() {
-            AccessEventFilter.BeginModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode)dGsf3dTPGf.SelectedIndex;
-            AccessEventFilter.FromDateTime = iJ9fsbG8tm.DateTime;
-            AccessEventFilter.EndModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode)kt8f1Y1NIq.SelectedIndex;
-            AccessEventFilter.ToDateTime = ncmfIHNeD4.DateTime;
+            AccessEventFilter.BeginModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode)BeginMode.SelectedIndex;
+            AccessEventFilter.FromDateTime = dateTimeConfigFrom.DateTime;
+            AccessEventFilter.EndModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode)EndMode.SelectedIndex;
+            AccessEventFilter.ToDateTime = dateTimeConfigTo.DateTime;
             AccessEventFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Last;
-            AccessEventFilter.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)ptUfUGJVX5.EditValue);
-            AccessEventFilter.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)D6Wfe3S78K.EditValue);
-            AccessEventFilter.ObjectType = ObjectTypeConverter.StringToObjectTypes((string)SVyfc97L2n.EditValue);
-            AccessEventFilter.ClientIp = fDjfBVrVum.Text.Trim();
-            AccessEventFilter.ClientName = CqJf7QJBhd.Text.Trim();
-            AccessEventFilter.ProcessName = xUHf83gqlc.Text.Trim();
-            AccessEventFilter.DomainName = I7kffM9HbS.Text.Trim();
-            AccessEventFilter.GroupName = s47fvSidQO.Text.Trim();
-            AccessEventFilter.UserAccount = etRfi2pEbl.Text.Trim();
+            AccessEventFilter.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue);
+            AccessEventFilter.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue);
+            AccessEventFilter.ObjectType = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue);
+            AccessEventFilter.ClientIp = comboBoxEditClientIPAddress.Text.Trim();
+            AccessEventFilter.ClientName = comboBoxEditClientName.Text.Trim();
+            AccessEventFilter.ProcessName = comboBoxEditLocalProcess.Text.Trim();
+            AccessEventFilter.DomainName = comboBoxEditDomain.Text.Trim();
+            AccessEventFilter.GroupName = comboBoxEditFilterGroup.Text.Trim();
+            AccessEventFilter.UserAccount = comboBoxEditAccount.Text.Trim();
         }
 
         private void GridView_ShowEventDetail(object sender, EventArgs args) {
@@ -204,10 +204,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void StartLoading() {
-            if(M0LBztZd32)
+            if(isDataLoaded)
                 return;
 
-            M0LBztZd32 = true;
+            isDataLoaded = true;
             var worker = new BackgroundWorker();
             worker.DoWork += LoadWorker_DoWork;
             worker.RunWorkerCompleted += LoadWorker_RunWorkerCompleted;
@@ -215,14 +215,14 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void LoadWorker_DoWork(object sender, DoWorkEventArgs args) {
-            Invoke(VLuBw3e3dZ);
+            Invoke(ShowLoading);
             WithFilter = true;
             LoadDataSource();
-            Invoke(hmFBHJTG95);
+            Invoke(HideLoading);
         }
 
         private void LoadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs args) {
-            M0LBztZd32 = false;
+            isDataLoaded = false;
 
             if(args.Error != null) {
                 Global.DisplayException(this, args.Error);
@@ -234,8 +234,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         protected override void Dispose(bool disposing) {
-            if(disposing && FXTf9IoH2J != null) {
-                FXTf9IoH2J.Dispose();
+            if(disposing && components != null) {
+                components.Dispose();
             }
 
             base.Dispose(disposing);

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
+using MetroButton = ObtaTia.DocumentLibrary.Controls.MetroButton;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
@@ -56,96 +57,97 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         private readonly SortedList<string, StatValue> eventsDictionary;
 
         private bool isFilterApplied;
+        private bool dateRangeError;
         private bool isDataLoaded;
         #endregion
 
         #region Control(s)
         private System.ComponentModel.IContainer components;
         private DevExpress.Utils.ImageCollection imageCollection;
-        private CustomGridControl gridControlScroll;
-        private CustomGridView gridViewScroll;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Date;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Status;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Computer;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Filename;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_AccessType;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ObjectType;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_UserDomain;
+        private CustomGridControl gridControlScroll => customGridControlAccesses;
+        private CustomGridView gridViewScroll => customGridViewAccesses;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Date => gridColumnEventTime;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Status => gridColumnStatus;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Computer => gridColumnComputer;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Filename => gridColumnFilename;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_AccessType => gridColumnAccessType;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ObjectType => gridColumnObjectType;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_UserDomain => gridColumnUserAccount;
         private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ClientIP;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ClientName;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_LocalProcess;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ClientIP => gridColumnClientAddress;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ClientName => gridColumnClientName;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_LocalProcess => gridColumnProcess;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_FileUniqueId;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Server;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Share;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Details;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Rule;
-        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Source;
+        private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Source => gridColumnSource;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBoxStatus;
         private TableLayoutPanel tableLayoutPanelMain;
-        private DevExpress.XtraEditors.HyperlinkLabelControl hyperlinkLabelTitle;
+        private DevExpress.XtraEditors.HyperlinkLabelControl hyperlinkLabelTitle => hyperlinkReduceGrid;
         private TableLayoutPanel tableLayoutPanelButtons;
-        private MetroButton filterMetroButton;
-        private MetroButton exportMetroButton;
-        private MetroButton printMetroButton;
-        private MetroButton refreshMetroButton;
-        private DevExpress.XtraBars.PopupControlContainer FilterPop;
+        private MetroButton filterMetroButton => metroButtonFilter;
+        private MetroButton exportMetroButton => metroButtonExportData;
+        private MetroButton printMetroButton => metroButtonPrint;
+        private MetroButton refreshMetroButton => metroButtonRefresh;
+        private DevExpress.XtraBars.PopupControlContainer FilterPop => popupControlFilters;
         private DevExpress.XtraEditors.PictureEdit pictureEditMaxUsage;
         private DevExpress.XtraEditors.LabelControl DashboardUser_Max_EventTitle;
         private DevExpress.XtraEditors.LabelControl DashboardUser_Max_UserTitle;
         private DevExpress.XtraEditors.LabelControl DashboardUser_Max_EventD;
         private DevExpress.XtraEditors.LabelControl DashboardUser_Max_UserD;
-        private DateTimeConfig etRevisionEndDate;
+        private DateTimeConfig etRevisionEndDate => dateTimeConfigTo;
         private DevExpress.XtraEditors.LabelControl DashboardUser_Max_GroupD;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit clbObjectTypes;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cbStatus;
-        private CheckComboConfig cbEndDate;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit clbObjectTypes => checkedComboObjectType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit cbStatus => checkedComboAccess;
+        private CheckComboConfig cbEndDate => EndMode;
         private DevExpress.XtraEditors.LabelControl lblStartDate;
         private DevExpress.XtraEditors.LabelControl lblEndDate;
-        private DevExpress.XtraEditors.LabelControl lblStatus;
-        private DevExpress.XtraEditors.LabelControl lblAccessType;
-        private DevExpress.XtraEditors.LabelControl lblObjectType;
-        private DevExpress.XtraEditors.LabelControl lblDomain;
-        private DevExpress.XtraEditors.LabelControl lblGroup;
-        private DevExpress.XtraEditors.LabelControl lblUser;
-        private DevExpress.XtraEditors.LabelControl lblClientIP;
-        private DevExpress.XtraEditors.LabelControl lblClientName;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit clbAccess;
-        private DevExpress.XtraEditors.ComboBoxEdit tbUserDomain;
-        private DevExpress.XtraEditors.ComboBoxEdit tbDomain;
-        private DevExpress.XtraEditors.ComboBoxEdit tbClientName;
-        private DevExpress.XtraEditors.ComboBoxEdit tbGroup;
-        private DevExpress.XtraEditors.ComboBoxEdit tbLocalProcess;
-        private DevExpress.XtraEditors.ComboBoxEdit etRemoteIdentity;
-        private CheckComboConfig cbStartDate;
-        private DateTimeConfig etRevisionStartDate;
+        private DevExpress.XtraEditors.LabelControl lblStatus => labelAccessStatus;
+        private DevExpress.XtraEditors.LabelControl lblAccessType => labelAccessType;
+        private DevExpress.XtraEditors.LabelControl lblObjectType => labelObjectType;
+        private DevExpress.XtraEditors.LabelControl lblDomain => labelDomain;
+        private DevExpress.XtraEditors.LabelControl lblGroup => labelGroup;
+        private DevExpress.XtraEditors.LabelControl lblUser => labelUser;
+        private DevExpress.XtraEditors.LabelControl lblClientIP => labelClientIPAddress;
+        private DevExpress.XtraEditors.LabelControl lblClientName => labelClientName;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit clbAccess => checkedComboAccessType;
+        private DevExpress.XtraEditors.ComboBoxEdit tbUserDomain => comboBoxEditClientIPAddress;
+        private DevExpress.XtraEditors.ComboBoxEdit tbDomain => comboBoxEditDomain;
+        private DevExpress.XtraEditors.ComboBoxEdit tbClientName => comboBoxEditClientName;
+        private DevExpress.XtraEditors.ComboBoxEdit tbGroup => comboBoxEditFilterGroup;
+        private DevExpress.XtraEditors.ComboBoxEdit tbLocalProcess => comboBoxEditLocalProcess;
+        private DevExpress.XtraEditors.ComboBoxEdit etRemoteIdentity => comboBoxEditAccount;
+        private CheckComboConfig cbStartDate => BeginMode;
+        private DateTimeConfig etRevisionStartDate => dateTimeConfigFrom;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBoxAccess;
         private DevExpress.Utils.ImageCollection imageCollectionStatus;
         private DevExpress.Utils.ImageCollection imageCollectionAccess;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_ObjectIcon;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBoxObject;
         private DevExpress.XtraGrid.Columns.GridColumn GridLastAccess_Size;
-        private DevExpress.XtraEditors.LabelControl tblResultat;
-        private DevExpress.XtraEditors.LabelControl lblResultatTitle;
-        private DevExpress.XtraBars.PopupControlContainer ExportPop;
+        private DevExpress.XtraEditors.LabelControl tblResultat => labelStatusResult;
+        private DevExpress.XtraEditors.LabelControl lblResultatTitle => labelStatus;
+        private DevExpress.XtraBars.PopupControlContainer ExportPop => popupControlExport;
         private TableLayoutPanel tableLayoutPanelExport;
         private Panel panelExport;
         private TableLayoutPanel tableLayoutPanelExportButtons;
-        private MetroButton btExportPdf;
-        private MetroButton btExportXls;
-        private MetroButton btExportXlsx;
-        private MetroButton btExportCsv;
-        private MetroButton btExportHtml;
-        private MetroButton btExportRtf;
-        private MetroButton btExportMht;
-        private MetroButton btExportTxt;
+        private MetroButton btExportPdf => metroButtonPDF;
+        private MetroButton btExportXls => metroButtonXLS;
+        private MetroButton btExportXlsx => metroButtonXLSX;
+        private MetroButton btExportCsv => metroButtonCSV;
+        private MetroButton btExportHtml => metroButtonHTML;
+        private MetroButton btExportRtf => metroButtonRTF;
+        private MetroButton btExportMht => metroButtonMHT;
+        private MetroButton btExportTxt => metroButtonTXT;
         private MetroButton btExportImage;
         private Panel panelFilter;
         private TableLayoutPanel tableLayoutPanelFilter;
         private TableLayoutPanel tableLayoutPanelFilterHeader;
         private MetroButton btCloseFilter;
         private DevExpress.XtraEditors.PictureEdit pictureEditFilter;
-        private DevExpress.XtraEditors.LabelControl lblFilterTitle;
+        private DevExpress.XtraEditors.LabelControl lblFilterTitle => labelFilter;
         private TableLayoutPanel tableLayoutPanelFilterFields;
         private Panel panelFilterFields;
         private TableLayoutPanel tableLayoutPanelFilterDates;
@@ -155,9 +157,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         private TableLayoutPanel tableLayoutPanelMaxUser;
         private TableLayoutPanel tableLayoutPanelMaxEvent;
         private TableLayoutPanel tableLayoutPanelMaxGroup;
-        private MetroNoBorderButton btRefresh;
-        private MetroNoBorderButton btReset;
-        private MetroNoBorderButton btCancel;
+        private MetroNoBorderButton btRefresh => metroButtonValidate;
+        private MetroNoBorderButton btReset => metroButtonReset;
+        private MetroNoBorderButton btCancel => metroButtonCancel;
         #endregion
 
         #region Constructor(s)
@@ -184,7 +186,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
 
             // display the last 30 access
             DisplayLast30Access();
-            RefreshFilterState();
+            UpdateApplyButtonState();
 
             // default filter
             bool isAdmin = ViewPageType != 0;
@@ -423,7 +425,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             lastFilterRevisionStartDate = etRevisionStartDate.DateTime;
             lastFilterRevisionEndDate = etRevisionEndDate.DateTime;
 
-            ToggleRoundPanel();
+            UpdateApplyButtonState();
 
             // The export popup is closed before the filter popup opens, so only one of them is
             // shown at a time.
@@ -441,7 +443,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                 // escaping the click handler.
                 MetroHelper.DisplayPopupControlContainer(FilterPop, true);
                 tblResultat.Text = "<color=" + ColorHelper.TextTertiary600 + "<size=0>" + FileAuditLibrary.Properties.Resources.LoadingFromDatabase + "</size></color>";
-                RefreshAccessEventForm();
+                UpdateAccessEventFilter(); StartLoading();
             }
             catch (Exception exception)
             {
@@ -453,7 +455,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         {
             // The popup is closed first, then every filter field returns to its default.
             MetroHelper.DisplayPopupControlContainer(FilterPop, true);
-            ResetFilter();
+            ResetFilterControls();
         }
 
         private void cbStartDate_SelectedIndexChanged(object sender, EventArgs e)
@@ -462,24 +464,24 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             // handled the same way the other way round.
             etRevisionEndDate.Grayed = cbStartDate.SelectedIndex == 0;
 
-            ToggleRoundPanel();
+            UpdateApplyButtonState();
         }
 
         private void etUserDomain_EditValueChanged(object sender, EventArgs e)
         {
-            RefreshFilterState();
+            UpdateApplyButtonState();
         }
 
         private void cbEndtDate_SelectedIndexChanged(object sender, EventArgs e)
         {
             etRevisionStartDate.Grayed = cbEndDate.SelectedIndex == 0;
 
-            ToggleRoundPanel();
+            UpdateApplyButtonState();
         }
 
         private void cbObjectTypes_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ToggleRoundPanel();
+            UpdateApplyButtonState();
         }
 
         private void CheckedComboBoxMask_DisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e)

@@ -452,7 +452,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             _accessFilters.AuditedPath = result.String;
 			// Before the handle exists, only the filter is stored. Loading is left until later.
 			if (IsHandleCreated)
-				LoadAuditedPath();
+				InitializeFromFilters();
 		}
 		public static void CheckAudit(string folder, string path, ref string finalPath,
 			out AuditedPath pathFilter, out bool objectauditEnabled,
@@ -539,7 +539,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         public void RefreshGridView()
         {
-            LoadAuditedPath();
+            InitializeFromFilters();
         }
 	}
 }
