@@ -20,6 +20,16 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 	public partial class ConfigPathWizardForm : ApplicationFormBase, IAsyncOperation
 	{
 		#region Private Properties
+		private readonly List<ImageListBoxItem> _actionsResult = new List<ImageListBoxItem>();
+		private readonly Dictionary<string, Guid> _pendingOperations = new Dictionary<string, Guid>();
+		private Guid _ntfsOperationId;
+		private ImageListBoxItem _ntfsResultItem;
+		private string _preRenameName;
+		private bool allowChangedPageHandling = true;
+		/// <summary>
+		/// The monitor rules that already hold the path.
+		/// </summary>
+		private MonitorRule[] SelectedRules { get { return FileAudit.MonitorRules.Where(rule => rule.ContainsPath(pathFilter)).ToArray(); } }
 		#region Monitor Rule
 		/// <summary>
 		/// The rule the wizard works on depends on the mode. Creating a new rule gives null. The
@@ -27,12 +37,12 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 		/// else the list box selection. Any other mode uses the only rule when there is exactly
 		/// one, or else the list box selection. That selection may be null if nothing is picked.
 		/// </summary>
-		private MonitorRule SelectedRule { get { return rule_Mode == MonitorRuleEditingMode.CreateNewRule ? null : rule_Mode == MonitorRuleEditingMode.EditExistingRule || rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule || rule_Mode == MonitorRuleEditingMode.DeleteExistingRule ? SelectedRules.Length == 1 ? SelectedRules[0] : (MonitorRule)lb_ruleSelect.SelectedItem : FileAudit.MonitorRules.Count == 1 ? FileAudit.MonitorRules[0] : (MonitorRule)lb_ruleSelect.SelectedItem; } }
+		private MonitorRule SelectedRule { get { return rule_Mode == MonitorRuleEditingMode.CreateNewRule ? null : rule_Mode == MonitorRuleEditingMode.EditExistingRule || rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule || rule_Mode == MonitorRuleEditingMode.DeleteExistingRule ? SelectedRules.Length == 1 ? SelectedRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem : FileAudit.MonitorRules.Count == 1 ? FileAudit.MonitorRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem; } }
 		/// <summary>
 		/// The mode lives in the radio group as an int, so the enum values must match the order of
 		/// its items.
 		/// </summary>
-		private MonitorRuleEditingMode rule_Mode { get { return (MonitorRuleEditingMode)pg_ruleOptions.EditValue; } set { pg_ruleOptions.EditValue = (int)value; } }
+		private MonitorRuleEditingMode rule_Mode { get { return (MonitorRuleEditingMode)radioGroupMonitorSetupSelection.EditValue; } set { radioGroupMonitorSetupSelection.EditValue = (int)value; } }
 		#endregion
 		#region Nftype
 		/// <summary>
@@ -68,12 +78,12 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
 			if (rule == null)
 			{
-				tx_ruleName.Text = Properties.Resources.NewMonitorRule;
+				textEditMonitorRuleName.Text = Properties.Resources.NewMonitorRule;
 				var RuleCounter = 1;
 
-				while (FileAudit.DoesMonitorRuleExists(tx_ruleName.Text))
+				while (FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
 				{
-					tx_ruleName.Text = string.Format("{1} {0}", RuleCounter++, Properties.Resources.NewMonitorRule);
+					textEditMonitorRuleName.Text = string.Format("{1} {0}", RuleCounter++, Properties.Resources.NewMonitorRule);
 				}
 			}
 			else
@@ -81,14 +91,14 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// The loaded name is kept so that saving can detect a rename and pass the old name
 				// to RenameMonitorRule.
 				_preRenameName = rule.Name;
-				tx_ruleName.Text = rule.Name;
-				pg_accessEvents.EditValue = AccessTypeConverter.AccessTypesToString(rule.AccessTypes);
-				pg_accessEvents.RefreshEditValue();
-				pg_accessStatus.EditValue = AccessStatusConverter.AccessStatusToString(rule.AccessStatus);
-				pg_accessStatus.RefreshEditValue();
+				textEditMonitorRuleName.Text = rule.Name;
+				checkedComboAccessType.EditValue = AccessTypeConverter.AccessTypesToString(rule.AccessTypes);
+				checkedComboAccessType.RefreshEditValue();
+				checkedComboAccess.EditValue = AccessStatusConverter.AccessStatusToString(rule.AccessStatus);
+				checkedComboAccess.RefreshEditValue();
 				// Add the mail recipients
-				lb_recipients.Items.Clear();
-				lb_recipients.Items.AddRange(rule.Recipients.ToArray());
+				listBoxControlConfigRecipients.Items.Clear();
+				listBoxControlConfigRecipients.Items.AddRange(rule.Recipients.ToArray());
 			}
 		}
 		/// <summary>
@@ -100,18 +110,18 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			if (rule == null)
 				rule = new MonitorRule();
 			// Add the path
-			rule.AddPath(_pathFilter);
-            var userFilter = cb_user.Text;
+			rule.AddPath(pathFilter);
+            var userFilter = comboUser.Text;
 			// Set the name
-			rule.Name = tx_ruleName.Text;
+			rule.Name = textEditMonitorRuleName.Text;
 			// Setup the filter
-			rule.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)pg_accessEvents.EditValue);
-			rule.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)pg_accessStatus.EditValue);
+			rule.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue);
+			rule.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue);
             // "All" in the user box is stored as an empty account.
             rule.UserAccount = userFilter == "All"? string.Empty : userFilter;
 			// Add the recipients
 			rule.Recipients.Clear();
-			foreach (MailRecipient recipient in lb_recipients.Items)
+			foreach (MailRecipient recipient in listBoxControlConfigRecipients.Items)
 			{
 				rule.Recipients.Add(recipient);
 			}
@@ -129,10 +139,10 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 		#region Wizard Page Changing
 		private void wc_ConfigurePath_NextClick(object sender, EventArgs e)
 		{
-			XtraTabPage current = wc_ConfigurePath.SelectedTabPage;
-			int currentIndex = _wizardPages.IndexOf(current);
-			// next is null only when the current page is the last entry in _wizardPages.
-			XtraTabPage next = currentIndex == _wizardPages.Count - 1 ? null : _wizardPages[currentIndex + 1];
+			XtraTabPage current = xtraTabControlMain.SelectedTabPage;
+			int currentIndex = pages.IndexOf(current);
+			// next is null only when the current page is the last entry in pages.
+			XtraTabPage next = currentIndex == pages.Count - 1 ? null : pages[currentIndex + 1];
             Direction direction = Direction.Forward;
 			// Switch the layout when reaching the last page
 			SetDirectionOfNext(next == null);
@@ -141,23 +151,23 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			{
 				// Past the last page the wizard goes straight to the commit page and skips the
 				// routing below.
-				wc_ConfigurePath.SelectedTabPage = commitPage;
+				xtraTabControlMain.SelectedTabPage = tabPage10_Completed;
 				return;
 			}
 			// Update the remaining server count
-			if (next == licensePage && FileAudit != null)
+			if (next == tabPage5_License && FileAudit != null)
 			{
 				// MaxLicensedServers equal to int.MaxValue shows "Unlimited" in place of a count.
 				// The colour is the brand colour for 2 or more remaining licenses, yellow for
 				// exactly 1 and red for 0.
-				lb_remainingCount.Text = string.Format("<size=+4><b>{0}</b></size>", FileAudit.MaxLicensedServers == int.MaxValue ? Properties.Resources.Unlimited : (object)FileAudit.RemainingLicenses);
-				lb_remainingCount.ForeColor = FileAudit.RemainingLicenses > 1
+				textEditRemainingLicenses.Text = string.Format("<size=+4><b>{0}</b></size>", FileAudit.MaxLicensedServers == int.MaxValue ? Properties.Resources.Unlimited : (object)FileAudit.RemainingLicenses);
+				textEditRemainingLicenses.ForeColor = FileAudit.RemainingLicenses > 1
 					? System.Drawing.ColorTranslator.FromHtml(ColorHelper.CandyGrapFizz600)
 					: FileAudit.RemainingLicenses > 0
 						? System.Drawing.ColorTranslator.FromHtml(ColorHelper.Yellow500)
 						: System.Drawing.ColorTranslator.FromHtml(ColorHelper.WatermelonJuice600);
 			}
-			else if (direction == Direction.Forward && current == chooseActionPage)
+			else if (direction == Direction.Forward && current == tabPage7_MonitorPath)
 			{
 				// Doing nothing, or removing or deleting with a single preselected rule, needs no
 				// rule page and goes straight to the target page. Create, or edit with a single
@@ -165,92 +175,92 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// catch-all below.
 				if (rule_Mode == MonitorRuleEditingMode.DoNothing || ((rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule && SelectedRules.Length == 1)||(rule_Mode == MonitorRuleEditingMode.DeleteExistingRule && SelectedRules.Length == 1)))
 				{
-					wc_ConfigurePath.SelectedTabPage = pickTargetPage;
+					xtraTabControlMain.SelectedTabPage = lastPage;
 				}
 				else if (rule_Mode == MonitorRuleEditingMode.CreateNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
 				{
-					wc_ConfigurePath.SelectedTabPage = newRulePage;
+					xtraTabControlMain.SelectedTabPage = tabPage9_CreateMonitorRule;
 				}
 			}
-			else if (direction == Direction.Backward && current == newRulePage)
+			else if (direction == Direction.Backward && current == tabPage9_CreateMonitorRule)
 			{
 				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
 				{
-					wc_ConfigurePath.SelectedTabPage = chooseActionPage;
+					xtraTabControlMain.SelectedTabPage = tabPage7_MonitorPath;
 				}
 			}
-			else if (direction == Direction.Forward && current == newRulePage)
+			else if (direction == Direction.Forward && current == tabPage9_CreateMonitorRule)
 			{
 				// A new rule cannot reuse an existing name. Returning here leaves the current page
 				// in place so the user can change the name.
-				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule && FileAudit.DoesMonitorRuleExists(tx_ruleName.Text))
+				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule && FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
 				{
 					MetroMessageBox.Show(Properties.Resources.MonitorRuleNameAlreadyExists, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Error);
 					return;
 				}
 			}
-			else if (direction == Direction.Backward && current == pickTargetPage)
+			else if (direction == Direction.Backward && current == lastPage)
 			{
 				// When monitor configuration is hidden, the rule pages were never shown, so going
 				// back skips them.
 				if (!ShowMonitorConfiguration)
 				{
-					wc_ConfigurePath.SelectedTabPage = schedulePage;
+					xtraTabControlMain.SelectedTabPage = tabPage6_Scheduled;
 				}
 				else if (rule_Mode == MonitorRuleEditingMode.DoNothing)
 				{
-					wc_ConfigurePath.SelectedTabPage = chooseActionPage;
+					xtraTabControlMain.SelectedTabPage = tabPage7_MonitorPath;
 				}
 				else if (rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule || rule_Mode == MonitorRuleEditingMode.DeleteExistingRule)
 				{
 					// With one preselected rule the select page was skipped, so going back returns
 					// to the action page.
-					wc_ConfigurePath.SelectedTabPage = SelectedRules.Length == 1 ? chooseActionPage : selectRulePage;
+					xtraTabControlMain.SelectedTabPage = SelectedRules.Length == 1 ? tabPage7_MonitorPath : tabPage8_MonitorRule;
 				}
 			}
-			else if (direction == Direction.Forward && next == chooseActionPage && !ShowMonitorConfiguration)
+			else if (direction == Direction.Forward && next == tabPage7_MonitorPath && !ShowMonitorConfiguration)
 			{
-				wc_ConfigurePath.SelectedTabPage = pickTargetPage;
+				xtraTabControlMain.SelectedTabPage = lastPage;
 			}
 
-			if (direction == Direction.Forward && current == newRulePage)
+			if (direction == Direction.Forward && current == tabPage9_CreateMonitorRule)
 			{
 				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule)
 				{
-					lb_new.Text = Properties.Resources.CreateNewMonitorRule;
+					labelPage9Title.Text = Properties.Resources.CreateNewMonitorRule;
 				}
 				else
 				{
-					lb_new.Text = Properties.Resources.ModifyMonitorRule;
+					labelPage9Title.Text = Properties.Resources.ModifyMonitorRule;
 				}
 			}
 
-			if (direction == Direction.Forward && current == selectRulePage)
+			if (direction == Direction.Forward && current == tabPage8_MonitorRule)
 			{
 				if (rule_Mode == MonitorRuleEditingMode.DeleteExistingRule || rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule)
 				{
 					// Remove and delete need no editor, so once a rule is chosen the wizard goes
 					// straight to the target page.
-					wc_ConfigurePath.SelectedTabPage = pickTargetPage;
+					xtraTabControlMain.SelectedTabPage = lastPage;
 				}
 			}
 			// The catch-all moves to the next page only when no branch above already changed the
-			// page. It never moves onto or past pickTargetPage, because those routes are set only
+			// page. It never moves onto or past lastPage, because those routes are set only
 			// by the explicit branches.
-			if (wc_ConfigurePath.SelectedTabPage != next && wc_ConfigurePath.SelectedTabPage != pickTargetPage && next != pickTargetPage)
+			if (xtraTabControlMain.SelectedTabPage != next && xtraTabControlMain.SelectedTabPage != lastPage && next != lastPage)
 			{
 				// This is the catch-all
-				wc_ConfigurePath.SelectedTabPage = next;
+				xtraTabControlMain.SelectedTabPage = next;
 			}
 		}
 		private void SetDirectionOfNext(bool isLastPage)
 		{
 			// Swaps the commit title and the success or failure titles. Columns 5 and 6 of the
 			// layout trade widths between 0 and 100.
-			lb_commitSuccessTitle.Visible = lb_commitFailedTitle.Visible = !isLastPage;
-			lb_commitTitle.Visible = isLastPage;
-			wizardLayout.ColumnStyles[5].Width = (float)(isLastPage ? 0 : 100);
-			wizardLayout.ColumnStyles[6].Width = (float)(isLastPage ? 100 : 0);
+			labelControlCompletedAction.Visible = labelControlCompletedAction.Visible = !isLastPage;
+			labelPage10Title.Visible = isLastPage;
+			tableLayoutPanelMainButtons.ColumnStyles[5].Width = (float)(isLastPage ? 0 : 100);
+			tableLayoutPanelMainButtons.ColumnStyles[6].Width = (float)(isLastPage ? 100 : 0);
 		}
 		private void tc_ConfigurePath_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
 		{
@@ -259,40 +269,40 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			// page switches made during setup from committing or reloading anything.
 			if (FileAudit == null || !allowChangedPageHandling)
 				return;
-			if (dir == Direction.Forward && e.Page == commitPage)
+			if (dir == Direction.Forward && e.Page == tabPage10_Completed)
 			{
 				SetDirectionOfNext(true);
 				CommitChanges();
 			}
-			else if (dir == Direction.Forward && e.Page == pickTargetPage)
+			else if (dir == Direction.Forward && e.Page == lastPage)
 			{
 				// When the target page is also the commit page, reaching it commits the changes.
-				if (pickTargetPage == commitPage)
+				if (lastPage == tabPage10_Completed)
 				{
 					CommitChanges();
 					return;
 				}
 			}
-			else if (dir == Direction.Forward && e.Page == newRulePage)
+			else if (dir == Direction.Forward && e.Page == tabPage9_CreateMonitorRule)
 			{
 				SelectMornitorPage(SelectedRule);
 			}
-			else if (dir == Direction.Forward && e.Page == selectRulePage)
+			else if (dir == Direction.Forward && e.Page == tabPage8_MonitorRule)
 			{
-				lb_ruleSelect.Items.Clear();
+				listBoxControlMonitorRules.Items.Clear();
 				// Adding the path to an existing rule offers every rule. The other modes offer
 				// only the rules that already hold this path.
-				lb_ruleSelect.Items.AddRange(rule_Mode == MonitorRuleEditingMode.AddPathToExistingRule ? FileAudit.MonitorRules.ToArray() : SelectedRules);
+				listBoxControlMonitorRules.Items.AddRange(rule_Mode == MonitorRuleEditingMode.AddPathToExistingRule ? FileAudit.MonitorRules.ToArray() : SelectedRules);
 				UpdateExistingRuleControls(IsListBoxItemSelected);
 			}
-			else if (dir == Direction.Forward && e.Page == chooseActionPage)
+			else if (dir == Direction.Forward && e.Page == tabPage7_MonitorPath)
 			{
 				// Options 2 to 5 need rules to work on. When the path already belongs to a rule,
 				// editing is preselected.
-				pg_ruleOptions.Properties.Items[2].Enabled = FileAudit.MonitorRules.Count != 0;
-				pg_ruleOptions.Properties.Items[3].Enabled = SelectedRules.Length != 0;
-				pg_ruleOptions.Properties.Items[4].Enabled = SelectedRules.Length != 0;
-				pg_ruleOptions.Properties.Items[5].Enabled = SelectedRules.Length != 0;
+				radioGroupMonitorSetupSelection.Properties.Items[2].Enabled = FileAudit.MonitorRules.Count != 0;
+				radioGroupMonitorSetupSelection.Properties.Items[3].Enabled = SelectedRules.Length != 0;
+				radioGroupMonitorSetupSelection.Properties.Items[4].Enabled = SelectedRules.Length != 0;
+				radioGroupMonitorSetupSelection.Properties.Items[5].Enabled = SelectedRules.Length != 0;
 				if (SelectedRules.Length != 0)
 					rule_Mode = MonitorRuleEditingMode.EditExistingRule;
 			}
@@ -382,21 +392,26 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
 		private void btn_addRecipient_Click(object sender, EventArgs e)
 		{
-			lb_recipients.AddItem(new EmailForm());
+			listBoxControlConfigRecipients.AddItem(new EmailForm());
 		}
 
 		private void btn_modifyRecipient_Click(object sender, EventArgs e)
 		{
-			lb_recipients.EditItem(new EmailForm());
+			listBoxControlConfigRecipients.EditItem(new EmailForm());
 		}
 
 		private void btn_removeRecipient_Click(object sender, EventArgs e)
 		{
-			lb_recipients.RemoveSelectedItems();
+			listBoxControlConfigRecipients.RemoveSelectedItems();
 		}
 		private bool IsListBoxItemSelected
 		{
-			get { return this.lb_ruleSelect.SelectedIndex != -1; }
+			get { return this.listBoxControlMonitorRules.SelectedIndex != -1; }
+		}
+
+		private void UpdateExistingRuleControls(bool isRuleSelected)
+		{
+			metroNoBorderButtonNext.Enabled = isRuleSelected;
 		}
 
 		private void lb_ruleSelect_SelectedIndexChanged(object sender, EventArgs e)
@@ -414,20 +429,20 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// Enable object access auditing
 				if (!ObjectAuditEnabled)
 				{
-					if (FileAudit.EnableObjectAccessAudit(PathFilter.Server, !tc_enableObjectAccess.Groups[0].Items[0].Checked))
+					if (FileAudit.EnableObjectAccessAudit(PathFilter.Server, !tileControlPage1.Groups[0].Items[0].Checked))
 						_actionsResult.Add(new ImageListBoxItem(Properties.Resources.ObjectAccessEnabled, 1));
 					else
 						_actionsResult.Add(new ImageListBoxItem(string.Format(Properties.Resources.FailedEnableObjectAccess, PathFilter.ServerName, PathManager.LastErrorId, PathManager.LastError), 0));
 				}
 				// Configure the ntfs audit
-				bool enforceNtfsInherit = !IsNtfsAuditInherited && tc_enforceNtfsInherit.Groups[0].Items[0].Checked;
+				bool enforceNtfsInherit = !IsNtfsAuditInherited && tileControlPage4.Groups[0].Items[0].Checked;
 
 				if (!NtfsAuditConfigured)
 				{
 					// The first tile chosen means the work runs asynchronously. Its id is stored
 					// in _pendingOperations so the result can be shown later, or handed on if the
 					// form closes first.
-					bool configureNow = !tc_configureNtfsAudit.Groups[0].Items[0].Checked;
+					bool configureNow = !tileControlPage2.Groups[0].Items[0].Checked;
 					bool succeeded = true;
 					if (configureNow)
 					{
@@ -435,7 +450,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 					}
 					else
 					{
-						_ntfsOperationId = _fileAuditCallBack.RegisterOperation(this);
+						_ntfsOperationId = fileAuditCallBack.RegisterOperation(this);
 						_pendingOperations.Add("NtfsAuditConfigured", _ntfsOperationId);
 						FileAudit.ConfigureNtfsAuditExAsync(PathFilter, enforceNtfsInherit, _ntfsOperationId);
 					}
@@ -450,10 +465,10 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				else if (NtfsAuditAlreadyConfigured)
 				{
 					// Replace the existing audit when requested
-					if (tc_reconfigureNtfsAudit.Groups[0].Items[0].Checked)
+					if (tileControlPage3.Groups[0].Items[0].Checked)
 					{
 						// When no other operation is supplied, this form receives the completion.
-						_ntfsOperationId = _fileAuditCallBack.RegisterOperation(NtfsConfigurationOperation ?? this);
+						_ntfsOperationId = fileAuditCallBack.RegisterOperation(NtfsConfigurationOperation ?? this);
 						FileAudit.ReConfigureNtfsAuditAsync(PathFilter, enforceNtfsInherit, _ntfsOperationId);
 						_ntfsResultItem = new ImageListBoxItem(Properties.Resources.NtfsAuditAlreadyConfiguredReplaced, 1);
 					}
@@ -465,7 +480,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				}
 				else if (enforceNtfsInherit)
 				{
-					_ntfsOperationId = _fileAuditCallBack.RegisterOperation(NtfsConfigurationOperation ?? this);
+					_ntfsOperationId = fileAuditCallBack.RegisterOperation(NtfsConfigurationOperation ?? this);
 					FileAudit.EnforceNtfsAuditInheritAsync(PathFilter, _ntfsOperationId);
 					_ntfsResultItem = new ImageListBoxItem(Properties.Resources.ConfiguringNtfsAudit, 2);
 				}
@@ -476,7 +491,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 					_actionsResult.Add(new ImageListBoxItem(Properties.Resources.EnforceNtfsAuditInherit, 1));
 				}
 				// License the server if we're requested to
-				if (tc_license.Groups[0].Items[0].Checked && !ServerLicensed)
+				if (tileControlPage5.Groups[0].Items[0].Checked && !ServerLicensed)
 				{
 					if (FileAudit.AddLicense(PathFilter.ServerName))
 						_actionsResult.Add(new ImageListBoxItem(Properties.Resources.ServerLicensed, 1));
@@ -484,7 +499,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 						_actionsResult.Add(new ImageListBoxItem(Properties.Resources.NoRemainingLicenses, 0));
 				}
 				// Add the server to be included in the scan schedule
-				if (tc_includeInSchedule.Groups[0].Items[0].Checked && !ServerScheduled)
+				if (tileControlPage6.Groups[0].Items[0].Checked && !ServerScheduled)
 				{
 					FileAudit.AddServerToSchedule(PathFilter.Server);
 					_actionsResult.Add(new ImageListBoxItem(Properties.Resources.ScanSecurityLogSeverSuccessfully, 1));
@@ -504,7 +519,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 					}
 					else if (rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule)
 					{
-						SelectedRule.RemovePath(_pathFilter);
+						SelectedRule.RemovePath(pathFilter);
 						_actionsResult.Add(new ImageListBoxItem(Properties.Resources.PathRemovedFromMonitorRule, 1));
 					}
 					#endregion
@@ -512,7 +527,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// Fill the items
 				if (_actionsResult.Count == 0)
 					_actionsResult.Add(new ImageListBoxItem(Properties.Resources.NothingToDo, 1));
-				lb_CommitActions.Items.AddRange(_actionsResult.ToArray());
+				imageListBoxControlActions.Items.AddRange(_actionsResult.ToArray());
 			}
 		}
 
@@ -551,7 +566,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			// form.
 			if (_pendingOperations.TryGetValue("NtfsAuditConfigured", out operationId))
 			{
-				_fileAuditCallBack.UpdateRegisterOperation(operationId, NtfsConfigurationOperation);
+				fileAuditCallBack.UpdateRegisterOperation(operationId, NtfsConfigurationOperation);
 			}
 		}
 

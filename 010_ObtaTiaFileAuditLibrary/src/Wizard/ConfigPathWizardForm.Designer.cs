@@ -195,7 +195,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.tabPage8_MonitorRule,
             this.tabPage9_CreateMonitorRule,
             this.tabPage10_Completed});
-            this.xtraTabControlMain.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.SelectedPageChanged);
+            this.xtraTabControlMain.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tc_ConfigurePath_SelectedPageChanged);
             // 
             // tabPage0_Welcome
             // 
@@ -1217,7 +1217,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.listBoxControlMonitorRules.SendNotifications = false;
             this.listBoxControlMonitorRules.Size = new System.Drawing.Size(652, 263);
             this.listBoxControlMonitorRules.TabIndex = 0;
-            this.listBoxControlMonitorRules.SelectedIndexChanged += new System.EventHandler(this.listBoxControlMonitorRules_SelectedIndexChanged);
+            this.listBoxControlMonitorRules.SelectedIndexChanged += new System.EventHandler(this.lb_ruleSelect_SelectedIndexChanged);
             // 
             // labelPage8Title
             // 
@@ -1420,7 +1420,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("8", "Other", System.Windows.Forms.CheckState.Unchecked)});
             this.checkedComboAccessType.Size = new System.Drawing.Size(156, 30);
             this.checkedComboAccessType.TabIndex = 46;
-            this.checkedComboAccessType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.checkedListBoxControl2_CustomDisplayText);
+            this.checkedComboAccessType.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.pg_accessevents_CustomDisplayText);
             // 
             // labelControl5
             // 
@@ -1463,7 +1463,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem(false, "Denied", System.Windows.Forms.CheckState.Checked)});
             this.checkedComboAccess.Size = new System.Drawing.Size(156, 30);
             this.checkedComboAccess.TabIndex = 45;
-            this.checkedComboAccess.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.checkedListBoxControl1_CustomDisplayText);
+            this.checkedComboAccess.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.repositoryItemComboBox1_CustomDisplayText);
             // 
             // labelControl4
             // 
@@ -1535,7 +1535,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.simpleButtonEditRecipient.TabIndex = 54;
             this.simpleButtonEditRecipient.Text = "Edit";
             this.simpleButtonEditRecipient.WithBorder = true;
-            this.simpleButtonEditRecipient.Click += new System.EventHandler(this.simpleButtonEditRecipient_Click);
+            this.simpleButtonEditRecipient.Click += new System.EventHandler(this.btn_modifyRecipient_Click);
             // 
             // simpleButtonAddRecipient
             // 
@@ -1575,7 +1575,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.simpleButtonAddRecipient.TabIndex = 52;
             this.simpleButtonAddRecipient.Text = "Add";
             this.simpleButtonAddRecipient.WithBorder = true;
-            this.simpleButtonAddRecipient.Click += new System.EventHandler(this.simpleButtonAddRecipient_Click);
+            this.simpleButtonAddRecipient.Click += new System.EventHandler(this.btn_addRecipient_Click);
             // 
             // simpleButtonDeleteRecipient
             // 
@@ -1615,7 +1615,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.simpleButtonDeleteRecipient.TabIndex = 53;
             this.simpleButtonDeleteRecipient.Text = "Delete";
             this.simpleButtonDeleteRecipient.WithBorder = true;
-            this.simpleButtonDeleteRecipient.Click += new System.EventHandler(this.simpleButtonDeleteRecipient_Click);
+            this.simpleButtonDeleteRecipient.Click += new System.EventHandler(this.btn_removeRecipient_Click);
             // 
             // tabPage10_Completed
             // 
@@ -1813,7 +1813,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.metroNoBorderButtonNext.TabIndex = 0;
             this.metroNoBorderButtonNext.Text = "Next";
             this.metroNoBorderButtonNext.WithBorder = true;
-            this.metroNoBorderButtonNext.Click += new System.EventHandler(this.metroNoBorderButtonNext_Click);
+            this.metroNoBorderButtonNext.Click += new System.EventHandler(this.wc_ConfigurePath_NextClick);
             // 
             // metroNoBorderButtonCancel
             // 
@@ -1853,7 +1853,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.metroNoBorderButtonCancel.TabIndex = 0;
             this.metroNoBorderButtonCancel.Text = "Cancel";
             this.metroNoBorderButtonCancel.WithBorder = true;
-            this.metroNoBorderButtonCancel.Click += new System.EventHandler(this.metroNoBorderButtonCancel_Click);
+            this.metroNoBorderButtonCancel.Click += new System.EventHandler(this.xtraWizard1_CancelClick);
             // 
             // metroNoBorderButtonFinish
             // 
@@ -1893,7 +1893,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.metroNoBorderButtonFinish.TabIndex = 0;
             this.metroNoBorderButtonFinish.Text = "Finish";
             this.metroNoBorderButtonFinish.WithBorder = true;
-            this.metroNoBorderButtonFinish.Click += new System.EventHandler(this.metroNoBorderButtonFinish_Click);
+            this.metroNoBorderButtonFinish.Click += new System.EventHandler(this.xtraWizard1_Finished);
             // 
             // ConfigPathWizardForm
             // 
@@ -1905,7 +1905,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "ConfigPathWizardForm";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigPathWizardForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControlMain)).EndInit();
             this.xtraTabControlMain.ResumeLayout(false);
             this.tabPage0_Welcome.ResumeLayout(false);

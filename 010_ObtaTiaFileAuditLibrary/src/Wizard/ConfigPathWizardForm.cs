@@ -4,8 +4,6 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditLibrary.Results;
-using ObtaTia.FileAuditLibrary.SettingDialogs;
 using ObtaTia.FileAuditLibrary.Properties;
 using System;
 using System.Collections.Generic;
@@ -16,10 +14,7 @@ using System.ComponentModel;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.FileAuditAPI.Schedule;
-using ObtaTia.BaseLibrary.DotNet37.IOSideEffect;
 using DevExpress.Utils;
-using ObtaTia.FileAuditLibrary.MonitorRuleSettings;
 using System.IO;
 
 namespace ObtaTia.FileAuditLibrary.Wizard
@@ -74,12 +69,12 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 labelControlActionsStatus.Font = new System.Drawing.Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 12, System.Drawing.FontStyle.Bold);
             }
-            SetTile(tileItemEffectiveSetting, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
-            SetTile(tileItemNtfsAudit, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
-            SetTile(tileNtfsAuditConfiguredTargetSetting, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
-            SetTile(tileItemAdjustNtfsAuditInheritSetting, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
-            SetTile(tileItemLicenseServer, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
-            SetTile(tileItemMonitorServer, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
+            FillIndexedTileControl(tileItemEffectiveSetting, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
+            FillIndexedTileControl(tileItemNtfsAudit, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
+            FillIndexedTileControl(tileNtfsAuditConfiguredTargetSetting, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
+            FillIndexedTileControl(tileItemAdjustNtfsAuditInheritSetting, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
+            FillIndexedTileControl(tileItemLicenseServer, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
+            FillIndexedTileControl(tileItemMonitorServer, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
 
 
             // This list is the navigation order: paths, object audit, NTFS audit, already-audited,
