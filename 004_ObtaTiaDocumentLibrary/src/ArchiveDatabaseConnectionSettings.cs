@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using ObtaTia.Base;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.AuditHistory;
 
 namespace ObtaTia.DocumentLibrary
 {

@@ -1,12 +1,9 @@
 using DevExpress.Data.Utils.ServiceModel;
 using DevExpress.XtraPrinting.DataNodes;
 using ObtaTia.Base;
-using ObtaTia.Base.NativeLibrary.CommandLine;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.AuditHistory;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.DocumentConfigurations.OutputNode;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -99,4 +99,29 @@ namespace ObtaTia.DocumentLibrary {
         /// </summary>
         public decimal Internal_version { get; set; }
     }
+
+    /// <summary>
+    /// The answer of a version check: the error met, or whether the published stable version is
+    /// newer than the installed one and whether the maintenance still covers downloading it.
+    /// </summary>
+    public class NewVersionStatus {
+        public NewVersionStatus(Exception error) {
+            Error = error;
+        }
+
+        public NewVersionStatus(DateTime maintenanceExpiration, NewVersionClient newVersion, string licenseKey, decimal installedVersion) {
+            VersionClient stable = newVersion?.Stable;
+            IsNewVersionExisting = stable != null && stable.Internal_version > installedVersion;
+            NewVersionNumber = stable?.Public_version;
+            DownloadAllowedByMaintenance = maintenanceExpiration >= DateTime.Today;
+        }
+
+        public Exception Error { get; }
+
+        public bool IsNewVersionExisting { get; }
+
+        public string NewVersionNumber { get; }
+
+        public bool DownloadAllowedByMaintenance { get; }
+    }
 }

@@ -12,8 +12,6 @@ using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.DocumentLibrary.FormsBase;
-using ObtaTia.DocumentLibrary.ReportConfigurations;
-using ObtaTia.Service.Languages.Dictionaries;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;

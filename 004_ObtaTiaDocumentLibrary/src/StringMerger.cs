@@ -15,7 +15,7 @@ namespace ObtaTia.DocumentLibrary
     public class StringMerger
     {
         private StringBuilder m_String;
-        public StringMerger(string m_String)
+        public StringMerger(string m_String = "")
         {
             this.m_String = new StringBuilder(m_String);
         }

@@ -5,7 +5,6 @@ using System.Xml;
 
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 
-using ISUtilities.Enums;
 
 namespace ObtaTia.DocumentLibrary
 {
@@ -22,7 +21,7 @@ namespace ObtaTia.DocumentLibrary
 	        Value = (T)otherTypeBool.Value;
 	    }
 
-	    public void ReadEnabled(XmlSection section, string valueName, bool defaultValue)
+	    public void ReadEnabled(XmlSection section, string valueName, bool defaultValue = false)
 	    {
 	        Enabled = section.ReadBool(valueName + "/Enabled", defaultValue);
 	    }
@@ -286,7 +285,7 @@ namespace ObtaTia.DocumentLibrary
             Unit = otherTypeBool.Unit;
         }
 
-        public void ReadOperator(XmlSection section, string valueName, int defaultValue)
+        public void ReadOperator(XmlSection section, string valueName, int defaultValue = 0)
 		{
             Operator = section.ReadInt(valueName + "/Operator", defaultValue);
 			Unit = section.ReadInt(valueName + "/Unit", -1);

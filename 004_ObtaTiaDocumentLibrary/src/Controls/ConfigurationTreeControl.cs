@@ -1,14 +1,8 @@
-using System.Library.DocumentLibrary;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ObtaTia.DocumentLibrary.DocumentForms;
-using ObtaTia.DocumentLibrary.DocumentForms.LibraryAttributes;
-using ObtaTia.DocumentLibrary.DocumentForms.LibraryGrid;
-using ObtaTia.DocumentLibrary.DocumentForms.LibraryStructure;
-using ObtaTia.DocumentLibrary.DocumentForms.UserEvents;
-using ObtaTia.DocumentLibrary.Events;
 using ObtaTia.DocumentLibrary.Forms;
 
 namespace ObtaTia.DocumentLibrary.Controls

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using BaseLibrary;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Controls;

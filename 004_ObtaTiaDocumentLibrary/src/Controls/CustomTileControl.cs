@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System.Drawing;
-using BaseLibrary;
 
 // This control was extended to be able to influence the itemHeight and itemWidth properties
 // From it's owner (TileControlViewInfo -> ITileControl) -> TileControl

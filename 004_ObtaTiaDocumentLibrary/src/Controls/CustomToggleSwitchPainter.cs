@@ -1,4 +1,3 @@
-using BaseLibrary;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

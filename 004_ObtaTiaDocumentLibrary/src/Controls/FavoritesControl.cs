@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList.Nodes;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.DocumentConfigurations.Specialized;
 using ObtaTia.DocumentLibrary.Properties;
 
 namespace ObtaTia.DocumentLibrary.Controls

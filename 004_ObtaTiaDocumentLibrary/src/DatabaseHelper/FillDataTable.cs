@@ -16,6 +16,11 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
             FillExistingDataTable(cnx, databaseProvider, query, this);
         }
 
+        public FillDataTable(DbConnectionEx cnx, string query)
+            : this(cnx, cnx.DatabaseProvider, query)
+        {
+        }
+
         #endregion Constructors
 
         #region Static Fill Methods

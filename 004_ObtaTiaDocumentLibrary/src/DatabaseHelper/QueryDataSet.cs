@@ -50,7 +50,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
         /// <param name="cnxSettings">Database connection settings</param>
         /// <param name="query">SQL Query</param>
         public QueryDataTable(DatabaseConnectionSettings cnxSettings, string query) :
-            this(null, cnxSettings, query)
+            this(null, cnxSettings.GetConnectionStringWithPassword(), cnxSettings.DatabaseProvider, query)
         {
         }
 

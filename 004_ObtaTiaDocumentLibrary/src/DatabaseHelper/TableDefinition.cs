@@ -36,7 +36,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
       Double,
       Integer,
       DateTime,
-      LongInteger
+      LongInteger,
+      // other spellings of the callers
+      SHORT_STRING = VarChar, ftVARCHAR = VarChar, String = VarChar, NUMBER = Integer, ftINT4 = Integer
     }
 
     /// <summary>

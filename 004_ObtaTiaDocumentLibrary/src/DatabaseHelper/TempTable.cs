@@ -12,6 +12,14 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
     string TableNameImpl;
     FieldType MergeFieldType;
 
+    public TempTable(string tableName, string mergeFieldName, FieldType mergeFieldType)
+      : base(tableName, new[] { new FieldDefinition(mergeFieldName, mergeFieldType) })
+    {
+      TableNameImpl = tableName;
+      MergeFieldName = mergeFieldName;
+      MergeFieldType = mergeFieldType;
+    }
+
     public override string TableName
     {
       get

@@ -15,6 +15,28 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
     FieldType fieldType2;
     FieldType fieldType3;
 
+    public TempTableDefEx(string tableName, string fieldName, FieldType fieldType, string fieldName2, FieldType fieldType2)
+      : base(tableName, new[] { new FieldDefinition(fieldName, fieldType), new FieldDefinition(fieldName2, fieldType2) })
+    {
+      this.tableName = tableName;
+      this.fieldName = fieldName;
+      this.fieldType = fieldType;
+      this.fieldName2 = fieldName2;
+      this.fieldType2 = fieldType2;
+    }
+
+    public TempTableDefEx(string tableName, string fieldName, FieldType fieldType, string fieldName2, FieldType fieldType2, string fieldName3, FieldType fieldType3)
+      : base(tableName, new[] { new FieldDefinition(fieldName, fieldType), new FieldDefinition(fieldName2, fieldType2), new FieldDefinition(fieldName3, fieldType3) })
+    {
+      this.tableName = tableName;
+      this.fieldName = fieldName;
+      this.fieldType = fieldType;
+      this.fieldName2 = fieldName2;
+      this.fieldType2 = fieldType2;
+      this.fieldName3 = fieldName3;
+      this.fieldType3 = fieldType3;
+    }
+
     public override string TableName
     {
       get

@@ -5,7 +5,6 @@ using System.Xml;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using ObtaTia.Base.TaskScheduler;
-using ObtaTia.Base.WorkerThread;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.DocumentLibrary.Scheduler;
 

@@ -18,7 +18,6 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
     using System.Text;
     using System.Windows.Forms;
     using DocumentConfigurations;
-    using DocumentPrinting;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
 
     public class DataGridEditTableForm : DocumentForm

@@ -9,7 +9,6 @@ using System.Resources;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using BaseLibrary;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.ViewInfo;

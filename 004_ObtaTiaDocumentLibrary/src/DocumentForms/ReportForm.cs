@@ -867,7 +867,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         public override void PrepareActionItems()
         {
 			ActionPanelHelper.Clear();
-			ActionGroup actionGroup = ActionPanelHelper.AddActionGroup(ObtaTia.DocumentLibrary.Properties.Resources.Report);
+			DevExpress.XtraNavBar.NavBarGroup actionGroup = ActionPanelHelper.AddActionGroup(ObtaTia.DocumentLibrary.Properties.Resources.Report);
 			ActionMenuItem refreshAction = new ActionMenuItem("Refresh", ObtaTia.DocumentLibrary.Properties.Resources.Refresh, new ItemClickEventHandler(this.Action_Click), new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.UpdateATSubMenu), 24);
 			ActionPanelHelper.AddActionItem(actionGroup, refreshAction);
         }

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using System.Xml;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.DatabaseWizard;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.DatabaseWizard;
 using ObtaTia.DocumentLibrary.Properties;
 
 namespace ObtaTia.DocumentLibrary.Forms

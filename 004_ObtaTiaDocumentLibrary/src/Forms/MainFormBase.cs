@@ -11,7 +11,6 @@ using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DocumentControls;
 using ObtaTia.DocumentLibrary.DocumentForms;
-using ObtaTia.DocumentLibrary.DocumentTools;
 using ObtaTia.DocumentLibrary.Properties;
 using ObtaTia.DocumentLibrary.Services;
 using NativeLibrary;

@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.Classes.Type;
 using NativeLibrary;
 
 namespace ObtaTia.DocumentLibrary.Forms

@@ -4,9 +4,6 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using ObtaTia.DocumentLibrary.Classes;
-using ObtaTia.DocumentLibrary.Class;
-using ObtaTia.DocumentLibrary.Classes.Type;
 using ObtaTia.DocumentLibrary.Properties;
 using Microsoft.Win32;
 

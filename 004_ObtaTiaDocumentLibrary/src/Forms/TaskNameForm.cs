@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using BaseLibrary;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 

@@ -22,7 +22,6 @@ using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.Properties;
 using System.Data;
 using DevExpress.XtraGrid;
-using ObtaTia.Common.Core.Helpers;
 
 namespace ObtaTia.DocumentLibrary.Reports
 {

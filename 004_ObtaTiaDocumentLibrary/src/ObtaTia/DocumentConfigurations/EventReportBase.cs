@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Drawing;
 using ObtaTia;
-using ObtaTia.Forms;
-using ObtaTia.ServerInterface;
 using System.Linq;
 using System.Data;
 using DevExpress.XtraGrid;
@@ -20,9 +18,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using ObtaTia.CustomControls;
-using ObtaTia.DynamicFields;
-using BaseLibrary;
 
 namespace ObtaTia.DocumentConfigurations
 {
