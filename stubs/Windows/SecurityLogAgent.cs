@@ -103,9 +103,10 @@ namespace WindowsHost
 		{
 			SecurityLog.Open(computerName);
 			bool firstPass = true;
+			long position = 0;
 			do
 			{
-				List<SecurityLogRecord> records = SecurityLog.Read(computerName);
+				List<SecurityLogRecord> records = SecurityLog.Read(computerName, ref position);
 				long newest = records.Count == 0 ? 0 : records[records.Count - 1].RecordNumber;
 				foreach (SecurityLogRecord record in records)
 				{

@@ -169,6 +169,11 @@ namespace TaskScheduler
 			data.AccountName = accountName ?? string.Empty;
 		}
 
+		public void SetAccountInformation(string accountName, System.Security.SecureString password)
+		{
+			data.AccountName = accountName ?? string.Empty;
+		}
+
 		public TriggerList Triggers
 		{
 			get { return triggers; }
