@@ -6,7 +6,6 @@ using System;
 /// Full and AuditAllSet as well as Configured; one without any is Disabled and None as well as
 /// NotConfigured).
 /// </summary>
-[Flags]
 public enum NtfsAuditStatus
 {
 	None = 0,
