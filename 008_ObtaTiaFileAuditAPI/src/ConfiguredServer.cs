@@ -46,6 +46,13 @@ namespace ObtaTia.FileAuditAPI
         {
         }
 
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ConfiguredServer(ComputerItem computer) : base(computer.NetAddress, computer.NetBIOSName)
+        {
+        }
+
 
         [SerializeProperty]
         [DataMember()]

@@ -64,7 +64,7 @@ namespace ObtaTia.FileAuditAPI
 					}
 				}
 
-				await Task.Factory.StartNew(DoStop, CancellationToken.None, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler, TaskScheduler.Default);
+				await Task.Factory.StartNew(DoStop, CancellationToken.None, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler, System.Threading.Tasks.TaskScheduler.Default);
 
 				// Blocks the calling thread for at most 15000 ms; on time-out a TimeoutException
 				// is thrown even if the stop task is still running, and Monitor.InvokeStopped is
@@ -92,7 +92,7 @@ namespace ObtaTia.FileAuditAPI
 				}
 			}
 
-			return Task.Factory.StartNew(DoLicence, CancellationToken.None, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler, TaskScheduler.Default).Unwrap();
+			return Task.Factory.StartNew(DoLicence, CancellationToken.None, TaskCreationOptions.DenyChildAttach | TaskCreationOptions.HideScheduler, System.Threading.Tasks.TaskScheduler.Default).Unwrap();
 		}
 
 		private async Task CheckLicenceAsync()

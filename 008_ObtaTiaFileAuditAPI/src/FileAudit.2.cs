@@ -23,7 +23,6 @@ using ObtaTia.DocumentLibrary.DatabaseHelper;
 using static ObtaTia.DocumentLibrary.FileSystem;
 using ObtaTia.DocumentLibrary.FileSystem.DFS;
 using ObtaTia.DocumentLibrary.FileSystem.File;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.Online;
 using ObtaTia.DocumentLibrary.FileSystem.SMB;
 using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAccessLibrary;
@@ -32,7 +31,6 @@ using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.OnPremises;
 using Cloud.Audit.Client.Interfaces;
 using DatabaseVersionUpdater = ObtaTia.DocumentLibrary.DatabaseVersionUpdater;
 

@@ -56,7 +56,7 @@ namespace ObtaTia.FileAuditAPI
             TraceLog.TraceInformation("[MigrateSnapshots] - snapshots DataTable migration ended up successfully");
         }
 
-        public void MoveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, DatabaseManager.EventCleanOperation operation, int daysToKeep)
+        public void MoveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
             // The source is the connection settings current at the time of the call. A later
             // change of options does not affect an operation that is already queued.
@@ -65,7 +65,7 @@ namespace ObtaTia.FileAuditAPI
 
         #region Database archive
 
-        public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, DatabaseManager.EventCleanOperation operation, int daysToKeep)
+        public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
             AddAsyncOperation(new ArchiveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
         }

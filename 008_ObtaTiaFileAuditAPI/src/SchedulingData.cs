@@ -157,7 +157,7 @@ namespace ObtaTia.FileAuditAPI
     public class ScheduledCleaning: ScheduledBase
     {
         [DataMember]
-        public DatabaseManager.EventCleanOperation Operation { get; set; }
+        public ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation Operation { get; set; }
         [DataMember]
         public int DaysToKeep { get; set; }
 
@@ -165,7 +165,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // Defaults to keeping 30 days of events and cleaning rather than archiving.
             DaysToKeep = 30;
-            Operation = DatabaseManager.EventCleanOperation.Clean;
+            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.Clean;
         }
 
         public ScheduledCleaning(ScheduledTask scheduledTask) : base(scheduledTask)
@@ -187,9 +187,9 @@ namespace ObtaTia.FileAuditAPI
         {
             // The parameterless ScheduledCleaning constructor runs first and sets DaysToKeep to 30
             // and Operation to Clean. This line switches the operation to Archive.
-            Operation = DatabaseManager.EventCleanOperation.Archive;
+            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.Archive;
         }
-        public ScheduledArchiving(int daysToKeep, DatabaseManager.EventCleanOperation operation)
+        public ScheduledArchiving(int daysToKeep, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation)
         {
             DaysToKeep = daysToKeep;
             Operation = operation;

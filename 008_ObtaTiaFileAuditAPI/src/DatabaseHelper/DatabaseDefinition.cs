@@ -220,7 +220,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 			string cmd = string.Format(dbImplementation == DbImplementation.MySql ?
 				"ALTER TABLE FA_Events MODIFY {0} {1}" :
 				"ALTER TABLE FA_Events ALTER COLUMN {0} {1}",
-				 columnName, SqlGenerator.GetDbImplementationType(TableDefinition.FieldType.String, dbImplementation, 254));
+				 columnName, SqlGenerator.GetDbImplementationType(TableDefinition.FieldType.VarChar, dbImplementation, 254));
 			try
 			{
 				QueryHelper.ExecuteNonQuery(connection, cmd);

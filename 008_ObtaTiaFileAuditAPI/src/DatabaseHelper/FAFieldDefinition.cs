@@ -13,7 +13,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 		{
 			
 		}
-		public FAFieldDefinition(string fieldName, FieldType fieldType, int fieldLength) : this(fieldName, fieldType, fieldLength, FieldConstraint.vNull)
+		public FAFieldDefinition(string fieldName, FieldType fieldType, int fieldLength) : this(fieldName, fieldType, fieldLength, FieldConstraint.Nullable)
 		{
 			
 		}
@@ -32,7 +32,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 		}
 
 		public FAFieldDefinition(string fieldName, FieldType fieldType, int fieldLength, DbVersion version)
-			: this(fieldName, fieldType, fieldLength, FieldConstraint.vNull,version)
+			: this(fieldName, fieldType, fieldLength, FieldConstraint.Nullable,version)
 		{
 
 		}
@@ -42,6 +42,11 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 		{
 		}
 		
+		public FAFieldDefinition(string fieldName, FieldType fieldType, int fieldLength, FieldConstraint nullable, DbVersion version)
+			: this(fieldName, fieldName, fieldType, fieldLength, nullable, version)
+		{
+		}
+
 		public FAFieldDefinition(string fieldName, string displayName, FieldType fieldType, int fieldLength, FieldConstraint nullable, DbVersion version) 
 			: base(fieldName,displayName,fieldType,fieldLength,nullable)
 		{

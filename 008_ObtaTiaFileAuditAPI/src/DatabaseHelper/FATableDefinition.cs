@@ -29,7 +29,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 		{
 		}
 		public FATableDefinition(FieldDefinition[] fields, IndexDefinition[] indexes, DbVersion version)
-			: base(fields, indexes)
+			: base(null, fields, indexes)
 		{
 			_Version = (int)version;
 		}
@@ -51,7 +51,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 				// the version are included. Computed fields never become columns.
 				if (version == 0 || field.Version <= version)
 				{
-					if (field.Constraint != FieldConstraint.vComputed)
+					if (field.Constraint != FieldConstraint.AutoNumber)
 					{
 						DataColumn col = new DataColumn(field.FieldName, field.ColumnType);
 						table.Columns.Add(col);
@@ -59,7 +59,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 						// having a primary key; otherwise the key array stays empty.
 						if (_PrimaryKey)
 						{
-							if (field.Constraint == FieldConstraint.vAutoIncrementPrimaryKey || field.Constraint == FieldConstraint.vPrimaryKey)
+							if (field.Constraint == FieldConstraint.AutoNumber || field.Constraint == FieldConstraint.PrimaryKey)
 							{
 								pkcols.Add(col);
 							}
@@ -81,7 +81,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 				{
 					// The row is silently dropped if any non-nullable field holds DBNull; no
 					// exception is raised. The data array is indexed in the same order as _Fields.
-					if (_Fields[i].Constraint != FieldConstraint.vNull && data[i] is DBNull)
+					if (_Fields[i].Constraint != FieldConstraint.Nullable && data[i] is DBNull)
 					{
 						return;
 					}

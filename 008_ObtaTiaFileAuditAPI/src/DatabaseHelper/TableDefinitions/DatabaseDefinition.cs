@@ -505,7 +505,7 @@ GROUP BY servers.server_name, domain_name, type, OSLevel ORDER BY servers.server
 
             // The table classes read _TempMergeTable in their GetComputersRecords queries, so it
             // must be filled before the table loop.
-            TempTableDefEx tmpTable = new TempTableDefEx("_TempMergeTable", "snapshot_id", TableDefinition.FieldType.ftINT4, "computer_name", TableDefinition.FieldType.ftVARCHAR);
+            TempTableDefEx tmpTable = new TempTableDefEx("_TempMergeTable", "snapshot_id", TableDefinition.FieldType.Integer, "computer_name", TableDefinition.FieldType.VarChar);
             DataTable dtServers = tmpTable.GetTable();
             int computerCount = 0;
             int otherCount = 0;

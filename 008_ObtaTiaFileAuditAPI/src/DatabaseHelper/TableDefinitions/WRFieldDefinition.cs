@@ -15,7 +15,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType)
             : this(fieldName, fieldType, -1) { }
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, int fieldLength)
-            : this(fieldName, fieldType, fieldLength, TableDefinition.FieldConstraint.None) { }
+            : this(fieldName, fieldType, fieldLength, TableDefinition.FieldConstraint.Nullable) { }
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, TableDefinition.FieldConstraint nullable)
             : this(fieldName, fieldType, -1, nullable) { }
         /// <summary>
@@ -26,12 +26,14 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, DbVersion version)
             : this(fieldName, fieldType, -1, version) { }
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, int fieldLength, DbVersion version)
-            : this(fieldName, fieldType, fieldLength, TableDefinition.FieldConstraint.None, version) { }
+            : this(fieldName, fieldType, fieldLength, TableDefinition.FieldConstraint.Nullable, version) { }
         public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, TableDefinition.FieldConstraint nullable, DbVersion version)
             : this(fieldName, fieldType, -1, nullable, version) { }
         /// <summary>
         /// Every other constructor funnels into this one; a length of -1 means no length was given.
         /// </summary>
+        public WRFieldDefinition(string fieldName, TableDefinition.FieldType fieldType, int fieldLength, TableDefinition.FieldConstraint nullable, DbVersion version)
+            : this(fieldName, fieldName, fieldType, fieldLength, nullable, version) { }
         public WRFieldDefinition(string fieldName, string displayName, TableDefinition.FieldType fieldType, int fieldLength, TableDefinition.FieldConstraint nullable, DbVersion version)
             : base(fieldName, displayName, fieldType, fieldLength, nullable)
         {

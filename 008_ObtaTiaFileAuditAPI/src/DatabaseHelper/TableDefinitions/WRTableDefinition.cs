@@ -31,7 +31,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 
 		}
 		public WRComputerTable(FieldDefinition[] fields, DbVersion version)
-			: base(fields)
+			: base(null, fields)
 		{
 			_Version = (int)version;
 		}
@@ -48,7 +48,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		{
 		}
 		public WRDomainTable(FieldDefinition[] fields, DbVersion version)
-			: base(fields)
+			: base(null, fields)
 		{
 			_Version = (int)version;
 		}
@@ -61,7 +61,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		{
 		}
 		public WRSnapshotTable(FieldDefinition[] fields, DbVersion version)
-			: base(fields)
+			: base(null, fields)
 		{
 			_Version = (int)version;
 		}

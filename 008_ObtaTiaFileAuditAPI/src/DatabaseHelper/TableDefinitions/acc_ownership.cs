@@ -5,11 +5,20 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {
     public class acc_ownership : WRDomainTable
     {
+        public acc_ownership()
+            : base(new FieldDefinition[]
+                {
+                    new WRFieldDefinition("account_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                    new WRFieldDefinition("realsize", TableDefinition.FieldType.LongInteger, DbVersion.v561),
+                }, DbVersion.v561)
+        {
+        }
+
         public override void DeleteComputerRecords(string tableName, DbConnectionEx cnx, int snapshot, string computers)
         {
             // Create a temp table holding all the group names
             TempTable<string> groupsComputers = new TempTable<string>("_TempGroupsComputers",
-                "account_name", TableDefinition.FieldType.SHORT_STRING);
+                "account_name", TableDefinition.FieldType.VarChar);
 
             string cmdText = string.Format("SELECT account_name FROM groups " +
                 "WHERE id_snapshot = {0} and server_name IN ({1})", snapshot, computers);
@@ -40,9 +49,9 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
         public override PartialTableLoader GetComputersRecords(DbConnectionEx cnx)
         {
             TempTableDefEx snapshotsGroupNames = new TempTableDefEx("_TempGroupsComputersSnapshots",
-                "snapshot_id", TableDefinition.FieldType.NUMBER,
-                "AccountName", TableDefinition.FieldType.SHORT_STRING,
-                "server_name", TableDefinition.FieldType.SHORT_STRING);
+                "snapshot_id", TableDefinition.FieldType.Integer,
+                "AccountName", TableDefinition.FieldType.VarChar,
+                "server_name", TableDefinition.FieldType.VarChar);
 
             snapshotsGroupNames.Fill(cnx, "SELECT id_snapshot, account_name, server_name FROM groups, _TempMergeTable " +
                 "WHERE id_snapshot = snapshot_id AND server_name = computer_name");

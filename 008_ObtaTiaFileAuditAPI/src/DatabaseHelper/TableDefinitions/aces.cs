@@ -5,6 +5,18 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {
     public class aces : WRComputerTable
     {
+        public aces()
+            : base(new FieldDefinition[]
+                {
+                    new WRFieldDefinition("object_id", TableDefinition.FieldType.Integer, DbVersion.v561),
+                    new WRFieldDefinition("account_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                    new WRFieldDefinition("type", TableDefinition.FieldType.Integer, DbVersion.v561),
+                    new WRFieldDefinition("rightmask", TableDefinition.FieldType.Integer, DbVersion.v561),
+                    new WRFieldDefinition("aceflags", TableDefinition.FieldType.Integer, DbVersion.v561),
+                }, DbVersion.v561)
+        {
+        }
+
         public override void DeleteComputerRecords(string tableName, DbConnectionEx cnx, int snapshot, string computers)
         {
             // Get the ids of all the objects
@@ -15,7 +27,7 @@ UNION
 SELECT id_printer FROM printers WHERE server_name IN ({0}) AND id_snapshot={1}
 ", computers, snapshot);
 
-            TempTable<int> idObjects = new TempTable<int>("_TempObjectIds", "object_id", TableDefinition.FieldType.NUMBER);
+            TempTable<int> idObjects = new TempTable<int>("_TempObjectIds", "object_id", TableDefinition.FieldType.Integer);
             idObjects.Fill(cnx, cnx.DatabaseProvider, cnx.DbImplementation, cmdText);
 
             // Delete all ACEs belonging to the computers’ objects within the specified snapshot
@@ -39,7 +51,7 @@ UNION
 SELECT id_printer FROM printers WHERE server_name IN ({0}) AND id_snapshot={1}
 ", string.Format("'{0}'", (computer ?? string.Empty).Replace("'", "''")), snapshot);
 
-            TempTable<int> idObjects = new TempTable<int>("_TempObjectIds", "object_id", TableDefinition.FieldType.NUMBER);
+            TempTable<int> idObjects = new TempTable<int>("_TempObjectIds", "object_id", TableDefinition.FieldType.Integer);
             idObjects.Fill(cnx, cnx.DatabaseProvider, cnx.DbImplementation, cmdText);
 
             return new PartialTableLoader(cnx, string.Format("SELECT * FROM aces WHERE id_snapshot = {0} AND object_id " +
@@ -49,9 +61,9 @@ SELECT id_printer FROM printers WHERE server_name IN ({0}) AND id_snapshot={1}
         public override PartialTableLoader GetComputersRecords(DbConnectionEx cnx)
         {
             TempTableDefEx snapshotsObjectIds = new TempTableDefEx("_TempObjectIdsSnapshots",
-                "snapshot_id", TableDefinition.FieldType.NUMBER,
-                "id_object", TableDefinition.FieldType.NUMBER,
-                "server_name", TableDefinition.FieldType.SHORT_STRING);
+                "snapshot_id", TableDefinition.FieldType.Integer,
+                "id_object", TableDefinition.FieldType.Integer,
+                "server_name", TableDefinition.FieldType.VarChar);
 
             snapshotsObjectIds.Fill(cnx, @"SELECT id_snapshot, id_realfolder, server_name FROM realfolders, _TempMergeTable WHERE server_name = computer_name AND id_snapshot = snapshot_id
 UNION

@@ -4,6 +4,16 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {
     public class groups : WRDomainTable
     {
+        public groups()
+            : base(new FieldDefinition[]
+                {
+                    new WRFieldDefinition("server_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                    new WRFieldDefinition("account_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                    new WRFieldDefinition("member_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                }, DbVersion.v561)
+        {
+        }
+
         protected override string ComputerDomainField
         {
             get { return "server_name"; }

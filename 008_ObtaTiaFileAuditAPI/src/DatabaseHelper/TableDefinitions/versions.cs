@@ -14,6 +14,15 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
     /// </summary>
     public class versions : WRComputerTable
     {
+        public versions()
+            : base(new FieldDefinition[]
+                {
+                    new WRFieldDefinition("id_realfile", TableDefinition.FieldType.Integer, DbVersion.v561),
+                    new WRFieldDefinition("version", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
+                }, DbVersion.v561)
+        {
+        }
+
 
         #region implementation of abstract members of TableDefinition
 
@@ -50,7 +59,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
         public override PartialTableLoader GetComputersRecords(DbConnectionEx cnx)
         {
             TempTableDefEx tmpTable = new TempTableDefEx("_TempFileIdsSnapshots", "snapshot_id",
-                TableDefinition.FieldType.ftINT4, "id_file", TableDefinition.FieldType.ftINT4, "server_name", TableDefinition.FieldType.ftVARCHAR);
+                TableDefinition.FieldType.Integer, "id_file", TableDefinition.FieldType.Integer, "server_name", TableDefinition.FieldType.VarChar);
             tmpTable.Fill(cnx, "SELECT id_snapshot, id_realfile, server_name FROM realfiles, _TempMergeTable WHERE id_snapshot = snapshot_id AND server_name = computer_name");
             string query = String.Format("SELECT {0}, server_name FROM VERSIONS, _TempFileIdsSnapshots WHERE id_snapshot = snapshot_id AND id_realfile = id_file ",
                 SelectFieldList(cnx.DbImplementation));
