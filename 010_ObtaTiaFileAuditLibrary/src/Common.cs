@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
-using ObtaTia.FileAuditAPI.AceChangesTranslator;
+using static ObtaTia.FileAuditAPI.AceChangesTranslator;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditLibrary.Properties;

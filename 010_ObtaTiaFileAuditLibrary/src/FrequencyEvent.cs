@@ -1,6 +1,5 @@
 using ObtaTia.FileAccessLibrary;
 using System;
-using ObtaTia.FileAuditLibrary.Enums;
 using ObtaTia.Base;
 using ObtaTia.DocumentLibrary;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ObtaTia.FileAuditAPI.AceChangesTranslator;
+using static ObtaTia.FileAuditAPI.AceChangesTranslator;
 using ObtaTia.FileAuditAPI.Properties;
 
 namespace ObtaTia.FileAuditLibrary

@@ -1,6 +1,5 @@
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.ConfigurationItems;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditLibrary.Forms;
 using System;

@@ -19,7 +19,6 @@ using System.Text.RegularExpressions;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ObtaTia.DocumentLibrary.DetailControls;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using DocumentResources = ObtaTia.DocumentLibrary.Properties.Resources;
 

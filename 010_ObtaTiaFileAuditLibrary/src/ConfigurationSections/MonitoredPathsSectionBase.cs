@@ -10,7 +10,6 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DocumentLibrary;
-    using DocumentLibrary.Configuration;
     using DocumentLibrary.ConfigurationControls;
     using DocumentLibrary.Controls;
     using DocumentLibrary.Forms;

@@ -3,7 +3,6 @@ using System.Xml;
 using DevExpress.XtraTreeList;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ConfigurationUtilities;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections
    {

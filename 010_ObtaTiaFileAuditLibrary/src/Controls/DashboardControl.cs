@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.DocumentLibrary.DocumentForms;
-using ObtaTia.DocumentLibrary.Settings;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.ConfigurationSections;
 using ObtaTia.FileAuditLibrary.DocumentForms;

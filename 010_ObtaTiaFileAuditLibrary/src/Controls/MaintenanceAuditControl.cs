@@ -8,7 +8,7 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.FileAuditLibrary.Properties;
 
-using ObtaTia.DocumentLibrary.MetroHelper;
+using static ObtaTia.DocumentLibrary.MetroHelper;
 
 namespace ObtaTia.FileAuditLibrary.Controls
 {

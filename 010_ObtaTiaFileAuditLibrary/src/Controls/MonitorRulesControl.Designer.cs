@@ -2,7 +2,6 @@ using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Forms;
-using ObtaTia.FileAuditLibrary.MonitorRules;
 using System;
 using System.ComponentModel;
 using System.Drawing;

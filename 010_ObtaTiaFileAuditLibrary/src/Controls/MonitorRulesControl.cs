@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditLibrary.Forms;
-using ObtaTia.FileAuditLibrary.MonitorRules;
+using MonitorRulePropertySheets = ObtaTia.FileAuditLibrary.DocumentConfigurations.MonitorRuleDocumentConfiguration;
 
 namespace ObtaTia.FileAuditLibrary.Controls
 {

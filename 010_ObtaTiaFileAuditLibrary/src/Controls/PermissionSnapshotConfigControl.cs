@@ -8,9 +8,6 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditLibrary.FileAudit.FlyoutForm;
-using ObtaTia.FileAuditLibrary.FileAudit.Misc;
-using ObtaTia.FileAuditLibrary.Report.FlyoutForm;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia.DocumentLibrary.Forms;
 

@@ -1,7 +1,6 @@
 namespace ObtaTia.FileAuditLibrary.Controls
 {
     using FileAuditLibrary.Forms;
-    using FileAuditNative;
     using System;
     using System.ComponentModel;
     using System.Drawing;

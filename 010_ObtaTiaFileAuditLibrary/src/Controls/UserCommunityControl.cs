@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ConfigurationItems;
+using ObtaTia.ConfigurationItems;
 using ObtaTia.FileAuditLibrary.Properties;
 using DevExpress.XtraEditors.Controls;
 

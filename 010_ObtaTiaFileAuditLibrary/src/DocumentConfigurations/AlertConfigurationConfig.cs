@@ -4,7 +4,6 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditLibrary.Controls;
-using ObtaTia.FileAuditLibrary.DocumentTypes;
 
 namespace ObtaTia.FileAuditLibrary.DocumentConfigurations
 {

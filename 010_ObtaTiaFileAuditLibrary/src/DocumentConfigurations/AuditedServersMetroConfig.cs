@@ -3,7 +3,6 @@ using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.Controls;
-using ObtaTia.FileAuditLibrary.DocumentTypes;
 
 namespace ObtaTia.FileAuditLibrary.DocumentConfigurations
 {

@@ -1,6 +1,5 @@
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.DocumentConfigurations.Scheduler;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 
 namespace ObtaTia.FileAuditLibrary.DocumentConfigurations

@@ -7,7 +7,7 @@ using System.Data;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.FileAuditAPI;
 using DevExpress.XtraTreeList;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using System.Collections.Generic;
 using System.Data.Common;
 using DevExpress.XtraEditors;

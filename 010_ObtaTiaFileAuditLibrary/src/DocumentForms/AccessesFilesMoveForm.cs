@@ -1,6 +1,6 @@
 using ObtaTia.DocumentLibrary;
 using System;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 
 namespace ObtaTia.FileAuditLibrary.DocumentForms
 {

@@ -1,4 +1,4 @@
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.FileAuditAPI;

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.FileAuditAPI;

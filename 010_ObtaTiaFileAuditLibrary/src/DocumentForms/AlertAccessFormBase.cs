@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.DataSources;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.ConfigurationItems;

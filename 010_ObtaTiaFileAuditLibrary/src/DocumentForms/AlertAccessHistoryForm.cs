@@ -10,11 +10,11 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.FileAuditAPI;
-using ObtaTia.FileAuditLibrary.DatasetEx;
+using AlertDataObject = ObtaTia.FileAuditAPI.Alerts.Alert;
 using ObtaTia.FileAuditLibrary.Properties;
 
 namespace ObtaTia.FileAuditLibrary.DocumentForms

@@ -6,8 +6,7 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Properties;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking2010.Views.Widget;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
-using ObtaTia.FileAuditLibrary.DatasetEx;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 
 
 namespace ObtaTia.FileAuditLibrary.DocumentForms

@@ -19,10 +19,7 @@ using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
-using ObtaTia.FileAudit.Native;
 using ConfigurationItems = ObtaTia.ConfigurationItems;
-using ObtaTia.FileAuditAPI.ClientViews;
-using ObtaTia.FileAuditAPI.ClientViews.Triggers;
 using ObtaTia.FileAuditLibrary.Properties;
 using Prefs = ObtaTia.DocumentConfigurations.Properties;
 

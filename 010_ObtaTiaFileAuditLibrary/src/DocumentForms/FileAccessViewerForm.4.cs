@@ -12,7 +12,6 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.DocumentLibrary.DocumentForms;
-using ObtaTia.DocumentLibrary.Utilities;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using System;

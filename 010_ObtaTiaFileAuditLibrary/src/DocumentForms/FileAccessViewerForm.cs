@@ -18,7 +18,6 @@ using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Properties;
 using ObtaTia.FileAuditLibrary.Wizard;
-using ObtaTia.FileAuditNative;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

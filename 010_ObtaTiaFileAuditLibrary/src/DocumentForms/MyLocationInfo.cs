@@ -2,7 +2,7 @@ using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Controls;
 using DevExpress.XtraBars.ViewInfo;
-using ObtaTia.DocumentLibrary.Global;
+using static ObtaTia.DocumentLibrary.Global;
 
 namespace ObtaTia.FileAuditLibrary.DocumentForms
 {

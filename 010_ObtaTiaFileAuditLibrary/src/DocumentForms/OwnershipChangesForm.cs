@@ -1,5 +1,5 @@
 using DevExpress.XtraGrid.Views.Base;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.FileAccessLibrary;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.Resources;
 using ObtaTia.FileAuditAPI;
 using IFileAudit = ObtaTia.FileAuditAPI.IFileAudit;
 using MessageBox = DevExpress.XtraEditors.XtraMessageBox;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Resources;
 using ObtaTia.FileAuditAPI;
 
 using IFileAudit = ObtaTia.FileAuditAPI.IFileAudit;

@@ -12,7 +12,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using ObtaTia.ConfigurationItems.MetroCalendarControl;
+    using static ObtaTia.ConfigurationItems.MetroCalendarControl;
     using ObtaTia.DocumentLibrary;
     using ObtaTia.DocumentLibrary.Controls;
     using ObtaTia.FileAccessLibrary;

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ObtaTia.DocumentLibrary.Treeview;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.Cloud;
 using ObtaTia.FileAuditLibrary.Properties;

@@ -10,7 +10,6 @@ using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using ObtaTia.FileAuditLibrary.Properties;
-using ObtaTia.DocumentLibrary.Controls.ToggleSwitch.Styles;
 
 namespace ObtaTia.FileAuditLibrary.Scanner
 {

@@ -8,7 +8,6 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.Controls.Fast;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Properties;
 using ObtaTia.FileAuditLibrary.Controls;

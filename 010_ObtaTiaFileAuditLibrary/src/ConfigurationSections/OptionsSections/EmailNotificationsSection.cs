@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.MetroHelper;
+using static ObtaTia.DocumentLibrary.MetroHelper;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Controls;
 using ObtaTia.FileAuditLibrary.DocumentForms;

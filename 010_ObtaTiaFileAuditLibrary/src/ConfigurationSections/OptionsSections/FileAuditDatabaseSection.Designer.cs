@@ -2,7 +2,6 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using System.ComponentModel;
-using ObtaTia.DocumentLibrary.ControlUtils.Stylers;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System;
@@ -14,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ControlUtils;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 {

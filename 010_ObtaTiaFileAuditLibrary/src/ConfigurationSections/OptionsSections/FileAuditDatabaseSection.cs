@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ControlUtils;
-using ObtaTia.DocumentLibrary.ControlUtils.Stylers;
 using ObtaTia.FileAuditAPI;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections

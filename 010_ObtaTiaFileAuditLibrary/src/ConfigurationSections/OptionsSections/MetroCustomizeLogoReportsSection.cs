@@ -1,4 +1,3 @@
-using ObtaTia.DocumentLibrary.MetroUI;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using ObtaTia.FileAuditAPI;
 using System;

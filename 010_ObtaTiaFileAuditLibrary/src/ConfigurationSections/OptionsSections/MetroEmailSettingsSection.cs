@@ -2,7 +2,6 @@ using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAuditAPI;
-using ObtaTia.FileAuditAPI.Resources;
 using ObtaTia.FileAuditLibrary.Forms;
 using System;
 using System.ComponentModel;

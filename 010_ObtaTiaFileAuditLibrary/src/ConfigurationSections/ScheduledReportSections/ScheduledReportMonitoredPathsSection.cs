@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.Alerts;
-using ObtaTia.FileAuditLibrary.ConfigurationSections.ReportSections;
 using ObtaTia.FileAuditLibrary.Controls;
 
 

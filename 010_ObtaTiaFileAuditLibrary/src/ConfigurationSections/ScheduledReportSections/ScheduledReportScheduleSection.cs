@@ -6,7 +6,6 @@ using System;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using ObtaTia.FileAuditLibrary.Controls;
-using ObtaTia.FileAuditLibrary.Helpers;
 using ObtaTia.FileAuditLibrary.Properties;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

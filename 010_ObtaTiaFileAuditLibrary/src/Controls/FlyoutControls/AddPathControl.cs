@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.BaseControls;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.Forms;
