@@ -173,7 +173,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // Union keeps the current rows first and adds only incoming events the comparer treats
             // as new, so repeated pushes or refreshes do not duplicate rows. The result is a new
             // list, which is why the count below is read back from DataSource.
-            customGridControlConfig.DataSource = actualList.Union(serviceEventList, new ServiceEventsComparer()).ToList();
+            customGridControlConfig.DataSource = actualList.Union(serviceEventList, new ServiceEventEqualityComparer()).ToList();
             customGridControlConfig.RefreshDataSource();
             labelControlNbEvents.Text = ((List<ServiceEvent>)customGridControlConfig.DataSource).Count.ToString();
             labelControlNbEvents.Refresh();

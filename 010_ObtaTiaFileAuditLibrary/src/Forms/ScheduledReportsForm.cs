@@ -52,7 +52,7 @@ namespace ObtaTia.FileAuditLibrary.Forms
 
       // Opens settings for the row under the pointer, which may differ from the focused row.
       ScheduledReportBase report = (ScheduledReportBase)gridView1.GetRow(hitInfo.RowHandle);
-      new ScheduledReportSettingsForm(this.fileAudit, this.fileAuditCallback, report, true).DisplayPropertySheet();
+      new DocumentConfigurations.ScheduledReportDocumentConfiguration(this.fileAudit, this.fileAuditCallback, report, true).DisplayPropertySheet();
     }
 
     private void gridView1_MouseUp(object sender, MouseEventArgs e)

@@ -13,6 +13,7 @@ using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
+using ObtaTia.Theme;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
