@@ -4,7 +4,7 @@ using System.Xml;
 namespace ObtaTia.DocumentLibrary.ConfigurationControls
 {
 	[System.ComponentModel.ToolboxItem(false)]
-	public class ConfigurationControl : DevExpress.XtraEditors.XtraUserControl
+	public class ConfigurationControl : DevExpress.XtraEditors.XtraUserControl, IConfigurationControl
 	{
 		/// <summary>
 		/// Both notification flags start off. This class only stores them.

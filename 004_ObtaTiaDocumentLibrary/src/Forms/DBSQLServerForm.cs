@@ -252,7 +252,7 @@ namespace ObtaTia.DocumentLibrary.Forms
 			}
 			// The test outcome is reported through the provider's message box rather than a return
 			// value.
-			dbInformation.GetErrorMessageBox(showMessage: true);
+			dbInformation.GetErrorMessageBox(testConnectionString: true);
 		}
 
 		private void Ok_Click(object sender, EventArgs e)
