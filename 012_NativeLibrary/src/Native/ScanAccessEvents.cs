@@ -81,15 +81,15 @@ namespace ObtaTia.BaseLibrary.Diagnostics
 		}
 
 		/// <summary>
-		/// While no record comes, the rows made are sent on once the engine has added none for a
-		/// second.
+		/// While no record comes, the event rows made are sent on once the engine has added none
+		/// for a second.
 		/// </summary>
 		private void OnIdle()
 		{
 			DataSet dataSet = _DataSet;
 			if (dataSet == null || ProcessDataSet == null)
 				return;
-			int rows = dataSet.Tables.Cast<DataTable>().Sum(t => t.Rows.Count);
+			int rows = dataSet.Tables[DefaultTable].Rows.Count;
 			if (rows > 0 && rows == rowsAtLastIdle)
 			{
 				rowsAtLastIdle = -1;
