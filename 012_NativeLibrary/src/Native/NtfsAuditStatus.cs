@@ -8,20 +8,20 @@ using System;
 /// </summary>
 public enum NtfsAuditStatus
 {
-	None = 0,
-	NotConfigured = None,
-	Disabled = None,
+    None = 0,
+    NotConfigured = None,
+    Disabled = None,
 
-	Configured = 1,
-	Enabled = Configured,
-	Full = Configured,
-	AuditAllSet = Configured,
+    Configured = 1,
+    Enabled = Configured,
+    Full = Configured,
+    AuditAllSet = Configured,
 
-	Inherited = 2,
-	Partial = 4,
-	NotInheriting = 8,
-	NoAccess = 16,
-	Unknown = 32
+    Inherited = 2,
+    Partial = 4,
+    NotInheriting = 8,
+    NoAccess = 16,
+    Unknown = 32
 }
 
 /// <summary>
@@ -29,13 +29,13 @@ public enum NtfsAuditStatus
 /// </summary>
 public enum NtfsAuditCheckLevel
 {
-	Fast,
-	Deep,
-	Read,
-	RootOnly,
-	Minimum,
-	Maximum,
-	ServerLevel,
-	CheckGroupPolicy,
-	CheckDirectAceOnly
+    Fast,
+    Deep,
+    Read,
+    RootOnly,
+    Minimum,
+    Maximum,
+    ServerLevel,
+    CheckGroupPolicy,
+    CheckDirectAceOnly
 }
