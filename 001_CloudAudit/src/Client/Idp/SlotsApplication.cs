@@ -26,6 +26,11 @@ namespace Cloud.Audit.Client.Idp
         private string _slotsUrl;
 
         /// <summary>
+        /// Address of the cloud services run on this machine, which the Local slot uses.
+        /// </summary>
+        public const string LocalUrl = "http://localhost:53263";
+
+        /// <summary>
         /// Get or set Url where caller can consult slot definitions for state-connector application
         /// </summary>
         protected string SlotsUrl
@@ -39,6 +44,10 @@ namespace Cloud.Audit.Client.Idp
         /// </summary>
         protected async Task<string> GetApiUrlAsync()
         {
+            // The Local slot is the cloud services run on this machine; no slot map is consulted.
+            if (_slot == Slot.Local)
+                return LocalUrl;
+
             try
             {
                 // SlotsUrl.Count() throws when SlotsUrl is null; the catch below then returns the
@@ -137,10 +146,10 @@ namespace Cloud.Audit.Client.Idp
                 foreach (var kvp in raw)
                 {
                     // 1) Intentar por nombre del enum
-                    if (!Enum.TryParse<Slot>(kvp.Key, /* ignoreCase: */ true, out var slot))
+                    if (!System.Enum.TryParse<Slot>(kvp.Key, /* ignoreCase: */ true, out var slot))
                     {
                         // 2) Si no coincide por nombre, intentar por número
-                        if (int.TryParse(kvp.Key, out var n) && Enum.IsDefined(typeof(Slot), n))
+                        if (int.TryParse(kvp.Key, out var n) && System.Enum.IsDefined(typeof(Slot), n))
                         {
                             slot = (Slot)n;
                         }
