@@ -20,7 +20,6 @@ using ObtaTia.FileAuditAPI.DatabaseManager;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditLibrary;
-using ObtaTia.FileAuditLibrary.DatabaseManager;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using Microsoft.Win32;
 using FileAuditPolicies;
