@@ -14,7 +14,7 @@ namespace FileAuditCmd
     /// The test commands of the console (/TEST, /DISPLAYCONFIG, /SCANFOLDERS), run against the
     /// IFileAudit API of the service.
     /// </summary>
-    internal static class Samples
+    public static class Samples
     {
         /// <summary>
         /// Runs the script, which makes accesses on the audited paths, then lists the access events
