@@ -13,5 +13,16 @@ namespace ObtaTia.Base.TaskScheduler
 		OnIdle = 5,
 		OnSystemStart = 6,
 		OnLogon = 7,
+		// The names the schedulers and their sections use for the same types.
+		Daily = RunDaily,
+		DailyOnceADay = RunDaily,
+		Weekly = RunWeekly,
+		WEEKLY = RunWeekly,
+		TaskTriggerWeekly = RunWeekly,
+		Monthly = RunMonthly,
+		MonthlyDate = RunMonthly,
+		MonthlyDOW = RunMonthlyDOW,
+		OnIddle = OnIdle,
+		OnBoot = OnSystemStart,
 	}
 }
