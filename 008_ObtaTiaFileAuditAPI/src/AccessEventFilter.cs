@@ -17,7 +17,7 @@ namespace ObtaTia.FileAuditAPI
   /// into SQL conditions by BuildConditions.
   /// </summary>
   [DataContract]
-  public class AccessEventFilter : RealTimeAccessEventFilter, ITimeFilter
+  public class AccessEventFilter : RealTimeAccessEventFilter, ITimeFilter, IFilter
   {
     private DateTime _FromDateTime;
     private DateTime _ToDateTime;
@@ -185,7 +185,7 @@ namespace ObtaTia.FileAuditAPI
     /// The base conditions are merged first, then the time bounds are added with AND only when
     /// their boolean mode is on.
     /// </summary>
-    protected override void BuildConditions(DatabaseHelper.DbConnectionEx cnx, ref MergeableString conditions)
+    protected override void BuildConditions(ObtaTia.DocumentLibrary.DatabaseHelper.DbConnectionEx cnx, ref MergeableString conditions)
     {
       base.BuildConditions(cnx, ref conditions);
       if (BeginMode)

@@ -47,6 +47,12 @@ namespace ObtaTia.FileAuditAPI
         }
 
         /// <summary>
+        /// Marks an entry that only names a computer and is dropped when the configuration is
+        /// loaded (FileAudit.CleanConfiguredServers).
+        /// </summary>
+        public bool IsComputerName { get; set; }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public ConfiguredServer(ComputerItem computer) : base(computer.NetAddress, computer.NetBIOSName)

@@ -321,7 +321,7 @@ namespace ObtaTia.FileAuditAPI
                 // also cover the servers and subscription users already in use.
                 if (MspManager.IsMspLicenseKey(licenseKey))
                 {
-                    InitMspManager();
+                    StartMspServices();
                     newLicense = Task.Run(async () => await mspManagerWeb.GetLicenceInformation()).GetAwaiter().GetResult();
                 }
                 else if (LicenseHelper.TestLicenseKey(licenseKey, Product.FILEAUDIT, ref newLicense))
@@ -584,7 +584,7 @@ namespace ObtaTia.FileAuditAPI
                 };
 
                 // only get 'UserAccount' column from db, more efficient than getting all fields with GetAllAccessEvents
-                return GetValuesCount(usersFilter, nameof(AccessEventInformation.UserAccount));
+                return GetValuesCount(usersFilter, "UserAccount");
             }
             catch (Exception ex)
             {
@@ -727,23 +727,23 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                string lic = this.FileAuditLicense.GetLicenseKey();
+                string lic = FileAuditLicense.GetLicenseKey();
                 // The details are loaded only once and then cached on the licence object.
                 // Managed-provider keys wait up to 15000 for the provider. Later reads return the
                 // cached value, so a failed load is retried on every read.
-                if (this.FileAuditLicense.LicenseInformation == null)
+                if (FileAuditLicense.LicenseInformation == null)
                 {
                     var isMSP = MspManager.IsMspLicenseKey(lic);
                     if (isMSP)
                     {
-                        InitMspManager();
-                        this.FileAuditLicense.LicenseInformation = mspManagerWeb.GetLicenceInformation(15000);
+                        StartMspServices();
+                        FileAuditLicense.LicenseInformation = mspManagerWeb.GetLicenceInformation(15000);
                     }
                     else
-                        this.FileAuditLicense.CheckLicenseKey();
+                        FileAuditLicense.CheckLicenseKey();
                 }
 
-                return this.FileAuditLicense.LicenseInformation;
+                return FileAuditLicense.LicenseInformation;
             }
         }
 

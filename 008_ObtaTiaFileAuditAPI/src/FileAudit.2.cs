@@ -550,7 +550,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, false));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, false));
 		}
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditExAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
 
@@ -591,7 +591,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ReConfigureNtfsAuditAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsReconfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsReconfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
         
@@ -634,7 +634,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void EnforceNtfsAuditInheritAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncEnforceNtfsAuditInherit(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncEnforceNtfsAuditInherit(this, operationId, fileAuditCallBack, auditedPath));
 		}
 
         /// <summary>
@@ -706,7 +706,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void RemoveNTFSAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsAuditRemove(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncNtfsAuditRemove(this, operationId, fileAuditCallBack, auditedPath));
 		}
 		#endregion
 
@@ -1124,7 +1124,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The whole alert table is read again on every get. There is no caching across
                 // calls.
-                FillDataTable query = new FillDataTable(GetOpenConnection(null), "SELECT * FROM FA_Alert");
+                FillDataTable query = new FillDataTable(GetDbConnectionEx(null), "SELECT * FROM FA_Alert");
 
                 // The same list instance is cleared and refilled on every get, so a list returned
                 // earlier changes when the property is read again.

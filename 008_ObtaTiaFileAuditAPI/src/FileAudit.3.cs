@@ -30,8 +30,8 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                accessEvent.PermissionsChanges = accessEvent.AccessType == AccessType.ChangePermission ? StrContentDifference(accessEvent) : string.Empty;
-                accessEvent.NewOwner = accessEvent.AccessType == AccessType.ChangeOwner ? StrAccessMaskDifference(accessEvent) : string.Empty;
+                accessEvent.PermissionsChanges = accessEvent.AccessType == AccessType.ChangePermission ? GetStringForPermissions(accessEvent) : string.Empty;
+                accessEvent.NewOwner = accessEvent.AccessType == AccessType.ChangeOwner ? GetNewOwnerForTakeOwnership(accessEvent) : string.Empty;
                 if (accessEvent.NewFileName == null) accessEvent.NewFileName = string.Empty;
                 List<MonitorRule> monitorRuleList = new List<MonitorRule>();
                 lock (objMonitorRules)
@@ -57,7 +57,7 @@ namespace ObtaTia.FileAuditAPI
                     {
                         if (this.Options.AlertSendingMode == AlertSendingMode.SendToBoth ||
                             this.Options.AlertSendingMode == AlertSendingMode.SendAlertsByEmail)
-                            SendNotfication(rule, encodingTable);
+                            SendNotification(rule, encodingTable);
                     }
                     catch (Exception ex)
                     {
@@ -70,7 +70,7 @@ namespace ObtaTia.FileAuditAPI
                             this.Options.AlertSendingMode == AlertSendingMode.SendAlertsToReport)
                         {
                             Alert sensitiveInformationAlert = new Alert(rule, encodingTable);
-                            sensitiveInformationAlert.SendToDatabase(GetNewFileAuditDatabaseConnection());
+                            sensitiveInformationAlert.SendToDatabase(GetDbConnectionEx());
                         }
 
                         foreach (TriggeredProcess itemProcess in rule.ProcessList)
@@ -406,7 +406,6 @@ namespace ObtaTia.FileAuditAPI
         public void Start()
         {
 
-            this.StartHttpServer();
             this.StartBackgroundServices();
             this.StartScheduler();
             this.StartMailThreadPool();
@@ -429,7 +428,6 @@ namespace ObtaTia.FileAuditAPI
 
         public void Stop()
         {
-            this.StopHttpServer();
             this.StopBackgroundServices();
             this.StopScheduler();
             this.StopMailThreadPool();
@@ -529,11 +527,11 @@ namespace ObtaTia.FileAuditAPI
         {
             foreach (var recipient in monitorRule.Recipients)
             {
-                this.ResolveGroupToList(recipient);
+                this.AddRecipientIfNew(recipient);
             }
             foreach (var processInformation in monitorRule.ProcessList)
             {
-                this.UpdateProcessInformation(processInformation);
+                this.AddTriggeredProcessIfNew(processInformation);
             }
             lock (objMonitorRules)
             {
@@ -765,7 +763,7 @@ namespace ObtaTia.FileAuditAPI
             }
 
             TraceLog.TraceInformation("Scan - Client requested a scan - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 IList<string> computerList = null;
                 TraceLog.TraceInformation("Scan - ScanEngine Lock Acquired - Stop background monitoring");
@@ -809,7 +807,7 @@ namespace ObtaTia.FileAuditAPI
 
 
             TraceLog.TraceInformation("StartMonitor - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("StartMonitor - ScanEngine Lock Acquired.");
                 this.StopMonitor(false);

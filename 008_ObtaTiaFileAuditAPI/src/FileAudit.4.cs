@@ -32,7 +32,7 @@ namespace ObtaTia.FileAuditAPI
             TraceLog.TraceInformation($"Stopping the whole monitoring before {(isShutdown ? "shutdown" : " a new loop")}.");
 
             TraceLog.TraceInformation("StopMonitor - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("StopMonitor - ScanEngine Lock Acquired.");
                 if (deou7bcL9o != null && deou7bcL9o.ScanConfig.RealTime)
@@ -297,7 +297,7 @@ namespace ObtaTia.FileAuditAPI
             }
 
             TraceLog.TraceInformation("ScanFolder - Client requested a scan - Acquiring ScanScanEngine Lock.");
-            lock (bn7uMcoHwN)
+            lock (ScanScanEngineLock)
             {
                 TraceLog.TraceInformation("ScanFolder - ScanScanEngine Lock Acquired");
 
@@ -493,13 +493,13 @@ namespace ObtaTia.FileAuditAPI
                     // The lock order is the monitor lock, then the scan lock. StopMonitor takes
                     // the monitor lock again, which works because Monitor locks are re-entrant on
                     // the same thread.
-                    lock (EiMuHZSQTr)
+                    lock (ScanEngineLock)
                     {
                         TraceLog.TraceInformation("CompactDatabase - ScanEngine Lock Acquired.");
                         StopMonitor();
 
                         TraceLog.TraceInformation("CompactDatabase - Acquiring ScanScanEngineLock Lock.");
-                        lock (bn7uMcoHwN)
+                        lock (ScanScanEngineLock)
                         {
                             TraceLog.TraceInformation("CompactDatabase - ScanScanEngineLock Lock Acquired.");
                             if (qrDy0c2kkT != null)

@@ -37,7 +37,7 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("Starting moving database");
             TraceLog.TraceInformation("MoveDatabase - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("MoveDatabase - ScanEngine Lock Acquired.");
 
@@ -47,7 +47,7 @@ namespace ObtaTia.FileAuditAPI
 
                 //if scanEngine is already running do not start another one
                 TraceLog.TraceInformation("MoveDatabase - Acquiring ScanScanEngineLock Lock.");
-                lock (bn7uMcoHwN)
+                lock (ScanScanEngineLock)
                 {
                     TraceLog.TraceInformation("MoveDatabase - ScanScanEngineLock Lock Acquired.");
                     // A scan that is running would write to the production database while it is
@@ -254,7 +254,7 @@ namespace ObtaTia.FileAuditAPI
                         MigrateAlerts(srcCnx, destCnx);
 
                         // migrate SnapShot table
-                        MigrateSnapShot(srcCnx, destCnx);
+                        MigrateSnapshots(srcCnx, destCnx);
 
                         // migrate Scans table
                         MigrateScans(srcCnx, destCnx);

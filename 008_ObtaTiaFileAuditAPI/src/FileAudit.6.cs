@@ -60,14 +60,14 @@ namespace ObtaTia.FileAuditAPI
         {
             // The source is the connection settings current at the time of the call. A later
             // change of options does not affect an operation that is already queued.
-            AddAsyncOperation(new MoveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new MoveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #region Database archive
 
         public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
-            AddAsyncOperation(new ArchiveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new ArchiveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #endregion Database archive
@@ -695,7 +695,7 @@ namespace ObtaTia.FileAuditAPI
 
         public void GetDatabaseInformationAsync(bool full, System.Guid operationId)
         {
-            AddAsyncOperation(new DataBaseInfoAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), full));
+            QueueAsyncDatabaseOperation(new DataBaseInfoAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), full));
         }
 
         public DatabaseInformation DatabaseInformation

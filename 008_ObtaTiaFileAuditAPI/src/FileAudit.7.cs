@@ -230,7 +230,7 @@ namespace ObtaTia.FileAuditAPI
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
                         WarningsEventLevel = ServiceEventLevel.Warning;
                     }
-                    else if (GetSMTPNotificationLevels().Count == 0)
+                    else if (GetCurrentNotificationLevels().Count == 0)
                     {
                         // Pas de niveau différents de "None" donc pas d'AlertEMailSender pour en traiter
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
@@ -369,7 +369,7 @@ namespace ObtaTia.FileAuditAPI
                             }
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Database Size");
-                            CheckDatabaseSize();
+                            CheckMsAccessDatabaseSize();
 
                             TraceLog.TraceInformation("Scheduler Routine - Cleaning Scan Engine");
                             // Cleaning, integrity checks and StartMonitor run on every licensed
@@ -670,30 +670,26 @@ namespace ObtaTia.FileAuditAPI
         #region Cloud
         public async Task<bool> CloudConnectAsync(string sid)
         {
-            if (await AADB2CManager.Login(sid, true))
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.ResetLoginStatus();
-                // AFTER the login so that that the extra params builder is initialized.
-                CloudServicesManager.ReRegisterServices();
-                GetCloudAccountManager().LoginCompleted(true);
-
-                return true;
+                TraceLog.TraceError("CloudConnect - Cloud Monitor is null!");
+                return false;
             }
 
-            return false;
+            CloudAutoConnect = true;
+            return await cloudAccessEventsMonitor.ConnectAsync(CreateScanAuditConfigFromComputers(ScheduledServers)).ConfigureAwait(false);
         }
 
         public async Task CloudSignoutAsync()
         {
-            if (DoesNotUseAzureB2C)
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.NotifySignOut();
+                TraceLog.TraceError("CloudSignout - Cloud Monitor is null!");
+                return;
             }
-            else
-            {
-                NativeMethods.DelAccessCredentials();
-                await AADB2CManager.Logout();
-            }
+
+            await cloudAccessEventsMonitor.StopAsync().ConfigureAwait(false);
+            CloudAutoConnect = false;
         }
 
         public async Task<bool> CloudUnsubscribeAsync(CloudProvider provider)
@@ -703,39 +699,17 @@ namespace ObtaTia.FileAuditAPI
                 return false;
             }
 
-            // Logs out before fetching the token service, whose token is then overridden below
-            // when the client-side IdP is in use.
-            await AADB2CManager.Logout();
-
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, null);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
+            if (cloudAccessEventsMonitor == null)
             {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
+                TraceLog.TraceError("CloudUnsubscribe - Cloud Monitor is null!");
+                return false;
             }
 
-            const int success = 0;
-            // Codes 3 and 5 are treated as success: the remote link is already gone or not
-            // reachable for this org, so unsubscribe locally anyway.
-            const int invalidOrgID = 3; // The service returns an HTTP 4xx error with the following message: "Failed to retrieve Account for Org Id"
-            const int notAuthorized = 5; // The service returns an HTTP 4xx error with the following message: "AADB2C Access Token with oid %s access to org ID %s as an Administrator but only access to org ID %s "
-
-            int ret = await CloudConnexions.removeDomain(this, cc, provider.Provider).ConfigureAwait(false);
-
-            if (ret == success || ret == invalidOrgID || ret == notAuthorized)
-            {
-                TraceLog.TraceInformation("Cloud unsubscribe successful, got ret={0}", ret);
-                CloudAutoConnect = false;
-                return true;
-            }
-
-            TraceLog.TraceError("Erreur in Unsubscribe - ret={0}", ret);
-
-            return false;
+            await cloudAccessEventsMonitor.UnsubscribeAsync(provider.SubscriptionId).ConfigureAwait(false);
+            RemoveConfiguredServer(provider);
+            // Auto-connect stays on only while at least one cloud provider remains configured.
+            CloudAutoConnect = CloudProviders.Any();
+            return true;
         }
 
         /// <summary>
@@ -770,18 +744,7 @@ namespace ObtaTia.FileAuditAPI
                 return Properties.Resources.CloudSubscriptionError;
             }
 
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, account.Item2);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
-            {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
-            }
-
-            var ret = await CloudConnexions.getSubscriptionUrl(this, cc, provider, internalId).ConfigureAwait(false);
+            var ret = await cloudAccessEventsMonitor.GetCloudSubscriptionUrlAsync(provider, internalId).ConfigureAwait(false);
 
             if (ret == null)
             {

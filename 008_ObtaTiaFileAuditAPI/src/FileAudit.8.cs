@@ -464,7 +464,7 @@ namespace ObtaTia.FileAuditAPI
         {
             foreach (var mailRecipient in scheduledReport.Recipients)
             {
-                LoadRecipientMembers(mailRecipient);
+                AddRecipientIfNew(mailRecipient);
             }
             // This allows old reports to still be edited.
             var currentReportIndex = FindScheduledReport(scheduledReport.InternalName);
@@ -758,7 +758,7 @@ namespace ObtaTia.FileAuditAPI
                 skOytmvfai[clientId.ToString()] = new RealTimeServiceEvent()
                 {
                     ClientId = clientId,
-                    ClientCallBack = GetClientCallBack()
+                    ClientCallBack = fileAuditCallBack
                 };
             }
         }

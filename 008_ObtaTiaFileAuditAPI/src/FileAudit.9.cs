@@ -68,7 +68,7 @@ namespace ObtaTia.FileAuditAPI
 					addresses.Add(new EmailAddress(address));
 
 			email.To = addresses.ToArray();
-			SendMail(email);
+			SendAsync(email);
 		}
 
 		private List<ServiceEventLevel> GetCurrentNotificationLevels()
@@ -503,7 +503,7 @@ namespace ObtaTia.FileAuditAPI
 			Task.Factory.StartNew(() =>
 			{
 				RemoveFromDatabase(ids);
-				UnLockSnapshots(ids);
+				FreeResourcesForSnapshots(ids);
 			});
 		}
 
@@ -569,7 +569,7 @@ namespace ObtaTia.FileAuditAPI
 
         public DataTable GetRawFileSystemObjects(FileSystemFilter fileSystemFilter, int maxRecords)
         {
-            using (DbConnectionEx cnx = GetSqlConnection(fileSystemFilter))
+            using (DbConnectionEx cnx = GetDbConnectionEx(fileSystemFilter))
             {
                 return fileSystemFilter.GetDataSource(cnx, maxRecords);
             }
@@ -584,7 +584,7 @@ namespace ObtaTia.FileAuditAPI
 
         public DataTable GetRawPermissions(PermissionsFilter permissionsFilter, int maxRecords)
         {
-            using (DbConnectionEx cnx = GetSqlConnection(permissionsFilter))
+            using (DbConnectionEx cnx = GetDbConnectionEx(permissionsFilter))
             {
                 return permissionsFilter.GetDataSource(cnx, maxRecords);
             }
@@ -593,7 +593,7 @@ namespace ObtaTia.FileAuditAPI
         
         public DataTable GetAlerts(AlertFilter alertFilter)
         {
-            using (DbConnectionEx cnx = GetSqlConnection(alertFilter))
+            using (DbConnectionEx cnx = GetDbConnectionEx(alertFilter))
             {
                 return alertFilter.GetFilteredAlertTable(cnx);
             }
@@ -775,7 +775,7 @@ namespace ObtaTia.FileAuditAPI
 									else if ((nativeAccess == NtfsAuditStatus.NotInheriting) || (scheduledMaintenance.LastAuditCheckPath != String.Empty))
 									{
 										TraceLog.TraceInformation($"Enforcing audit inheritance on path {configPath} on the server {configPath.ServerName}");
-										string lastEnforcedPath = EnforceAuditInheritance(configPath, scheduledMaintenance);
+										string lastEnforcedPath = EnforceNtfsAuditInheritBackground(configPath, scheduledMaintenance);
 										scheduledMaintenance.LastAuditCheckPath = lastEnforcedPath;
 										if (lastEnforcedPath == String.Empty)
 										{

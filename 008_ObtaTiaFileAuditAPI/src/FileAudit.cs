@@ -79,8 +79,8 @@ namespace ObtaTia.FileAuditAPI
         private static readonly object vNHyv2RM48 = new object();
         private static readonly object GT6yMQPjW7 = new object();
         private static FileAudit aoYyBeuC9X;
-        private readonly object EiMuHZSQTr = new object();
-        private readonly object bn7uMcoHwN = new object();
+        private readonly object ScanEngineLock = new object();
+        private readonly object ScanScanEngineLock = new object();
         private readonly object CUoyFdVV7T = new object();
         private readonly object SA5yJgkofR = new object();
         private readonly object mNxyccrbNJ = new object();
@@ -491,12 +491,12 @@ namespace ObtaTia.FileAuditAPI
 
         public void RevokeLicenseAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public void RevokeLicenseAndRemoveNtfsAuditAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public bool IsServerLicensed(string serverName)

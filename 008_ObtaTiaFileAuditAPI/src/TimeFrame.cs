@@ -231,7 +231,7 @@ namespace ObtaTia.FileAuditAPI
 
     }
 
-    public string GetSqlCondition( DatabaseHelper.DbConnectionEx cnx )
+    public string GetSqlCondition( ObtaTia.DocumentLibrary.DatabaseHelper.DbConnectionEx cnx )
     {
 
       string ret = string.Empty;

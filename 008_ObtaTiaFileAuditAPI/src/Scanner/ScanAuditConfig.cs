@@ -13,6 +13,8 @@ using DisplayAttribute = ObtaTia.DocumentLibrary.DocumentConfigurations.DisplayA
 
 namespace ObtaTia.FileAuditAPI.Scanner
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     [Display("Scan file accesses", "FileAuditScanner", 0, "StartHere")]
     public class ScanAuditConfig : ScanConfig, IScanConfig
     {

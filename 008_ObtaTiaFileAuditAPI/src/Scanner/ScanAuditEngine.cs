@@ -10,6 +10,8 @@ using NativeLibrary;
 
 namespace ObtaTia.FileAuditAPI.Scanner
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     /// <summary>
     /// Class to scan the target computers that 
     /// are collected in the scan configuration.
