@@ -59,6 +59,18 @@ namespace ObtaTia.FileAuditAPI.Properties {
             }
         }
         
+        public static string CloudSubscriptionError {
+            get {
+                return ResourceManager.GetString("CloudSubscriptionError", resourceCulture);
+            }
+        }
+        
+        public static string LicenseKeyNotValid {
+            get {
+                return ResourceManager.GetString("LicenseKeyNotValid", resourceCulture);
+            }
+        }
+        
         public static string Alert_MassAlert {
             get {
                 return ResourceManager.GetString("Alert_MassAlert", resourceCulture);

@@ -3,7 +3,8 @@ using static ObtaTia.DocumentLibrary.DatabaseHelper.TableDefinition;
 
 namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 {
-	// The folder-scan (snapshot) tables. Each snapshot table gets id_snapshot from SnapshotTable;
+	// The folder-scan (snapshot) tables. Each snapshot table gets id_snapshot from SnapshotTable,
+	// and server_name from ComputerDomainTable where ComputerDomainField names it;
 	// the columns are those the queries, the archive and the merge code read. They came with the
 	// snapshots release (v561: GetDatabaseVersion reports v561 while "snapshots" is missing).
 
@@ -42,7 +43,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		public servers()
 			: base(new FieldDefinition[]
 			{
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, FieldConstraint.PartialPrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("domain_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("scantime", FieldType.DateTime, DbVersion.v561),
 				new WRFieldDefinition("type", FieldType.Integer, DbVersion.v561),
@@ -64,7 +64,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			: base(new FieldDefinition[]
 			{
 				new WRFieldDefinition("id_realfolder", FieldType.Integer, FieldConstraint.PartialPrimaryKey, DbVersion.v561),
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("pathname", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("account_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("id_acl", FieldType.Integer, DbVersion.v561),
@@ -90,7 +89,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			: base(new FieldDefinition[]
 			{
 				new WRFieldDefinition("id_realfile", FieldType.Integer, FieldConstraint.PartialPrimaryKey, DbVersion.v561),
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("pathname", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("account_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("id_acl", FieldType.Integer, DbVersion.v561),
@@ -117,7 +115,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			: base(new FieldDefinition[]
 			{
 				new WRFieldDefinition("id_scan", FieldType.Integer, DbVersion.v561),
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("EventLevel", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.Text, DbVersion.v561),
 			}, DbVersion.v561)
@@ -138,7 +135,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			: base(new FieldDefinition[]
 			{
 				new WRFieldDefinition("id_share", FieldType.Integer, FieldConstraint.PartialPrimaryKey, DbVersion.v561),
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("share_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("pathname", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("id_acl", FieldType.Integer, DbVersion.v561),
@@ -158,7 +154,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		public software()
 			: base(new FieldDefinition[]
 			{
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("version", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
@@ -178,7 +173,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		public users()
 			: base(new FieldDefinition[]
 			{
-				new WRFieldDefinition("server_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("account_name", FieldType.VarChar, 254, DbVersion.v561),
 				new WRFieldDefinition("sid", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)

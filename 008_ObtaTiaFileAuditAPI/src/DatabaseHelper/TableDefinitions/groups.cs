@@ -7,7 +7,6 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
         public groups()
             : base(new FieldDefinition[]
                 {
-                    new WRFieldDefinition("server_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
                     new WRFieldDefinition("account_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
                     new WRFieldDefinition("member_name", TableDefinition.FieldType.VarChar, 254, DbVersion.v561),
                 }, DbVersion.v561)
