@@ -14,6 +14,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
     using ObtaTia.ConfigurationItems;
     using ObtaTia.DocumentLibrary;
     using ObtaTia.DocumentLibrary.Controls;
+    using MetroButton = ObtaTia.DocumentLibrary.Controls.MetroButton;
     using ObtaTia.FileAuditAPI;
     using ObtaTia.FileAuditLibrary.Controls;
     using Properties;

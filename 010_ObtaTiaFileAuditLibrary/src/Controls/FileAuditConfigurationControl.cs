@@ -23,7 +23,10 @@ namespace ObtaTia.FileAuditLibrary.Controls
         {
             Invalid,
             Current,
-            CurrentModified
+            CurrentModified,
+            CurrentError,
+            NotLoaded,
+            Unknown
         }
 
         #endregion

@@ -19,6 +19,7 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using ObtaTia.FileAuditLibrary.Properties;
 using Microsoft.Win32;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 
 namespace ObtaTia.FileAuditLibrary.Controls
 {

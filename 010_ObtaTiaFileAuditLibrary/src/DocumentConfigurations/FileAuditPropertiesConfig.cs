@@ -543,8 +543,8 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		string pageGroup = "";
 		AddPage("ScanOptions", Resources.SettingsScanOptions, pageGroup, typeof(Scanner.FileAuditScanSection));
 		AddPage("Database", Resources.SettingsDatabase, pageGroup, typeof(FileAuditDatabaseSection), check: false, FileAudit, null);
-		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(MetroEmailSettingsSection), check: false, FileAudit, null);
-		AddPage("Accounts", Resources.SettingsAccounts, pageGroup, typeof(MetroAccountsSection));
+		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroEmailSettingsSection), check: false, FileAudit, null);
+		AddPage("Accounts", Resources.SettingsAccounts, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroAccountsSection));
 		AddPage("License", Resources.SettingsLicense, pageGroup, typeof(LicenseSection), check: false, FileAudit, FileAuditCallBack);
 		AddPage("Permissions", Resources.SettingsPermissions, pageGroup, typeof(PermissionsSection), check: false, FileAudit, null);
 		AddPage("Service", Resources.SettingsService, pageGroup, typeof(ConfigurationSections.OptionsSections.ServiceSection), check: false, FileAudit, null);

@@ -37,7 +37,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 		/// else the list box selection. Any other mode uses the only rule when there is exactly
 		/// one, or else the list box selection. That selection may be null if nothing is picked.
 		/// </summary>
-		private MonitorRule SelectedRule { get { return rule_Mode == MonitorRuleEditingMode.CreateNewRule ? null : rule_Mode == MonitorRuleEditingMode.EditExistingRule || rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule || rule_Mode == MonitorRuleEditingMode.DeleteExistingRule ? SelectedRules.Length == 1 ? SelectedRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem : FileAudit.MonitorRules.Count == 1 ? FileAudit.MonitorRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem; } }
+		private MonitorRule SelectedRule { get { return rule_Mode == MonitorRuleEditingMode.AddPathToNewRule ? null : rule_Mode == MonitorRuleEditingMode.EditExistingRule || rule_Mode == MonitorRuleEditingMode.RemoveFromExistingRule || rule_Mode == MonitorRuleEditingMode.DeleteExistingRule ? SelectedRules.Length == 1 ? SelectedRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem : FileAudit.MonitorRules.Count == 1 ? FileAudit.MonitorRules[0] : (MonitorRule)listBoxControlMonitorRules.SelectedItem; } }
 		/// <summary>
 		/// The mode lives in the radio group as an int, so the enum values must match the order of
 		/// its items.
@@ -177,14 +177,14 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				{
 					xtraTabControlMain.SelectedTabPage = lastPage;
 				}
-				else if (rule_Mode == MonitorRuleEditingMode.CreateNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
+				else if (rule_Mode == MonitorRuleEditingMode.AddPathToNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
 				{
 					xtraTabControlMain.SelectedTabPage = tabPage9_CreateMonitorRule;
 				}
 			}
 			else if (direction == Direction.Backward && current == tabPage9_CreateMonitorRule)
 			{
-				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
+				if (rule_Mode == MonitorRuleEditingMode.AddPathToNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule && SelectedRules.Length == 1)
 				{
 					xtraTabControlMain.SelectedTabPage = tabPage7_MonitorPath;
 				}
@@ -193,7 +193,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			{
 				// A new rule cannot reuse an existing name. Returning here leaves the current page
 				// in place so the user can change the name.
-				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule && FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
+				if (rule_Mode == MonitorRuleEditingMode.AddPathToNewRule && FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
 				{
 					MetroMessageBox.Show(Properties.Resources.MonitorRuleNameAlreadyExists, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Error);
 					return;
@@ -225,7 +225,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
 			if (direction == Direction.Forward && current == tabPage9_CreateMonitorRule)
 			{
-				if (rule_Mode == MonitorRuleEditingMode.CreateNewRule)
+				if (rule_Mode == MonitorRuleEditingMode.AddPathToNewRule)
 				{
 					labelPage9Title.Text = Properties.Resources.CreateNewMonitorRule;
 				}
@@ -507,7 +507,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				if (ShowMonitorConfiguration)
 				{
 					#region Configure monitor rule
-					if (rule_Mode == MonitorRuleEditingMode.AddPathToExistingRule || rule_Mode == MonitorRuleEditingMode.CreateNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule)
+					if (rule_Mode == MonitorRuleEditingMode.AddPathToExistingRule || rule_Mode == MonitorRuleEditingMode.AddPathToNewRule || rule_Mode == MonitorRuleEditingMode.EditExistingRule)
 					{
 						SetMonitorRule(SelectedRule);
 						_actionsResult.Add(new ImageListBoxItem(Properties.Resources.MonitorRuleSaved, 1));

@@ -556,7 +556,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				if (ShowMonitorConfiguration)
 				{
 					if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToExistingRule ||
-						MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault ||
+						MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule ||
 						MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule
 						)
 					{
@@ -600,18 +600,18 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 					|| (MonitorRuleEditingMode == MonitorRuleEditingMode.RemoveFromExistingRule && FileMonitorRules.Length == 1)
 					|| (MonitorRuleEditingMode == MonitorRuleEditingMode.DeleteExistingRule && FileMonitorRules.Length == 1))
 					e.Page = firstPage;
-				else if (MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault || (MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule && FileMonitorRules.Length == 1))
+				else if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule || (MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule && FileMonitorRules.Length == 1))
 					e.Page = wizardPageMonitorRule9;
 			}
 			else if (e.Direction == Direction.Backward && e.PrevPage == wizardPageMonitorRule9)
 			{
-				if (MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault || (MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule && FileMonitorRules.Length == 1))
+				if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule || (MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule && FileMonitorRules.Length == 1))
 					e.Page = wizardPageMonitorSetup7;
 			}
 			else if (e.Direction == Direction.Forward && e.PrevPage == wizardPageMonitorRule9)
 			{
 				// Creating a new rule under an existing name keeps the wizard on the page.
-				if (MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault && FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
+				if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule && FileAudit.DoesMonitorRuleExists(textEditMonitorRuleName.Text))
 				{
 					ObtaTia.DocumentLibrary.Forms.MetroMessageBox.Show(Properties.Resources.MonitorRuleNameAlreadyExists, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Warning); e.Cancel = true;
 				}
@@ -635,7 +635,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
 			if (e.Direction == Direction.Forward && e.Page == wizardPageMonitorRule9)
 			{
-				if (MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault)
+				if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule)
 					wizardPageMonitorRule9.Text = Properties.Resources.CreateNewMonitorRule;
 				else
 					wizardPageMonitorRule9.Text = Properties.Resources.ModifyMonitorRule;
@@ -681,7 +681,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 		{
 			get
 			{
-				if (MonitorRuleEditingMode == MonitorRuleEditingMode.MonitorRuleExistsAsDefault)
+				if (MonitorRuleEditingMode == MonitorRuleEditingMode.AddPathToNewRule)
 					return null;
 				if (MonitorRuleEditingMode == MonitorRuleEditingMode.EditExistingRule ||
 						MonitorRuleEditingMode == MonitorRuleEditingMode.RemoveFromExistingRule ||

@@ -310,10 +310,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
 
             if (_AlertConfigurationControl != null)
             {
-                // The tab shows Needed whenever the section has been changed and Ok otherwise.
+                // The tab shows CurrentModified whenever the section has been changed and Current otherwise.
                 _AlertConfigurationControl.TabHoursState = this.IsModified
-                    ? FileAuditConfigurationControl.TabState.Needed
-                    : FileAuditConfigurationControl.TabState.Ok;
+                    ? FileAuditConfigurationControl.TabState.CurrentModified
+                    : FileAuditConfigurationControl.TabState.Current;
             }
         }
 

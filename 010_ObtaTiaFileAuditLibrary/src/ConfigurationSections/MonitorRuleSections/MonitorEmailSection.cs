@@ -40,11 +40,11 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
             // document's control is not an AlertConfigurationControl.
             if (alertConfigurationControl != null)
             {
-                // The recipients tab shows Complete only when there are unsaved edits and at least
-                // one recipient; otherwise it reverts to Default.
+                // The recipients tab shows CurrentModified only when there are unsaved edits and at least
+                // one recipient; otherwise it reverts to Current.
                 alertConfigurationControl.TabRecipientsState = base.IsModified && RecipientCount > 0
-                    ? FileAuditConfigurationControl.TabState.Complete
-                    : FileAuditConfigurationControl.TabState.Default;
+                    ? FileAuditConfigurationControl.TabState.CurrentModified
+                    : FileAuditConfigurationControl.TabState.Current;
             }
         }
 

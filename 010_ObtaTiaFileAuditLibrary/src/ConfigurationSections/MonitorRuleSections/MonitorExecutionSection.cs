@@ -113,8 +113,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections {
 
             if (this._AlertConfigurationControl != null)
                 this._AlertConfigurationControl.TabExecutionState = (this.IsModified)
-                    ? FileAuditConfigurationControl.TabState.Modified
-                    : FileAuditConfigurationControl.TabState.Valid;
+                    ? FileAuditConfigurationControl.TabState.CurrentModified
+                    : FileAuditConfigurationControl.TabState.Current;
         }
 
         private void comboBoxEditProcessList_SelectedIndexChanged(object sender, EventArgs e) {

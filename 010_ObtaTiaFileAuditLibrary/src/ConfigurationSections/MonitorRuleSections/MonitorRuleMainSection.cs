@@ -442,9 +442,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
                 (errorLatencyPeriod)
             )
             ?
-                (FileAuditConfigurationControl.TabState.DontNext)
+                (FileAuditConfigurationControl.TabState.CurrentError)
             :
-                (FileAuditConfigurationControl.TabState.Next);
+                (FileAuditConfigurationControl.TabState.CurrentModified);
         }
 
         private void accessesBaseControl1_ComboBox_EditValueChanged(object sender, EventArgs e)

@@ -72,9 +72,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
         {
             if (isLoaded) return;
             var isModified = _NewAuditedPathList.Count > 0 && _IsModified;
-            // The paths tab shows Normal only when at least one path exists and the list was
-            // modified; an empty list always shows Warning.
-            _AlertConfigurationControl.TabPathsState = isModified ? FileAuditConfigurationControl.TabState.Normal : FileAuditConfigurationControl.TabState.Warning;
+            // The paths tab shows CurrentModified only when at least one path exists and the list was
+            // modified; an empty list always shows NotLoaded.
+            _AlertConfigurationControl.TabPathsState = isModified ? FileAuditConfigurationControl.TabState.CurrentModified : FileAuditConfigurationControl.TabState.NotLoaded;
 
         }
         #endregion

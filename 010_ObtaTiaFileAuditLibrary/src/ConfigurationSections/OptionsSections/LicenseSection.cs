@@ -10,6 +10,7 @@ using ObtaTia.DocumentLibrary.Controls;
 using DevExpress.Utils;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditAPI;
+using LicenseStatus = ObtaTia.FileAuditAPI.LicenseStatus;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using ObtaTia.FileAuditLibrary.Properties;
