@@ -432,7 +432,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
 				// The rule is already saved at this point; the mail warning only keeps the user on
 				// this screen rather than returning to the rules list.
-				if (base.TestRight(FileAuditRights.Group))
+				if (base.TestRight(FileAuditRights.MonitorConfigurator))
 				{
 					if ((string.IsNullOrEmpty(base.FileAudit.Options.SmtpServer)) || (string.IsNullOrEmpty(base.FileAudit.Options.From)))
 					{

@@ -170,7 +170,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         {
             // Without the ManageMonitorRules right, no tiles are built and the dictionary stays
             // empty.
-            if (!this.TestRight(FileAuditAPI.FileAuditRights.ManageMonitorRules))
+            if (!this.TestRight(FileAuditAPI.FileAuditRights.MonitorConfigurator))
                 return;
 
             this.ConstructTileConfigurations();

@@ -100,9 +100,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 return;
             }
 
-            // The grid is filled only for users with the Administrator right. Others get an empty
+            // The grid is filled only for users with the AuditConfigurator right. Others get an empty
             // grid.
-            if (!TestRight(FileAuditRights.Administrator))
+            if (!TestRight(FileAuditRights.AuditConfigurator))
             {
                 return;
             }

@@ -99,7 +99,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 return;
             }
 
-            if (!TestRight(FileAuditRights.GlobalRead))
+            if (!TestRight(FileAuditRights.Auditor))
             {
                 return;
             }

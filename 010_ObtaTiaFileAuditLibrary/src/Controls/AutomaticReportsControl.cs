@@ -36,7 +36,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             }
 
             // Users without manage rights get an empty page with no tiles.
-            if (!TestRight(FileAuditAPI.FileAuditRights.Manage))
+            if (!TestRight(FileAuditAPI.FileAuditRights.Auditor))
             {
                 return;
             }
@@ -52,7 +52,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         {
             // The rights check is repeated here because InitializeControl calls this without
             // passing through the Load handler.
-            if (!TestRight(FileAuditAPI.FileAuditRights.Manage))
+            if (!TestRight(FileAuditAPI.FileAuditRights.Auditor))
             {
                 return;
             }

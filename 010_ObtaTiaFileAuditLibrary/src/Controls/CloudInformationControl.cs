@@ -107,7 +107,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             this.tileControlProvider.Groups.Add(tileGroup1);
             this.tileControlProvider.ItemSize = 100;
 
-            if (!TestRight(FileAuditRights.Control))
+            if (!TestRight(FileAuditRights.ServerAdmin))
             {
                 TraceLog.TraceError("LoadTileItems - Insufficient rights!");
                 ActivateTileItems(true);

@@ -284,7 +284,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         private void TileAddAlert_ItemClick(object sender, TileItemEventArgs e)
         {
             // Alert configuration opens only for users holding the admin right.
-            if (TestRight(FileAuditRights.AdminRight)) FileAuditMetroHelper.ActivatePage("AlertConfigurationControl", false);
+            if (TestRight(FileAuditRights.MonitorConfigurator)) FileAuditMetroHelper.ActivatePage("AlertConfigurationControl", false);
             else MetroMessageBox.Show("No administrative rights !", MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Warning);
         }
 

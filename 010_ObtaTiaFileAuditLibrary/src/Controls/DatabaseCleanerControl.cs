@@ -130,8 +130,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
         #region Override
         public override void InitializeControl()
         {
-            // Only administrators get the schedule and information loaded.
-            if (!TestRight(FileAuditRights.Administrator))
+            // Only server administrators get the schedule and information loaded.
+            if (!TestRight(FileAuditRights.ServerAdmin))
                 return;
 
             LoadScheduleConfig();

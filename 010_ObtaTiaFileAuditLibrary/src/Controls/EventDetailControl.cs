@@ -113,7 +113,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         {
             // Only administrators see the button. For others the menu is never built and
             // dropDownButtonAddAlert_ContextMenu stays null.
-            dropDownButtonAddAlert.Visible = TestRight(FileAuditRights.Admin);
+            dropDownButtonAddAlert.Visible = TestRight(FileAuditRights.MonitorConfigurator);
             if (!dropDownButtonAddAlert.Visible)
                 return;
 
@@ -275,7 +275,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         {
             ((FlyoutDialog)this.Parent).DialogResult = DialogResult.OK;
             ((FlyoutDialog)this.Parent).Close();
-            if (TestRight(FileAuditRights.Admin))
+            if (TestRight(FileAuditRights.MonitorConfigurator))
             {
                 // These static settings are assigned before ActivatePage, so the alert page sees
                 // them when it is activated.

@@ -75,9 +75,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
 		/// </summary>
 		public override void InitializeControl()
 		{
-			// Without the Validate right the controls keep their designer defaults and nothing is
+			// Without the ServerAdmin right the controls keep their designer defaults and nothing is
 			// loaded.
-			if (!TestRight(FileAuditRights.Validate))
+			if (!TestRight(FileAuditRights.ServerAdmin))
 			{
 				return;
 			}

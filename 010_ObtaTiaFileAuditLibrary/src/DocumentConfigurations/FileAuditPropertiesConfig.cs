@@ -517,7 +517,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		FileAuditCallBack = fileAuditCallBack;
 		// Options are copied only for users with the Options right, leaving _options null
 		// otherwise.
-		if ((FileAudit.GetMyRights() & FileAuditRights.Options) != 0)
+		if ((FileAudit.GetMyRights() & FileAuditRights.ServerAdmin) != 0)
 		{
 			_options = FileAudit.Options;
 		}
@@ -529,7 +529,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 	public override void SaveProperties()
 	{
 		// Rights are checked again at save time, and a null snapshot is never written back.
-		if ((FileAudit.GetMyRights() & FileAuditRights.Options) != 0)
+		if ((FileAudit.GetMyRights() & FileAuditRights.ServerAdmin) != 0)
 		{
 			if (_options != null)
 			{
@@ -566,7 +566,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		{
 			RemovePage("Permissions");
 		}
-		if ((myRights & FileAuditRights.Options) == 0)
+		if ((myRights & FileAuditRights.ServerAdmin) == 0)
 		{
 			RemovePage("Accounts");
 			RemovePage("Database");

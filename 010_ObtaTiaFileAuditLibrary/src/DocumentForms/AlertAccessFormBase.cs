@@ -573,7 +573,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
       {
          // Rights are re-read from the service on each query rather than taken from the cached
          // _myRight.
-         if ((FileAudit.GetMyRights() & FileAuditRights.QueryData) == 0)
+         if ((FileAudit.GetMyRights() & FileAuditRights.Auditor) == 0)
             throw new UserException(FileAuditLibrary.Properties.Resources.NotAllowSeeFileAccessData);
          return GetAccesses(GetAlertFilters());
       }
@@ -1043,7 +1043,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         CreatePopupMenuItem(_popupMenu.ItemLinks, "Print", FileAuditLibrary.Properties.Resources.Print, OnPrintPopup, isSelected, icon: FileAuditLibrary.Properties.Resources.icon_print_16x16, shortcut: new BarShortcut(Keys.Control | Keys.P));
 
         CreatePopupMenuItem(_popupMenu.ItemLinks, "ExportData", FileAuditLibrary.Properties.Resources.ExportData, OnExportPopup, isSelected, icon: FileAuditLibrary.Properties.Resources.icon_export_16x16);
-        CreatePopupMenuItem(_popupMenu.ItemLinks, "ScheduleThisReport", FileAuditLibrary.Properties.Resources.Popup_ScheduleReport, OnScheduleThisReport, TestRight(FileAuditRights.UseScheduler) & isRegular, true, icon: FileAuditLibrary.Properties.Resources.icon_scheduled_16x16);
+        CreatePopupMenuItem(_popupMenu.ItemLinks, "ScheduleThisReport", FileAuditLibrary.Properties.Resources.Popup_ScheduleReport, OnScheduleThisReport, TestRight(FileAuditRights.Auditor) & isRegular, true, icon: FileAuditLibrary.Properties.Resources.icon_scheduled_16x16);
 
       }
 

@@ -383,7 +383,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "ExportData", ResxResources.ExportData,
 				ButtonExportData_ItemClick, hasData, false, ResxResources.icon_export_16x16, null);
 			AddBarButtonItem(_BarManager, _PopupMenuActions.ItemLinks, "ScheduleThisReport", ResxResources.Popup_ScheduleReport,
-				ButtonScheduleReport_ItemClick, TestRight(FileAuditRights.ScheduleReports) & isProductionDatabase, true, ResxResources.icon_scheduled_16x16, null);
+				ButtonScheduleReport_ItemClick, TestRight(FileAuditRights.Auditor) & isProductionDatabase, true, ResxResources.icon_scheduled_16x16, null);
 			AddCheckBoxMenuButton(_PopupMenuActions.ItemLinks, "RealTime", ResxResources.Popup_RealTime,
 				ButtonRealTime_ItemClick, hasData & isProductionDatabase, true, ResxResources.icon_realtime_16x16, _accessFilters.RealTime);
 		}

@@ -921,7 +921,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
             //Create Schedule Report button
             AddPopupButton(popupMenuExportDesigner.ItemLinks, "ScheduleThisReport",
-                Resources.Popup_ScheduleReport, scheduleReportToolStripMenuItem_ItemClick, TestRight(FileAuditRights.CanScheduleReport) && databaseTypeReadOnly, true, Resources.icon_scheduled_16x16);
+                Resources.Popup_ScheduleReport, scheduleReportToolStripMenuItem_ItemClick, TestRight(FileAuditRights.Auditor) && databaseTypeReadOnly, true, Resources.icon_scheduled_16x16);
         }
 
         /// <summary>
@@ -1302,7 +1302,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             // Rights are checked again on each load, so rights revoked since the form opened stop
             // the query with a user message.
-            if ((FileAudit.GetMyRights() & FileAuditRights.CanReadData) == 0)
+            if ((FileAudit.GetMyRights() & FileAuditRights.Permissions) == 0)
             {
                 throw new UserException(Resources.NotAllowSeeFileAccessData);
             }

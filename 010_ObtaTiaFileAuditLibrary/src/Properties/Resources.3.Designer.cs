@@ -520,6 +520,24 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Archive database not found..
+        /// </summary>
+        internal static string ErrorArchive {
+            get {
+                return ResourceManager.GetString("ErrorArchive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select another archive database..
+        /// </summary>
+        internal static string ErrorArchiveSelectAnother {
+            get {
+                return ResourceManager.GetString("ErrorArchiveSelectAnother", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Pesquisa uma cadeia de caracteres localizada semelhante a Input format is not correct: Please fill in one of the fields with &apos;,&apos; to separate it..
         /// </summary>
         internal static string ErrorFilterGroup {

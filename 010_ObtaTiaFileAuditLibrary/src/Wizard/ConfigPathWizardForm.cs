@@ -325,7 +325,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 objectAuditEnabled = value;
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
                 pictureBoxObjectAccessAudit.Image = objectAuditEnabled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlObjectAudit.Text = objectAuditEnabled ? Resources.ObjectAccessConfiguredServer : hasRight ? Resources.ObjectAccessNeedConfiguredServer : Resources.ObjectAccessNeedConfiguredServerNotRights;
                 if (canClickNextVisible)
@@ -346,7 +346,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 ntfsAuditConfigured = value;
 
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
                 pictureBoxNtfsConfigured.Image = ntfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlNtfsStatus.Text = ntfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditNeedConfiguredPath : Resources.NtfsAuditNeedConfiguredPathNoRights;
@@ -371,7 +371,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 ntfsAuditInherited = value;
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
                 pictureBoxNtfsConfiguredMissInherit.Image = ntfsAuditInherited ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlPageStatusServerMissInherit.Text = ntfsAuditInherited ? Resources.NtfsAuditInheritedConfigured : hasRight ? Resources.NtfsAuditInheritedNeedConfigured : Resources.NtfsAuditInheritedNeedConfiguredNoRights;
                 if (canClickNextVisible)
@@ -397,7 +397,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 alreadyNtfsAuditConfigured = value;
                 if (alreadyNtfsAuditConfigured)
                 {
-                    bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                    bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
                     pictureBoxNtfsConfigured.Image = !alreadyNtfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                     labelControlNtfsStatus.Text = !alreadyNtfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditAlreadyConfigured : Resources.NtfsAuditAlreadyConfiguredNoRights;
@@ -424,7 +424,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 serverLicensed = value;
 
                 bool hasLicense = FileAudit.LicenseAvailableForServer(pathFilter.ServerName);
-                bool hasPathRight = myHasRights(FileAuditRights.ConfigureMonitors);
+                bool hasPathRight = myHasRights(FileAuditRights.MonitorConfigurator);
                 pictureBoxServerLicensed.Image = serverLicensed ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasLicense ? (hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error) : (ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error);
                 labelControlLicenseStatus.Text = serverLicensed ? Resources.LicenseAuditedServer : hasLicense ? (hasPathRight ? Resources.LicenseNotAuditedServer : Resources.LicenseNotAuditedServerNoRights) : Resources.NoLicenseAvailable;
                 if (canClickNextVisible)
@@ -449,7 +449,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 serverScheduled = value;
-                bool hasPathRight = myHasRights(FileAuditRights.ConfigureMonitors);
+                bool hasPathRight = myHasRights(FileAuditRights.MonitorConfigurator);
 
 
                 // Without ConfigureMonitors the icon is info rather than error, so a missing

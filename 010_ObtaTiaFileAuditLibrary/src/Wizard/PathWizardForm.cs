@@ -193,7 +193,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			set
 			{
 				objectAuditEnabled = value;
-				bool procAllowed = procedureStatusAllowed(FileAuditRights.ConfigureSacl);
+				bool procAllowed = procedureStatusAllowed(FileAuditRights.AuditConfigurator);
 
 				pictureObjectAccess.Image = objectAuditEnabled ? Properties.Resources.wizard_info : procAllowed ? Properties.Resources.wizard_alert : Properties.Resources.wizard_error;
 				labelObjectAccess.Text = objectAuditEnabled ? Properties.Resources.ObjectAccessConfiguredServer : procAllowed ? Properties.Resources.ObjectAccessNeedConfiguredServer : Properties.Resources.ObjectAccessNeedConfiguredServerNotRights;
@@ -213,7 +213,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			set
 			{
 				ntfsAuditConfigured = value;
-				bool procAllowed = procedureStatusAllowed(FileAuditRights.ConfigureSacl);
+				bool procAllowed = procedureStatusAllowed(FileAuditRights.AuditConfigurator);
 
 				pictureNtfs.Image = ntfsAuditConfigured ? Properties.Resources.wizard_info : procAllowed ? Properties.Resources.wizard_alert : Properties.Resources.wizard_error;
 				labelNtfs.Text = ntfsAuditConfigured ? Properties.Resources.NtfsAuditConfiguredPath : procAllowed ? Properties.Resources.NtfsAuditNeedConfiguredPath : Properties.Resources.NtfsAuditNeedConfiguredPathNoRights;
@@ -231,7 +231,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			set
 			{
 				isNtfsAuditInherited = value;
-				bool procAllowed = procedureStatusAllowed(FileAuditRights.ConfigureSacl);
+				bool procAllowed = procedureStatusAllowed(FileAuditRights.AuditConfigurator);
 
 				pictureInherited.Image = isNtfsAuditInherited ? Properties.Resources.wizard_info : procAllowed ? Properties.Resources.wizard_alert : Properties.Resources.wizard_error;
 				labelInherited.Text = isNtfsAuditInherited ? Properties.Resources.NtfsAuditInheritedConfigured : procAllowed ? Properties.Resources.NtfsAuditInheritedNeedConfigured : Properties.Resources.NtfsAuditInheritedNeedConfiguredNoRights;
@@ -255,7 +255,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// NtfsAuditConfigured wrote. This means it must be set after NtfsAuditConfigured.
 				if (ntfsAuditAlreadyConfigured)
 				{
-					bool procAllowed = procedureStatusAllowed(FileAuditRights.ConfigureSacl);
+					bool procAllowed = procedureStatusAllowed(FileAuditRights.AuditConfigurator);
 
 					pictureNtfs.Image = !ntfsAuditAlreadyConfigured ? Properties.Resources.wizard_info : procAllowed ? Properties.Resources.wizard_alert : Properties.Resources.wizard_error;
 					labelNtfs.Text = !ntfsAuditAlreadyConfigured ? Properties.Resources.NtfsAuditConfiguredPath : procAllowed ? Properties.Resources.NtfsAuditAlreadyConfigured : Properties.Resources.NtfsAuditAlreadyConfiguredNoRights;
@@ -285,7 +285,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 				// This queries FileAudit, so FileAudit and pathFilter must be set before this
 				// property.
 				bool licenseAvailable = FileAudit.LicenseAvailableForServer(pathFilter.ServerName);
-				bool procAllowed = procedureStatusAllowed(FileAuditRights.AdministerServer);
+				bool procAllowed = procedureStatusAllowed(FileAuditRights.ServerAdmin);
 
 				pictureLicense.Image = serverLicensed ? Properties.Resources.wizard_info : licenseAvailable ? (procAllowed ? Properties.Resources.wizard_alert : Properties.Resources.wizard_error) : Properties.Resources.wizard_error;
 				labelLicense.Text = serverLicensed ? Properties.Resources.LicenseAuditedServer : licenseAvailable ? (procAllowed ? Properties.Resources.LicenseNotAuditedServer : Properties.Resources.LicenseNotAuditedServerNoRights) : Properties.Resources.NoLicenseAvailable;
@@ -305,7 +305,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 			set
 			{
 				serverScheduled = value;
-				bool procAllowed = procedureStatusAllowed(FileAuditRights.AdministerServer);
+				bool procAllowed = procedureStatusAllowed(FileAuditRights.ServerAdmin);
 
 				// Without rights, the schedule row shows the info icon. This row never changes the
 				// Next state.

@@ -116,7 +116,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 
             bool ready = base.GetIsReady();
             if (automaticReportCC != null)
-                automaticReportCC.TabMainState = ready ? FileAuditConfigurationControl.TabState.Valid : FileAuditConfigurationControl.TabState.Default;
+                automaticReportCC.TabMainState = ready ? FileAuditConfigurationControl.TabState.CurrentModified : FileAuditConfigurationControl.TabState.Current;
 
             return ready;
         }

@@ -61,8 +61,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             base.UpdateButtonSave();
             if (automaticReportCC != null)
                 automaticReportCC.TabRecipientsState = IsModified && RecipientCount >= 0 
-                    ? FileAuditConfigurationControl.TabState.Valid 
-                    : FileAuditConfigurationControl.TabState.Default;
+                    ? FileAuditConfigurationControl.TabState.CurrentModified 
+                    : FileAuditConfigurationControl.TabState.Current;
         }
 
 

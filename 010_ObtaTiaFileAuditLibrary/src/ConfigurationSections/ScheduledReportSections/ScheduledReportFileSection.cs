@@ -139,7 +139,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             // The configuration control is looked up by name in the constructor and may be
             // missing; then only IsModified tracks the change.
             if (_automaticReportConfiguration != null)
-                _automaticReportConfiguration.TabFileState = this.IsModified ? FileAuditConfigurationControl.TabState.Modified : FileAuditConfigurationControl.TabState.Normal;
+                _automaticReportConfiguration.TabFileState = this.IsModified ? FileAuditConfigurationControl.TabState.CurrentModified : FileAuditConfigurationControl.TabState.Current;
         }
 
         protected override void Dispose(bool disposing)

@@ -130,9 +130,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 			if (_isLoading)
 				return;
 
-			// The paths tab is active only when at least one path exists and the list was
-			// modified; an empty list always leaves it inactive.
-			_AutomaticReportConfigurationControl.TabPathsState = _NewAuditedPathList.Count > 0 && _IsModified ? FileAuditConfigurationControl.TabState.Active : FileAuditConfigurationControl.TabState.Inactive;
+			// The paths tab is CurrentModified only when at least one path exists and the list was
+			// modified; an empty list always leaves it NotLoaded.
+			_AutomaticReportConfigurationControl.TabPathsState = _NewAuditedPathList.Count > 0 && _IsModified ? FileAuditConfigurationControl.TabState.CurrentModified : FileAuditConfigurationControl.TabState.NotLoaded;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -352,7 +352,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             ((FlyoutDialog)Parent).DialogResult = DialogResult.OK;
             ((FlyoutDialog)Parent).Close();
 
-            if (TestRight(FileAuditRights.FullAssessment))
+            if (TestRight(FileAuditRights.MonitorConfigurator))
             {
                 AlertConfigurationControl.FromEventDetailControl = true;
                 ConfiguredAddPathsControl.IsFrequencyMonitorRule = multi;
@@ -386,7 +386,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
         /// </summary>
         void DropDownButtonAddAlert(bool pathOnly = false, bool viewAllRights = true)
         {
-            dropDownButtonAddAlert.Visible = TestRight(FileAuditRights.FullAssessment);
+            dropDownButtonAddAlert.Visible = TestRight(FileAuditRights.MonitorConfigurator);
             if (!dropDownButtonAddAlert.Visible)
                 return;
             BarManager barManager = new BarManager();

@@ -285,15 +285,15 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
         /// <summary>
         /// The flyout returns OK in two cases: the switch changed, or auditing stays on while the
         /// live check found object access disabled on a server that is not manually configured.
-        /// With the switch on, the result asks for a warning. With it off, it asks for a plain OK
-        /// message. Otherwise the flyout closes without setting DialogResult.
+        /// With the switch on, the result asks to enable object access auditing; with it off, to
+        /// disable it. Otherwise the flyout closes without setting DialogResult.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
             if ((metroToggleSwitchAuditedServer.IsOn != oldEnabled) ||
                 (metroToggleSwitchAuditedServer.IsOn && !this.enabled && !_server.ManuallyConfigured))
             {
-                ServerDetail = metroToggleSwitchAuditedServer.IsOn ? FileAuditMetroHelper.ServerDetailEnum.ShowWarningMessage : FileAuditMetroHelper.ServerDetailEnum.ShowOKMessage;
+                ServerDetail = metroToggleSwitchAuditedServer.IsOn ? FileAuditMetroHelper.ServerDetailEnum.EnableObjectAccessAudit : FileAuditMetroHelper.ServerDetailEnum.DisableObjectAccessAudit;
 
                 ((Parent as DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog)).DialogResult = DialogResult.OK;
             }
