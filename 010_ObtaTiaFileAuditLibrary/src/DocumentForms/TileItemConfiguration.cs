@@ -23,6 +23,12 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             _tileItemElements = new Dictionary<string, TileItemElement>();
         }
 
+        public TileItemConfiguration(string internalName)
+            : this()
+        {
+            _tileItem = CreateTileItemInternal(internalName);
+        }
+
         /// <summary>
         /// constructor with colors
         /// </summary>
