@@ -28,7 +28,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
             }
 
             if(editor == checkedComboAccess) {
-                hasError = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.Undefined;
+                hasError = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.None;
             }
 
             FileAuditMetroHelper.BorderColorError(editor, hasError);
@@ -70,7 +70,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void UpdateApplyButtonState() {
-            metroButtonValidate.Enabled = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.Undefined || AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined || dateTimeConfigFrom.UseBorderColor || comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple ? false : true;
+            metroButtonValidate.Enabled = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.None || AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined || dateTimeConfigFrom.UseBorderColor || comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple ? false : true;
         }
 
         private void SelectAccount(FileAccessViewerForm.SelectAccountEnum accountType, ComboBoxEdit combo, SortedList<string, FileAuditLibrary.DocumentForms.StatValue> values, PictureEdit picture = null) {

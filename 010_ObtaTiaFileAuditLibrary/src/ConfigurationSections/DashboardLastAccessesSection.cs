@@ -282,7 +282,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             // Files|Folders, and every text box empty. If all of them match, the single "no
             // filter" text is drawn.
             if (cbEndDate.SelectedIndex == 1 || cbStartDate.SelectedIndex == 1 || 
-                AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Successful ||
+                AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Accepted ||
                 AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.Any ||
                 ObjectTypeConverter.StringToObjectTypes(clbObjectTypes.EditValue.ToString()) != (FileSystemObjectTypeFilter.Files | FileSystemObjectTypeFilter.Folders) || 
                 !string.IsNullOrEmpty(tbDomain.Text) || !string.IsNullOrEmpty(tbGroup.Text) || !string.IsNullOrEmpty(etRemoteIdentity.Text) ||
@@ -293,7 +293,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                 // ending date
                 if (cbStartDate.SelectedIndex == 1) filterRevision.MergeWithSeparator(Resources.To + " " + etRevisionEndDate.DateTime, " -- ");
                 // status
-                if (AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Successful) filterRevision.MergeWithSeparator(Resources.Status + " " + cbStatus.Text, " -- ");
+                if (AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Accepted) filterRevision.MergeWithSeparator(Resources.Status + " " + cbStatus.Text, " -- ");
                 // access
                 if (AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.Any) filterRevision.MergeWithSeparator(Resources.AccessType + " " + clbAccess.Text, " -- ");
                 // object

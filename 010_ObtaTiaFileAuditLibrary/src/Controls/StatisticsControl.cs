@@ -430,7 +430,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // The shared _filter is changed in place for each sub-count, so the order matters.
             // Failure status is set first, so the read, update and delete counts below cover
             // failed accesses only.
-            _filter.AccessStatus = AccessStatus.Failure;
+            _filter.AccessStatus = AccessStatus.Refused;
 
             var totalFailedCount = FileAudit.GetEventCount(_filter);
             // This is only reached after CheckDataAvailability found a non-zero event count, so

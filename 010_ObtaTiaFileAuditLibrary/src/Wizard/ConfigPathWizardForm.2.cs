@@ -376,7 +376,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 		private void repositoryItemComboBox1_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
 		{
 			// Get the selected access type
-			if (AccessStatusConverter.StringToAccessStatus((string)e.Value) == AccessStatus.NoAccess)
+			if (AccessStatusConverter.StringToAccessStatus((string)e.Value) == AccessStatus.None)
 				e.DisplayText = ObtaTia.DocumentLibrary.Properties.Resources.None;
 		}
 

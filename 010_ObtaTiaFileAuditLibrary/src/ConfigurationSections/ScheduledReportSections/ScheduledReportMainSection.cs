@@ -487,60 +487,60 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                 case "AccessesFileFolderChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.CreatedFile | AccessTypeFilter.DeletedFile | AccessTypeFilter.ModifiedFile | AccessTypeFilter.OwnerChanged | AccessTypeFilter.PermissionChanged,
                     };
                 case "AccessesFilesRenameForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.RenamedFile
                     };
                 case "AccessesFilesReadedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ReadedFile
                     };
                 case "AccessesFilesWritingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ModifiedFile
                     };
                 case "AccessesFilesDeletedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.DeletedFile
                     };
                 case "AccessesFilesExecutedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ExecutedFile
                     };
                 case "DeniedAccessForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed
+                        AccessStatus = AccessStatus.Refused
                     };
                 case "FailedFileReadingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.ReadedFile
                     };
                 case "FailedFileWritingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.ModifiedFile
                     };
                 case "FailedFileDeletionForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.DeletedFile
                     };
                 case "PermissionsChangesNewForm":

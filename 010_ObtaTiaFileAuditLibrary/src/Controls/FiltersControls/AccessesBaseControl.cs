@@ -142,9 +142,9 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             checkedComboAccessStatus.Properties.Items.Clear();
             foreach (AccessStatus item in Enum.GetValues(typeof(AccessStatus)))
             {
-                // Unknown and None are not offered as choices; an empty selection is shown as None
+                // All and None are not offered as choices; an empty selection is shown as None
                 // by checkedComboStatus_CustomDisplayText instead.
-                if ((item != AccessStatus.Unknown) && (item != AccessStatus.None))
+                if ((item != AccessStatus.All) && (item != AccessStatus.None))
                 {
                     checkedComboAccessStatus.Properties.Items.Add(AccessStatusConverter.AccessStatusToBool(item), EnumTranslater.Translate(item), CheckState.Checked, true);
                 }

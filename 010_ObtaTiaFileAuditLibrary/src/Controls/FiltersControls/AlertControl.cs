@@ -117,9 +117,9 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             checkedComboAccessStatus.Properties.Items.Clear();
             foreach (AccessStatus item in Enum.GetValues(typeof (AccessStatus)))
             {
-                // Unknown and Excluded are left out of the list, so the user can never select
+                // None and All are left out of the list, so the user can never select
                 // them; every other status starts checked.
-                if (item != AccessStatus.Unknown && item != AccessStatus.Excluded)
+                if (item != AccessStatus.None && item != AccessStatus.All)
                 {
                     // Items carry the bool form of the status, so the combo's edit value is a list
                     // of True/False rather than enum names.
