@@ -81,7 +81,14 @@ namespace ObtaTia.DocumentLibrary
         {
             if (navBarItem != null)
             {
-                group.ItemLinks.Remove(navBarItem);
+                foreach (NavBarItemLink link in group.ItemLinks)
+                {
+                    if (link.Item == navBarItem)
+                    {
+                        group.ItemLinks.Remove(link);
+                        break;
+                    }
+                }
                 NavBarControl?.Items.Remove(navBarItem);
             }
             navBarItem = AddActionItem(group, actionMenuItem);
@@ -107,7 +114,8 @@ namespace ObtaTia.DocumentLibrary
             {
                 if (stream == null)
                     return -1;
-                index = ActionImageList.Images.Add(Image.FromStream(stream));
+                index = ActionImageList.Images.Count;
+                ActionImageList.Images.Add(Image.FromStream(stream));
             }
             LoadedImages[resourceName] = index;
             return index;

@@ -36,7 +36,7 @@ namespace ObtaTia.DocumentLibrary
         private static DocumentConfiguration GetConfigNode(XmlNode node)
         {
             DocumentConfiguration newDocumentConfiguration =
-                DocumentTreeHelper.BuildDocumentConfig(XmlDataHelper.ReadString(node, "SelectedDocument"));
+                DocumentTreeHelper.BuildDocumentConfig(XmlDataHelper.ReadString(node, "SelectedDocument", null));
             // Silent mode is set before Load so loading itself runs non-interactively.
             newDocumentConfiguration.SilentMode = true;
             newDocumentConfiguration.Load(node);

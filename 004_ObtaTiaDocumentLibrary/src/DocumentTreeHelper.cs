@@ -26,7 +26,7 @@ namespace ObtaTia.DocumentLibrary
         /// <summary>
         /// Holds all certificated standard DocumentConfigurations, by assembly
         /// </summary>
-        public readonly static SortedList<string, Assembly> DocumentTree = new SortedList<string, Assembly>();
+        public static SortedList<string, Assembly> DocumentTree = new SortedList<string, Assembly>();
 
         /// <summary>
         /// Maps legacy document configuration names to their new names.

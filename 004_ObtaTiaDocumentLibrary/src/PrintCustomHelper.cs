@@ -20,7 +20,6 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using static DevExpress.Xpo.DB.DataStoreLongrunnersWatch;
 using DevExpress.XtraCharts.Native;
 using NativeLibrary;
 using System.Security.AccessControl;

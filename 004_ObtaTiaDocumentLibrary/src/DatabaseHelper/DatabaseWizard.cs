@@ -266,7 +266,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
 
             MySQL = 3,
 
-            SQLite = 4
+            SQLite = 4,
+
+            OleDbWin64 = 5
         }
     }
 }

@@ -323,7 +323,7 @@ taskName));
 					{
 						string key = actionName;
 						DocumentTreeHelper.AppendNode(schedulerNode, displayName, key, actionName, _TreeViewNode.ImageIndex,
-new ScheduledActionConfigInfo(scheduler, taskName, actionName, DocumentConfig.GetType(), displayName));
+new ScheduledActionConfigInfo(scheduler, taskName, actionName, DocumentConfig.GetType().FullName, displayName));
 					}
 				}
 			}

@@ -64,7 +64,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         {
             // The language is configured before InitializeComponent so the localized resources
             // load in that language.
-            Global.ConfigureLANRODEXLanguage();
+            Global.InitCulture();
             arrlstMenuItems = new List<ActionMenuItem>();
             currentConfigAssembly = string.Empty;
             _ViewNameLayout = string.Empty;

@@ -81,7 +81,6 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         public DocumentForm()
         {
-            Global.CheckWin10Style(Application.CurrentCulture);
 
             _ConfigurationFile = string.Empty;
             _ConfigurationPath = string.Empty;

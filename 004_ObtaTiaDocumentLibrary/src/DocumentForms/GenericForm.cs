@@ -94,7 +94,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
             // The handler is attached only to newly created forms, so a reused form never gets a
             // second subscription.
             if (!useExisting)
-                newDocForm.NotifyCompleted += new EventHandler(NotifyCompleted);
+                newDocForm.NotifyCompleted += sender => NotifyCompleted?.Invoke(sender);
 
             return newDocForm;
         }

@@ -24,7 +24,6 @@ namespace ObtaTia.DocumentLibrary.Forms
             //
             // Required for Windows Form Designer support
             //
-            ControlExtender.AssignControlManager(this);
             InitializeComponent();
         }
         #endregion

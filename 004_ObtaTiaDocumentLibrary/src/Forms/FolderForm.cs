@@ -23,7 +23,6 @@ namespace ObtaTia.DocumentLibrary.Forms
             //
             // Required for Windows Form Designer support
             //
-            ControlExtender.AssignControlManager(this);
             InitializeComponent();
         }
         #endregion

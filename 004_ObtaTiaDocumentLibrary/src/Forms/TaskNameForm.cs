@@ -9,7 +9,7 @@ namespace ObtaTia.DocumentLibrary.Forms
   {
     private System.ComponentModel.IContainer components = null;
 
-    public TaskNameForm() : base()
+    public TaskNameForm() : base(Properties.Resources.TaskConfiguration_Title, Properties.Resources.TaskConfiguration_Title)
     {
       InitializeComponent();
     }

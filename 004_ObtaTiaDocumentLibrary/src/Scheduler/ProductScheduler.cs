@@ -60,6 +60,14 @@ namespace ObtaTia.DocumentLibrary.Scheduler
         /// Lazily loaded under the lock; callers get the live list, so changes they make show up in
         /// every lookup.
         /// </summary>
+        /// <summary>
+        /// The scheduler of the running program's own tasks.
+        /// </summary>
+        public ProductScheduler()
+            : this(System.Windows.Forms.Application.ExecutablePath)
+        {
+        }
+
         public List<ScheduledTask> ScheduledTasks
         {
             get
@@ -145,23 +153,23 @@ namespace ObtaTia.DocumentLibrary.Scheduler
         /// </summary>
         private static TriggerType GetTriggerType(TaskScheduler.Trigger microsoftTrigger)
         {
-            TriggerType triggerType = TriggerType.Daily;
+            TriggerType triggerType = TriggerType.RunDaily;
 
             if (microsoftTrigger is TaskScheduler.DailyTrigger)
             {
-                triggerType = TriggerType.Daily;
+                triggerType = TriggerType.RunDaily;
             }
             else if (microsoftTrigger is TaskScheduler.WeeklyTrigger)
             {
-                triggerType = TriggerType.Weekly;
+                triggerType = TriggerType.RunWeekly;
             }
             else if (microsoftTrigger is TaskScheduler.MonthlyTrigger)
             {
-                triggerType = TriggerType.Monthly;
+                triggerType = TriggerType.RunMonthly;
             }
             else if (microsoftTrigger is TaskScheduler.MonthlyDOWTrigger)
             {
-                triggerType = TriggerType.MonthlyDOW;
+                triggerType = TriggerType.RunMonthlyDOW;
             }
             else if (microsoftTrigger is TaskScheduler.RunOnceTrigger)
             {
@@ -169,7 +177,7 @@ namespace ObtaTia.DocumentLibrary.Scheduler
             }
             else if (microsoftTrigger is TaskScheduler.OnSystemStartTrigger)
             {
-                triggerType = TriggerType.OnBoot;
+                triggerType = TriggerType.OnSystemStart;
             }
             else if (microsoftTrigger is TaskScheduler.OnLogonTrigger)
             {
@@ -177,7 +185,7 @@ namespace ObtaTia.DocumentLibrary.Scheduler
             }
             else if (microsoftTrigger is TaskScheduler.OnIdleTrigger)
             {
-                triggerType = TriggerType.OnIddle;
+                triggerType = TriggerType.OnIdle;
             }
 
             return triggerType;
@@ -193,24 +201,24 @@ namespace ObtaTia.DocumentLibrary.Scheduler
             {
                 case TriggerType.RunOnce:
                     return new TaskScheduler.RunOnceTrigger(triggerConfig.BeginDate);
-                case TriggerType.Daily:
+                case TriggerType.RunDaily:
                     return new TaskScheduler.DailyTrigger(triggerConfig.StartHour, triggerConfig.StartMinute,
                         triggerConfig.DaysInterval);
-                case TriggerType.Weekly:
+                case TriggerType.RunWeekly:
                     return new TaskScheduler.WeeklyTrigger(triggerConfig.StartHour, triggerConfig.StartMinute,
                         triggerConfig.WeekDays);
-                case TriggerType.Monthly:
+                case TriggerType.RunMonthly:
                     return new TaskScheduler.MonthlyTrigger(triggerConfig.StartHour, triggerConfig.StartMinute,
                         triggerConfig.Days, triggerConfig.Months);
-                case TriggerType.MonthlyDOW:
+                case TriggerType.RunMonthlyDOW:
                     // WhichWeeks is converted through int, so the two enums must keep the same
                     // numeric values.
                     return new TaskScheduler.MonthlyDOWTrigger(triggerConfig.StartHour, triggerConfig.StartMinute,
                         triggerConfig.WeekDays, (ObtaTia.Base.TaskScheduler.WhichWeek)(int)triggerConfig.WhichWeeks,
                         triggerConfig.Months);
-                case TriggerType.OnIddle:
+                case TriggerType.OnIdle:
                     return new TaskScheduler.OnIdleTrigger();
-                case TriggerType.OnBoot:
+                case TriggerType.OnSystemStart:
                     return new TaskScheduler.OnSystemStartTrigger();
                 case TriggerType.OnLogon:
                     return new TaskScheduler.OnLogonTrigger();
