@@ -210,8 +210,9 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 			{
 				InitTestconnection = false;
 			}
-			// Other sections follow the database implementation (see ReceiveChangeNotification).
-			TriggerChangeNotification();
+			// Sections and items that read the database (CheckComboConfig, the report sections)
+			// take the new settings and implementation from this notification.
+			TriggerChangeNotification(settings);
 		}
 
 		#endregion
