@@ -72,22 +72,22 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		public BarManager _BarManager = new BarManager();
 
 		private IContainer components;
-		private GridColumn gridColumnPath;
+		private GridColumn gridColumnPath => gridColumnFile;
 		private GridColumn gridColumnUser;
 		private GridColumn gridColumnAccessType;
-		private GridColumn gridColumnDateTime;
+		private GridColumn gridColumnDateTime => gridColumnTime;
 		private GridColumn gridColumnFolder;
 		private GridColumn gridColumnStatus;
 		private GridColumn gridColumnTime;
-		private GridColumn gridColumnDate;
+		private GridColumn gridColumnDate => gridColumnTime;
 		private GridColumn gridColumnServer;
 		private ImageCollection imageCollectionMain;
 		private System.Windows.Forms.Timer timerRefresh;
 		private LabelControl labelStatus;
-		private LabelControl labelStatusTitle;
+		private LabelControl labelStatusTitle => labelStatus;
 		private ImageCollection imageCollectionStatus;
-		private CustomGridControl gridControlAccess;
-		private CustomGridView gridViewAccess;
+		private CustomGridControl gridControlAccess => customGridControlAccesses;
+		private CustomGridView gridViewAccess => customGridViewAccesses;
 		private RepositoryItemImageComboBox repositoryItemImageComboBoxAccessType;
 		private GridColumn gridColumnDomain;
 		private GridColumn gridColumnClientIP;
@@ -104,18 +104,18 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private MetroButton buttonFilter;
 		private MetroButton buttonConfigure;
 		private MetroButton buttonFavorite;
-		private MetroButton buttonExportRawData;
+		private MetroButton buttonExportRawData => metroButtonRAW;
 		private RepositoryItemPictureEdit repositoryItemPictureEdit;
 		private RepositoryItemImageComboBox repositoryItemImageComboBoxStatus;
 		private ImageCollection imageCollectionServer;
 		private RepositoryItemImageComboBox repositoryItemImageComboBoxServer;
 		private RepositoryItemImageComboBox repositoryItemImageComboBoxPermission;
 		private LabelControl labelQueryTime;
-		private LabelControl labelQueryTimeTitle;
+		private LabelControl labelQueryTimeTitle => labelQueryTime;
 		protected TableLayoutPanel tableLayoutPanelGridView;
 		protected TableLayoutPanel tableLayoutHeader;
 		private MetroNoBorderButton buttonGenerate;
-		private ButtonEdit buttonEditQuickSearch;
+		private ButtonEdit buttonEditQuickSearch => buttonEditFind;
 		protected MetroCalendarControl metroCalendarViewer;
 		private GridColumn gridColumnNewFileName;
 		private MetroButton buttonDisplayColumns;
@@ -133,7 +133,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private TableLayoutPanel tableLayoutPanelExportHeader;
 		private MetroButton buttonCloseExport;
 		private PictureEdit pictureEditExport;
-		private LabelControl labelExportData;
+		private LabelControl labelExportData => labelExport;
 		private TableLayoutPanel tableLayoutPanelStatus;
 
 		public enum SelectAccountEnum
