@@ -82,8 +82,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             filters.AccessTypesEdit = 2.ToString();
             filters.AccessTypesEnable = false;
-            filters.BeginModeSelected = this.metroCalendarViewer.BeginModeSelected == 0  ? true : false;
-            filters.EndModeSelected = this.metroCalendarViewer.EndModeSelected==0? true : false;
+            filters.BeginModeSelected = this.metroCalendarViewer.BeginModeSelected ? 0 : 1;
+            filters.EndModeSelected = this.metroCalendarViewer.EndModeSelected ? 0 : 1;
             filters.BeginDateTimeConfig = this.metroCalendarViewer.BeginDateTimeConfig;
             filters.EndDateTimeConfig = this.metroCalendarViewer.EndDateTimeConfig;
                 
