@@ -171,7 +171,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // access viewer before the lookup, so this call changes the config it reads.
             if (string.IsNullOrWhiteSpace(config.ReportInternalType))
             {
-                config.ReportInternalType = nameof(AccessControl.FileAccessViewerForm);
+                config.ReportInternalType = nameof(DocumentForms.FileAccessViewerForm);
             }
 
             var rl = new DocumentLibrary.ReportList();

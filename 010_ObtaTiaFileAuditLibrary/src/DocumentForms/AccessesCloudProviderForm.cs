@@ -162,8 +162,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             accessProviderManual = true;
             DataSet dataSet = GetDataSource() as DataSet;
 
-            // A null DatabaseInfo or an Unknown type takes the configured-provider branch.
-            if (accessFilters.DatabaseInfo != null && accessFilters.DatabaseInfo.DbType != DataProviderTypes.Unknown)
+            // Without a chosen database the configured providers are listed.
+            if (accessFilters.DatabaseInfo != null)
             {
                 FillCheckedComboBox(accessProvider, dataSet, true);
             }

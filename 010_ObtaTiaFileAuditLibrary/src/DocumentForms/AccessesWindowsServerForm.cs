@@ -161,9 +161,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // the end.
             _isUpdate = true;
             DataSet dataSet = GetDataSource() as DataSet;
-            // With a database type set, servers come from the data set. Otherwise the configured
+            // With a database chosen, servers come from the data set. Otherwise the configured
             // on-premise servers are listed, each checked and covering every path ("*").
-            if (_accessFilters.DatabaseInfo != null && _accessFilters.DatabaseInfo.DbType != DatabaseType.NotSet)
+            if (_accessFilters.DatabaseInfo != null)
             {
                 FillCheckedComboBox(comboBoxEditWindowsServers, dataSet, false);
             }

@@ -360,7 +360,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                 var fileSystemReport = new ScheduledFileSystemReport(fileSystemFilter)
                 {
                     Name = ObtaTia.FileAuditAPI.Properties.Resources.NewScheduledReport,
-                    ReportInternalType = ScheduledScan.ScanPermissions ? nameof(ReportTypes.PermissionsSimplifiedForm) : nameof(ReportTypes.PermissionFilesFoldersPropertiesForm)
+                    ReportInternalType = ScheduledScan.ScanPermissions ? nameof(DocumentForms.PermissionsSimplifiedForm) : nameof(DocumentForms.PermissionFilesFoldersPropertiesForm)
                 };
 
                 // The report is attached to the schedule by its InternalName, which is why
