@@ -79,14 +79,14 @@ namespace Security.Tests.Native
 
 				File.WriteAllText(Path.Combine(folder, "skipped.tmp"), "x");
 				File.WriteAllText(Path.Combine(folder, "report.docx"), "x");
-				for (int i = 0; i < 100 && !engine.Under(folder).Any(r => r.FileName.EndsWith("report.docx")); i++)
+				// The watcher may report the write before the creation: wait for the creation itself.
+				for (int i = 0; i < 100 && !engine.Under(folder).Any(r => r.FileName.EndsWith("report.docx") && r.AccessType == WindowsHost.SecurityLog.AccessCreation); i++)
 					Thread.Sleep(100);
 				stop.Set();
 				thread.Join();
 
-				Record created = engine.Under(folder).First(r => r.FileName == Path.Combine(folder, "report.docx"));
+				Record created = engine.Under(folder).First(r => r.FileName == Path.Combine(folder, "report.docx") && r.AccessType == WindowsHost.SecurityLog.AccessCreation);
 				Assert.Equal(4663u, created.EventId);
-				Assert.Equal(WindowsHost.SecurityLog.AccessCreation, created.AccessType);
 				Assert.Equal(WindowsHost.SecurityLog.ObjectFile, created.ObjectType);
 				Assert.Equal(Environment.UserName, created.UserName);
 				Assert.DoesNotContain(engine.Under(folder), r => r.FileName.EndsWith(".tmp"));
