@@ -23,7 +23,7 @@ namespace ObtaTia.DocumentLibrary
 			return node;
 		}
 
-		public static XmlNode GetCreateNode( XmlNode parentNode, string childNodeName )
+		public static XmlNode GetCreateNode( this XmlNode parentNode, string childNodeName )
 		{
 			// The name is an XPath expression, so a path such as "A/B" finds nested nodes, but
 			// AddNode would create a single element with that literal name.
@@ -46,7 +46,7 @@ namespace ObtaTia.DocumentLibrary
 		/// <summary>Gets the or create configuration node.</summary>
 		/// <param name="xmlConfigurationDoc">The XML configuration doc.</param>
 		/// <returns></returns>
-		public static XmlNode GetCreateConfigurationNode( XmlDocument xmlConfigurationDoc )
+		public static XmlNode GetCreateConfigurationNode( this XmlDocument xmlConfigurationDoc )
 		{
 			XmlNode result = xmlConfigurationDoc.SelectSingleNode( "Configuration" );
 			if ( result == null )
@@ -202,7 +202,7 @@ namespace ObtaTia.DocumentLibrary
 		/// <param name="parentNode">The parent node. This is the section node.</param>
 		/// <param name="valueName">Name of the value.</param>
 		/// <param name="defaultValue">The default value.</param>
-		public static string ReadString( XmlNode parentNode, string valueName, string defaultValue )
+		public static string ReadString( this XmlNode parentNode, string valueName, string defaultValue )
 		{
 			if ( parentNode == null )
 				return defaultValue;
@@ -229,7 +229,7 @@ namespace ObtaTia.DocumentLibrary
 		/// <param name="parentNode">The parent node.</param>
 		/// <param name="valueName">Name of the value.</param>
 		/// <param name="value">The value.</param>
-		public static void WriteString( XmlNode parentNode, string valueName, string value )
+		public static void WriteString( this XmlNode parentNode, string valueName, string value )
 		{
 			// Writes through a null section are skipped here, but the other Write methods throw on
 			// a null parent.

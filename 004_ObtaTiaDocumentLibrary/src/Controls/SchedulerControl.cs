@@ -372,7 +372,7 @@ namespace ObtaTia.DocumentLibrary.Controls
 			// Search for the document already opened in another location.
 			int tabPageIndex = 0;
 			Form mdiChild = MdiHelper.SearchEquivalentDocument(typeof(GenericForm),
-			                                                   documentConfig.InternalName, out tabPageIndex);
+			                                                   documentConfig.InternalName, ref tabPageIndex);
 
 			// A document that is already open is brought to the front instead of being opened a
 			// second time.

@@ -545,7 +545,7 @@ namespace ObtaTia.DocumentLibrary.Controls
             DocumentConfiguration config = GetMainNodeConfig();
             if (config != null)
             {
-                ObtaTia.DocumentLibrary.Controls.BarManagerHelper.AddPopupMenuItems(popupMenuList, config.GetActionMenuItems());
+                ObtaTia.DocumentLibrary.BarManagerHelper.AddPopupMenuItems(popupMenuList, config.GetActionMenuItems());
             }
             BarManagerHelper.AddPopupMenuItems(popupMenuList, _NodeActions);
             BarManagerHelper.AddPopupMenuItems(popupMenuList, _ActionList);

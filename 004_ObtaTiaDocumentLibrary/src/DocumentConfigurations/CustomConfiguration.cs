@@ -39,7 +39,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
 
         public CustomConfiguration(Dictionary<Object, GridView> allDataGridsInfo,
             Dictionary<Object, MemoryStream> allChartsInfo,
-            DocumentConfiguration documentConfig, bool landscape, Margins margins, bool isWithIdeographic)
+            DocumentConfiguration documentConfig, bool landscape = false, Margins margins = null, bool IsWithIdeographic = false)
         {
             _allDataGridsInfo = new Dictionary<object, GridView>();
             _allChartsInfo = new Dictionary<object, MemoryStream>();
@@ -50,7 +50,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
             _documentConfig = documentConfig;
             _landscape = landscape;
             _margins = margins;
-            _IsWithIdeographic = isWithIdeographic;
+            _IsWithIdeographic = IsWithIdeographic;
         }
 
         public bool IsWithIdeographic

@@ -30,7 +30,9 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         public enum ViewMode
         {
-            ConfigAndDoc, ConfigOnly, DocOnly
+            ConfigAndDoc, ConfigOnly, DocOnly,
+            // the names of the scheduler screen
+            GenericView = ConfigAndDoc, SectionView = ConfigOnly
         }
 
         #endregion Enums
