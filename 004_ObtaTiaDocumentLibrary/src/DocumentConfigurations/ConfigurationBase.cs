@@ -358,7 +358,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
         public void SaveXml(out string xml)
         {
             var doc = new XmlDocument();
-            Save(doc);
+            Save(XmlDataHelper.GetCreateConfigurationNode(doc));
             xml = doc.OuterXml;
         }
 
