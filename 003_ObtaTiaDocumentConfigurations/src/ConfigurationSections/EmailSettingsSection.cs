@@ -213,9 +213,9 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         {
             try
             {
-                var frm = new EditValueFormBase
+                var frm = new EditValueFormBase(Resources.EMail, Resources.SendTestMail)
                 {
-                    Value = testRecipient, ValueName = Resources.EMail, Text = Resources.SendTestMail, Width = 600
+                    Value = testRecipient, Width = 600
                 };
                 // Cancelling sends nothing. The recipient entered is remembered and offered again
                 // next time.

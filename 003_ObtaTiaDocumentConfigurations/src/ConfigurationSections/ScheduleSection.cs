@@ -210,7 +210,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 				WeeklyDays = schedule.WeekDays;
 			}
 			// None has no combo entry, so it is shown as First.
-			WhichWeek = schedule.WhichWeeks == WhichWeek.None ? WhichWeek.First : schedule.WhichWeeks;
+			WhichWeek = schedule.WhichWeeks == WhichWeek.None ? WhichWeek.FirstWeek : schedule.WhichWeeks;
 			// With no stored days the editor shows day 1, the same default SaveSchedule writes.
 			DaysOfMonth = schedule.Days ?? new[] { 1 };
 			// Only the time of day matters, so the date is fixed at the minimum.

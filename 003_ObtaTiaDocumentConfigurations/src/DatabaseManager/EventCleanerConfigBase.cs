@@ -144,7 +144,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
         {
             m_Progress = eventCleanerFormBase;
             SqlGenerator.DbImplementation dbImplementation = SqlGenerator.GetDatabaseImplementation(m_DocConfig.DatabaseProvider, m_DocConfig.ConnectionString);
-            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider);
+            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider, null);
             DbConnectionEx connection = connectionSettings.GetConnectionEx();
             string cSQLDelete = string.Empty;
             if (EventCleanOperation.ClearAll == m_DocConfig.Operation)
@@ -175,7 +175,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
             m_Progress = eventCleanerFormBase;
             string error = string.Empty;
             SqlGenerator.DbImplementation dbImplementation = SqlGenerator.GetDatabaseImplementation(m_DocConfig.DatabaseProvider, m_DocConfig.ConnectionString);
-            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider);
+            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider, null);
 
             // Only SQL Server and MySQL get a batch cap. With 50000, SQL Server gets "DELETE TOP
             // (50000) FROM T WHERE ..." and MySQL gets "DELETE FROM T WHERE ... LIMIT 50000".

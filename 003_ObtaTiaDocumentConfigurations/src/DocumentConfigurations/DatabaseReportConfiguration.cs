@@ -411,19 +411,6 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 		public virtual SortGroupField[] SortFields { get { return null; } }
 		public virtual string SnapshotIdField { get { return "id_snapshot"; } }
 
-		/// <summary>
-		/// The snapshot id stored under valueName when the snapshots table still holds it;
-		/// otherwise the newest snapshot of the table, or 1 when the table is empty.
-		/// </summary>
-		protected int GetSnapshot(XmlSection section, string valueName, DataTable snapshots) {
-			int snapshot = section.ReadInt(valueName, 0);
-			foreach (DataRow row in snapshots.Rows) {
-				if (Convert.ToInt32(row[SnapshotIdField]) == snapshot)
-					return snapshot;
-			}
-			return snapshots.Rows.Count > 0 ? Convert.ToInt32(snapshots.Rows[snapshots.Rows.Count - 1][SnapshotIdField]) : 1;
-		}
-
 		public class SortGroupField {
 			public string DisplayName;
 			public string FieldName;
