@@ -223,7 +223,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
                 testRecipient = frm.Value;
 
                 var xmlDoc = new XmlDocument();
-                var node = XmlDataHelper.GetCreateConfigurationNode(xmlDoc);
+                var node = xmlDoc.GetCreateConfigurationNode();
 
                 // SaveConfig writes into a scratch document so the test uses the values on screen,
                 // even unsaved ones. The earlier IsModified is put back afterwards, so a test does
@@ -308,7 +308,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         {
             // The element is named after the type, so renaming the class changes where settings
             // are stored.
-            return XmlDataHelper.GetCreateNode(parentNode, typeof(EmailSettingsSection).Name);
+            return parentNode.GetCreateNode(typeof(EmailSettingsSection).Name);
         }
 
         #region Designer generated code
