@@ -36,7 +36,20 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
         /// <summary>
         /// Remove all servers that match the specified Id.
         /// </summary>
-        RemoveServer
+        RemoveServer,
+        /// <summary>
+        /// Move all events to the archive tables regardless of date.
+        /// </summary>
+        ArchiveAll,
+
+        // The names the engine and the manager use for the operations above.
+        Clean = RemoveOlderThan,
+        Remove = RemoveOlderThan,
+        ClearAllEvents = ClearAll,
+        Archive = ArchiveOlderThan,
+        CleanDBWithChangesArchiving = ArchiveOlderThan,
+        RemoveBasedOnAttributes = ArchiveOlderThan,
+        ClearAllServerEventsInRealTimeDatabase = RemoveServer
     }
     /// <summary>
     /// Interface for Event Cleaner configurations.
