@@ -62,6 +62,7 @@ namespace ObtaTia.FileAuditAPI
 		AC_OPEN_X = Execute,
 		AC_READ = Read,
 		AC_MOVE = Move,
+		RecentlyDeletedCreatedFileUnderWatching = Delete,
 	}
 
 	/// <summary>

@@ -33,7 +33,7 @@ namespace ObtaTia.FileAuditAPI
     public AccessEventFilter()
     {
       BeginMode = true;
-      BeginModeEx = BeginTimeMode.SpecifiedTimeFrame;
+      BeginModeEx = BeginTimeMode.EventFrom;
       FromDaysFromToday = 7;
       ToDaysFromToday = 0;
     }
@@ -52,8 +52,8 @@ namespace ObtaTia.FileAuditAPI
       TimeFrameMode = timeFrameMode;
       NumberOfDays = numberOfDays;
       // The boolean modes are derived from the Ex values so both views agree.
-      BeginMode = beginModeEx != BeginTimeMode.DoNotFilter;
-      EndMode = endModeEx != EndTimeMode.DoNotFilter;
+      BeginMode = beginModeEx != BeginTimeMode.FirstEvent;
+      EndMode = endModeEx != EndTimeMode.LastEvent;
     }
 
     [DataMember]
@@ -93,30 +93,30 @@ namespace ObtaTia.FileAuditAPI
     }
 
     /// <summary>
-    /// Derived from BeginModeEx; setting true only switches to SpecifiedTimeFrame when filtering
-    /// was off, so any other non-DoNotFilter mode is kept.
+    /// Derived from BeginModeEx; setting true only switches to EventFrom when filtering
+    /// was off, so any other non-FirstEvent mode is kept.
     /// </summary>
     [DataMember]
     public bool BeginMode
     {
-      get { return BeginModeEx != BeginTimeMode.DoNotFilter; }
+      get { return BeginModeEx != BeginTimeMode.FirstEvent; }
       set
       {
         if (BeginMode == value)
           return;
-        BeginModeEx = value ? BeginTimeMode.SpecifiedTimeFrame : BeginTimeMode.DoNotFilter;
+        BeginModeEx = value ? BeginTimeMode.EventFrom : BeginTimeMode.FirstEvent;
       }
     }
 
     [DataMember]
     public bool EndMode
     {
-      get { return EndModeEx != EndTimeMode.DoNotFilter; }
+      get { return EndModeEx != EndTimeMode.LastEvent; }
       set
       {
         if (EndMode == value)
           return;
-        EndModeEx = value ? EndTimeMode.SpecifiedTimeFrame : EndTimeMode.DoNotFilter;
+        EndModeEx = value ? EndTimeMode.EventTo : EndTimeMode.LastEvent;
       }
     }
 
@@ -170,8 +170,8 @@ namespace ObtaTia.FileAuditAPI
     {
       // The start bound is inclusive, and the end bound is inclusive here but exclusive in the SQL
       // built below, so an event exactly at ToDateTime passes Validate yet is left out of a query.
-      if (BeginModeEx == BeginTimeMode.SpecifiedTimeFrame && accessEvent.AccessTime < FromDateTime) return false;
-      if (EndModeEx == EndTimeMode.SpecifiedTimeFrame && accessEvent.AccessTime > ToDateTime) return false;
+      if (BeginModeEx == BeginTimeMode.EventFrom && accessEvent.AccessTime < FromDateTime) return false;
+      if (EndModeEx == EndTimeMode.EventTo && accessEvent.AccessTime > ToDateTime) return false;
       return true;
     }
 

@@ -53,6 +53,14 @@ namespace ObtaTia.FileAuditAPI
         public bool IsComputerName { get; set; }
 
         /// <summary>
+        /// The whole server as an audited path, for the queries that count its users.
+        /// </summary>
+        public AuditedPath ServerRootPath
+        {
+            get { return new AuditedPath(string.IsNullOrEmpty(NetBIOSName) ? NetAddress : NetBIOSName); }
+        }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public ConfiguredServer(ComputerItem computer) : base(computer.NetAddress, computer.NetBIOSName)

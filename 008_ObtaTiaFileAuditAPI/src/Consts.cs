@@ -125,7 +125,9 @@ namespace ObtaTia.FileAuditAPI
 		SameVersion = 1,
 		OldVersion = 2,
 		VersionWithNewFeatures = 3,
-		VersionWithRemovedCommands = 4
+		VersionWithRemovedCommands = 4,
+		Incompatible = VersionNotCompatible,
+		Uncompatible = VersionNotCompatible
 	}
 
 	public enum AuditedPathType

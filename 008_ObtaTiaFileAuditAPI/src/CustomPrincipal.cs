@@ -5,6 +5,7 @@ namespace ObtaTia.FileAuditAPI
     using System.Linq;
     using System.Security.Principal;
     using System.Threading;
+    using ObtaTia.DocumentLibrary;
 
     /// <summary>
     /// A <see cref="IPrincipal"/> implementation based on windows identities, whose roles

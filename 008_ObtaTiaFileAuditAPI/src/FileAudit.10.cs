@@ -23,7 +23,6 @@ using System.ServiceModel;
 using System.Text;
 using System.Threading;
 using Cloud.Audit.Client.Interfaces;
-using static Cloud.Audit.Client.FileSystem.FileSystemLogger;
 using static ObtaTia.DocumentLibrary.Scheduler.ActionSequence;
 using System.Threading.Tasks;
 using System.Diagnostics;
@@ -154,7 +153,7 @@ namespace ObtaTia.FileAuditAPI
             string path = @"\\" + ServerName + "\\C$\\ProgramData\\ObtaTia\\Tasks\\FileAuditMaintenance.xml";
             try
             {
-                using (new ImpersonateEngine(path.GetServerFromUnc()))
+                using (new ImpersonateEngine(PathEx.GetServerFromUnc(path)))
                 {
                     if (File.Exists(path) is false)
                     {

@@ -322,7 +322,7 @@ namespace ObtaTia.FileAuditAPI
                 if (MspManager.IsMspLicenseKey(licenseKey))
                 {
                     StartMspServices();
-                    newLicense = Task.Run(async () => await mspManagerWeb.GetLicenceInformation()).GetAwaiter().GetResult();
+                    newLicense = Task.Run(async () => await mspManagerWeb.GetLicenceInformationAsync()).GetAwaiter().GetResult();
                 }
                 else if (LicenseHelper.TestLicenseKey(licenseKey, Product.FILEAUDIT, ref newLicense))
                 {

@@ -24,6 +24,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Threading.Tasks;
+using NativeLibrary;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -471,6 +472,7 @@ namespace ObtaTia.FileAuditAPI
         Hourly,
         Daily,
         Weekly,
-        Monthly
+        Monthly,
+        Never = None
     }
 }

@@ -13,6 +13,7 @@ using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.FileAuditAPI.Web.Msp;
+using Cloud.Audit.Client.Interfaces;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -134,11 +135,6 @@ namespace ObtaTia.FileAuditAPI
         #endregion
 
         #region Database
-
-        private DatabaseConnectionSettings GetCurrentDatabaseConnectionSettings()
-        {
-            return new DatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
-        }
 
         public string GetDatabaseName(DatabaseConnectionSettings connectionSettings)
         {

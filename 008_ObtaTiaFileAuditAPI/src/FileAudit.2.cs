@@ -21,9 +21,6 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using static ObtaTia.DocumentLibrary.FileSystem;
-using ObtaTia.DocumentLibrary.FileSystem.DFS;
-using ObtaTia.DocumentLibrary.FileSystem.File;
-using ObtaTia.DocumentLibrary.FileSystem.SMB;
 using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
@@ -32,7 +29,6 @@ using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using Cloud.Audit.Client.Interfaces;
-using DatabaseVersionUpdater = ObtaTia.DocumentLibrary.DatabaseVersionUpdater;
 
 /// <summary>
 /// The file audit API namespace

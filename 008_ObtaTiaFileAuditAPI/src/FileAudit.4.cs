@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using TaskScheduler;
 using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
 using ObtaTia.DocumentLibrary;
@@ -14,7 +15,6 @@ using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAuditAPI.DatabaseManager;
 using ObtaTia.FileAuditAPI.Scanner;
-using TaskScheduler;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -46,11 +46,11 @@ namespace ObtaTia.FileAuditAPI
                     {
                         var stopped = new ManualResetEventSlim();
                         Exception stopException = null;
-                        Task.Run(async () =>
+                        System.Threading.Tasks.Task.Run(async () =>
                         {
                             try
                             {
-                                await cloudAccessEventsMonitor.StopMonitoring();
+                                await cloudAccessEventsMonitor.StopAsync();
                             }
                             catch (Exception exception)
                             {

@@ -115,7 +115,7 @@ namespace ObtaTia.FileAuditAPI
             // A cutoff is used only when archiving with RemoveBasedOnAttributes and a positive
             // daysToKeep. Otherwise MaxValue means no retention limit, and every event up to the
             // source maximum is copied.
-            DateTime maxEventTime = (operation == EventCleanOperation.RemoveBasedOnAttributes && isArchiving && daysToKeep > 0) ? DateTime.Today.AddDays(-daysToKeep) : DateTime.MaxValue;
+            DateTime maxEventTime = (operation == EventCleanOperation.RemoveOlderThan && isArchiving && daysToKeep > 0) ? DateTime.Today.AddDays(-daysToKeep) : DateTime.MaxValue;
 
             try
             {
@@ -278,7 +278,7 @@ namespace ObtaTia.FileAuditAPI
                         {
                             string validIdSnapshots = string.Join(",", listSnapshotId);
 
-                            foreach (TableDefinition table in new DatabaseDefinition().TableDefs)
+                            foreach (TableDefinition table in new DatabaseHelper.DatabaseDefinition().TableDefs)
                             {
                                 if (table.GetTable().Columns.Contains("id_snapshot"))
                                 {

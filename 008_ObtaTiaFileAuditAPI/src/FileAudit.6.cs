@@ -60,14 +60,14 @@ namespace ObtaTia.FileAuditAPI
         {
             // The source is the connection settings current at the time of the call. A later
             // change of options does not affect an operation that is already queued.
-            QueueAsyncDatabaseOperation(new MoveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new MoveDatabaseAsyncOperation(this, operationId, fileAuditCallBack, dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #region Database archive
 
         public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
-            QueueAsyncDatabaseOperation(new ArchiveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new ArchiveDatabaseAsyncOperation(this, operationId, fileAuditCallBack, dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #endregion Database archive
@@ -695,7 +695,7 @@ namespace ObtaTia.FileAuditAPI
 
         public void GetDatabaseInformationAsync(bool full, System.Guid operationId)
         {
-            QueueAsyncDatabaseOperation(new DataBaseInfoAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), full));
+            QueueAsyncDatabaseOperation(new DataBaseInfoAsyncOperation(this, operationId, fileAuditCallBack, full));
         }
 
         public DatabaseInformation DatabaseInformation
@@ -821,7 +821,7 @@ namespace ObtaTia.FileAuditAPI
         {
             lock (CUoyFdVV7T)
             {
-                return qrDy0c2kkT != null && qrDy0c2kkT.IsValid();
+                return qrDy0c2kkT != null && qrDy0c2kkT.DbConnection.State == System.Data.ConnectionState.Open;
             }
         }
 

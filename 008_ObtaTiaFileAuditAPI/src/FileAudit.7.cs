@@ -160,7 +160,7 @@ namespace ObtaTia.FileAuditAPI
                 try
                 {
                     // Test and fix FA_Events RecordNumber field is 32 bits instead of 64 bits.
-                    object recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_Events");
+                    object recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_Events");
                     // On SQL Server a 32-bit column comes back as Int32. A null result means the
                     // table is empty, and the ALTER is skipped until a row exists.
                     if (!(recNumber is Int64))
@@ -174,7 +174,7 @@ namespace ObtaTia.FileAuditAPI
                     }
 
                     // Test and fix FA_LastEvents RecordNumber field is 32 bits instead of 64 bits.
-                    recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_LastEvents");
+                    recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_LastEvents");
                     if (!(recNumber is Int64))
                     {
                         if (recNumber != null)
@@ -380,7 +380,7 @@ namespace ObtaTia.FileAuditAPI
                             CheckConfiguredServerIntegrity();
 
                             TraceLog.TraceInformation("Scheduler Routine - Starting On-Premise Monitoring.");
-                            StartMonitor();
+                            ScanLocalMachine();
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Last Event Date and warn if too old.");
                             CheckLastEvents();
@@ -440,7 +440,7 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                using (var connection = GetDatabaseConnection(null))
+                using (var connection = GetDbConnectionEx(null))
                 {
                     string sql = "SELECT Computer, MAX(EventTime) as LastEventTime FROM FA_Events GROUP BY Computer";
                     var table = new FillDataTable(connection, sql);
@@ -452,7 +452,7 @@ namespace ObtaTia.FileAuditAPI
                             // Names are upper-cased so they match server hosts compared with their
                             // domain removed; a null Computer value throws here.
                             string computer = (row["Computer"] as string).ToUpper();
-                            if (ConfiguredServers.Where(server => server.ServerHost.RemoveDomainIfAny().ToUpper() == computer).Any())
+                            if (ConfiguredServers.Where(server => server.UniqueId.Split('.')[0] == computer).Any())
                             {
                                 // FAUDIT-96 - FAUDIT-2668 : we keep activity only if the server is still configured
                                 DateTime lastEventTime = SqlGenerator.GetDateTime(row["LastEventTime"]);
@@ -500,7 +500,7 @@ namespace ObtaTia.FileAuditAPI
                         // FAUDIT-1629 - which users use the object on inactive servers
                         try
                         {
-                            CheckObjectAccessAudit(new ComputerItem(computer));
+                            CheckObjectAccessAudit(new ComputerItem(computer, computer));
                         }
                         catch (Exception ex)
                         {
@@ -840,8 +840,8 @@ namespace ObtaTia.FileAuditAPI
                     if (mspManagerWeb == null)
                     {
                         mspManagerWeb = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
-                            ? options.CloudMagicNumber
-                            : Slot.LANRODEX_OnPremise_API.Number, FILEAUDIT_USER_AGENT);
+                            ? (Slot)options.CloudMagicNumber
+                            : Slot.Prod, FILEAUDIT_USER_AGENT);
                     }
                 }
             }

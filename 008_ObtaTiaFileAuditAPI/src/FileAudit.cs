@@ -34,6 +34,7 @@ using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Windows.Forms;
 using Enum = System.Enum;
+using ApiAccount = Cloud.Audit.Client.Idp.ApiAccount;
 using ObtaTia.FileAuditAPI.ADServices;
 using ObtaTia.FileAuditAPI.Web.Msp;
 
@@ -162,7 +163,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // The machine name and start time make this agent string different for each host and
             // each service start.
-            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToSortableFullDateTimeString();
+            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToString("s");
         }
 
 
@@ -473,7 +474,7 @@ namespace ObtaTia.FileAuditAPI
             // The updated set is pushed to PathManager on every change.
             PathManager.SetLicensedServers(licensedServers);
 
-            ConfiguredServer configuredServer = GetConfiguredServer(serverName);
+            ConfiguredServer configuredServer = FindConfiguredServer(serverName.ToUpper());
             if (configuredServer != null)
                 configuredServer.IsLicensed = true;
             return true;
@@ -483,10 +484,10 @@ namespace ObtaTia.FileAuditAPI
         {
             // Real-time events for the server are cleared before the license is dropped and the
             // server is removed from the configuration.
-            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.ClearAllServerEventsInRealTimeDatabase, serverName);
+            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveServer, serverName);
             licensedServers.Remove(serverName.ToUpper());
             PathManager.SetLicensedServers(licensedServers);
-            RemoveConfiguredServer(new ComputerItem(serverName));
+            RemoveConfiguredServer(new ComputerItem(serverName, serverName));
         }
 
         public void RevokeLicenseAsync(string serverName, Guid operationId)
@@ -679,7 +680,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => !t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => !FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 
@@ -687,7 +688,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 

@@ -9,6 +9,11 @@ namespace ObtaTia.FileAuditAPI
     {
         private FileAudit fileAudit;
 
+        public FileAuditMailThreadPool(FileAudit fileAudit)
+        {
+            this.fileAudit = fileAudit;
+        }
+
         public override void NotifyMailError(System.Exception ex)
         {
             fileAudit.NotifyMailError(ex);

@@ -13,6 +13,7 @@ namespace ObtaTia.FileAuditAPI
         Removing,
         ConfigurationAborted,
         RemoveAborted,
-		ConfiguringInBackground
+		ConfiguringInBackground,
+        Disabled = NotConfigured
     }
 }

@@ -9,7 +9,6 @@ using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.Base.TaskScheduler;
-using TaskScheduler = ObtaTia.Base.TaskScheduler.TaskScheduler;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -45,10 +44,10 @@ namespace ObtaTia.FileAuditAPI
         public ScheduledAccessEventReport()
         {
             AccessEventFilter = new AccessEventFilter();
-            AccessEventFilter.TimeFrameMode = TimeFrameSelectionMode.Last;
+            AccessEventFilter.TimeFrameMode = TimeFrameSelectionMode.LastSpecifiedDays;
             AccessEventFilter.NumberOfDays = 7;
-            ScheduleType = TriggerType.TaskTriggerWeekly;
-            WeekDays = DaysOfTheWeek.Weekdays;
+            ScheduleType = TriggerType.RunWeekly;
+            WeekDays = DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday;
             StartHour = 9;
             ExpandedData = false;
             IsExpandedRelationBasic = true;
@@ -133,7 +132,7 @@ namespace ObtaTia.FileAuditAPI
         /// provider, connection string and password from the audit instance's current sync
         /// settings, not from stored report data.
         /// </summary>
-        public override DocumentConfiguration GetFilterConfig(FileAudit.FileAudit fileAudit)
+        public override DocumentConfiguration GetFilterConfig(FileAudit fileAudit)
         {
             var fileAccessConfig = new FileAccessFilterConfig(AccessEventFilter, "")
             {
@@ -264,7 +263,7 @@ namespace ObtaTia.FileAuditAPI
         /// The database connection is taken from the audit instance each time, so a changed
         /// connection applies to the next run.
         /// </summary>
-        public override DocumentConfiguration GetFilterConfig(FileAudit.FileAudit fileAudit)
+        public override DocumentConfiguration GetFilterConfig(FileAudit fileAudit)
         {
             DatabaseReportConfiguration config = null;
             // The exact-type check matters because PermissionsFilter is assigned to a
@@ -324,10 +323,10 @@ namespace ObtaTia.FileAuditAPI
         public ScheduledAlertReport()
         {
             AlertFilter = new AlertFilter();
-            AlertFilter.TimeFrameMode = TimeFrameSelectionMode.Last;
+            AlertFilter.TimeFrameMode = TimeFrameSelectionMode.LastSpecifiedDays;
             AlertFilter.NumberOfDays = 7;
-            ScheduleType = TriggerType.TaskTriggerWeekly;
-            WeekDays = DaysOfTheWeek.Weekdays;
+            ScheduleType = TriggerType.RunWeekly;
+            WeekDays = DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday;
             StartHour = 9;
         }
 
@@ -386,7 +385,7 @@ namespace ObtaTia.FileAuditAPI
             base.UpdateSchedule(scheduledTask);
         }
 
-        public override DocumentConfiguration GetFilterConfig(FileAudit.FileAudit fileAudit)
+        public override DocumentConfiguration GetFilterConfig(FileAudit fileAudit)
         {
             // Unlike the access-event report, no expanded-data settings are carried for alerts.
             var alertConfig = new AlertFilterConfig(AlertFilter, "")

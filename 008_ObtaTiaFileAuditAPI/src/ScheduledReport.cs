@@ -3,6 +3,7 @@ namespace ObtaTia.FileAuditAPI
     using ObtaTia.Base.TaskScheduler;
     using ObtaTia.DocumentConfigurations;
     using ObtaTia.DocumentConfigurations.ConfigurationSections;
+    using ObtaTia.DocumentConfigurations.DocumentConfigurations;
     using ObtaTia.DocumentLibrary;
     using ObtaTia.DocumentLibrary.DocumentConfigurations;
     using ObtaTia.FileAuditAPI.DocumentConfigurations;
@@ -28,14 +29,14 @@ namespace ObtaTia.FileAuditAPI
         {
             switch(Path.GetExtension(filePath).ToUpper())
             {
-                case ".PDF": return ExportFormat.PDF;
-                case ".XLS": return ExportFormat.Excel;
-                case ".CSV": return ExportFormat.CSV;
-                case ".HTM": return ExportFormat.Html;
+                case ".PDF": return ExportFormat.Pdf;
+                case ".XLS": return ExportFormat.Xls;
+                case ".CSV": return ExportFormat.Csv;
+                case ".HTM": return ExportFormat.Htm;
                 case ".MHT": return ExportFormat.Mht;
                 case ".RTF": return ExportFormat.Rtf;
-                case ".TXT": return ExportFormat.Text;
-                default: return ExportFormat.PDF;
+                case ".TXT": return ExportFormat.Txt;
+                default: return ExportFormat.Pdf;
             }
         }
         /// <summary>
@@ -44,11 +45,11 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public ScheduledReport()
         {
-            this.TimeFrameMode = ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.TwoMonthsBack;
+            this.TimeFrameMode = ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.LastSpecifiedDays;
             this.NumberOfDays = 7;
-            this.Format = ExportFormat.PDF;
+            this.Format = ExportFormat.Pdf;
             this.Name = Resources.NewScheduledReport;
-            ScheduleType = TriggerType.DailyOnceADay;
+            ScheduleType = TriggerType.RunDaily;
             this.WeekDays = DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday;
             this.StartHour = 9;
             this.MailBodyTemplate = ObtaTia.DocumentConfigurations.Properties.Resources.DocumentsInAttachment;
@@ -72,6 +73,47 @@ namespace ObtaTia.FileAuditAPI
             // Recipients starts empty here; through the parameterless constructor it stays null,
             // and To would throw on a null list.
             this.Recipients = new List<ObtaTia.FileAuditAPI.MonitorRules.MailRecipient>();
+        }
+
+        /// <summary>
+        /// Rebuilds a report from its stored task: the filter and files of its file-access step,
+        /// the schedule of the task (the reverse of UpdateSchedule) and its mail step.
+        /// </summary>
+        public ScheduledReport(FileAccessFilterConfig fileAccessConfig, ScheduledTask scheduleTask, string[] scheduleList,
+            EmailNotificationConfiguration mailNotification)
+            : this(fileAccessConfig.GetAccessEventFilter())
+        {
+            Name = fileAccessConfig.DisplayName;
+            InternalName = fileAccessConfig.InternalName;
+            ReportInternalType = fileAccessConfig.ReportInternalType;
+            ExpandedData = fileAccessConfig.ExpandedData;
+            IsExpandedRelationBasic = fileAccessConfig.IsExpandedRelationBasic;
+            RawData = fileAccessConfig.RawData;
+            KeepHistory = fileAccessConfig.KeepHistory;
+            if (fileAccessConfig.FileToGenerate1.Enabled && !string.IsNullOrEmpty(fileAccessConfig.FileToGenerate1.Value))
+                FilePath = Path.GetDirectoryName(fileAccessConfig.FileToGenerate1.Value);
+            ScheduleList = scheduleList;
+
+            if (scheduleTask.Name != AutoScheduleName)
+                ScheduleName = scheduleTask.Name;
+            Disabled = scheduleTask.Flags == TaskFlags.Disabled;
+            if (scheduleTask.Triggers.Count > 0)
+            {
+                Trigger trigger = scheduleTask.Triggers[0];
+                ScheduleType = trigger.TaskTriggerType;
+                StartHour = trigger.StartHour;
+                StartMinute = trigger.StartMinute;
+                WeekDays = trigger.WeekDays;
+                WhichWeeks = (WhichWeek)trigger.WhichWeeks;
+                Days = trigger.Days;
+            }
+
+            NotificationName = mailNotification.InternalName;
+            MailBodyTemplate = mailNotification.Body;
+            MailSubjectTemplate = mailNotification.Subject;
+            string[] recipients = !string.IsNullOrEmpty(mailNotification.To) ? EmailNotificationConfiguration.Split(mailNotification.To) : new string[0];
+            foreach (string recipient in recipients)
+                Recipients.Add(new MailRecipient(recipient));
         }
 
         [DataMember]

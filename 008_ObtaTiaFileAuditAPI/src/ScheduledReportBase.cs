@@ -31,7 +31,7 @@ namespace ObtaTia.FileAuditAPI
         public ScheduledReportBase()
         {
             this.Name = Resources.NewScheduledReport;
-            this.Format = ExportFormat.PDF;
+            this.Format = ExportFormat.Pdf;
             this.MailBodyTemplate = ObtaTia.DocumentConfigurations.Properties.Resources.DocumentsInAttachment;
             this.MailSubjectTemplate = string.Format(ObtaTia.DocumentConfigurations.Properties.Resources.ApplicationDocuments, Global.ApplicationName);
             this.Recipients = new List<ObtaTia.FileAuditAPI.MonitorRules.MailRecipient>();
@@ -118,14 +118,14 @@ namespace ObtaTia.FileAuditAPI
         {
             switch(Path.GetExtension(fileName).ToUpper())
             {
-                case ".PDF": return ExportFormat.PDF;
-                case ".XLS": return ExportFormat.Excel;
-                case ".CSV": return ExportFormat.CSV;
-                case ".HTM": return ExportFormat.Html;
+                case ".PDF": return ExportFormat.Pdf;
+                case ".XLS": return ExportFormat.Xls;
+                case ".CSV": return ExportFormat.Csv;
+                case ".HTM": return ExportFormat.Htm;
                 case ".MHT": return ExportFormat.Mht;
                 case ".RTF": return ExportFormat.Rtf;
-                case ".TXT": return ExportFormat.Text;
-                default: return ExportFormat.PDF;
+                case ".TXT": return ExportFormat.Txt;
+                default: return ExportFormat.Pdf;
             }
         }
 

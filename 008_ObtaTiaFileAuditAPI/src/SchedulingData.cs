@@ -38,11 +38,11 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public ScheduledBase()
         {
-            ScheduleType = TriggerType.WEEKLY;
+            ScheduleType = TriggerType.RunWeekly;
             StartHour = 2;
             StartMinute = 0;
-            WeekDays = DaysOfTheWeek.SUNDAY;
-            WhichWeeks = WhichWeek.FIRST_WEEK;
+            WeekDays = DaysOfTheWeek.Sunday;
+            WhichWeeks = WhichWeek.FirstWeek;
             Days = new[] { 1 };
         }
 
@@ -119,10 +119,10 @@ namespace ObtaTia.FileAuditAPI
             // StartMinute or DurationTimeInMinutes.
             SetEndTime();
             //default
-            ScheduleType = TriggerType.WEEKLY;
+            ScheduleType = TriggerType.RunWeekly;
             // Overrides the base default of Sunday, so maintenance runs every day unless told
             // otherwise.
-            WeekDays = DaysOfTheWeek.DAILY;
+            WeekDays = DaysOfTheWeek.Sunday | DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday | DaysOfTheWeek.Saturday;
         }
         public void SetEndTime()
         {
@@ -165,7 +165,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // Defaults to keeping 30 days of events and cleaning rather than archiving.
             DaysToKeep = 30;
-            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.Clean;
+            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveOlderThan;
         }
 
         public ScheduledCleaning(ScheduledTask scheduledTask) : base(scheduledTask)
@@ -187,7 +187,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // The parameterless ScheduledCleaning constructor runs first and sets DaysToKeep to 30
             // and Operation to Clean. This line switches the operation to Archive.
-            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.Archive;
+            Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.ArchiveOlderThan;
         }
         public ScheduledArchiving(int daysToKeep, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation)
         {

@@ -30,7 +30,7 @@ namespace ObtaTia.FileAuditAPI.Alerts
         public AlertFilter()
         {
             BeginMode = true;
-            BeginModeEx = BeginTimeMode.SharpBeginTime;
+            BeginModeEx = BeginTimeMode.EventFrom;
             FromDaysFromToday = 7;
             ToDaysFromToday = 0;
         }
@@ -52,8 +52,8 @@ namespace ObtaTia.FileAuditAPI.Alerts
             // These lines rewrite BeginModeEx and EndModeEx only when their enabled state changes.
             // Setting the Ex values first keeps the passed-in modes, so SharpBeginTime or
             // ExactEndTime is never forced over them.
-            BeginMode = (beginModeEx != BeginTimeMode.None);
-            EndMode = (endModeEx != EndTimeMode.None);
+            BeginMode = (beginModeEx != BeginTimeMode.FirstEvent);
+            EndMode = (endModeEx != EndTimeMode.LastEvent);
         }
 
         [DataMember]
@@ -105,12 +105,12 @@ namespace ObtaTia.FileAuditAPI.Alerts
         [DataMember]
         public bool BeginMode
         {
-            get { return (BeginModeEx != BeginTimeMode.None); }
+            get { return (BeginModeEx != BeginTimeMode.FirstEvent); }
             set
             {
                 if (BeginMode == value)
                     return;
-                BeginModeEx = value ? BeginTimeMode.SharpBeginTime : BeginTimeMode.None;
+                BeginModeEx = value ? BeginTimeMode.EventFrom : BeginTimeMode.FirstEvent;
             }
         }
 
@@ -121,12 +121,12 @@ namespace ObtaTia.FileAuditAPI.Alerts
         [DataMember]
         public bool EndMode
         {
-            get { return (EndModeEx != EndTimeMode.None); }
+            get { return (EndModeEx != EndTimeMode.LastEvent); }
             set
             {
                 if (EndMode == value)
                     return;
-                EndModeEx = value ? EndTimeMode.ExactEndTime : EndTimeMode.None;
+                EndModeEx = value ? EndTimeMode.EventTo : EndTimeMode.LastEvent;
             }
         }
 

@@ -9,6 +9,7 @@ namespace ObtaTia.FileAuditAPI.Alerts
         None = -1,
         All,
         SendAlertsByEmail,
-        SendAlertsToReport
+        SendAlertsToReport,
+        SendToBoth = All
     }
 }

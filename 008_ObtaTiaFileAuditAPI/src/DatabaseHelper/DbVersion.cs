@@ -15,6 +15,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
         v550 = 550,
         v560 = 560,
         v561 = 561,
+        vSnapshotIdAlwaysInTable = v561,
         vPermissions = 610,
         v620 = 620,
         v630 = 630,

@@ -8,6 +8,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseManager
     using ObtaTia.DocumentLibrary;
     using ObtaTia.DocumentLibrary.DocumentConfigurations; 
     using ObtaTia.DocumentConfigurations.DatabaseManager;
+    using DatabaseConfiguration = ObtaTia.DocumentConfigurations.DatabaseConfiguration;
     using System.Windows.Forms;
 
     /// <summary>
@@ -20,7 +21,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseManager
         {
             // Defaults apply until the serialized DaysToKeep and Operation values overwrite them.
             this.DaysToKeep = 30;
-            this.Operation = EventCleanOperation.CleanDBWithChangesArchiving;
+            this.Operation = EventCleanOperation.ArchiveOlderThan;
         }
 
         [SerializeProperty(typeof(DatabaseConfiguration))]

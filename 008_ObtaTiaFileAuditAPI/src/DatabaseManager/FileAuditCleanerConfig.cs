@@ -18,7 +18,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseManager
             // By default events older than 30 days are removed rather than handled by another
             // clean operation.
             DaysToKeep = 30;
-            Operation = EventCleanOperation.Remove;
+            Operation = EventCleanOperation.RemoveOlderThan;
         }
 
 

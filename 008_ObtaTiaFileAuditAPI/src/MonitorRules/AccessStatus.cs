@@ -16,6 +16,14 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
         None = 0,
         Accepted = 1,
         Refused = 2,
-        All = Accepted | Refused
+        All = Accepted | Refused,
+
+        // The names the alerts, the statistics and the clients use for the same statuses.
+        Allowed = Accepted,
+        Success = Accepted,
+        Denied = Refused,
+        Blocked = Refused,
+        Failed = Refused,
+        Undefined = None
     }
 }

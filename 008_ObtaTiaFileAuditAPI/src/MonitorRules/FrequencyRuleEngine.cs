@@ -95,8 +95,8 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
         {
             AccessEventFilter eventFilter = new AccessEventFilter();
             this.FrequencyMonitorRule.CloneTo(eventFilter);
-            eventFilter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.MaxTime; // From now
-            eventFilter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Calculated; // To time period backward
+            eventFilter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent; // From now
+            eventFilter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom; // To time period backward
 
             eventFilter.FromDateTime = DateTime.Now - this.FrequencyMonitorRule.TimePeriod;
 

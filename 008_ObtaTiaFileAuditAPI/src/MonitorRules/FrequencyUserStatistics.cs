@@ -289,8 +289,8 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
         {
             AccessEventFilter filter = new AccessEventFilter();
             FrequencyRuleEngine.FrequencyMonitorRule.CloneTo(filter);
-            filter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.Now;
-            filter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.UseDateTime;
+            filter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent;
+            filter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom;
             filter.FromDateTime = timeFrom;
             filter.UserAccount = UserName;
             filter.DomainName = DomainName;

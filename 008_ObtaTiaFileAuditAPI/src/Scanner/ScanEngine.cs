@@ -27,7 +27,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 		#region Protected members
 		protected DataBaseThreadPool _DataBaseThreadPool;
 		protected ScanThreadPool _ScanThreadPool;
-		protected DatabaseDefinition dbDef;
+		protected FileAuditAPI.DatabaseHelper.DatabaseDefinition dbDef;
 
 		protected int _CurrentSnapshot;
 		protected IScanProgressForm _ScanProgressControl;
@@ -68,7 +68,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 		/// </summary>
 		public ScanEngine(IScanProgressForm scanProgressControl)
 		{
-			dbDef = new DatabaseDefinition();
+			dbDef = new FileAuditAPI.DatabaseHelper.DatabaseDefinition();
 			
 			Connection.LauncherName = "FileAuditAgent.exe";
 			Connection.LauncherService = "FALauncherService";
@@ -130,7 +130,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	[SrDisplay("ScanConfig_Title", "Scanner", 0, "StartHere")]
 	public class ScanFolderConfig : ScanConfig
 	{
-		public enum SnapshotMode { No, New, Complete, Update }
+		public enum SnapshotMode { No, New, Complete, Update, None = No }
 
 		public SnapshotMode _ScanMode = SnapshotMode.New;
 
@@ -356,7 +356,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 			try
 			{
 				StartTime = DateTime.Now;
-				DatabaseConnectionSettings dbConnectionSettings = new DatabaseConnectionSettings(scanConfig.ConnectionString, scanConfig.DatabaseProvider);
+				DatabaseConnectionSettings dbConnectionSettings = new DatabaseConnectionSettings(scanConfig.ConnectionString, scanConfig.DatabaseProvider, scanConfig.DatabasePassword);
 
 				#region Get current snapshot
 				// When the snapshot lookup fails, the base falls back to 1, and the increment
@@ -544,7 +544,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 		{
 			// At Result level, only errors and Connection-state items are logged; at All level,
 			// everything is logged.
-			if (ProgressLevel == FileAuditAPI.Scanner.ProgressLevel.All ||
+			if (ProgressLevel == FileAuditAPI.Scanner.ProgressLevel.Full ||
 				ProgressLevel == FileAuditAPI.Scanner.ProgressLevel.Result && (notifyLevel == PooledWorkerThread.NotifyLevel.Error || connectionItem.State == PooledConnectionThread.State.Connection))
 			{
 				Base.TraceLog.TraceInformation("{0}  {1}  {2}  {3}  {4}", connectionItem.ComputerName, DateTime.Now, DocumentLibrary.FieldConverter.Translate(notifyLevel), PooledConnectionThread.GetStateText(connectionItem.State, notifyLevel, connectionItem.CustomState), GetErrorInfo(connectionItem, notifyLevel));

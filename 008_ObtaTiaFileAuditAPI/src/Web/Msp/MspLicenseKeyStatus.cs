@@ -9,6 +9,7 @@ namespace ObtaTia.FileAuditAPI.Web.Msp
         Active = 1,
         Revoked = 2,
         Invalid = 3,
-        Offline = 255
+        Offline = 255,
+        Expired = Revoked
     }
 }
