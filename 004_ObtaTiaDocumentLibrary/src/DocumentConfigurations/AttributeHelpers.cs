@@ -14,6 +14,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
     public class HiddenDisplayAttribute : DisplayAttribute
     {
         public HiddenDisplayAttribute(string displayName, string path, int sortIndex, string description) : base(displayName, path, sortIndex, description) {}
+        public HiddenDisplayAttribute(string displayName) : base(displayName, null, -1, null) {}
     }
 
     /// <summary>
