@@ -6,23 +6,22 @@ using System;
 /// Full and AuditAllSet as well as Configured; one without any is Disabled and None as well as
 /// NotConfigured).
 /// </summary>
-[Flags]
 public enum NtfsAuditStatus
 {
-	None = 0,
-	NotConfigured = None,
-	Disabled = None,
+    None = 0,
+    NotConfigured = None,
+    Disabled = None,
 
-	Configured = 1,
-	Enabled = Configured,
-	Full = Configured,
-	AuditAllSet = Configured,
+    Configured = 1,
+    Enabled = Configured,
+    Full = Configured,
+    AuditAllSet = Configured,
 
-	Inherited = 2,
-	Partial = 4,
-	NotInheriting = 8,
-	NoAccess = 16,
-	Unknown = 32
+    Inherited = 2,
+    Partial = 4,
+    NotInheriting = 8,
+    NoAccess = 16,
+    Unknown = 32
 }
 
 /// <summary>
@@ -30,13 +29,13 @@ public enum NtfsAuditStatus
 /// </summary>
 public enum NtfsAuditCheckLevel
 {
-	Fast,
-	Deep,
-	Read,
-	RootOnly,
-	Minimum,
-	Maximum,
-	ServerLevel,
-	CheckGroupPolicy,
-	CheckDirectAceOnly
+    Fast,
+    Deep,
+    Read,
+    RootOnly,
+    Minimum,
+    Maximum,
+    ServerLevel,
+    CheckGroupPolicy,
+    CheckDirectAceOnly
 }
