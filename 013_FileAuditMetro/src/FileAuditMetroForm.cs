@@ -69,7 +69,7 @@ namespace FileAuditMetro
         private DocumentManager documentManager;
         private WindowsUIView windowsUIView;
         private TileContainer tileContainerHub;
-        private readonly List<Tile> favoriteTiles = new List<Tile>();
+        private readonly List<Document> favoriteDocuments = new List<Document>();
 
         private IFileAudit _fileAudit;
         private FileAuditCallBack _fileAuditCallBack;
@@ -100,7 +100,7 @@ namespace FileAuditMetro
 
             for (int i = 0; i < HubPages.GetLength(0); i++)
             {
-                AddTile(this.tileContainerHub, AddDocument(HubPages[i, 0], HubPages[i, 1]));
+                this.tileContainerHub.Items.Add(AddDocument(HubPages[i, 0], HubPages[i, 1]));
             }
             foreach (string controlName in OtherPages)
             {
@@ -125,16 +125,6 @@ namespace FileAuditMetro
             document.Caption = caption;
             this.windowsUIView.Documents.Add(document);
             return document;
-        }
-
-        private Tile AddTile(TileContainer tileContainer, Document document)
-        {
-            Tile tile = new Tile();
-            tile.Document = document;
-            tile.Elements.Add(new TileItemElement { Text = document.Caption });
-            this.windowsUIView.Tiles.Add(tile);
-            tileContainer.Items.Add(tile);
-            return tile;
         }
 
         /// <summary>
@@ -412,19 +402,19 @@ namespace FileAuditMetro
         /// </summary>
         public void UpdateHubTileFavoriteReport()
         {
-            foreach (Tile tile in favoriteTiles)
+            foreach (Document document in favoriteDocuments)
             {
-                this.tileContainerHub.Items.Remove(tile);
-                this.windowsUIView.Tiles.Remove(tile);
+                this.tileContainerHub.Items.Remove(document);
             }
-            favoriteTiles.Clear();
+            favoriteDocuments.Clear();
             foreach (Report report in new ReportList())
             {
                 if (report.Favorite)
                 {
-                    favoriteTiles.Add(AddTile(this.tileContainerHub, FileAuditMetroHelper.FindDocument(report.ControlName)));
+                    favoriteDocuments.Add(FileAuditMetroHelper.FindDocument(report.ControlName));
                 }
             }
+            this.tileContainerHub.Items.AddRange(favoriteDocuments);
         }
 
         /// <summary>
