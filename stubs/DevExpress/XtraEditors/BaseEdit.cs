@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public IStyleController StyleController { get; set; }
         public bool AllowHtmlTextInToolTip { get; set; }
+        public bool AutoSizeInLayoutControl { get; set; }
     }
 
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
@@ -32,8 +33,11 @@ namespace DevExpress.XtraEditors
     public interface IStyleController { }
 
     [DefaultEvent("EditValueChanged")]
-    public class BaseEdit : BaseControl
+    public class BaseEdit : BaseControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         private readonly RepositoryItem properties;
         protected Control inner;
         private object editValue;
@@ -427,6 +431,7 @@ namespace DevExpress.XtraEditors
         protected void ClosePopup(PopupCloseMode mode)
         {
             if (!popupOpen) return;
+            if (QueryCloseUp != null && mode != PopupCloseMode.Cancel) { CancelEventArgs q = new CancelEventArgs(); QueryCloseUp(this, q); if (q.Cancel) return; }
             popupOpen = false;
             ClosePopupCore();
             CloseUpEventArgs e = new CloseUpEventArgs(EditValue, mode != PopupCloseMode.Cancel) { CloseMode = mode };
@@ -453,6 +458,7 @@ namespace DevExpress.XtraEditors
         }
 
         public event CancelEventHandler QueryPopUp;
+        public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
@@ -724,6 +730,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+        public event DevExpress.XtraEditors.Popup.LookUpCustomDrawCellEventHandler CustomDrawCell { add { Properties.CustomDrawCell += value; } remove { Properties.CustomDrawCell -= value; } }
     }
 
     public class GridLookUpEdit : LookUpEditBase
@@ -779,18 +786,28 @@ namespace DevExpress.XtraEditors
                 p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
         }
         public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        public event EventHandler DateTimeChanged;
     }
 
-    public class TimeEdit : BaseEdit
+    public class TimeEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
         protected override Control CreateInnerControl()
         {
             DateTimePicker p = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
-            p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerValueChanged(p.Value); };
+            p.ValueChanged += (s, e) =>
+            {
+                if (UpdatingInner) return;
+                DateTime old = Time;
+                if (Spin != null) { SpinEventArgs a = new SpinEventArgs(p.Value > old); Spin(this, a); if (a.Handled) return; }
+                InnerValueChanged(p.Value);
+            };
             return p;
         }
-        public RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        protected override bool ShowButton(EditorButton button) { return false; }
+        public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        public event SpinEventHandler Spin;
         protected override void ValueToInner(object value)
         {
             if (inner is DateTimePicker p && value is DateTime d)
