@@ -517,7 +517,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		FileAuditCallBack = fileAuditCallBack;
 		// Options are copied only for users with the Options right, leaving _options null
 		// otherwise.
-		if ((FileAudit.GetMyRights() & FileAuditRights.Options) != 0)
+		if ((FileAudit.GetMyRights() & FileAuditRights.ServerAdmin) != 0)
 		{
 			_options = FileAudit.Options;
 		}
@@ -529,7 +529,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 	public override void SaveProperties()
 	{
 		// Rights are checked again at save time, and a null snapshot is never written back.
-		if ((FileAudit.GetMyRights() & FileAuditRights.Options) != 0)
+		if ((FileAudit.GetMyRights() & FileAuditRights.ServerAdmin) != 0)
 		{
 			if (_options != null)
 			{
@@ -543,8 +543,8 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		string pageGroup = "";
 		AddPage("ScanOptions", Resources.SettingsScanOptions, pageGroup, typeof(Scanner.FileAuditScanSection));
 		AddPage("Database", Resources.SettingsDatabase, pageGroup, typeof(FileAuditDatabaseSection), check: false, FileAudit, null);
-		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(MetroEmailSettingsSection), check: false, FileAudit, null);
-		AddPage("Accounts", Resources.SettingsAccounts, pageGroup, typeof(MetroAccountsSection));
+		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroEmailSettingsSection), check: false, FileAudit, null);
+		AddPage("Accounts", Resources.SettingsAccounts, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroAccountsSection));
 		AddPage("License", Resources.SettingsLicense, pageGroup, typeof(LicenseSection), check: false, FileAudit, FileAuditCallBack);
 		AddPage("Permissions", Resources.SettingsPermissions, pageGroup, typeof(PermissionsSection), check: false, FileAudit, null);
 		AddPage("Service", Resources.SettingsService, pageGroup, typeof(ConfigurationSections.OptionsSections.ServiceSection), check: false, FileAudit, null);
@@ -566,7 +566,7 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		{
 			RemovePage("Permissions");
 		}
-		if ((myRights & FileAuditRights.Options) == 0)
+		if ((myRights & FileAuditRights.ServerAdmin) == 0)
 		{
 			RemovePage("Accounts");
 			RemovePage("Database");
