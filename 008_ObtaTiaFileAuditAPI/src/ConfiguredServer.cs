@@ -46,6 +46,27 @@ namespace ObtaTia.FileAuditAPI
         {
         }
 
+        /// <summary>
+        /// Marks an entry that only names a computer and is dropped when the configuration is
+        /// loaded (FileAudit.CleanConfiguredServers).
+        /// </summary>
+        public bool IsComputerName { get; set; }
+
+        /// <summary>
+        /// The whole server as an audited path, for the queries that count its users.
+        /// </summary>
+        public AuditedPath ServerRootPath
+        {
+            get { return new AuditedPath(string.IsNullOrEmpty(NetBIOSName) ? NetAddress : NetBIOSName); }
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ConfiguredServer(ComputerItem computer) : base(computer.NetAddress, computer.NetBIOSName)
+        {
+        }
+
 
         [SerializeProperty]
         [DataMember()]

@@ -9,7 +9,7 @@ using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAuditAPI.DatabaseInformationProvider;
 using ObtaTia.FileAuditAPI.DatabaseManager;
 using NativeLibrary;
-using NativeLibrary.NativeMethods;
+using static NativeLibrary.NativeMethods;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -22,9 +22,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using System.Threading;
-using Cloud.Audit.Client.FileSystem;
 using Cloud.Audit.Client.Interfaces;
-using static Cloud.Audit.Client.FileSystem.FileSystemLogger;
 using static ObtaTia.DocumentLibrary.Scheduler.ActionSequence;
 using System.Threading.Tasks;
 using System.Diagnostics;
@@ -155,7 +153,7 @@ namespace ObtaTia.FileAuditAPI
             string path = @"\\" + ServerName + "\\C$\\ProgramData\\ObtaTia\\Tasks\\FileAuditMaintenance.xml";
             try
             {
-                using (new ImpersonateEngine(path.GetServerFromUnc()))
+                using (new ImpersonateEngine(PathEx.GetServerFromUnc(path)))
                 {
                     if (File.Exists(path) is false)
                     {

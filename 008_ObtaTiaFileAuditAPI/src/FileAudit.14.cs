@@ -1,20 +1,10 @@
-using ObtaTia.AzureProxy.ProxyContext;
-using ObtaTia.AzureProxy.ProxyContext.Cloud;
-using ObtaTia.AzureProxy.ProxyContext.Constants;
-using ObtaTia.AzureProxy.ProxyContext.Messages;
-using ObtaTia.Base.Common.Interfaces;
 using ObtaTia.Base.TaskScheduler;
-using ObtaTia.Cloud.Audit.Client;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
-using ObtaTia.DocumentConfigurations.MonitorRules;
-using ObtaTia.DocumentConfigurations.Serialization;
-using ObtaTia.DocumentConfigurations.Serialization.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.Interface;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.ADServices;
 using ObtaTia.FileAuditAPI.Alerts;
@@ -23,17 +13,8 @@ using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 using ObtaTia.FileAuditAPI.DatabaseInformationProvider;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
-using ObtaTia.FileAuditAPI.Helpers;
-using ObtaTia.FileAuditAPI.MicrosoftStore;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.NamedPipes;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditAPI.Syslog;
-using ObtaTia.FileAuditAPI.Updater;
-using ObtaTia.FileAuditNative.Models;
-using ObtaTia.FileAuditNative.OnlineBackup;
-using ObtaTia.FileAuditNative.Wmi;
-using ObtaTia.NativeLibrary;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -43,6 +24,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Threading.Tasks;
+using NativeLibrary;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -490,6 +472,7 @@ namespace ObtaTia.FileAuditAPI
         Hourly,
         Daily,
         Weekly,
-        Monthly
+        Monthly,
+        Never = None
     }
 }

@@ -17,36 +17,18 @@ using System.Threading;
 using ObtaTia.Base;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia;
-using ObtaTia.DocumentLibrary.Data;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.FileSystem;
-using ObtaTia.DocumentLibrary.FileSystem.DFS;
-using ObtaTia.DocumentLibrary.FileSystem.File;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.Online;
-using ObtaTia.DocumentLibrary.FileSystem.SMB;
+using static ObtaTia.DocumentLibrary.FileSystem;
 using ObtaTia.DocumentLibrary.Scheduler;
-using ObtaTia.DocumentLibrary.Security.ActiveDirectory;
-using ObtaTia.DocumentLibrary.Security.Directory;
-using ObtaTia.DocumentLibrary.Security.Directory.Objects;
-using ObtaTia.DocumentLibrary.Security.Restructuring;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.DataExport;
-using ObtaTia.FileAuditAPI.Logs;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.Properties;
-using ObtaTia.FileAuditPACS;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.OnPremises;
-using ObtaTia.FileAuditAPI.ADIncludeExclude;
 using Cloud.Audit.Client.Interfaces;
-using ObtaTia.FileAuditAPI.ServiceUpdater;
-using DatabaseVersionUpdater = ObtaTia.DocumentLibrary.DatabaseVersionUpdater;
-using ObtaTia.FileAuditAPI.Configuration;
-using ObtaTia.FileAuditAPI.Threading;
 
 /// <summary>
 /// The file audit API namespace
@@ -564,7 +546,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, false));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, false));
 		}
 
         /// <summary>
@@ -575,7 +557,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditExAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
 
@@ -605,7 +587,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ReConfigureNtfsAuditAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsReconfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsReconfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
         
@@ -648,7 +630,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void EnforceNtfsAuditInheritAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncEnforceNtfsAuditInherit(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncEnforceNtfsAuditInherit(this, operationId, fileAuditCallBack, auditedPath));
 		}
 
         /// <summary>
@@ -720,7 +702,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void RemoveNTFSAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsAuditRemove(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncNtfsAuditRemove(this, operationId, fileAuditCallBack, auditedPath));
 		}
 		#endregion
 
@@ -1138,7 +1120,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The whole alert table is read again on every get. There is no caching across
                 // calls.
-                FillDataTable query = new FillDataTable(GetOpenConnection(null), "SELECT * FROM FA_Alert");
+                FillDataTable query = new FillDataTable(GetDbConnectionEx(null), "SELECT * FROM FA_Alert");
 
                 // The same list instance is cleared and refilled on every get, so a list returned
                 // earlier changes when the property is read again.

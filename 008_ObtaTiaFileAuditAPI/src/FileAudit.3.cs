@@ -5,7 +5,6 @@ using System.IO;
 using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Database.Crud;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.Alerts;
@@ -13,12 +12,6 @@ using NativeLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditAPI.Serialization;
-using ObtaTia.FileAuditAPI.Audit;
-using ObtaTia.FileAuditAPI.Views;
-using ObtaTia.DocumentLibrary.Crud;
-using ObtaTia.DocumentLibrary.DocumentStorage;
-using ObtaTia.FileAuditAPI.Database.Enums;
 using ObtaTia.FileAuditAPI.Cloud;
 
 
@@ -37,8 +30,8 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                accessEvent.PermissionsChanges = accessEvent.AccessType == AccessType.ChangePermission ? StrContentDifference(accessEvent) : string.Empty;
-                accessEvent.NewOwner = accessEvent.AccessType == AccessType.ChangeOwner ? StrAccessMaskDifference(accessEvent) : string.Empty;
+                accessEvent.PermissionsChanges = accessEvent.AccessType == AccessType.ChangePermission ? GetStringForPermissions(accessEvent) : string.Empty;
+                accessEvent.NewOwner = accessEvent.AccessType == AccessType.ChangeOwner ? GetNewOwnerForTakeOwnership(accessEvent) : string.Empty;
                 if (accessEvent.NewFileName == null) accessEvent.NewFileName = string.Empty;
                 List<MonitorRule> monitorRuleList = new List<MonitorRule>();
                 lock (objMonitorRules)
@@ -64,7 +57,7 @@ namespace ObtaTia.FileAuditAPI
                     {
                         if (this.Options.AlertSendingMode == AlertSendingMode.SendToBoth ||
                             this.Options.AlertSendingMode == AlertSendingMode.SendAlertsByEmail)
-                            SendNotfication(rule, encodingTable);
+                            SendNotification(rule, encodingTable);
                     }
                     catch (Exception ex)
                     {
@@ -77,7 +70,7 @@ namespace ObtaTia.FileAuditAPI
                             this.Options.AlertSendingMode == AlertSendingMode.SendAlertsToReport)
                         {
                             Alert sensitiveInformationAlert = new Alert(rule, encodingTable);
-                            sensitiveInformationAlert.SendToDatabase(GetNewFileAuditDatabaseConnection());
+                            sensitiveInformationAlert.SendToDatabase(GetDbConnectionEx());
                         }
 
                         foreach (TriggeredProcess itemProcess in rule.ProcessList)
@@ -413,7 +406,6 @@ namespace ObtaTia.FileAuditAPI
         public void Start()
         {
 
-            this.StartHttpServer();
             this.StartBackgroundServices();
             this.StartScheduler();
             this.StartMailThreadPool();
@@ -436,7 +428,6 @@ namespace ObtaTia.FileAuditAPI
 
         public void Stop()
         {
-            this.StopHttpServer();
             this.StopBackgroundServices();
             this.StopScheduler();
             this.StopMailThreadPool();
@@ -536,11 +527,11 @@ namespace ObtaTia.FileAuditAPI
         {
             foreach (var recipient in monitorRule.Recipients)
             {
-                this.ResolveGroupToList(recipient);
+                this.AddRecipientIfNew(recipient);
             }
             foreach (var processInformation in monitorRule.ProcessList)
             {
-                this.UpdateProcessInformation(processInformation);
+                this.AddTriggeredProcessIfNew(processInformation);
             }
             lock (objMonitorRules)
             {
@@ -772,7 +763,7 @@ namespace ObtaTia.FileAuditAPI
             }
 
             TraceLog.TraceInformation("Scan - Client requested a scan - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 IList<string> computerList = null;
                 TraceLog.TraceInformation("Scan - ScanEngine Lock Acquired - Stop background monitoring");
@@ -816,7 +807,7 @@ namespace ObtaTia.FileAuditAPI
 
 
             TraceLog.TraceInformation("StartMonitor - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("StartMonitor - ScanEngine Lock Acquired.");
                 this.StopMonitor(false);

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using TaskScheduler;
 using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
 using ObtaTia.DocumentLibrary;
@@ -14,7 +15,6 @@ using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAuditAPI.DatabaseManager;
 using ObtaTia.FileAuditAPI.Scanner;
-using TaskScheduler;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -32,7 +32,7 @@ namespace ObtaTia.FileAuditAPI
             TraceLog.TraceInformation($"Stopping the whole monitoring before {(isShutdown ? "shutdown" : " a new loop")}.");
 
             TraceLog.TraceInformation("StopMonitor - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("StopMonitor - ScanEngine Lock Acquired.");
                 if (deou7bcL9o != null && deou7bcL9o.ScanConfig.RealTime)
@@ -46,11 +46,11 @@ namespace ObtaTia.FileAuditAPI
                     {
                         var stopped = new ManualResetEventSlim();
                         Exception stopException = null;
-                        Task.Run(async () =>
+                        System.Threading.Tasks.Task.Run(async () =>
                         {
                             try
                             {
-                                await cloudAccessEventsMonitor.StopMonitoring();
+                                await cloudAccessEventsMonitor.StopAsync();
                             }
                             catch (Exception exception)
                             {
@@ -297,7 +297,7 @@ namespace ObtaTia.FileAuditAPI
             }
 
             TraceLog.TraceInformation("ScanFolder - Client requested a scan - Acquiring ScanScanEngine Lock.");
-            lock (bn7uMcoHwN)
+            lock (ScanScanEngineLock)
             {
                 TraceLog.TraceInformation("ScanFolder - ScanScanEngine Lock Acquired");
 
@@ -493,13 +493,13 @@ namespace ObtaTia.FileAuditAPI
                     // The lock order is the monitor lock, then the scan lock. StopMonitor takes
                     // the monitor lock again, which works because Monitor locks are re-entrant on
                     // the same thread.
-                    lock (EiMuHZSQTr)
+                    lock (ScanEngineLock)
                     {
                         TraceLog.TraceInformation("CompactDatabase - ScanEngine Lock Acquired.");
                         StopMonitor();
 
                         TraceLog.TraceInformation("CompactDatabase - Acquiring ScanScanEngineLock Lock.");
-                        lock (bn7uMcoHwN)
+                        lock (ScanScanEngineLock)
                         {
                             TraceLog.TraceInformation("CompactDatabase - ScanScanEngineLock Lock Acquired.");
                             if (qrDy0c2kkT != null)

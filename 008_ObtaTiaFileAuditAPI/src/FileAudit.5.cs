@@ -18,13 +18,7 @@ using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
-using ObtaTia.FileAuditAPI.Events;
-using ObtaTia.FileAuditAPI.FileSystem;
-using ObtaTia.FileAuditAPI.FileSystem.Smb;
-using ObtaTia.FileAuditAPI.FileSystem.Udp;
-using ObtaTia.FileAuditAPI.Objects;
 using ObtaTia.FileAuditAPI.Properties;
-using ObtaTia.FileAuditAPI.Reports;
 using ObtaTia.FileAuditAPI.Scanner;
 using NativeLibrary;
 
@@ -43,7 +37,7 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("Starting moving database");
             TraceLog.TraceInformation("MoveDatabase - Acquiring ScanEngine Lock.");
-            lock (EiMuHZSQTr)
+            lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("MoveDatabase - ScanEngine Lock Acquired.");
 
@@ -53,7 +47,7 @@ namespace ObtaTia.FileAuditAPI
 
                 //if scanEngine is already running do not start another one
                 TraceLog.TraceInformation("MoveDatabase - Acquiring ScanScanEngineLock Lock.");
-                lock (bn7uMcoHwN)
+                lock (ScanScanEngineLock)
                 {
                     TraceLog.TraceInformation("MoveDatabase - ScanScanEngineLock Lock Acquired.");
                     // A scan that is running would write to the production database while it is
@@ -121,7 +115,7 @@ namespace ObtaTia.FileAuditAPI
             // A cutoff is used only when archiving with RemoveBasedOnAttributes and a positive
             // daysToKeep. Otherwise MaxValue means no retention limit, and every event up to the
             // source maximum is copied.
-            DateTime maxEventTime = (operation == EventCleanOperation.RemoveBasedOnAttributes && isArchiving && daysToKeep > 0) ? DateTime.Today.AddDays(-daysToKeep) : DateTime.MaxValue;
+            DateTime maxEventTime = (operation == EventCleanOperation.RemoveOlderThan && isArchiving && daysToKeep > 0) ? DateTime.Today.AddDays(-daysToKeep) : DateTime.MaxValue;
 
             try
             {
@@ -260,7 +254,7 @@ namespace ObtaTia.FileAuditAPI
                         MigrateAlerts(srcCnx, destCnx);
 
                         // migrate SnapShot table
-                        MigrateSnapShot(srcCnx, destCnx);
+                        MigrateSnapshots(srcCnx, destCnx);
 
                         // migrate Scans table
                         MigrateScans(srcCnx, destCnx);
@@ -284,7 +278,7 @@ namespace ObtaTia.FileAuditAPI
                         {
                             string validIdSnapshots = string.Join(",", listSnapshotId);
 
-                            foreach (TableDefinition table in new DatabaseDefinition().TableDefs)
+                            foreach (TableDefinition table in new DatabaseHelper.DatabaseDefinition().TableDefs)
                             {
                                 if (table.GetTable().Columns.Contains("id_snapshot"))
                                 {

@@ -8,7 +8,7 @@ using ObtaTia.Base;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DatabaseInformationProvider;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
@@ -56,18 +56,18 @@ namespace ObtaTia.FileAuditAPI
             TraceLog.TraceInformation("[MigrateSnapshots] - snapshots DataTable migration ended up successfully");
         }
 
-        public void MoveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, DatabaseManager.EventCleanOperation operation, int daysToKeep)
+        public void MoveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
             // The source is the connection settings current at the time of the call. A later
             // change of options does not affect an operation that is already queued.
-            AddAsyncOperation(new MoveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new MoveDatabaseAsyncOperation(this, operationId, fileAuditCallBack, dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #region Database archive
 
-        public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, DatabaseManager.EventCleanOperation operation, int daysToKeep)
+        public void ArchiveDatabaseAsync(DatabaseConnectionSettings dbCnxSettingsDst, System.Guid operationId, ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation operation, int daysToKeep)
         {
-            AddAsyncOperation(new ArchiveDatabaseAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), dbCnxSettingsDst, operation, daysToKeep));
+            QueueAsyncDatabaseOperation(new ArchiveDatabaseAsyncOperation(this, operationId, fileAuditCallBack, dbCnxSettingsDst, operation, daysToKeep));
         }
 
         #endregion Database archive
@@ -695,7 +695,7 @@ namespace ObtaTia.FileAuditAPI
 
         public void GetDatabaseInformationAsync(bool full, System.Guid operationId)
         {
-            AddAsyncOperation(new DataBaseInfoAsyncOperation(this, operationId, GetCurrentDatabaseConnectionSettings(), full));
+            QueueAsyncDatabaseOperation(new DataBaseInfoAsyncOperation(this, operationId, fileAuditCallBack, full));
         }
 
         public DatabaseInformation DatabaseInformation
@@ -821,7 +821,7 @@ namespace ObtaTia.FileAuditAPI
         {
             lock (CUoyFdVV7T)
             {
-                return qrDy0c2kkT != null && qrDy0c2kkT.IsValid();
+                return qrDy0c2kkT != null && qrDy0c2kkT.DbConnection.State == System.Data.ConnectionState.Open;
             }
         }
 

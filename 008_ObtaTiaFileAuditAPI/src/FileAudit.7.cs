@@ -19,46 +19,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ObtaTia.Base;
-using ObtaTia.Base.Messages;
 using ObtaTia.Base.TaskScheduler;
-using ObtaTia.DocumentAccess;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.FileAccess;
-using ObtaTia.FileAccess.AccountConfigurations;
-using ObtaTia.FileAccess.FileSharing;
-using ObtaTia.FileAccess.Http;
-using ObtaTia.FileAccess.Solr;
-using ObtaTia.FileAccess.WindowsExplorer;
 using ObtaTia.FileAuditAPI.ADServices;
-using ObtaTia.FileAuditAPI.ActiveDirectory;
 using ObtaTia.FileAuditAPI.Cloud;
-using ObtaTia.FileAuditAPI.ConfigurationSections;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
-using ObtaTia.FileAuditAPI.Messages;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.MonitorRules.FilePathRules;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Attributes;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.ComputedFields;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Enums;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Logic;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Shortcuts;
-using ObtaTia.FileAuditAPI.MonitorRules.Rules;
-using ObtaTia.FileAuditAPI.MonitorRules.Rules.ProcessRules;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditAPI.Serialization;
-using ObtaTia.FileAuditAPI.UA;
 using ObtaTia.FileAuditAPI.Web.Msp;
-using ObtaTia.FileAuditAPI.Web.User;
-using ObtaTia.FileAuditAPI.addSIDHistory;
-using ObtaTia.FileAuditAPI.Serialization.ItemTypes;
 using Newtonsoft.Json;
 using Cloud.Audit.Client.Idp;
 using Cloud.Audit.Client.Logic;
-using ObtaTia.FileAuditAPI.Cloud.AADB2C;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -185,7 +160,7 @@ namespace ObtaTia.FileAuditAPI
                 try
                 {
                     // Test and fix FA_Events RecordNumber field is 32 bits instead of 64 bits.
-                    object recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_Events");
+                    object recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_Events");
                     // On SQL Server a 32-bit column comes back as Int32. A null result means the
                     // table is empty, and the ALTER is skipped until a row exists.
                     if (!(recNumber is Int64))
@@ -199,7 +174,7 @@ namespace ObtaTia.FileAuditAPI
                     }
 
                     // Test and fix FA_LastEvents RecordNumber field is 32 bits instead of 64 bits.
-                    recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_LastEvents");
+                    recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_LastEvents");
                     if (!(recNumber is Int64))
                     {
                         if (recNumber != null)
@@ -255,7 +230,7 @@ namespace ObtaTia.FileAuditAPI
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
                         WarningsEventLevel = ServiceEventLevel.Warning;
                     }
-                    else if (GetSMTPNotificationLevels().Count == 0)
+                    else if (GetCurrentNotificationLevels().Count == 0)
                     {
                         // Pas de niveau différents de "None" donc pas d'AlertEMailSender pour en traiter
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
@@ -394,7 +369,7 @@ namespace ObtaTia.FileAuditAPI
                             }
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Database Size");
-                            CheckDatabaseSize();
+                            CheckMsAccessDatabaseSize();
 
                             TraceLog.TraceInformation("Scheduler Routine - Cleaning Scan Engine");
                             // Cleaning, integrity checks and StartMonitor run on every licensed
@@ -405,7 +380,7 @@ namespace ObtaTia.FileAuditAPI
                             CheckConfiguredServerIntegrity();
 
                             TraceLog.TraceInformation("Scheduler Routine - Starting On-Premise Monitoring.");
-                            StartMonitor();
+                            ScanLocalMachine();
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Last Event Date and warn if too old.");
                             CheckLastEvents();
@@ -465,7 +440,7 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                using (var connection = GetDatabaseConnection(null))
+                using (var connection = GetDbConnectionEx(null))
                 {
                     string sql = "SELECT Computer, MAX(EventTime) as LastEventTime FROM FA_Events GROUP BY Computer";
                     var table = new FillDataTable(connection, sql);
@@ -477,7 +452,7 @@ namespace ObtaTia.FileAuditAPI
                             // Names are upper-cased so they match server hosts compared with their
                             // domain removed; a null Computer value throws here.
                             string computer = (row["Computer"] as string).ToUpper();
-                            if (ConfiguredServers.Where(server => server.ServerHost.RemoveDomainIfAny().ToUpper() == computer).Any())
+                            if (ConfiguredServers.Where(server => server.UniqueId.Split('.')[0] == computer).Any())
                             {
                                 // FAUDIT-96 - FAUDIT-2668 : we keep activity only if the server is still configured
                                 DateTime lastEventTime = SqlGenerator.GetDateTime(row["LastEventTime"]);
@@ -525,7 +500,7 @@ namespace ObtaTia.FileAuditAPI
                         // FAUDIT-1629 - which users use the object on inactive servers
                         try
                         {
-                            CheckObjectAccessAudit(new ComputerItem(computer));
+                            CheckObjectAccessAudit(new ComputerItem(computer, computer));
                         }
                         catch (Exception ex)
                         {
@@ -695,30 +670,26 @@ namespace ObtaTia.FileAuditAPI
         #region Cloud
         public async Task<bool> CloudConnectAsync(string sid)
         {
-            if (await AADB2CManager.Login(sid, true))
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.ResetLoginStatus();
-                // AFTER the login so that that the extra params builder is initialized.
-                CloudServicesManager.ReRegisterServices();
-                GetCloudAccountManager().LoginCompleted(true);
-
-                return true;
+                TraceLog.TraceError("CloudConnect - Cloud Monitor is null!");
+                return false;
             }
 
-            return false;
+            CloudAutoConnect = true;
+            return await cloudAccessEventsMonitor.ConnectAsync(CreateScanAuditConfigFromComputers(ScheduledServers)).ConfigureAwait(false);
         }
 
         public async Task CloudSignoutAsync()
         {
-            if (DoesNotUseAzureB2C)
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.NotifySignOut();
+                TraceLog.TraceError("CloudSignout - Cloud Monitor is null!");
+                return;
             }
-            else
-            {
-                NativeMethods.DelAccessCredentials();
-                await AADB2CManager.Logout();
-            }
+
+            await cloudAccessEventsMonitor.StopAsync().ConfigureAwait(false);
+            CloudAutoConnect = false;
         }
 
         public async Task<bool> CloudUnsubscribeAsync(CloudProvider provider)
@@ -728,39 +699,17 @@ namespace ObtaTia.FileAuditAPI
                 return false;
             }
 
-            // Logs out before fetching the token service, whose token is then overridden below
-            // when the client-side IdP is in use.
-            await AADB2CManager.Logout();
-
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, null);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
+            if (cloudAccessEventsMonitor == null)
             {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
+                TraceLog.TraceError("CloudUnsubscribe - Cloud Monitor is null!");
+                return false;
             }
 
-            const int success = 0;
-            // Codes 3 and 5 are treated as success: the remote link is already gone or not
-            // reachable for this org, so unsubscribe locally anyway.
-            const int invalidOrgID = 3; // The service returns an HTTP 4xx error with the following message: "Failed to retrieve Account for Org Id"
-            const int notAuthorized = 5; // The service returns an HTTP 4xx error with the following message: "AADB2C Access Token with oid %s access to org ID %s as an Administrator but only access to org ID %s "
-
-            int ret = await CloudConnexions.removeDomain(this, cc, provider.Provider).ConfigureAwait(false);
-
-            if (ret == success || ret == invalidOrgID || ret == notAuthorized)
-            {
-                TraceLog.TraceInformation("Cloud unsubscribe successful, got ret={0}", ret);
-                CloudAutoConnect = false;
-                return true;
-            }
-
-            TraceLog.TraceError("Erreur in Unsubscribe - ret={0}", ret);
-
-            return false;
+            await cloudAccessEventsMonitor.UnsubscribeAsync(provider.SubscriptionId).ConfigureAwait(false);
+            RemoveConfiguredServer(provider);
+            // Auto-connect stays on only while at least one cloud provider remains configured.
+            CloudAutoConnect = CloudProviders.Any();
+            return true;
         }
 
         /// <summary>
@@ -795,18 +744,7 @@ namespace ObtaTia.FileAuditAPI
                 return Properties.Resources.CloudSubscriptionError;
             }
 
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, account.Item2);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
-            {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
-            }
-
-            var ret = await CloudConnexions.getSubscriptionUrl(this, cc, provider, internalId).ConfigureAwait(false);
+            var ret = await cloudAccessEventsMonitor.GetCloudSubscriptionUrlAsync(provider, internalId).ConfigureAwait(false);
 
             if (ret == null)
             {
@@ -902,8 +840,8 @@ namespace ObtaTia.FileAuditAPI
                     if (mspManagerWeb == null)
                     {
                         mspManagerWeb = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
-                            ? options.CloudMagicNumber
-                            : Slot.LANRODEX_OnPremise_API.Number, FILEAUDIT_USER_AGENT);
+                            ? (Slot)options.CloudMagicNumber
+                            : Slot.Prod, FILEAUDIT_USER_AGENT);
                     }
                 }
             }

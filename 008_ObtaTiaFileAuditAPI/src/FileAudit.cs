@@ -16,7 +16,6 @@ using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditNative;
 using static NativeLibrary.Connection;
 using Newtonsoft.Json;
 using System;
@@ -35,6 +34,7 @@ using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Windows.Forms;
 using Enum = System.Enum;
+using ApiAccount = Cloud.Audit.Client.Idp.ApiAccount;
 using ObtaTia.FileAuditAPI.ADServices;
 using ObtaTia.FileAuditAPI.Web.Msp;
 
@@ -80,8 +80,8 @@ namespace ObtaTia.FileAuditAPI
         private static readonly object vNHyv2RM48 = new object();
         private static readonly object GT6yMQPjW7 = new object();
         private static FileAudit aoYyBeuC9X;
-        private readonly object EiMuHZSQTr = new object();
-        private readonly object bn7uMcoHwN = new object();
+        private readonly object ScanEngineLock = new object();
+        private readonly object ScanScanEngineLock = new object();
         private readonly object CUoyFdVV7T = new object();
         private readonly object SA5yJgkofR = new object();
         private readonly object mNxyccrbNJ = new object();
@@ -163,7 +163,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // The machine name and start time make this agent string different for each host and
             // each service start.
-            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToSortableFullDateTimeString();
+            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToString("s");
         }
 
 
@@ -474,7 +474,7 @@ namespace ObtaTia.FileAuditAPI
             // The updated set is pushed to PathManager on every change.
             PathManager.SetLicensedServers(licensedServers);
 
-            ConfiguredServer configuredServer = GetConfiguredServer(serverName);
+            ConfiguredServer configuredServer = FindConfiguredServer(serverName.ToUpper());
             if (configuredServer != null)
                 configuredServer.IsLicensed = true;
             return true;
@@ -484,20 +484,20 @@ namespace ObtaTia.FileAuditAPI
         {
             // Real-time events for the server are cleared before the license is dropped and the
             // server is removed from the configuration.
-            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.ClearAllServerEventsInRealTimeDatabase, serverName);
+            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveServer, serverName);
             licensedServers.Remove(serverName.ToUpper());
             PathManager.SetLicensedServers(licensedServers);
-            RemoveConfiguredServer(new ComputerItem(serverName));
+            RemoveConfiguredServer(new ComputerItem(serverName, serverName));
         }
 
         public void RevokeLicenseAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public void RevokeLicenseAndRemoveNtfsAuditAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public bool IsServerLicensed(string serverName)
@@ -680,7 +680,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => !t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => !FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 
@@ -688,7 +688,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 

@@ -9,7 +9,6 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
     using ObtaTia.DocumentLibrary.DocumentConfigurations;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
     using ObtaTia.DocumentLibrary;
-    using ObtaTia.DocumentLibrary.RiskLibrary;
 
     /// <summary>
     /// Per-user sliding-window counter for one frequency rule. Accesses are grouped into buckets of
@@ -290,8 +289,8 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
         {
             AccessEventFilter filter = new AccessEventFilter();
             FrequencyRuleEngine.FrequencyMonitorRule.CloneTo(filter);
-            filter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.Now;
-            filter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.UseDateTime;
+            filter.EndModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent;
+            filter.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom;
             filter.FromDateTime = timeFrom;
             filter.UserAccount = UserName;
             filter.DomainName = DomainName;

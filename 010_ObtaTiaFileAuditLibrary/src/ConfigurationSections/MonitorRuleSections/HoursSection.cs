@@ -8,7 +8,6 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.DocumentLibrary.Controls.Fast;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditLibrary.Properties;
 using ObtaTia.FileAuditLibrary.Controls;
@@ -311,10 +310,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
 
             if (_AlertConfigurationControl != null)
             {
-                // The tab shows Needed whenever the section has been changed and Ok otherwise.
+                // The tab shows CurrentModified whenever the section has been changed and Current otherwise.
                 _AlertConfigurationControl.TabHoursState = this.IsModified
-                    ? FileAuditConfigurationControl.TabState.Needed
-                    : FileAuditConfigurationControl.TabState.Ok;
+                    ? FileAuditConfigurationControl.TabState.CurrentModified
+                    : FileAuditConfigurationControl.TabState.Current;
             }
         }
 
