@@ -178,7 +178,8 @@ namespace ObtaTia.FileAuditAPI
 		NoFilter,
 		Created,
 		Modified,
-		Accessed
+		Accessed,
+		None = NoFilter
 	}
 
 	[Flags]

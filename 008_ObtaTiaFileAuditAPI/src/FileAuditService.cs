@@ -800,7 +800,7 @@ namespace ObtaTia.FileAuditAPI
         public string ConnectionString
         {
             [PrincipalPermission(SecurityAction.Demand, Role = "Auditor")]
-            get { return fileAudit.ConnectionString; }
+            get { return fileAudit.Options.ConnectionString; }
         }
 
         /// <summary>
@@ -809,7 +809,7 @@ namespace ObtaTia.FileAuditAPI
         public string DatabaseProvider
         {
             [PrincipalPermission(SecurityAction.Demand, Role = "Auditor")]
-            get { return fileAudit.DatabaseProvider; }
+            get { return fileAudit.Options.DatabaseProvider; }
         }
 
         /// <summary>

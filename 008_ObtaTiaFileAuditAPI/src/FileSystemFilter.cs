@@ -209,12 +209,12 @@ namespace ObtaTia.FileAuditAPI
         }
 
         /// <summary>
-        /// True means any mode except EventReportDate. Setting the current value again returns
-        /// early so a more specific mode such as None is not overwritten with Userbegintime.
+        /// True means any mode except FirstEvent. Setting the current value again returns
+        /// early so the mode already set is not overwritten with EventFrom.
         /// </summary>
         public bool BeginMode
         {
-            get { return BeginModeEx != BeginTimeMode.EventReportDate; }
+            get { return BeginModeEx != BeginTimeMode.FirstEvent; }
             set
             {
                 if (BeginMode == value)
@@ -222,18 +222,18 @@ namespace ObtaTia.FileAuditAPI
                     return;
                 }
 
-                BeginModeEx = value ? BeginTimeMode.Userbegintime : BeginTimeMode.EventReportDate;
+                BeginModeEx = value ? BeginTimeMode.EventFrom : BeginTimeMode.FirstEvent;
             }
         }
 
         public bool EndMode
         {
-            get { return EndModeEx != EndTimeMode.EventReportDate; }
-            set { EndModeEx = value ? EndTimeMode.Userendtime : EndTimeMode.EventReportDate; }
+            get { return EndModeEx != EndTimeMode.LastEvent; }
+            set { EndModeEx = value ? EndTimeMode.EventTo : EndTimeMode.LastEvent; }
         }
 
-        private BeginTimeMode beginModeEx = BeginTimeMode.None;
-        private EndTimeMode endModeEx = EndTimeMode.None;
+        private BeginTimeMode beginModeEx = BeginTimeMode.FirstEvent;
+        private EndTimeMode endModeEx = EndTimeMode.LastEvent;
 
         [DataMember]
         [SerializeProperty]
@@ -251,7 +251,7 @@ namespace ObtaTia.FileAuditAPI
             set { endModeEx = value; }
         }
 
-        private TimeFrameSelectionMode timeFrameMode = TimeFrameSelectionMode.Manual;
+        private TimeFrameSelectionMode timeFrameMode = TimeFrameSelectionMode.Custom;
 
         [DataMember]
         [SerializeProperty]
@@ -642,7 +642,7 @@ namespace ObtaTia.FileAuditAPI
 
             TranslateAttributes(dataTable);
 
-            dataTable.TranslateField("ObjectType", "_ObjectTypeText", FileAccessFieldTranslator.ObjectTypes);
+            FieldTranslator.TranslateField(dataTable, dataTable.Columns.IndexOf("ObjectType"), "_ObjectTypeText", FileAccessFieldTranslator.ObjectTypes);
         }
 
         /// <summary>

@@ -14,7 +14,8 @@ namespace ObtaTia.FileAuditAPI
         NoFilter,
         TotalSize,
         RootSize,
-        CompressedSize
+        CompressedSize,
+        None = NoFilter
     }
 
     public enum SizeUnit

@@ -38,9 +38,9 @@ namespace ObtaTia.FileAuditAPI
                 case ServiceEventLevel.Warning:
                     return MetroMessageBoxIcon.Warning;
                 case ServiceEventLevel.Information:
-                    return MetroMessageBoxIcon.Ok;
+                    return MetroMessageBoxIcon.Information;
                 default:
-                    return MetroMessageBoxIcon.Ok;
+                    return MetroMessageBoxIcon.Information;
 
             }
         }

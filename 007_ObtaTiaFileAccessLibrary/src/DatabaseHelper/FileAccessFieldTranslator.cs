@@ -17,6 +17,9 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper
                                                 Resources.Restore, Resources.Revert, Resources.Shared, Resources.Unshared, Resources.CheckedIn, Resources.CheckedOut, Resources.CheckedOutDiscarded,
                                                 Resources.Destroy, };
 
+        /// <summary>The positions of AccessStatusIds.</summary>
+        public enum AccessStatus { None, Accepted, Denied }
+
         public static string[] AccessStatusIds = new string[] { Resources.None, Resources.Granted, Resources.Denied };
         public static string[] AcceptedId = new string[] { Resources.Denied, Resources.Granted };
         /// <summary>

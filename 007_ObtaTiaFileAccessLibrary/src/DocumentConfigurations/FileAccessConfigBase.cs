@@ -63,23 +63,23 @@ namespace ObtaTia.FileAccessLibrary.DocumentConfigurations
 			base.Load(configuration);
 			XmlSection cfg = base.GetSection("Configuration/"+SectionName);
 
-            UserName = cfg.ReadStringBoolEx("UserName");
-            DomainName = cfg.ReadStringBoolEx("DomainName");
-            ServerName = cfg.ReadStringBoolEx("ServerName");
+            UserName = cfg.ReadStringBoolEx("UserName", string.Empty);
+            DomainName = cfg.ReadStringBoolEx("DomainName", string.Empty);
+            ServerName = cfg.ReadStringBoolEx("ServerName", string.Empty);
 			// Accepted is read as an index with default 0; the description treats a negative value
 			// as unset, and otherwise uses it to index AcceptedId, which has only 0 and 1.
 			Accepted=cfg.ReadIndexBool("Accepted",0);
-            AccessTypeList = cfg.ReadStringBoolEx("AccessTypeList");
-            FileName = cfg.ReadStringBoolEx("FileName");
+            AccessTypeList = cfg.ReadStringBoolEx("AccessTypeList", string.Empty);
+            FileName = cfg.ReadStringBoolEx("FileName", string.Empty);
             // Subfolder inclusion only has meaning with a file filter, so it is forced off when
             // the file name filter is disabled, and otherwise defaults to true.
             IncludeSubFolders = FileName.Enabled ? cfg.ReadBool("IncludeSubFolders", true) : false;
-            Process = cfg.ReadStringBoolEx("Process");
-            LocalProcess = cfg.ReadStringBoolEx("LocalProcess");
-            ClientIp = cfg.ReadStringBoolEx("ClientIp");
-            ClientName = cfg.ReadStringBoolEx("ClientName");
-            ObjectTypeList = cfg.ReadStringBoolEx("ObjectTypeList");
-            GroupName = cfg.ReadStringBoolEx("GroupName");
+            Process = cfg.ReadStringBoolEx("Process", string.Empty);
+            LocalProcess = cfg.ReadStringBoolEx("LocalProcess", string.Empty);
+            ClientIp = cfg.ReadStringBoolEx("ClientIp", string.Empty);
+            ClientName = cfg.ReadStringBoolEx("ClientName", string.Empty);
+            ObjectTypeList = cfg.ReadStringBoolEx("ObjectTypeList", string.Empty);
+            GroupName = cfg.ReadStringBoolEx("GroupName", string.Empty);
         }
 
 		/// <summary>

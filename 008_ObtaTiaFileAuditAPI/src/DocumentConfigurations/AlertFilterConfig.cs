@@ -297,11 +297,11 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
                 // The date range is shown when either end is bounded. An unbounded end prints " --
                 // ".
-                if (BeginMode != BeginTimeMode.NoFilter || EndMode != EndTimeMode.AnyTime)
+                if (BeginMode != BeginTimeMode.FirstEvent || EndMode != EndTimeMode.LastEvent)
                 {
                     sResult += RtfHelper.GetDiffDescription(ObtaTia.DocumentConfigurations.Properties.Resources.Events
-                        , BeginMode != BeginTimeMode.NoFilter ? DateTimeBegin.ToString() : " -- "
-                        , EndMode != EndTimeMode.AnyTime ? DateTimeEnd.ToString() : " -- ");
+                        , BeginMode != BeginTimeMode.FirstEvent ? DateTimeBegin.ToString() : " -- "
+                        , EndMode != EndTimeMode.LastEvent ? DateTimeEnd.ToString() : " -- ");
                 }
 
                 if (sResult != string.Empty)

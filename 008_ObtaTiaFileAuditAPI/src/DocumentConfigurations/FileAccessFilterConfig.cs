@@ -93,10 +93,10 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
             DateTimeBegin = accessEventFilter.FromDateTime;
             DateTimeEnd = accessEventFilter.ToDateTime;
-            // The boolean modes of the event filter map to Set when true and to All (unbounded)
-            // when false.
-            BeginMode = accessEventFilter.BeginMode ? BeginTimeMode.Set : BeginTimeMode.All;
-            EndMode = accessEventFilter.EndMode ? EndTimeMode.Set : EndTimeMode.All;
+            // The boolean modes of the event filter map to EventFrom/EventTo when true and to FirstEvent/LastEvent
+            // (unbounded) when false.
+            BeginMode = accessEventFilter.BeginMode ? BeginTimeMode.EventFrom : BeginTimeMode.FirstEvent;
+            EndMode = accessEventFilter.EndMode ? EndTimeMode.EventTo : EndTimeMode.LastEvent;
             TimeFrameMode = accessEventFilter.TimeFrameMode;
             NumberOfDays = accessEventFilter.NumberOfDays;
 
@@ -356,9 +356,9 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
                 // The date range line appears only when at least one end is bounded; an unbounded
                 // end is shown as " -- ".
-                if (BeginMode != BeginTimeMode.All || EndMode != EndTimeMode.All)
+                if (BeginMode != BeginTimeMode.FirstEvent || EndMode != EndTimeMode.LastEvent)
                 {
-                    report += RtfHelper.GetDiffDescription(ObtaTia.DocumentConfigurations.Properties.Resources.Events, (BeginMode != BeginTimeMode.All ? DateTimeBegin.ToString() : " -- "), (EndMode != EndTimeMode.All ? DateTimeEnd.ToString() : " -- "));
+                    report += RtfHelper.GetDiffDescription(ObtaTia.DocumentConfigurations.Properties.Resources.Events, (BeginMode != BeginTimeMode.FirstEvent ? DateTimeBegin.ToString() : " -- "), (EndMode != EndTimeMode.LastEvent ? DateTimeEnd.ToString() : " -- "));
                 }
                 				
                 if (report != String.Empty)
@@ -541,6 +541,16 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
         public SrDisplayAttribute(string displayName, string path, int sortIndex, string description)
             : base(displayName, path, sortIndex, description)
+        {
+        }
+
+        public SrDisplayAttribute(string displayName, string path, int sortIndex)
+            : this(displayName, path, sortIndex, displayName)
+        {
+        }
+
+        public SrDisplayAttribute(string displayName, string path)
+            : this(displayName, path, -1, displayName)
         {
         }
 

@@ -163,8 +163,8 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
                     sortFilterDescription += (RtfHelper.GetBoolSectionDescription(Resources.DateType + ":", GetString(this.FileSystemFilter.TimeFilterMode), true));
                     // An open end of the period prints " -- " in place of a date.
                     sortFilterDescription += (RtfHelper.GetDiffDescription(Resources.Period, 
-                        (this.FileSystemFilter.BeginModeEx != BeginTimeMode.NoLimit) ? this.FileSystemFilter.FromDateTime.ToString() : " -- ", 
-                        (this.FileSystemFilter.EndModeEx != EndTimeMode.NoLimit) ? this.FileSystemFilter.ToDateTime.ToString() : " -- "));
+                        (this.FileSystemFilter.BeginModeEx != BeginTimeMode.FirstEvent) ? this.FileSystemFilter.FromDateTime.ToString() : " -- ", 
+                        (this.FileSystemFilter.EndModeEx != EndTimeMode.LastEvent) ? this.FileSystemFilter.ToDateTime.ToString() : " -- "));
                 }
                 if (this.FileSystemFilter.SizeFilterMode != SizeFilterMode.NoFilter)
                 {

@@ -822,9 +822,9 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
             // Each path is relative to ConfigurationNode and must match the element names written
             // in Save, or the list is lost on reload.
-            this.ExcludedExecutables = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedExecutables");
-            this.ExcludedExtensions = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedExtensions");
-            this.ExcludedFilePatterns = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedFilePatterns");
+            this.ExcludedExecutables = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedExecutables", ',');
+            this.ExcludedExtensions = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedExtensions", ',');
+            this.ExcludedFilePatterns = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedFilePatterns", ',');
 
             // Older files kept only ExcludedExtensions. When no pattern list is stored, one
             // "*.ext" pattern is built from each extension, so those exclusions still apply. An
@@ -846,7 +846,7 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
             }
 
             // Accounts are read after the pattern conversion. They take no part in it.
-            this.ExcludedAccounts = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedAccounts");
+            this.ExcludedAccounts = XmlDataHelper.ReadStringList(ConfigurationNode, "FileAuditScanSection/ExcludedAccounts", ',');
 
             // load hashed and crypted passwords
             NativeLibrary.Connection.LoadPasswords();

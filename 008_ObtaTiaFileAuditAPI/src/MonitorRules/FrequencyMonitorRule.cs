@@ -63,7 +63,7 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
                 // Zero or negative periods are rejected here because CalculateTimeResolution and
                 // the history window both depend on a positive period.
                 if (value <= TimeSpan.Zero)
-                    throw new UserException(new ArgumentOutOfRangeException("TimePeriod"));
+                    throw new UserException(new ArgumentOutOfRangeException("TimePeriod").Message);
                 m_TimePeriod = value;
             }
         }
