@@ -21,7 +21,7 @@ using System.Threading.Tasks;
 
 namespace ObtaTia.FileAuditAPI.Cloud
 {
-    public class CloudAccessEventsMonitor : DataTransmitter, ICloudClient
+    public class CloudAccessEventsMonitor : DataTransmitter, global::Cloud.Audit.Client.Interfaces.ICloudClient
     {
         private FileAudit _FileAudit;
 
@@ -372,7 +372,7 @@ namespace ObtaTia.FileAuditAPI.Cloud
                 if (subscription == null)
                 {
                      TraceLog.TraceInformation($"Removing Cloud Provider {provider.Provider} with Unique Id {provider.UniqueId}.");
-                   _FileAudit.RemoveConfiguredServer(new ComputerItem(provider.UniqueId));
+                   _FileAudit.RemoveConfiguredServer(new ComputerItem(provider.UniqueId, provider.UniqueId));
                 }
             }
             foreach (CloudSubscription subscription in CloudSubscriptions)
@@ -523,7 +523,7 @@ namespace ObtaTia.FileAuditAPI.Cloud
 
             // A pool with one worker and room for 600 queued DataSets.
             int queueCapacity = 600;
-            _DataBaseThreadPool = new AuditDataBaseThreadPool(syncDbConnectionSettings, 1, queueCapacity, scanConfig);
+            _DataBaseThreadPool = new AuditDataBaseThreadPool(syncDbConnectionSettings, 1, queueCapacity, scanConfig, null);
             _DataBaseThreadPool.Start();
 
             _TotalRecords = 0;

@@ -6,10 +6,17 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
     /// <summary>
     /// FileAudit notifications using email or SMS and a basic message as SMS or body of an email.
     /// </summary>
-    [HiddenDisplay("EmailNotification")]
+    [HiddenDisplay("EmailNotification", null, -1, null)]
     [Icon(30)]
     public class FileAuditNotificationConfig : EmailNotificationConfiguration
     {
+        /// <summary>
+        /// The configuration is built by its action sequence, outside any task of a scheduler.
+        /// </summary>
+        public FileAuditNotificationConfig() : base(null, null)
+        {
+        }
+
         /// <summary>
         /// SMTP settings always come from the shared default FileAudit options rather than being
         /// stored in this configuration.

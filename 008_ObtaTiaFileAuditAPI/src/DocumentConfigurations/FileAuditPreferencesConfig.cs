@@ -10,7 +10,7 @@ using System.Xml;
 namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 {
     [Display("Preferences", "FileAudit", 5)]
-    [Icon(Icons.Icon31)]
+    [Icon(31)]
     public class FileAuditPreferencesConfig : DocumentConfiguration
     {
         bool useService;
