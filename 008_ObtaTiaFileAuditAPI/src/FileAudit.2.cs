@@ -17,36 +17,18 @@ using System.Threading;
 using ObtaTia.Base;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia;
-using ObtaTia.DocumentLibrary.Data;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.FileSystem;
-using ObtaTia.DocumentLibrary.FileSystem.DFS;
-using ObtaTia.DocumentLibrary.FileSystem.File;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.Online;
-using ObtaTia.DocumentLibrary.FileSystem.SMB;
+using static ObtaTia.DocumentLibrary.FileSystem;
 using ObtaTia.DocumentLibrary.Scheduler;
-using ObtaTia.DocumentLibrary.Security.ActiveDirectory;
-using ObtaTia.DocumentLibrary.Security.Directory;
-using ObtaTia.DocumentLibrary.Security.Directory.Objects;
-using ObtaTia.DocumentLibrary.Security.Restructuring;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.DataExport;
-using ObtaTia.FileAuditAPI.Logs;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.Properties;
-using ObtaTia.FileAuditPACS;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
-using ObtaTia.DocumentLibrary.FileSystem.SharePoint.OnPremises;
-using ObtaTia.FileAuditAPI.ADIncludeExclude;
 using Cloud.Audit.Client.Interfaces;
-using ObtaTia.FileAuditAPI.ServiceUpdater;
-using DatabaseVersionUpdater = ObtaTia.DocumentLibrary.DatabaseVersionUpdater;
-using ObtaTia.FileAuditAPI.Configuration;
-using ObtaTia.FileAuditAPI.Threading;
 
 /// <summary>
 /// The file audit API namespace
@@ -164,7 +146,7 @@ namespace ObtaTia.FileAuditAPI
 
             // The configured servers collection is shared with other threads. It is only searched
             // under its lock, and the match is kept for use after the lock is released.
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 foreach (var rule in ConfiguredServers)
                 {
@@ -260,7 +242,7 @@ namespace ObtaTia.FileAuditAPI
         /// <returns>Configured server</returns>
         private ConfiguredServer GetConfiguredServer(ComputerItem computer)
         {
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 // The lookup and the add happen inside one lock, so two concurrent callers cannot
                 // both add the same server.
@@ -334,7 +316,7 @@ namespace ObtaTia.FileAuditAPI
 			// The server is taken out of the configured list under the servers lock. Its activity
 			// entry is then removed under the activity lock, so both locks are never held at once
 			// here.
-			lock (YsDuXVmDpH)
+			lock (configuredServersLock)
 			{
 				serverts = FindConfiguredServer(computer);
 
@@ -564,7 +546,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, false));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, false));
 		}
 
         /// <summary>
@@ -575,7 +557,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="operationId">Operation id</param>
 		public void ConfigureNtfsAuditExAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsConfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsConfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
 
@@ -605,7 +587,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void ReConfigureNtfsAuditAsync(AuditedPath auditedPath, bool forceInherit, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsReconfiguration(this, operationId, GetTransaction(), auditedPath, forceInherit));
+			QueueAsyncOperation(new AsyncNtfsReconfiguration(this, operationId, fileAuditCallBack, auditedPath, forceInherit));
 		}
 
         
@@ -648,7 +630,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void EnforceNtfsAuditInheritAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncEnforceNtfsAuditInherit(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncEnforceNtfsAuditInherit(this, operationId, fileAuditCallBack, auditedPath));
 		}
 
         /// <summary>
@@ -720,7 +702,7 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="operationId">Operation id</param>
 		public void RemoveNTFSAuditAsync(AuditedPath auditedPath, Guid operationId)
 		{
-			InvokeMethodAsync(new AsyncNtfsAuditRemove(this, operationId, GetTransaction(), auditedPath));
+			QueueAsyncOperation(new AsyncNtfsAuditRemove(this, operationId, fileAuditCallBack, auditedPath));
 		}
 		#endregion
 
@@ -804,7 +786,7 @@ namespace ObtaTia.FileAuditAPI
             // check.
             if (string.IsNullOrEmpty(serverName) || serverName == "*") return true;
 
-            lock (YsDuXVmDpH)
+            lock (configuredServersLock)
             {
                 foreach (var rule in ConfiguredServers)
                 {
@@ -839,12 +821,12 @@ namespace ObtaTia.FileAuditAPI
 		    // A rule with no recipients sends nothing, and no email object is built for it.
 		    if (monitorRule.Recipients.Count == 0) return;
                         
-            var email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(M1Juiqdsqo.SmtpSettings);
+            var email = ObtaTia.DocumentConfigurations.DocumentConfigurations.Email.CreateEmail(options.SmtpSettings);
             // The subject and body are built by expanding the rule's templates with the event's
             // values.
             email.Subject = accessEvent.ToString(monitorRule.MailSubjectTemplate);
             email.Body = accessEvent.ToString(monitorRule.MailBodyTemplate);
-            email.From = M1Juiqdsqo.SmtpSettings.GetSender();
+            email.From = options.SmtpSettings.GetSender();
             var recipients = new List<EmailAddress>();
             foreach (var recipient in monitorRule.Recipients)
             {
@@ -889,9 +871,9 @@ namespace ObtaTia.FileAuditAPI
 
 				// Matching rules are copied out under the rules lock, and the emails are sent
 				// after it is released, so slow SMTP never holds the lock.
-				lock (sZiuoOaTtk)
+				lock (objMonitorRules)
 				{
-					foreach (var rule in R9buU00YSD)
+					foreach (var rule in monitorRules)
 					{
 						if (rule.Disabled) continue;
 						if (rule.Validate(accessEvent))
@@ -1138,7 +1120,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The whole alert table is read again on every get. There is no caching across
                 // calls.
-                FillDataTable query = new FillDataTable(GetOpenConnection(null), "SELECT * FROM FA_Alert");
+                FillDataTable query = new FillDataTable(GetDbConnectionEx(null), "SELECT * FROM FA_Alert");
 
                 // The same list instance is cleared and refilled on every get, so a list returned
                 // earlier changes when the property is read again.

@@ -19,46 +19,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ObtaTia.Base;
-using ObtaTia.Base.Messages;
 using ObtaTia.Base.TaskScheduler;
-using ObtaTia.DocumentAccess;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.FileAccess;
-using ObtaTia.FileAccess.AccountConfigurations;
-using ObtaTia.FileAccess.FileSharing;
-using ObtaTia.FileAccess.Http;
-using ObtaTia.FileAccess.Solr;
-using ObtaTia.FileAccess.WindowsExplorer;
 using ObtaTia.FileAuditAPI.ADServices;
-using ObtaTia.FileAuditAPI.ActiveDirectory;
 using ObtaTia.FileAuditAPI.Cloud;
-using ObtaTia.FileAuditAPI.ConfigurationSections;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
-using ObtaTia.FileAuditAPI.Messages;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditAPI.MonitorRules.FilePathRules;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Attributes;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.ComputedFields;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Enums;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Logic;
-using ObtaTia.FileAuditAPI.MonitorRules.Reports.Shortcuts;
-using ObtaTia.FileAuditAPI.MonitorRules.Rules;
-using ObtaTia.FileAuditAPI.MonitorRules.Rules.ProcessRules;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditAPI.Serialization;
-using ObtaTia.FileAuditAPI.UA;
 using ObtaTia.FileAuditAPI.Web.Msp;
-using ObtaTia.FileAuditAPI.Web.User;
-using ObtaTia.FileAuditAPI.addSIDHistory;
-using ObtaTia.FileAuditAPI.Serialization.ItemTypes;
 using Newtonsoft.Json;
 using Cloud.Audit.Client.Idp;
 using Cloud.Audit.Client.Logic;
-using ObtaTia.FileAuditAPI.Cloud.AADB2C;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -185,7 +160,7 @@ namespace ObtaTia.FileAuditAPI
                 try
                 {
                     // Test and fix FA_Events RecordNumber field is 32 bits instead of 64 bits.
-                    object recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_Events");
+                    object recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_Events");
                     // On SQL Server a 32-bit column comes back as Int32. A null result means the
                     // table is empty, and the ALTER is skipped until a row exists.
                     if (!(recNumber is Int64))
@@ -199,7 +174,7 @@ namespace ObtaTia.FileAuditAPI
                     }
 
                     // Test and fix FA_LastEvents RecordNumber field is 32 bits instead of 64 bits.
-                    recNumber = connection.GetScalar("SELECT TOP 1 RecordNumber FROM FA_LastEvents");
+                    recNumber = QueryHelper.GetScalar(connection.DbConnection, "SELECT TOP 1 RecordNumber FROM FA_LastEvents");
                     if (!(recNumber is Int64))
                     {
                         if (recNumber != null)
@@ -231,7 +206,7 @@ namespace ObtaTia.FileAuditAPI
                 {
                     try
                     {
-                        this.fileAuditConfiguration.SmtpSettings.CheckEmailSenderIsValid();
+                        this.options.SmtpSettings.CheckEmailSenderIsValid();
                         // The "resolved" event is inserted only after a prior warning, so recovery
                         // is reported once.
                         if (ProbeEventLevel == ServiceEventLevel.Warning)
@@ -255,7 +230,7 @@ namespace ObtaTia.FileAuditAPI
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
                         WarningsEventLevel = ServiceEventLevel.Warning;
                     }
-                    else if (GetSMTPNotificationLevels().Count == 0)
+                    else if (GetCurrentNotificationLevels().Count == 0)
                     {
                         // Pas de niveau différents de "None" donc pas d'AlertEMailSender pour en traiter
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.ServiceWarnings, Properties.Resources.MissingServiceWarningsConfiguration);
@@ -287,7 +262,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 if (this.SyncDatabaseConnectionSettings == null)
                 {
-                    this.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAuditConfiguration.ConnectionString, fileAuditConfiguration.DatabaseProvider, fileAuditConfiguration.DatabasePassword);
+                    this.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
                 }
             }
 
@@ -338,7 +313,7 @@ namespace ObtaTia.FileAuditAPI
                                         // Settings are refreshed from the configuration before the
                                         // version check so that an edited connection string is
                                         // used for table creation or upgrade.
-                                        this.SyncDatabaseConnectionSettings.UpdateDatabaseConnectionSettings(fileAuditConfiguration.ConnectionString, fileAuditConfiguration.DatabaseProvider, fileAuditConfiguration.DatabasePassword);
+                                        this.SyncDatabaseConnectionSettings.UpdateDatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
 
                                         TraceLog.TraceInformation("Scheduler Routine - Check Database Version");
                                         this.SyncDatabaseVersionWithServiceEx();
@@ -394,7 +369,7 @@ namespace ObtaTia.FileAuditAPI
                             }
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Database Size");
-                            CheckDatabaseSize();
+                            CheckMsAccessDatabaseSize();
 
                             TraceLog.TraceInformation("Scheduler Routine - Cleaning Scan Engine");
                             // Cleaning, integrity checks and StartMonitor run on every licensed
@@ -405,7 +380,7 @@ namespace ObtaTia.FileAuditAPI
                             CheckConfiguredServerIntegrity();
 
                             TraceLog.TraceInformation("Scheduler Routine - Starting On-Premise Monitoring.");
-                            StartMonitor();
+                            ScanLocalMachine();
 
                             TraceLog.TraceInformation("Scheduler Routine - Check Last Event Date and warn if too old.");
                             CheckLastEvents();
@@ -465,7 +440,7 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                using (var connection = GetDatabaseConnection(null))
+                using (var connection = GetDbConnectionEx(null))
                 {
                     string sql = "SELECT Computer, MAX(EventTime) as LastEventTime FROM FA_Events GROUP BY Computer";
                     var table = new FillDataTable(connection, sql);
@@ -477,7 +452,7 @@ namespace ObtaTia.FileAuditAPI
                             // Names are upper-cased so they match server hosts compared with their
                             // domain removed; a null Computer value throws here.
                             string computer = (row["Computer"] as string).ToUpper();
-                            if (ConfiguredServers.Where(server => server.ServerHost.RemoveDomainIfAny().ToUpper() == computer).Any())
+                            if (ConfiguredServers.Where(server => server.UniqueId.Split('.')[0] == computer).Any())
                             {
                                 // FAUDIT-96 - FAUDIT-2668 : we keep activity only if the server is still configured
                                 DateTime lastEventTime = SqlGenerator.GetDateTime(row["LastEventTime"]);
@@ -525,7 +500,7 @@ namespace ObtaTia.FileAuditAPI
                         // FAUDIT-1629 - which users use the object on inactive servers
                         try
                         {
-                            CheckObjectAccessAudit(new ComputerItem(computer));
+                            CheckObjectAccessAudit(new ComputerItem(computer, computer));
                         }
                         catch (Exception ex)
                         {
@@ -581,22 +556,22 @@ namespace ObtaTia.FileAuditAPI
             {
                 // Idempotent: a running manager is kept, and StopADEngine clears it to allow a
                 // restart.
-                if (adServices == null)
+                if (aDServicesManager == null)
                 {
                     // The latency option is in seconds and is multiplied to milliseconds, e.g. 2
                     // becomes 2000.
-                    adServices = new ADServicesManager(
+                    aDServicesManager = new ADServicesManager(
                         Options.ActiveDirectoryQueriesLatency * 1000,
                         Options.ActiveDirectoryDomain,
                         Options.ActiveDirectoryUser,
                         Options.ActiveDirectoryUserPassword);
 
-                    adServices.SearchMode = (SearchMode)Options.ActiveDirectoryEnumerationMode;
-                    adServices.OnStartQuery += OnStartADQuery;
-                    adServices.OnEndQuery += OnEndADQuery;
+                    aDServicesManager.SearchMode = (SearchMode)Options.ActiveDirectoryEnumerationMode;
+                    aDServicesManager.OnStartQuery += OnStartADQuery;
+                    aDServicesManager.OnEndQuery += OnEndADQuery;
 
                     TraceLog.TraceInformation("Starting AD Services Thread");
-                    var adServicesStarted = adServices.Start();
+                    var adServicesStarted = aDServicesManager.Start();
 
                     TraceLog.TraceInformation($"AD Services Thread {(adServicesStarted ? "started" : "failed to start.")}.");
                 }
@@ -647,16 +622,16 @@ namespace ObtaTia.FileAuditAPI
 
         private void StopADEngine()
         {
-            if (adServices != null)
+            if (aDServicesManager != null)
             {
-                adServices.Stop();
-                adServices = null;
+                aDServicesManager.Stop();
+                aDServicesManager = null;
             }
         }
 
         public ADServicesObjects GetADServices()
         {
-            return new ADServicesObjects(adServices);
+            return new ADServicesObjects(aDServicesManager);
         }
 
         public HashSet<ADUser> GetGroupMembers(string groupname)
@@ -665,9 +640,9 @@ namespace ObtaTia.FileAuditAPI
             // set rather than null.
             string lcGroupName = groupname.ToLower();
 
-            if (adServices != null && adServices.IsInitialized)
+            if (aDServicesManager != null && aDServicesManager.IsInitialized)
             {
-                var group = adServices.GetGroup(lcGroupName);
+                var group = aDServicesManager.GetGroup(lcGroupName);
                 if (group != null) return group.users;
             }
 
@@ -676,49 +651,45 @@ namespace ObtaTia.FileAuditAPI
 
         public bool IsValidGroup(string sid)
         {
-            return adServices != null && adServices.IsInitialized && adServices.IsValidGroup(sid);
+            return aDServicesManager != null && aDServicesManager.IsInitialized && aDServicesManager.IsValidGroup(sid);
         }
 
         internal ADUser GetADUser(SecurityIdentifier sid)
         {
-            // Throws if the AD engine has not been started, since adServices is not null-checked
+            // Throws if the AD engine has not been started, since aDServicesManager is not null-checked
             // here.
-            return adServices.GetUser(sid);
+            return aDServicesManager.GetUser(sid);
         }
 
         internal ADUser GetADUser(string email)
         {
-            return adServices.GetUser(email);
+            return aDServicesManager.GetUser(email);
         }
         #endregion
 
         #region Cloud
         public async Task<bool> CloudConnectAsync(string sid)
         {
-            if (await AADB2CManager.Login(sid, true))
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.ResetLoginStatus();
-                // AFTER the login so that that the extra params builder is initialized.
-                CloudServicesManager.ReRegisterServices();
-                GetCloudAccountManager().LoginCompleted(true);
-
-                return true;
+                TraceLog.TraceError("CloudConnect - Cloud Monitor is null!");
+                return false;
             }
 
-            return false;
+            CloudAutoConnect = true;
+            return await cloudAccessEventsMonitor.ConnectAsync(CreateScanAuditConfigFromComputers(ScheduledServers)).ConfigureAwait(false);
         }
 
         public async Task CloudSignoutAsync()
         {
-            if (DoesNotUseAzureB2C)
+            if (cloudAccessEventsMonitor == null)
             {
-                IdentityCache.NotifySignOut();
+                TraceLog.TraceError("CloudSignout - Cloud Monitor is null!");
+                return;
             }
-            else
-            {
-                NativeMethods.DelAccessCredentials();
-                await AADB2CManager.Logout();
-            }
+
+            await cloudAccessEventsMonitor.StopAsync().ConfigureAwait(false);
+            CloudAutoConnect = false;
         }
 
         public async Task<bool> CloudUnsubscribeAsync(CloudProvider provider)
@@ -728,39 +699,17 @@ namespace ObtaTia.FileAuditAPI
                 return false;
             }
 
-            // Logs out before fetching the token service, whose token is then overridden below
-            // when the client-side IdP is in use.
-            await AADB2CManager.Logout();
-
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, null);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
+            if (cloudAccessEventsMonitor == null)
             {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
+                TraceLog.TraceError("CloudUnsubscribe - Cloud Monitor is null!");
+                return false;
             }
 
-            const int success = 0;
-            // Codes 3 and 5 are treated as success: the remote link is already gone or not
-            // reachable for this org, so unsubscribe locally anyway.
-            const int invalidOrgID = 3; // The service returns an HTTP 4xx error with the following message: "Failed to retrieve Account for Org Id"
-            const int notAuthorized = 5; // The service returns an HTTP 4xx error with the following message: "AADB2C Access Token with oid %s access to org ID %s as an Administrator but only access to org ID %s "
-
-            int ret = await CloudConnexions.removeDomain(this, cc, provider.Provider).ConfigureAwait(false);
-
-            if (ret == success || ret == invalidOrgID || ret == notAuthorized)
-            {
-                TraceLog.TraceInformation("Cloud unsubscribe successful, got ret={0}", ret);
-                CloudAutoConnect = false;
-                return true;
-            }
-
-            TraceLog.TraceError("Erreur in Unsubscribe - ret={0}", ret);
-
-            return false;
+            await cloudAccessEventsMonitor.UnsubscribeAsync(provider.SubscriptionId).ConfigureAwait(false);
+            RemoveConfiguredServer(provider);
+            // Auto-connect stays on only while at least one cloud provider remains configured.
+            CloudAutoConnect = CloudProviders.Any();
+            return true;
         }
 
         /// <summary>
@@ -770,13 +719,13 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public Tuple<string, string, bool?> GetCloudAccount()
         {
-            if (cloudEventsMonitor == null)
+            if (cloudAccessEventsMonitor == null)
             {
                 TraceLog.TraceError("GetCloudAccount - Cloud Monitor is null!");
                 return null;
             }
 
-            return cloudEventsMonitor?.GetAccount();
+            return cloudAccessEventsMonitor?.GetAccount();
         }
 
         public async Task<string> GetCloudSubscriptionUrlAsync(Cloud.FileAuditProvider provider, string internalId)
@@ -795,18 +744,7 @@ namespace ObtaTia.FileAuditAPI
                 return Properties.Resources.CloudSubscriptionError;
             }
 
-            var azureServicePerso = await AADB2CManager.GetTokenService();
-            CloudCredentials cc = new CloudCredentials(azureServicePerso, CloudServicesManager.GetAuthenticationID(this), null, null, account.Item2);
-
-            // FAUDIT-5907
-            if (DoesNotUseAzureB2C && NativeMethods.IsIdpClientSideWorks())
-            {
-                // On client side, both token and org are extracted from B2C access token to auth cloud-services
-                cc.Token = NativeMethods.GetTokenFromNativeStorage();
-                cc.InternalAccountId = NativeMethods.GetOrgIdFromNativeStorage();
-            }
-
-            var ret = await CloudConnexions.getSubscriptionUrl(this, cc, provider, internalId).ConfigureAwait(false);
+            var ret = await cloudAccessEventsMonitor.GetCloudSubscriptionUrlAsync(provider, internalId).ConfigureAwait(false);
 
             if (ret == null)
             {
@@ -821,18 +759,18 @@ namespace ObtaTia.FileAuditAPI
         /// <summary>
         /// List of existing cloud subscriptions visible to the current identity.
         /// </summary>
-        public List<CloudSubscription> CloudSubscriptions => cloudEventsMonitor == null ? new List<CloudSubscription>() : cloudEventsMonitor.CloudSubscriptions;
+        public List<CloudSubscription> CloudSubscriptions => cloudAccessEventsMonitor == null ? new List<CloudSubscription>() : cloudAccessEventsMonitor.CloudSubscriptions;
 
         /// <summary>
         /// Cloud Access service state.
         /// </summary>
-        public string AzureServiceStatus => cloudEventsMonitor?.AzureServiceStatus.ToString()
+        public string AzureServiceStatus => cloudAccessEventsMonitor?.AzureServiceStatus.ToString()
                                             ?? "Unknown";
 
         /// <summary>
         /// Host printable login status.
         /// </summary>
-        public string LoginStatus => cloudEventsMonitor?.LoginStatus.ToString()
+        public string LoginStatus => cloudAccessEventsMonitor?.LoginStatus.ToString()
                                      ?? "Unknown";
 
         /// <summary>
@@ -842,7 +780,7 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                cloudEventsMonitor = new CloudAccessEventsMonitor(this, Options.CloudMagicNumber);
+                cloudAccessEventsMonitor = new CloudAccessEventsMonitor(this, Options.CloudMagicNumber);
             }
             catch (Exception e)
             {
@@ -852,15 +790,15 @@ namespace ObtaTia.FileAuditAPI
 
         private void StopCloudServices()
         {
-            if (cloudEventsMonitor == null)
+            if (cloudAccessEventsMonitor == null)
             {
                 return;
             }
 
             TraceLog.TraceInformation("Stopping Cloud Services");
             // Sync so that this completes before service is closed.
-            cloudEventsMonitor.StopAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-            cloudEventsMonitor = null;
+            cloudAccessEventsMonitor.StopAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            cloudAccessEventsMonitor = null;
 
             // Auto-connect is set for the next start whenever any cloud provider remains
             // configured.
@@ -894,16 +832,16 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         private void StartMspServices()
         {
-            if (mspManager == null)
+            if (mspManagerWeb == null)
             {
                 lock (MspLock)
                 {
                     // Double-checked so concurrent callers create only one manager.
-                    if (mspManager == null)
+                    if (mspManagerWeb == null)
                     {
-                        mspManager = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
-                            ? fileAuditConfiguration.CloudMagicNumber
-                            : Slot.LANRODEX_OnPremise_API.Number, FILEAUDIT_USER_AGENT);
+                        mspManagerWeb = new MspManager(this, CloudServicesManager.IsCloud(Options.CloudMagicNumber)
+                            ? (Slot)options.CloudMagicNumber
+                            : Slot.Prod, FILEAUDIT_USER_AGENT);
                     }
                 }
             }
@@ -912,7 +850,7 @@ namespace ObtaTia.FileAuditAPI
         /// <summary>
         /// MSP AccountId if any.
         /// </summary>
-        public string MspAccountId => mspManager?.MspAccountId;
+        public string MspAccountId => mspManagerWeb?.MspAccountId;
         #endregion
 
         #region Scheduler methods
@@ -945,68 +883,68 @@ namespace ObtaTia.FileAuditAPI
 
         #region IScheduler Members
 
-        public List<ScheduledTask> ScheduledTasks => _taskSchedulerEx.ScheduledTasks;
+        public List<ScheduledTask> ScheduledTasks => productScheduler.ScheduledTasks;
 
-        public List<string> TaskNames => _taskSchedulerEx.TaskNames;
+        public List<string> TaskNames => productScheduler.TaskNames;
 
         public void SetTask(ScheduledTask scheduledTask)
         {
-            _taskSchedulerEx.SetTask(scheduledTask);
+            productScheduler.SetTask(scheduledTask);
         }
 
         public void SetTaskConfig(string taskName, string xmlConfig)
         {
-            _taskSchedulerEx.SetTaskConfig(taskName, xmlConfig);
+            productScheduler.SetTaskConfig(taskName, xmlConfig);
         }
 
         public void SetTaskActionDisplayName(string taskName, string actionName, string displayName)
         {
-            _taskSchedulerEx.SetTaskActionDisplayName(taskName, actionName, displayName);
+            productScheduler.SetTaskActionDisplayName(taskName, actionName, displayName);
         }
 
         public void DeleteTaskAction(string taskName, string actionName)
         {
-            _taskSchedulerEx.DeleteTaskAction(taskName, actionName);
+            productScheduler.DeleteTaskAction(taskName, actionName);
         }
 
         public ScheduledTask GetTask(string taskName)
         {
-            return _taskSchedulerEx.GetTask(taskName);
+            return productScheduler.GetTask(taskName);
         }
 
         public string GetTaskConfig(string taskName)
         {
-            return _taskSchedulerEx.GetTaskConfig(taskName);
+            return productScheduler.GetTaskConfig(taskName);
         }
 
         public void RenameTask(string oldName, string newName)
         {
-            _taskSchedulerEx.RenameTask(oldName, newName);
+            productScheduler.RenameTask(oldName, newName);
         }
 
         public void DeleteTask(string taskName)
         {
-            _taskSchedulerEx.DeleteTask(taskName);
+            productScheduler.DeleteTask(taskName);
         }
 
         public void StartTask(string taskName)
         {
-            _taskSchedulerEx.StartTask(taskName);
+            productScheduler.StartTask(taskName);
         }
 
         public void TerminateTask(string taskName)
         {
-            _taskSchedulerEx.TerminateTask(taskName);
+            productScheduler.TerminateTask(taskName);
         }
 
         public void ExecuteTask(string taskName)
         {
-            _taskSchedulerEx.ExecuteTask(taskName);
+            productScheduler.ExecuteTask(taskName);
         }
 
         public void DisplayTaskForEdit(string taskName)
         {
-            _taskSchedulerEx.DisplayTaskForEdit(taskName);
+            productScheduler.DisplayTaskForEdit(taskName);
         }
 
         #endregion

@@ -2,9 +2,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.Base.TaskScheduler;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
-using ObtaTia.DocumentLibrary.IO.AccessControl;
 using ObtaTia.DocumentLibrary.Scheduler;
-using ObtaTia.ActiveDirectory;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
@@ -20,9 +18,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Timers;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
-using ObtaTia.DocumentConfigurations.Interfaces;
-using ObtaTia.DocumentLibrary.IO;
-using ObtaTia.DocumentLibrary.AccessControl.SecurityPolicy;
 
 namespace ObtaTia.FileAuditAPI
 {
@@ -32,37 +27,37 @@ namespace ObtaTia.FileAuditAPI
 
         public void CreateTaskIfNeeded(string taskName)
         {
-            P4yuDY2yoV.CreateTaskIfNeeded(taskName);
+            productScheduler.CreateTaskIfNeeded(taskName);
         }
 
         public ScheduledTask GetCreateTask(string taskName)
         {
-            return P4yuDY2yoV.GetCreateTask(taskName);
+            return productScheduler.GetCreateTask(taskName);
         }
 
         public void ReloadScheduledTask(string taskName)
         {
-            P4yuDY2yoV.ReloadScheduledTask(taskName);
+            productScheduler.ReloadScheduledTask(taskName);
         }
 
         public void SetTaskAccountInformation(string taskName, string accountName, SecureString password)
         {
-            P4yuDY2yoV.SetTaskAccountInformation(taskName, accountName, password);
+            productScheduler.SetTaskAccountInformation(taskName, accountName, password);
         }
 
         public void SetTaskAccountInformationUnsafe(string taskName, string accountName, string password)
         {
-            P4yuDY2yoV.SetTaskAccountInformationUnsafe(taskName, accountName, password);
+            productScheduler.SetTaskAccountInformationUnsafe(taskName, accountName, password);
         }
 
         public void SetTaskAccount(string taskName, string accountName, string domainName)
         {
-            P4yuDY2yoV.SetTaskAccount(taskName, accountName, domainName);
+            productScheduler.SetTaskAccount(taskName, accountName, domainName);
         }
 
         public bool FindActionInTasks(string actionType, out string taskName, out string actionName)
         {
-            return P4yuDY2yoV.FindActionInTasks(actionType, out taskName, out actionName);
+            return productScheduler.FindActionInTasks(actionType, out taskName, out actionName);
         }
         #endregion
 
@@ -469,7 +464,7 @@ namespace ObtaTia.FileAuditAPI
         {
             foreach (var mailRecipient in scheduledReport.Recipients)
             {
-                LoadRecipientMembers(mailRecipient);
+                AddRecipientIfNew(mailRecipient);
             }
             // This allows old reports to still be edited.
             var currentReportIndex = FindScheduledReport(scheduledReport.InternalName);
@@ -763,7 +758,7 @@ namespace ObtaTia.FileAuditAPI
                 skOytmvfai[clientId.ToString()] = new RealTimeServiceEvent()
                 {
                     ClientId = clientId,
-                    ClientCallBack = GetClientCallBack()
+                    ClientCallBack = fileAuditCallBack
                 };
             }
         }

@@ -16,7 +16,6 @@ using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Scanner;
-using ObtaTia.FileAuditNative;
 using static NativeLibrary.Connection;
 using Newtonsoft.Json;
 using System;
@@ -28,12 +27,14 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Windows.Forms;
 using Enum = System.Enum;
+using ApiAccount = Cloud.Audit.Client.Idp.ApiAccount;
 using ObtaTia.FileAuditAPI.ADServices;
 using ObtaTia.FileAuditAPI.Web.Msp;
 
@@ -73,6 +74,84 @@ namespace ObtaTia.FileAuditAPI
         private readonly object objMonitorRules = new object();
         private readonly object objTriggeredProcesses = new object();
 
+        // Fields the other pieces use under their obfuscated names; none of them has a real name
+        // in this piece.
+        private static readonly object AgTuYTIlwk = new object();
+        private static readonly object vNHyv2RM48 = new object();
+        private static readonly object GT6yMQPjW7 = new object();
+        private static FileAudit aoYyBeuC9X;
+        private readonly object ScanEngineLock = new object();
+        private readonly object ScanScanEngineLock = new object();
+        private readonly object CUoyFdVV7T = new object();
+        private readonly object SA5yJgkofR = new object();
+        private readonly object mNxyccrbNJ = new object();
+        private readonly object mCUyGNG9Qo = new object();
+        private readonly object wb5ykLr9s4 = new object();
+        private readonly object xn3uTeEhcs = new object();
+        private readonly object Lruy6p21q5 = new object();
+        private readonly object V3byxPlgF2 = new object();
+        private EventWaitHandle FlushingUpdatesAreFinished = new EventWaitHandle(false, EventResetMode.ManualReset);
+        private ScanAuditEngine deou7bcL9o;
+        private ScanScanEngine Co9yXlsUFj;
+        private DbConnectionEx qrDy0c2kkT;
+        private AsyncThreadPool Ixlu53yqNM;
+        private AsyncThreadPool hmLuPlIN4J;
+        private AsyncThreadPool EraunlxMZy;
+        private AsyncThreadPool kEJyjtm49D;
+        private ManageAlertThreadPool sxZuN8qOoK;
+        private RealTimeDisplayThreadPool WPtupRlr1a;
+        private FileAuditMailThreadPool oM7ulVlHAJ;
+        private PerformanceMonitor QJQylKdLMw;
+        private System.Timers.Timer IUeyOCQqYx;
+        private System.Timers.Timer YGwyNvCXxp;
+        private System.Timers.Timer jA2y5i315S;
+        private MemoryStream FgmyKLbTJ5 = new MemoryStream();
+        private MemoryStream p3jywWmM9Q = new MemoryStream();
+        private Dictionary<string, RealTimeView> EAmuvWJnRy = new Dictionary<string, RealTimeView>();
+        private Dictionary<string, RealTimeServiceEvent> skOytmvfai = new Dictionary<string, RealTimeServiceEvent>();
+        private Dictionary<string, Exception> gwAyI3yrEm = new Dictionary<string, Exception>();
+        private Dictionary<string, DateTime> qZkuqIaJag = new Dictionary<string, DateTime>();
+        private Dictionary<Guid, AutoResetEvent> Vd3ueipVpR = new Dictionary<Guid, AutoResetEvent>();
+        private SortedList<int, ScanFolderConfig> kSAy3mn2cZ = new SortedList<int, ScanFolderConfig>();
+        private List<int> hkEyLSHJ0n = new List<int>();
+        private List<Alert> hAwuOklAqr = new List<Alert>();
+        private List<ServiceEvent> hmPy4YaxOA = new List<ServiceEvent>();
+        private List<ArchiveDatabaseConnectionSettings> ixyyTxfTEY;
+        private TriggeredProcess[] BJtyPbVZwF;
+        private SyncDatabaseConnectionSettings OBsy9Wul9g;
+        private SnapshotInfo pUcyQ3IpXE;
+        private MsAccessDatabaseSizeEvent wMKy2TEuPm;
+        private SystemPerformanceEventHandler xi5ypYdprJ;
+        private SystemPerformanceEventHandler nVcyCAD4Rl;
+        private Exception SH8yWHF7qG;
+        private Exception ToQyAVHEeu;
+        private Exception x7nyUVHGHH;
+        private string NUquKu6YJ2;
+        private string eUPuwqDxx9;
+        private string hhayVoQ4MX;
+        private int NXxurvxfk0;
+        private int msWubPR1e2;
+        private int raTyH6jUDo;
+        private int FBkyeyxFSX;
+        private long D0dyi3YNs2;
+        private long NSfugX70pw;
+        private long agGu8xc8aZ;
+        private const int bVDud7BGNf = 10000;
+        private bool Ujmyd30u9m;
+        private bool fWau6hZXiB;
+        private bool w7VyR2D4o2;
+        private bool xg3yuWSFiM;
+        private bool OrAy7g7aGy;
+        private bool iNEyoYwkjX;
+        private bool vHMybDxBPI;
+        private bool whdyrsvHo6;
+        private bool f3Kyss5Yfh;
+        private bool hqyyZ5UE8F;
+        private bool mXoyfMfqew;
+        private DateTime CjWynmoJ2J;
+        private DateTime MEDuzLgmEG;
+        private DateTime eZFyhDIIGj;
+
         #endregion
 
         #region Default instance
@@ -84,7 +163,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // The machine name and start time make this agent string different for each host and
             // each service start.
-            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToSortableFullDateTimeString();
+            FILEAUDIT_USER_AGENT = "FileAudit_" + Environment.MachineName + "_" + DateTime.UtcNow.ToString("s");
         }
 
 
@@ -395,7 +474,7 @@ namespace ObtaTia.FileAuditAPI
             // The updated set is pushed to PathManager on every change.
             PathManager.SetLicensedServers(licensedServers);
 
-            ConfiguredServer configuredServer = GetConfiguredServer(serverName);
+            ConfiguredServer configuredServer = FindConfiguredServer(serverName.ToUpper());
             if (configuredServer != null)
                 configuredServer.IsLicensed = true;
             return true;
@@ -405,20 +484,20 @@ namespace ObtaTia.FileAuditAPI
         {
             // Real-time events for the server are cleared before the license is dropped and the
             // server is removed from the configuration.
-            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.ClearAllServerEventsInRealTimeDatabase, serverName);
+            CleanEventsServer(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveServer, serverName);
             licensedServers.Remove(serverName.ToUpper());
             PathManager.SetLicensedServers(licensedServers);
-            RemoveConfiguredServer(new ComputerItem(serverName));
+            RemoveConfiguredServer(new ComputerItem(serverName, serverName));
         }
 
         public void RevokeLicenseAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public void RevokeLicenseAndRemoveNtfsAuditAsync(string serverName, Guid operationId)
         {
-            FireAndForget(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
+            QueueAsyncOperation(new RevokeLicenseAndRemoveNtfsAuditAsyncOperation(this, operationId, fileAuditCallBack, serverName));
         }
 
         public bool IsServerLicensed(string serverName)
@@ -601,7 +680,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => !t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => !FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 
@@ -609,7 +688,7 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return ConfiguredPaths.Where(t => t.ServerName.IsCloudProvider()).ToList().AsReadOnly();
+                return ConfiguredPaths.Where(t => FileSystem.IsCloudProvider(t.ServerName)).ToList().AsReadOnly();
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using ObtaTia.Base;
-using ObtaTia.DocumentConfigurations.Configurations.DatabaseManager;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
@@ -14,7 +13,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
     /// Holds the purge settings and runs them. Clean and CleanAlerts each build a new engine that
     /// reports to the trace log rather than to a window.
     /// </summary>
-    public class EventCleanerConfigBase : DocumentConfigurations.DatabaseConfiguration, IEventCleanerConfig
+    public class EventCleanerConfigBase : DatabaseConfiguration, IEventCleanerConfig
     {
         #region Constructor...
 
@@ -145,7 +144,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
         {
             m_Progress = eventCleanerFormBase;
             SqlGenerator.DbImplementation dbImplementation = SqlGenerator.GetDatabaseImplementation(m_DocConfig.DatabaseProvider, m_DocConfig.ConnectionString);
-            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider);
+            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider, null);
             DbConnectionEx connection = connectionSettings.GetConnectionEx();
             string cSQLDelete = string.Empty;
             if (EventCleanOperation.ClearAll == m_DocConfig.Operation)
@@ -176,7 +175,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
             m_Progress = eventCleanerFormBase;
             string error = string.Empty;
             SqlGenerator.DbImplementation dbImplementation = SqlGenerator.GetDatabaseImplementation(m_DocConfig.DatabaseProvider, m_DocConfig.ConnectionString);
-            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider);
+            DatabaseConnectionSettings connectionSettings = new DatabaseConnectionSettings(m_DocConfig.ConnectionString, m_DocConfig.DatabaseProvider, null);
 
             // Only SQL Server and MySQL get a batch cap. With 50000, SQL Server gets "DELETE TOP
             // (50000) FROM T WHERE ..." and MySQL gets "DELETE FROM T WHERE ... LIMIT 50000".

@@ -30,7 +30,9 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         public enum ViewMode
         {
-            ConfigAndDoc, ConfigOnly, DocOnly
+            ConfigAndDoc, ConfigOnly, DocOnly,
+            // the names of the scheduler screen
+            GenericView = ConfigAndDoc, SectionView = ConfigOnly
         }
 
         #endregion Enums
@@ -81,7 +83,6 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         public DocumentForm()
         {
-            Global.CheckWin10Style(Application.CurrentCulture);
 
             _ConfigurationFile = string.Empty;
             _ConfigurationPath = string.Empty;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using BaseLibrary;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 
@@ -10,7 +9,7 @@ namespace ObtaTia.DocumentLibrary.Forms
   {
     private System.ComponentModel.IContainer components = null;
 
-    public TaskNameForm() : base()
+    public TaskNameForm() : base(Properties.Resources.TaskConfiguration_Title, Properties.Resources.TaskConfiguration_Title)
     {
       InitializeComponent();
     }

@@ -2,6 +2,7 @@ using System;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAccessLibrary.Properties;
 using ObtaTia.DocumentLibrary;
+using ObtaTia.FileAuditAPI;
 
 namespace ObtaTia.FileAccessLibrary.DatabaseHelper
 {
@@ -15,6 +16,9 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper
                                                 Resources.WriteAttributes, Resources.Other, Resources.Creation, Resources.Move, Resources.Rename, Resources.Locked, Resources.Unlocked, Resources.Copy, Resources.Download,
                                                 Resources.Restore, Resources.Revert, Resources.Shared, Resources.Unshared, Resources.CheckedIn, Resources.CheckedOut, Resources.CheckedOutDiscarded,
                                                 Resources.Destroy, };
+
+        /// <summary>The positions of AccessStatusIds.</summary>
+        public enum AccessStatus { None, Accepted, Denied }
 
         public static string[] AccessStatusIds = new string[] { Resources.None, Resources.Granted, Resources.Denied };
         public static string[] AcceptedId = new string[] { Resources.Denied, Resources.Granted };

@@ -11,14 +11,11 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAccessLibrary;
-using ObtaTia.FileAccessLibrary.Database;
 using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Properties;
 using NativeLibrary;
-using ObtaTia.Common;
 using System.Diagnostics;
-using ObtaTia.BaseLibrary.Database;
 
 namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 {
@@ -300,11 +297,11 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
                 // The date range is shown when either end is bounded. An unbounded end prints " --
                 // ".
-                if (BeginMode != BeginTimeMode.NoFilter || EndMode != EndTimeMode.AnyTime)
+                if (BeginMode != BeginTimeMode.FirstEvent || EndMode != EndTimeMode.LastEvent)
                 {
                     sResult += RtfHelper.GetDiffDescription(ObtaTia.DocumentConfigurations.Properties.Resources.Events
-                        , BeginMode != BeginTimeMode.NoFilter ? DateTimeBegin.ToString() : " -- "
-                        , EndMode != EndTimeMode.AnyTime ? DateTimeEnd.ToString() : " -- ");
+                        , BeginMode != BeginTimeMode.FirstEvent ? DateTimeBegin.ToString() : " -- "
+                        , EndMode != EndTimeMode.LastEvent ? DateTimeEnd.ToString() : " -- ");
                 }
 
                 if (sResult != string.Empty)

@@ -10,6 +10,8 @@ using NativeLibrary;
 
 namespace ObtaTia.FileAuditAPI.Scanner
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     /// <summary>
     /// Class to scan the target computers that 
     /// are collected in the scan configuration.
@@ -255,6 +257,14 @@ namespace ObtaTia.FileAuditAPI.Scanner
         }
 
         public override NetworkItem[] TargetItems => scanAuditConfig.TargetItems;
+
+        /// <summary>
+        /// Each computer's connection progress goes to the progress form, as the folder scan does.
+        /// </summary>
+        private void ScanNotification(ConnectionItem connectionItem, PooledWorkerThread.NotifyLevel notifyLevel)
+        {
+            ProgressForm?.ProgressNotification(connectionItem, notifyLevel);
+        }
 
         internal static void Clean()
         {

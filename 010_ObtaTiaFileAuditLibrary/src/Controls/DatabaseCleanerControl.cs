@@ -130,8 +130,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
         #region Override
         public override void InitializeControl()
         {
-            // Only administrators get the schedule and information loaded.
-            if (!TestRight(FileAuditRights.Administrator))
+            // Only server administrators get the schedule and information loaded.
+            if (!TestRight(FileAuditRights.ServerAdmin))
                 return;
 
             LoadScheduleConfig();
@@ -649,7 +649,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 case DatabaseWizard.ProviderTypeEnumeration.SQLite:
                     ArchiveDbProvider = "System.Data.SQLite"; break;
                 default:
-                    DevExpress.XtraEditors.XtraMessageBox.Show(DocumentConfigurations.Properties.Resources.DatabaseProviderNotSupported);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(global::ObtaTia.DocumentConfigurations.Properties.Resources.DatabaseProviderNotSupported);
                     return;
             }
             ArchiveDbPassword = wizard.Password;

@@ -7,7 +7,7 @@ using System.Data;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.FileAuditAPI;
 using DevExpress.XtraTreeList;
-using ObtaTia.ConfigurationItems.MetroCalendarControl;
+using static ObtaTia.ConfigurationItems.MetroCalendarControl;
 using System.Collections.Generic;
 using System.Data.Common;
 using DevExpress.XtraEditors;
@@ -111,8 +111,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             filters.AuditedPathsListEnable = false;
 
             // The calendar mode flags are inverted before they go into the filters.
-            filters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? false : true; // refs #66670
-            filters.EndModeSelected = metroCalendarViewer.EndModeSelected ? false : true; // refs #66670
+            filters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1; // refs #66670
+            filters.EndModeSelected = metroCalendarViewer.EndModeSelected ? 0 : 1; // refs #66670
             filters.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
             filters.EndDateTimeConfig = metroCalendarViewer.EndDateTimeConfig;
             base.InitializeReport(filters);
@@ -162,8 +162,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             accessProviderManual = true;
             DataSet dataSet = GetDataSource() as DataSet;
 
-            // A null DatabaseInfo or an Unknown type takes the configured-provider branch.
-            if (accessFilters.DatabaseInfo != null && accessFilters.DatabaseInfo.DbType != DataProviderTypes.Unknown)
+            // Without a chosen database the configured providers are listed.
+            if (accessFilters.DatabaseInfo != null)
             {
                 FillCheckedComboBox(accessProvider, dataSet, true);
             }

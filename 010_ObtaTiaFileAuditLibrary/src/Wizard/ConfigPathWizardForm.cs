@@ -4,8 +4,6 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditLibrary.Results;
-using ObtaTia.FileAuditLibrary.SettingDialogs;
 using ObtaTia.FileAuditLibrary.Properties;
 using System;
 using System.Collections.Generic;
@@ -16,10 +14,7 @@ using System.ComponentModel;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
 using ObtaTia.DocumentLibrary.Controls;
-using ObtaTia.FileAuditAPI.Schedule;
-using ObtaTia.BaseLibrary.DotNet37.IOSideEffect;
 using DevExpress.Utils;
-using ObtaTia.FileAuditLibrary.MonitorRuleSettings;
 using System.IO;
 
 namespace ObtaTia.FileAuditLibrary.Wizard
@@ -74,12 +69,12 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 labelControlActionsStatus.Font = new System.Drawing.Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 12, System.Drawing.FontStyle.Bold);
             }
-            SetTile(tileItemEffectiveSetting, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
-            SetTile(tileItemNtfsAudit, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
-            SetTile(tileNtfsAuditConfiguredTargetSetting, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
-            SetTile(tileItemAdjustNtfsAuditInheritSetting, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
-            SetTile(tileItemLicenseServer, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
-            SetTile(tileItemMonitorServer, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
+            FillIndexedTileControl(tileItemEffectiveSetting, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
+            FillIndexedTileControl(tileItemNtfsAudit, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
+            FillIndexedTileControl(tileNtfsAuditConfiguredTargetSetting, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
+            FillIndexedTileControl(tileItemAdjustNtfsAuditInheritSetting, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
+            FillIndexedTileControl(tileItemLicenseServer, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
+            FillIndexedTileControl(tileItemMonitorServer, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
 
 
             // This list is the navigation order: paths, object audit, NTFS audit, already-audited,
@@ -330,7 +325,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 objectAuditEnabled = value;
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
                 pictureBoxObjectAccessAudit.Image = objectAuditEnabled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlObjectAudit.Text = objectAuditEnabled ? Resources.ObjectAccessConfiguredServer : hasRight ? Resources.ObjectAccessNeedConfiguredServer : Resources.ObjectAccessNeedConfiguredServerNotRights;
                 if (canClickNextVisible)
@@ -351,7 +346,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 ntfsAuditConfigured = value;
 
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
                 pictureBoxNtfsConfigured.Image = ntfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlNtfsStatus.Text = ntfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditNeedConfiguredPath : Resources.NtfsAuditNeedConfiguredPathNoRights;
@@ -376,7 +371,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 ntfsAuditInherited = value;
-                bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
                 pictureBoxNtfsConfiguredMissInherit.Image = ntfsAuditInherited ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                 labelControlPageStatusServerMissInherit.Text = ntfsAuditInherited ? Resources.NtfsAuditInheritedConfigured : hasRight ? Resources.NtfsAuditInheritedNeedConfigured : Resources.NtfsAuditInheritedNeedConfiguredNoRights;
                 if (canClickNextVisible)
@@ -402,7 +397,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 alreadyNtfsAuditConfigured = value;
                 if (alreadyNtfsAuditConfigured)
                 {
-                    bool hasRight = myHasRights(FileAuditRights.SetAudit);
+                    bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
                     pictureBoxNtfsConfigured.Image = !alreadyNtfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
                     labelControlNtfsStatus.Text = !alreadyNtfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditAlreadyConfigured : Resources.NtfsAuditAlreadyConfiguredNoRights;
@@ -429,7 +424,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 serverLicensed = value;
 
                 bool hasLicense = FileAudit.LicenseAvailableForServer(pathFilter.ServerName);
-                bool hasPathRight = myHasRights(FileAuditRights.ConfigureMonitors);
+                bool hasPathRight = myHasRights(FileAuditRights.MonitorConfigurator);
                 pictureBoxServerLicensed.Image = serverLicensed ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasLicense ? (hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error) : (ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error);
                 labelControlLicenseStatus.Text = serverLicensed ? Resources.LicenseAuditedServer : hasLicense ? (hasPathRight ? Resources.LicenseNotAuditedServer : Resources.LicenseNotAuditedServerNoRights) : Resources.NoLicenseAvailable;
                 if (canClickNextVisible)
@@ -454,7 +449,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             set
             {
                 serverScheduled = value;
-                bool hasPathRight = myHasRights(FileAuditRights.ConfigureMonitors);
+                bool hasPathRight = myHasRights(FileAuditRights.MonitorConfigurator);
 
 
                 // Without ConfigureMonitors the icon is info rather than error, so a missing
@@ -511,7 +506,6 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleResultCount;
         private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleAggregation;
         private DevExpress.XtraTab.XtraTabPage tabPageResult;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPaths;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPathValues;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelStatus;
@@ -533,9 +527,6 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         private DevExpress.XtraEditors.LabelControl labelControlMonitorStatus;
         private System.Windows.Forms.PictureBox pictureBoxServerMonitored;
         private DevExpress.XtraEditors.LabelControl labelControlActionsStatus;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonNext;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonCancel;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonFinish;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAudit;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAuditHeader;
         private DevExpress.XtraEditors.LabelControl labelControlPageStatus;

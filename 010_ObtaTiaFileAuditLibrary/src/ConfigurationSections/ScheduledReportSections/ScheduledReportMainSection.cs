@@ -274,7 +274,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     repo.FileSystemFilter.EndModeEx = propertiesBaseControl1.EndModeEx;
                     // File-list reports always store an explicit from/to time frame with no day
                     // count, whatever the frame was before.
-                    repo.FileSystemFilter.TimeFrameMode = DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
+                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
                     repo.FileSystemFilter.NumberOfDays = 0;
                     repo.FileSystemFilter.SizeFilterMode = propertiesBaseControl1.SizeFilterMode;
                     repo.FileSystemFilter.SizeLimit = propertiesBaseControl1.SizeLimit;
@@ -487,60 +487,60 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                 case "AccessesFileFolderChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.CreatedFile | AccessTypeFilter.DeletedFile | AccessTypeFilter.ModifiedFile | AccessTypeFilter.OwnerChanged | AccessTypeFilter.PermissionChanged,
                     };
                 case "AccessesFilesRenameForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.RenamedFile
                     };
                 case "AccessesFilesReadedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ReadedFile
                     };
                 case "AccessesFilesWritingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ModifiedFile
                     };
                 case "AccessesFilesDeletedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.DeletedFile
                     };
                 case "AccessesFilesExecutedForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Success,
+                        AccessStatus = AccessStatus.Accepted,
                         AccessTypes = AccessTypeFilter.ExecutedFile
                     };
                 case "DeniedAccessForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed
+                        AccessStatus = AccessStatus.Refused
                     };
                 case "FailedFileReadingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.ReadedFile
                     };
                 case "FailedFileWritingForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.ModifiedFile
                     };
                 case "FailedFileDeletionForm":
                     return new AccessEventFilter
                     {
-                        AccessStatus = AccessStatus.Failed,
+                        AccessStatus = AccessStatus.Refused,
                         AccessTypes = AccessTypeFilter.DeletedFile
                     };
                 case "PermissionsChangesNewForm":

@@ -5,9 +5,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary.Controls;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
-using ObtaTia.FileAuditLibrary.Controls.FlyoutControls.Report;
 using ObtaTia.FileAuditLibrary.Properties;
-using ObtaTia.ISUI.Controls;
 using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -362,7 +360,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                 var fileSystemReport = new ScheduledFileSystemReport(fileSystemFilter)
                 {
                     Name = ObtaTia.FileAuditAPI.Properties.Resources.NewScheduledReport,
-                    ReportInternalType = ScheduledScan.ScanPermissions ? nameof(ReportTypes.PermissionsSimplifiedForm) : nameof(ReportTypes.PermissionFilesFoldersPropertiesForm)
+                    ReportInternalType = ScheduledScan.ScanPermissions ? nameof(DocumentForms.PermissionsSimplifiedForm) : nameof(DocumentForms.PermissionFilesFoldersPropertiesForm)
                 };
 
                 // The report is attached to the schedule by its InternalName, which is why
