@@ -12,7 +12,7 @@ namespace ObtaTia.DocumentConfigurations
 		private static ResourceManager s_ResourceManager;
 		public SrHiddenDisplayAttribute(string displayName, string path, int sortIndex, string description)
 			: base(displayName, path, sortIndex, description) { }
-		public SrHiddenDisplayAttribute(string displayName) : base(displayName, null, -1, null) {}
+		public SrHiddenDisplayAttribute(string displayName) : base(displayName) {}
 		/// <summary>
 		/// Both DisplayName and Description are read as resource keys, and the getters return the
 		/// localized text looked up by those keys.
