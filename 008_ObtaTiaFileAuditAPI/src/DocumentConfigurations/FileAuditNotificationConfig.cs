@@ -6,7 +6,7 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
     /// <summary>
     /// FileAudit notifications using email or SMS and a basic message as SMS or body of an email.
     /// </summary>
-    [HiddenDisplay("EmailNotification", null, -1, null)]
+    [HiddenDisplay("EmailNotification")]
     [Icon(30)]
     public class FileAuditNotificationConfig : EmailNotificationConfiguration
     {
