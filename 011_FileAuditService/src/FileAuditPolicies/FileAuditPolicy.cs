@@ -4,6 +4,7 @@ using System.IdentityModel.Claims;
 using System.IdentityModel.Policy;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
+using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
 
 namespace FileAuditPolicies
