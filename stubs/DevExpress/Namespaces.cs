@@ -1,5 +1,5 @@
-// Stands in for DevExpress: namespaces the project imports without using any type from them. Each holds one
-// internal marker so that the namespace exists in the stand-in assembly.
+// Stands in for DevExpress: namespaces the project imports (mostly without using any type from them; internal markers keep
+// them in the assembly) and the grid detail tab types that are looked up by reflection.
 namespace DevExpress.Data.Filtering { internal static class NamespaceMarker { } }
 namespace DevExpress.Data.Filtering.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.Data.Helpers { internal static class NamespaceMarker { } }
@@ -18,7 +18,24 @@ namespace DevExpress.XtraEditors.Container { internal static class NamespaceMark
 namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Locations { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Menu { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Tab { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Tab
+{
+    /// <summary>The tab strip of detail views; the stand-in's views have none, so it is only looked up.</summary>
+    public class ViewTab
+    {
+        public ViewTabPage SelectedPage { get; set; }
+    }
+
+    public class ViewTabPage
+    {
+        public DetailInfo DetailInfo { get; } = new DetailInfo();
+    }
+
+    public class DetailInfo
+    {
+        public string RelationName { get; set; }
+    }
+}
 namespace DevExpress.XtraGrid.Views.Base.ColumnViewOptions { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }

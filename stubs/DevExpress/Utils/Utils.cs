@@ -52,7 +52,8 @@ namespace DevExpress.Utils
         public Image this[int index] { get { return owner.List[index]; } }
         public Image this[string name] { get { int i = Names.IndexOf(name); return i >= 0 && i < owner.List.Count ? owner.List[i] : null; } }
         public int Count { get { return owner.List.Count; } }
-        public void Add(Image image) { owner.List.Add(image); }
+        public int Add(Image image) { owner.List.Add(image); return owner.List.Count - 1; }
+        public int Add(Image image, string name) { int i = Add(image); SetKeyName(i, name); return i; }
         public void AddRange(Image[] images) { owner.List.AddRange(images); }
         public void SetKeyName(int index, string name) { while (Names.Count <= index) Names.Add(null); Names[index] = name; }
         public void Clear() { owner.List.Clear(); Names.Clear(); }
@@ -104,9 +105,16 @@ namespace DevExpress.Utils
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : ToolTipItem { }
 
+    public class ToolTipItemCollection : List<ToolTipItem>
+    {
+        public ToolTipTitleItem AddTitle(string text) { ToolTipTitleItem i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
+        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
+        public ToolTipSeparatorItem AddSeparator() { ToolTipSeparatorItem i = new ToolTipSeparatorItem(); Add(i); return i; }
+    }
+
     public class SuperToolTip
     {
-        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public int MaxWidth { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
         public void Setup(SuperToolTipSetupArgs args) { Items.Clear(); if (args.Title.Text != null) Items.Add(args.Title); if (args.Contents.Text != null) Items.Add(args.Contents); }

@@ -449,9 +449,16 @@ namespace DevExpress.XtraBars
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public BarItemAppearance AppearancesBar { get; } = new BarItemAppearance();
-        public object PropertiesBar { get; set; }
+        public BarProperties PropertiesBar { get; } = new BarProperties();
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class BarProperties
+    {
+        public bool AllowLinkLighting { get; set; } = true;
+        public Size DefaultGlyphSize { get; set; } = new Size(16, 16);
+        public Size DefaultLargeGlyphSize { get; set; } = new Size(32, 32);
     }
 
     public class BarItems : List<BarItem>

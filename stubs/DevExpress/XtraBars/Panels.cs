@@ -535,8 +535,23 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiChild { get; private set; }
         public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
         public Image Image { get; set; }
+        public int ImageIndex { get; set; } = -1;
         public DefaultBoolean ShowCloseButton { get; set; }
         public MdiTabControl TabControl { get { return new MdiTabControl(MdiChild.MdiParent); } }
+    }
+
+    public class XtraMdiTabPageCollection : List<XtraMdiTabPage>
+    {
+        /// <summary>The page of an MDI child (made when the child has none yet).</summary>
+        public XtraMdiTabPage this[Form child]
+        {
+            get
+            {
+                XtraMdiTabPage p = Find(x => x.MdiChild == child);
+                if (p == null && child != null) { p = new XtraMdiTabPage(child); Add(p); }
+                return p;
+            }
+        }
     }
 
     public class MdiTabControl
@@ -562,7 +577,7 @@ namespace DevExpress.XtraTabbedMdi
         void System.ComponentModel.ISupportInitialize.EndInit() { }
 
         private Form mdiParent;
-        private readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
+        private readonly XtraMdiTabPageCollection pages = new XtraMdiTabPageCollection();
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
         public Form MdiParent
@@ -575,7 +590,7 @@ namespace DevExpress.XtraTabbedMdi
                 if (mdiParent != null) mdiParent.MdiChildActivate += OnChildActivate;
             }
         }
-        public List<XtraMdiTabPage> Pages { get { return pages; } }
+        public XtraMdiTabPageCollection Pages { get { return pages; } }
         public XtraMdiTabPage SelectedPage
         {
             get { Form f = mdiParent?.ActiveMdiChild; return f == null ? null : pages.FirstOrDefault(p => p.MdiChild == f); }

@@ -401,7 +401,7 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer
     {
         private SplitPanelVisibility panelVisibility;
-        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+        public SplitContainerControl() { Orientation = Orientation.Vertical; base.SplitterMoved += RaiseSplitterMoved; }
         public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public int SplitterPosition { get { return SplitterDistance; } set { if (value > 0) { try { SplitterDistance = value; } catch (InvalidOperationException) { } catch (ArgumentException) { } } } }
         public SplitPanelVisibility PanelVisibility
@@ -422,6 +422,13 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public SplitCollapsePanel CollapsePanel { get; set; }
         public void SetPanelCollapsed(bool collapsed) { Panel2Collapsed = collapsed; }
+        public new event EventHandler SplitterMoved;
+        public event EventHandler SplitterPositionChanged;
+        private void RaiseSplitterMoved(object sender, SplitterEventArgs e)
+        {
+            SplitterMoved?.Invoke(this, EventArgs.Empty);
+            SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }

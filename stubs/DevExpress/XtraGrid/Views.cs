@@ -935,6 +935,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetChildRowHandle(int rowHandle, int index) { return GridControl.InvalidRowHandle; }
         public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
         public void UnselectCell(int rowHandle, GridColumn column) { UnselectRow(rowHandle); }
+        public void UnselectCell(GridCell cell) { if (cell != null) UnselectRow(cell.RowHandle); }
+        public void SelectCell(GridCell cell) { if (cell != null) SelectRow(cell.RowHandle); }
         public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
         public GridCell[] GetSelectedCells() { return GetSelectedRows().Select(r => new GridCell(r, FocusedColumn)).ToArray(); }
         public void ShowFilterPopup(GridColumn column) { }

@@ -97,12 +97,13 @@ namespace DevExpress.XtraPrinting
         public ImageExportOptions Image { get; } = new ImageExportOptions();
         public object Email { get; set; }
         public object PrintPreview { get; set; }
+        public void Assign(ExportOptions source) { }
     }
 
     public static class ExportOptionsTool
     {
-        public static bool EditExportOptions(object options, PrintingSystemBase ps) { return true; }
-        public static bool EditExportOptions(object options, object document) { return true; }
+        public static DialogResult EditExportOptions(object options, PrintingSystemBase ps) { return DialogResult.OK; }
+        public static DialogResult EditExportOptions(object options, object document) { return DialogResult.OK; }
     }
 
     public class XtraPageSettings
@@ -698,6 +699,7 @@ namespace DevExpress.XtraReports.UI
         public new void Add(Band b) { b.Parent = owner; base.Add(b); }
         public new void AddRange(IEnumerable<Band> bands) { foreach (Band b in bands) Add(b); }
         public Band this[BandKind kind] { get { return Find(b => b.BandKind == kind); } }
+        public Band this[string name] { get { return Find(b => b.Name == name) ?? Find(b => b.BandKind.ToString() == name); } }
         public Band GetBandByType(Type type) { return Find(b => type.IsInstanceOfType(b)); }
     }
 
@@ -744,6 +746,9 @@ namespace DevExpress.XtraReports.UI
         public int PageWidth { get; set; } = 827;
         public int PageHeight { get; set; } = 1169;
         public ReportUnit ReportUnit { get; set; }
+        public PrinterSettingsUsing DefaultPrinterSettingsUsing { get; } = new PrinterSettingsUsing();
+        /// <summary>The report this one is a subreport of.</summary>
+        public XtraReport MasterReport { get; set; }
         public string DisplayName { get; set; }
         public string Version { get; set; }
         public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
@@ -826,6 +831,13 @@ namespace DevExpress.XtraReports.UI
         public void LoadLayout(string path) { }
     }
 
+    public class PrinterSettingsUsing
+    {
+        public bool UseMargins { get; set; }
+        public bool UsePaperKind { get; set; }
+        public bool UseLandscape { get; set; }
+    }
+
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
 
     public class ReportPrintTool : IDisposable
@@ -850,7 +862,7 @@ namespace DevExpress.XtraRichEdit
         public string Text { get; set; } = string.Empty;
         public string RtfText { get; set; }
         public string HtmlText { get; set; }
-        public DevExpress.XtraPrinting.PrintingDocument Document { get; } = new DevExpress.XtraPrinting.PrintingDocument();
+        public RichEditDocument Document { get; } = new RichEditDocument();
         public void LoadDocument(string path) { Text = File.Exists(path) ? File.ReadAllText(path) : string.Empty; }
         public void LoadDocument(Stream stream, DocumentFormat format) { using (StreamReader r = new StreamReader(stream)) Text = r.ReadToEnd(); }
         public void SaveDocument(string path, DocumentFormat format) { File.WriteAllText(path, Text ?? string.Empty); }
@@ -858,6 +870,20 @@ namespace DevExpress.XtraRichEdit
         public void ExportToPdf(string path) { File.WriteAllText(path, Text ?? string.Empty); }
         public void ExportToPdf(Stream stream) { SaveDocument(stream, DocumentFormat.PlainText); }
         public void Dispose() { }
+    }
+
+    public class CharacterProperties
+    {
+        public string FontName { get; set; }
+        public float? FontSize { get; set; }
+        public Color? ForeColor { get; set; }
+        public bool? Bold { get; set; }
+    }
+
+    public class RichEditDocument
+    {
+        public CharacterProperties DefaultCharacterProperties { get; } = new CharacterProperties();
+        public string Text { get; set; }
     }
 
     public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Doc, Mht }

@@ -279,6 +279,7 @@ namespace DevExpress.XtraTreeList
         public int Count { get { return tree.SelectedNode != null ? 1 : 0; } }
         public TreeListNode this[int index] { get { return index == 0 ? tree.SelectedNode as TreeListNode : null; } }
         public void Set(TreeListNode node) { tree.SelectedNode = node; }
+        public bool Contains(TreeListNode node) { return node != null && tree.SelectedNode == node; }
         public void Add(TreeListNode node) { tree.SelectedNode = node; }
         public void Clear() { tree.SelectedNode = null; }
         public void SelectAll() { }
