@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Customization;
@@ -88,6 +89,23 @@ namespace ObtaTia.FileAuditLibrary
                 if (initDocument) InitializeDocument(documentControl);
                 SetPageCaptions(documentControl, pageCaption, pageSubtitle);
             }
+        }
+
+        /// <summary>
+        /// Shows the page that holds the document, with the given caption and subtitle when they are
+        /// set (an empty caption or a null subtitle keeps the page's own).
+        /// </summary>
+        private static void SetPageCaptions(Document document, string pageCaption, string pageSubtitle)
+        {
+            Page page = Global.MetroUIViewBase.ContentContainers.OfType<Page>().FirstOrDefault(p => p.Document == document);
+            if (page == null)
+            {
+                Global.MetroUIViewBase.Controller.Activate(document);
+                return;
+            }
+            if (!string.IsNullOrEmpty(pageCaption)) page.Caption = pageCaption;
+            if (pageSubtitle != null) page.Subtitle = pageSubtitle;
+            Global.MetroUIViewBase.Controller.Activate(page);
         }
 
         /// <summary>

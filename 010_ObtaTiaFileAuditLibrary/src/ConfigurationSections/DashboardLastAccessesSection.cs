@@ -172,6 +172,15 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
 
             InitializeComponent();
         }
+
+        public DashboardLastAccessesSection(IFileAudit fileAudit)
+            : base(fileAudit)
+        {
+            signaturesDictionary = new SortedList<string, StatValue>();
+            eventsDictionary = new SortedList<string, StatValue>();
+
+            InitializeComponent();
+        }
         #endregion
 
         #region Event(s)
