@@ -20,11 +20,11 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
             bool hasError = false;
 
             if(editor == checkedComboObjectType) {
-                hasError = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined;
+                hasError = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None;
             }
 
             if(editor == checkedComboAccessType) {
-                hasError = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined;
+                hasError = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.None;
             }
 
             if(editor == checkedComboAccess) {
@@ -70,7 +70,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
         }
 
         private void UpdateApplyButtonState() {
-            metroButtonValidate.Enabled = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.None || AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.Undefined || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined || dateTimeConfigFrom.UseBorderColor || comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple ? false : true;
+            metroButtonValidate.Enabled = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue) == AccessStatus.None || AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.None || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.All || ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None || dateTimeConfigFrom.UseBorderColor || comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple ? false : true;
         }
 
         private void SelectAccount(FileAccessViewerForm.SelectAccountEnum accountType, ComboBoxEdit combo, SortedList<string, FileAuditLibrary.DocumentForms.StatValue> values, PictureEdit picture = null) {

@@ -292,8 +292,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             // filter" text is drawn.
             if (cbEndDate.SelectedIndex == 1 || cbStartDate.SelectedIndex == 1 || 
                 AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Accepted ||
-                AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.Any ||
-                ObjectTypeConverter.StringToObjectTypes(clbObjectTypes.EditValue.ToString()) != (FileSystemObjectTypeFilter.Files | FileSystemObjectTypeFilter.Folders) || 
+                AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.All ||
+                ObjectTypeConverter.StringToObjectTypes(clbObjectTypes.EditValue.ToString()) != (FileSystemObjectTypeFilter.File | FileSystemObjectTypeFilter.Folder) || 
                 !string.IsNullOrEmpty(tbDomain.Text) || !string.IsNullOrEmpty(tbGroup.Text) || !string.IsNullOrEmpty(etRemoteIdentity.Text) ||
                 !string.IsNullOrEmpty(tbUserDomain.Text) || !string.IsNullOrEmpty(tbClientName.Text) || !string.IsNullOrEmpty(tbLocalProcess.Text))
             {
@@ -304,9 +304,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                 // status
                 if (AccessStatusConverter.StringToAccessStatus(cbStatus.EditValue.ToString()) != AccessStatus.Accepted) filterRevision.MergeWithSeparator(Resources.Status + " " + cbStatus.Text, " -- ");
                 // access
-                if (AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.Any) filterRevision.MergeWithSeparator(Resources.AccessType + " " + clbAccess.Text, " -- ");
+                if (AccessTypeConverter.StringToAccessTypes(clbAccess.EditValue.ToString()) != AccessTypeFilter.All) filterRevision.MergeWithSeparator(Resources.AccessType + " " + clbAccess.Text, " -- ");
                 // object
-                if (ObjectTypeConverter.StringToObjectTypes(clbObjectTypes.EditValue.ToString()) != (FileSystemObjectTypeFilter.Files | FileSystemObjectTypeFilter.Folders)) filterRevision.MergeWithSeparator(Resources.ObjectType + " " + clbObjectTypes.Text, " -- ");
+                if (ObjectTypeConverter.StringToObjectTypes(clbObjectTypes.EditValue.ToString()) != (FileSystemObjectTypeFilter.File | FileSystemObjectTypeFilter.Folder)) filterRevision.MergeWithSeparator(Resources.ObjectType + " " + clbObjectTypes.Text, " -- ");
                 // domain
                 if (!string.IsNullOrEmpty(tbDomain.Text)) filterRevision.MergeWithSeparator(Resources.Domain + " " + tbDomain.Text.Trim(), " -- ");
                 // group
@@ -498,7 +498,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             // Only the two edge values get custom text: Any shows "All" and None shows "None". Any
             // other mix of access types keeps the editor's default text.
             AccessTypeFilter value = AccessTypeConverter.StringToAccessTypes((string)e.Value);
-            if (value == AccessTypeFilter.Any)
+            if (value == AccessTypeFilter.All)
             {
                 e.DisplayText = ObtaTia.DocumentLibrary.Properties.Resources.All;
                 return;
@@ -525,7 +525,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             FileSystemObjectTypeFilter value = ObjectTypeConverter.StringToObjectTypes((string)e.Value);
             // Files together with Folders is shown as "All", because that is the full object-type
             // set. None is shown as "None".
-            if (value == (FileSystemObjectTypeFilter.Files | FileSystemObjectTypeFilter.Folders))
+            if (value == (FileSystemObjectTypeFilter.File | FileSystemObjectTypeFilter.Folder))
             {
                 e.DisplayText = ObtaTia.DocumentLibrary.Properties.Resources.All;
                 return;

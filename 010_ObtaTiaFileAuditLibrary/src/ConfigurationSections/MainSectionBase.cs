@@ -300,7 +300,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         void checkedComboAccessType_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
             AccessTypeFilter v = AccessTypeConverter.StringToAccessTypes((string)e.Value);
-            if (v == AccessTypeFilter.AllVisible)
+            if (v == AccessTypeFilter.All)
                 e.DisplayText = DocumentResources.All;
             else if (v == AccessTypeFilter.None)
                 e.DisplayText = DocumentResources.None;
@@ -312,7 +312,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         void checkedComboObjectType_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
             FileSystemObjectTypeFilter v = ObjectTypeConverter.StringToObjectTypes((string)e.Value);
-            if (v == FileSystemObjectTypeFilter.AllVisible)
+            if (v == FileSystemObjectTypeFilter.All)
                 e.DisplayText = DocumentResources.All;
             else if (v == FileSystemObjectTypeFilter.None)
                 e.DisplayText = DocumentResources.None;
@@ -336,7 +336,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
 
             if (combo == checkedComboObjectType)
                 bOther = (ObjectTypeConverter.StringToObjectTypes((string)(checkedComboObjectType.EditValue)) ==
-                           FileSystemObjectTypeFilter.Other) ||
+                           FileSystemObjectTypeFilter.Unknown) ||
                            (ObjectTypeConverter.StringToObjectTypes((string)(checkedComboObjectType.EditValue)) ==
                            FileSystemObjectTypeFilter.None);
             if (combo == checkedComboAccessType)

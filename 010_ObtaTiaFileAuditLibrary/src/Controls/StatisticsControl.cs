@@ -442,11 +442,11 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             var failedReadingCount = FileAudit.GetEventCount(_filter);
 
-            _filter.AccessTypes = AccessTypeFilter.Updated;
+            _filter.AccessTypes = AccessTypeFilter.Write;
 
             var failedUpdatingCount = FileAudit.GetEventCount(_filter);
 
-            _filter.AccessTypes = AccessTypeFilter.Deleted;
+            _filter.AccessTypes = AccessTypeFilter.Delete;
 
             var failedDeletionCount = FileAudit.GetEventCount(_filter);
 

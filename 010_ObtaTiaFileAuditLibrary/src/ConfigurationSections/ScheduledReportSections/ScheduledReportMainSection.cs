@@ -488,37 +488,37 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.CreatedFile | AccessTypeFilter.DeletedFile | AccessTypeFilter.ModifiedFile | AccessTypeFilter.OwnerChanged | AccessTypeFilter.PermissionChanged,
+                        AccessTypes = AccessTypeFilter.Creation | AccessTypeFilter.Delete | AccessTypeFilter.Write | AccessTypeFilter.Ownership | AccessTypeFilter.Permissions,
                     };
                 case "AccessesFilesRenameForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.RenamedFile
+                        AccessTypes = AccessTypeFilter.Rename
                     };
                 case "AccessesFilesReadedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ReadedFile
+                        AccessTypes = AccessTypeFilter.Read
                     };
                 case "AccessesFilesWritingForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ModifiedFile
+                        AccessTypes = AccessTypeFilter.Write
                     };
                 case "AccessesFilesDeletedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.DeletedFile
+                        AccessTypes = AccessTypeFilter.Delete
                     };
                 case "AccessesFilesExecutedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ExecutedFile
+                        AccessTypes = AccessTypeFilter.Execute
                     };
                 case "DeniedAccessForm":
                     return new AccessEventFilter
@@ -529,30 +529,30 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.ReadedFile
+                        AccessTypes = AccessTypeFilter.Read
                     };
                 case "FailedFileWritingForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.ModifiedFile
+                        AccessTypes = AccessTypeFilter.Write
                     };
                 case "FailedFileDeletionForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.DeletedFile
+                        AccessTypes = AccessTypeFilter.Delete
                     };
                 case "PermissionsChangesNewForm":
                 case "PermissionsChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessTypes = AccessTypeFilter.PermissionChanged
+                        AccessTypes = AccessTypeFilter.Permissions
                     };
                 case "OwnershipChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessTypes = AccessTypeFilter.OwnerChanged
+                        AccessTypes = AccessTypeFilter.Ownership
                     };
                 case "FileAccessViewerForm":
                 default:

@@ -328,15 +328,15 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             {
                 // The object-type filter starts at ALL. Files-only replaces it with File. Files
                 // and folders gives File | Folder. Folders-only gives ALL | Folder.
-                FileSystemObjectTypeFilter fileSystemObjectTypeFilter = FileSystemObjectTypeFilter.FileSystemObjectTypeFilterALL;
+                FileSystemObjectTypeFilter fileSystemObjectTypeFilter = FileSystemObjectTypeFilter.All;
                 if (ScheduledScan.ScanFiles)
                 {
-                    fileSystemObjectTypeFilter = FileSystemObjectTypeFilter.FileSystemObjectTypeFilterFile;
+                    fileSystemObjectTypeFilter = FileSystemObjectTypeFilter.File;
                 }
 
                 if (ScheduledScan.ScanFolders)
                 {
-                    fileSystemObjectTypeFilter |= FileSystemObjectTypeFilter.FileSystemObjectTypeFilterFolder;
+                    fileSystemObjectTypeFilter |= FileSystemObjectTypeFilter.Folder;
                 }
 
                 FileSystemFilter fileSystemFilter;

@@ -227,7 +227,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			{
 				// For object types, Undefined is treated as an empty selection, the same as None.
 				hasMasterError = (ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None ||
-				                  ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined);
+				                  ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None);
 			}
 
 			if (checkedComboBoxSender == checkedComboAccessType)
@@ -453,7 +453,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 					(FileSystemObjectTypeFilter)itemValue != FileSystemObjectTypeFilter.None)
 				{
 					// Undefined is stored as 0, which matches the designer's "Unknown" item.
-					if ((FileSystemObjectTypeFilter)itemValue == FileSystemObjectTypeFilter.Undefined)
+					if ((FileSystemObjectTypeFilter)itemValue == FileSystemObjectTypeFilter.None)
 					{
 						checkedComboObjectType.Properties.Items.Add(0, EnumTranslater.Translate((FileSystemObjectTypeFilter)itemValue), CheckState.Checked, true);
 					}
@@ -475,7 +475,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			// border.
 			buttonApply.Enabled = !(AccessStatusConverter.StringToAccessStatus((string)checkedComboAccessStatus.EditValue) == AccessStatus.None ||
 			                        AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.None ||
-			                        ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Undefined ||
+			                        ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None ||
 			                        ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None ||
 			                        comboBoxEditFilterGroup.Properties.BorderStyle == BorderStyles.Simple);
 			// Restore is enabled only when at least one filter is active.
