@@ -86,7 +86,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			labelLicenseTypeDescription.Text = string.Format(linkFormat, Resources.ResourceManager.GetString($"LicenseTypeDescription_{licenseType}"));
 
 			// Show License Status Text
-			var format = (licenseStatus == LicenseStatus.LicenseReachesExpiration || licenseStatus == LicenseStatus.Expired || licenseStatus == LicenseStatus.LicenseReachesCloudUser ||
+			var format = (licenseStatus == LicenseStatus.ExpireInLessThanOneMonth || licenseStatus == LicenseStatus.Expired || licenseStatus == LicenseStatus.LicenseReachesCloudUser ||
 				licenseStatus == LicenseStatus.Deactivated || licenseStatus == LicenseStatus.Offline || licenseStatus == LicenseStatus.Invalid) ? $"<color={ColorHelper.WatermelonJuice600}><b>{{0}}</b></color>" : "<b>{0}</b>";
 			// For MSP licences the row shows a status word instead of a date, and its caption is
 			// relabelled. Evaluation states are forced to the success colour, overriding the
@@ -135,9 +135,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			// The upgrade-plan line appears only when this specific user count is over its limit.
 			// The limit-reached text depends on the licence status alone.
 			labelWindowsUsersDescription.Text = string.Format(linkFormat + $"<color={ColorHelper.TextQuarterary500}><size=-1>{{1}}</size></color>",
-				(licenseStatus == LicenseStatus.LicenseReachesUsers) ? Resources.WinUsersLimit :
-				(licenseStatus == LicenseStatus.LimitExceeded && olOnPremiseLimit) ? Resources.WinUsersOutLimit : "",
-				((licenseStatus == LicenseStatus.LicenseReachesUsers || licenseStatus == LicenseStatus.LimitExceeded) && olOnPremiseLimit) ? "<br>" + Resources.LicenseUpgradePlan : "");
+				(licenseStatus == LicenseStatus.UsersCloseToTheLimit) ? Resources.WinUsersLimit :
+				(licenseStatus == LicenseStatus.UsersOverTheLimit && olOnPremiseLimit) ? Resources.WinUsersOutLimit : "",
+				((licenseStatus == LicenseStatus.UsersCloseToTheLimit || licenseStatus == LicenseStatus.UsersOverTheLimit) && olOnPremiseLimit) ? "<br>" + Resources.LicenseUpgradePlan : "");
 
 			var hasCloudAddon = FileAuditGlobal.CloudAddOn(_fileAudit);
 			var cloudActive = (hasCloudAddon == CloudAddOnType.Offered || hasCloudAddon == CloudAddOnType.Offered_Run ||
@@ -191,9 +191,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 				: olCloudLimit ? $"<color={ColorHelper.WatermelonJuice600}><b>{{0}}</b> / {_fileAuditConfig.MaxLicensedCloudUsers}</color>" : $"<b>{{0}}</b> / {_fileAuditConfig.MaxLicensedCloudUsers}";
 			labelCloudUsers.Text = string.Format(format5, activeCloudUsers);
 			labelCloudUsersDescription.Text = string.Format(linkFormat + $"<color={ColorHelper.TextQuarterary500}><size=-1>{{1}}</size></color>",
-				(licenseStatus == LicenseStatus.LicenseReachesUsers) ? Resources.CloudUsersLimit :
-				(licenseStatus == LicenseStatus.LimitExceeded && olCloudLimit) ? Resources.CloudUsersOutLimit : "",
-				((licenseStatus == LicenseStatus.LicenseReachesUsers || licenseStatus == LicenseStatus.LimitExceeded) && olCloudLimit) ? "<br>" + Resources.LicenseUpgradePlan : "");
+				(licenseStatus == LicenseStatus.UsersCloseToTheLimit) ? Resources.CloudUsersLimit :
+				(licenseStatus == LicenseStatus.UsersOverTheLimit && olCloudLimit) ? Resources.CloudUsersOutLimit : "",
+				((licenseStatus == LicenseStatus.UsersCloseToTheLimit || licenseStatus == LicenseStatus.UsersOverTheLimit) && olCloudLimit) ? "<br>" + Resources.LicenseUpgradePlan : "");
 		}
 
 		/// <summary>
