@@ -1,6 +1,6 @@
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.Base;
-using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using NativeLibrary;

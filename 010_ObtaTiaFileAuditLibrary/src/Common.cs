@@ -517,9 +517,9 @@ namespace ObtaTia.FileAuditLibrary
             {
                 case FileSystemTimeFilterMode.Created:
                     return Resources.DateType_Created;
-                case FileSystemTimeFilterMode.LastModified:
+                case FileSystemTimeFilterMode.Modified:
                     return Resources.DateType_Modified;
-                case FileSystemTimeFilterMode.LastAccessed:
+                case FileSystemTimeFilterMode.Accessed:
                     return Resources.DateType_Accessed;
                 default:
                     // Any mode other than the three listed, including None, shows the None2 text.
@@ -537,9 +537,9 @@ namespace ObtaTia.FileAuditLibrary
                 case 1:
                     return FileSystemTimeFilterMode.Created;
                 case 2:
-                    return FileSystemTimeFilterMode.LastModified;
+                    return FileSystemTimeFilterMode.Modified;
                 case 3:
-                    return FileSystemTimeFilterMode.LastAccessed;
+                    return FileSystemTimeFilterMode.Accessed;
                 default:
                     return FileSystemTimeFilterMode.None;
             }
@@ -549,11 +549,11 @@ namespace ObtaTia.FileAuditLibrary
         {
             switch (sizeMode)
             {
-                case SizeFilterMode.Total:
+                case SizeFilterMode.TotalSize:
                     return Resources.SizeType_Total;
-                case SizeFilterMode.Root:
+                case SizeFilterMode.RootSize:
                     return Resources.SizeType_Root;
-                case SizeFilterMode.Compressed:
+                case SizeFilterMode.CompressedSize:
                     return Resources.SizeType_Compressed;
                 default:
                     return Resources.None2;
@@ -568,11 +568,11 @@ namespace ObtaTia.FileAuditLibrary
             switch (iSizeMode)
             {
                 case 1:
-                    return SizeFilterMode.Total;
+                    return SizeFilterMode.TotalSize;
                 case 2:
-                    return SizeFilterMode.Root;
+                    return SizeFilterMode.RootSize;
                 case 3:
-                    return SizeFilterMode.Compressed;
+                    return SizeFilterMode.CompressedSize;
                 default:
                     return SizeFilterMode.None;
             }

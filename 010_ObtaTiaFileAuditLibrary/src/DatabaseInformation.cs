@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 
 namespace ObtaTia.FileAuditLibrary
 {

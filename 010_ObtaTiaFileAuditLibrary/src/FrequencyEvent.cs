@@ -1,5 +1,6 @@
 using ObtaTia.FileAccessLibrary;
 using System;
+using ObtaTia.FileAuditLibrary.Enums;
 using ObtaTia.Base;
 using ObtaTia.DocumentLibrary;
 using System.Collections.Generic;

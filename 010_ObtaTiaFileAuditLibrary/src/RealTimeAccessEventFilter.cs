@@ -5,7 +5,7 @@ using System.Net;
 using System.Runtime.Serialization;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using static ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
+using ObtaTia.DocumentLibrary.DatabaseHelper.SqlGenerator;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAccessLibrary.DatabaseHelper;

@@ -8,6 +8,7 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.Forms;
+using ObtaTia.DocumentLibrary.TranslationServices;
 using ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections;
 using ObtaTia.FileAuditLibrary.Properties;
 using NativeLibrary;

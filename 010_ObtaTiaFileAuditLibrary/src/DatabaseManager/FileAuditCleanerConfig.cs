@@ -4,7 +4,9 @@ using ObtaTia.FileAuditLibrary.Properties;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
 using System.Xml;
 using System.Windows.Forms;
+using ObtaTia.DocumentLibrary.Configuration;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.Base.Localizer;
 
 namespace ObtaTia.FileAuditLibrary.DatabaseManager
 {

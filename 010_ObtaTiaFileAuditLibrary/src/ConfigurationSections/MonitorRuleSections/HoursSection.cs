@@ -91,7 +91,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
 
             // The panel state is set after the combos, so the saved mode alone decides whether the
             // day rows can be edited.
-            tableLayoutExcludedHours.Enabled = metroCheckBoxDisableAlert.IsOn = configuration.HoursFilterMode == HoursFilterMode.Specified;
+            tableLayoutExcludedHours.Enabled = metroCheckBoxDisableAlert.IsOn = configuration.HoursFilterMode == HoursFilterMode.BlackList;
 
             base.LoadProperties(propertyObject);
 
@@ -112,7 +112,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
 
             // The mode is Specified only when at least one day produced a frame. If the toggle is
             // on but every day is at index 0, the rule is saved as Disabled.
-            configuration.HoursFilterMode = configuration.TimeFrames.Count() > 0 ? HoursFilterMode.Specified : HoursFilterMode.Disabled;
+            configuration.HoursFilterMode = configuration.TimeFrames.Count() > 0 ? HoursFilterMode.BlackList : HoursFilterMode.NoFilter;
         }
 
 

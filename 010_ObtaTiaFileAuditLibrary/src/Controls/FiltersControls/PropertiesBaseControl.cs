@@ -175,11 +175,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 					case 0:
 						return SizeFilterMode.None;
 					case 1:
-						return SizeFilterMode.Total;
+						return SizeFilterMode.TotalSize;
 					case 2:
-						return SizeFilterMode.Root;
+						return SizeFilterMode.RootSize;
 					case 3:
-						return SizeFilterMode.Compressed;
+						return SizeFilterMode.CompressedSize;
 					default:
 						return SizeFilterMode.None;
 				}
@@ -290,11 +290,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		{
             switch (mode)
             {
-                case AttributeFilterMode.True:
+                case AttributeFilterMode.Yes:
                     return "1";
-                case AttributeFilterMode.False:
+                case AttributeFilterMode.No:
                     return "0";
-                case AttributeFilterMode.Both:
+                case AttributeFilterMode.All:
                 default:
                     return "0,1";
             }
@@ -309,12 +309,12 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 			switch (edit)
 			{
 				case "1":
-					return AttributeFilterMode.True;
+					return AttributeFilterMode.Yes;
 				case "0":
-					return AttributeFilterMode.False;
+					return AttributeFilterMode.No;
 				case "0,1":
 				default:
-					return AttributeFilterMode.Both;
+					return AttributeFilterMode.All;
 			}
 		}
 
@@ -354,11 +354,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
         private SizeFilterMode ParseSizeMode(string edit)
         {
             if (edit.Equals(Resources.SizeType_Total))
-                return SizeFilterMode.Total;
+                return SizeFilterMode.TotalSize;
             if (edit.Equals(Resources.SizeType_Root))
-                return SizeFilterMode.Root;
+                return SizeFilterMode.RootSize;
             if (edit.Equals(Resources.SizeType_Compressed))
-                return SizeFilterMode.Compressed;
+                return SizeFilterMode.CompressedSize;
             return SizeFilterMode.None;
         }
         #endregion
