@@ -427,7 +427,7 @@ namespace ObtaTia.FileAuditLibrary
                     return Resources.DatabaseInsertion;
                 case ServiceEventId.DatabaseSize:
                     return Resources.DatabaseSize;
-                case ServiceEventId.Email:
+                case ServiceEventId.EMail:
                     return Resources.Email;
                 case ServiceEventId.License:
                     return Resources.License;
@@ -443,9 +443,9 @@ namespace ObtaTia.FileAuditLibrary
                     return Resources.CloudConnection;
                 case ServiceEventId.CloudEvent:
                     return Resources.CloudEvent;
-                case ServiceEventId.SmptConfiguration:
+                case ServiceEventId.SmtpConfiguration:
                     return Resources.SmtpConfiguration;
-                case ServiceEventId.ServiceWarning:
+                case ServiceEventId.ServiceWarnings:
                     return Resources.ServiceWarnings;
                 case ServiceEventId.BoxEvent:
                     return Resources.BoxEvent;
@@ -607,10 +607,10 @@ namespace ObtaTia.FileAuditLibrary
             switch (alertType)
             {
 
-                case AlertType.SingleAccess:
+                case AlertType.SingleAlert:
                     return Resources.AlertSingleAccess;
 
-                case AlertType.MassAccess:
+                case AlertType.MassAlert:
                     return Resources.AlertMassAccess;
 
                 case AlertType.None:

@@ -181,7 +181,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections {
             AccessEventFilter.FromDateTime = dateTimeConfigFrom.DateTime;
             AccessEventFilter.EndModeEx = (global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode)EndMode.SelectedIndex;
             AccessEventFilter.ToDateTime = dateTimeConfigTo.DateTime;
-            AccessEventFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Last;
+            AccessEventFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.LastSpecifiedDays;
             AccessEventFilter.AccessTypes = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue);
             AccessEventFilter.AccessStatus = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccess.EditValue);
             AccessEventFilter.ObjectType = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue);

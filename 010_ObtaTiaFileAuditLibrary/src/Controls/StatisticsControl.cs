@@ -116,10 +116,10 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 // The Ex modes are set here because LoadAccessEvolution uses them to decide
                 // whether the chart range comes from the filter or from the data.
                 _filter.BeginMode = !metroCalendarStats.BeginModeSelected;
-                _filter.BeginModeEx = _filter.BeginMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Custom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None;
+                _filter.BeginModeEx = _filter.BeginMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.FirstEvent;
                 _filter.FromDateTime = metroCalendarStats.BeginDateTime;
                 _filter.EndMode = !metroCalendarStats.EndModeSelected;
-                _filter.EndModeEx = _filter.EndMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.Custom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.None;
+                _filter.EndModeEx = _filter.EndMode ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.EventTo : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent;
                 _filter.ToDateTime = metroCalendarStats.EndDateTime;
 
                 try
@@ -592,12 +592,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
                 // With no start bound, the chart starts at the earliest event date in the data
                 // instead of at the filter's date. The same applies to the end bound below.
-                if (_filter.BeginModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.None)
+                if (_filter.BeginModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.FirstEvent)
                 {
                     _fromDate = (DateTime)_accessEvolution.Compute("min([EventDate])", "");
                 }
 
-                if (_filter.EndModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.None)
+                if (_filter.EndModeEx == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent)
                 {
                     _toDate = (DateTime)_accessEvolution.Compute("max([EventDate])", "");
                 }

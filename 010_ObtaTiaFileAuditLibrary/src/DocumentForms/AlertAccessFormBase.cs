@@ -605,7 +605,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         return new AlertFilter(new List<AuditedPath>(),
           _filters.BeginDateTimeConfig.DateTime, _filters.EndDateTimeConfig.DateTime,
           (ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode) _filters.BeginModeSelected, (ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode) _filters.EndModeSelected,
-          ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.DateRange, 0,
+          ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Custom, 0,
           _filters.AlertType, _filters.AccessStatus, "",
           _filters.Server, _filters.Domain.Trim(), _filters.User.Trim(), "", "", "", "", "",
           _filters.AccessTypes, "", 0, 0

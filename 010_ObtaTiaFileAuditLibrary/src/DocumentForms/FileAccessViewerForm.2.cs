@@ -232,7 +232,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 _accessFilters.BeginDateTimeConfig.DateTime, _accessFilters.EndDateTimeConfig.DateTime,
                 (BeginTimeMode)_accessFilters.BeginModeSelected,
                 (EndTimeMode)_accessFilters.EndModeSelected,
-                TimeFrameSelectionMode.UserDefined,
+                TimeFrameSelectionMode.Custom,
                 0, FileAuditAPI.MonitorRules.AccessTypeConverter.StringToAccessTypes((string)_accessFilters.AccessTypesEdit),
                 _accessFilters.AccessStatus, _accessFilters.LocalProcess.Trim(), _accessFilters.ClientIp.Trim(),
                 _accessFilters.ClientName.Trim(),

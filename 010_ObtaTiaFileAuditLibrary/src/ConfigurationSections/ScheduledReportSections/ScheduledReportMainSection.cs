@@ -274,7 +274,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     repo.FileSystemFilter.EndModeEx = propertiesBaseControl1.EndModeEx;
                     // File-list reports always store an explicit from/to time frame with no day
                     // count, whatever the frame was before.
-                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
+                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Custom;
                     repo.FileSystemFilter.NumberOfDays = 0;
                     repo.FileSystemFilter.SizeFilterMode = propertiesBaseControl1.SizeFilterMode;
                     repo.FileSystemFilter.SizeLimit = propertiesBaseControl1.SizeLimit;
@@ -774,7 +774,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             this.propertiesBaseControl1.AttributeEncrypted = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
             this.propertiesBaseControl1.AttributeHidden = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
             this.propertiesBaseControl1.AttributeReadOnly = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
-            this.propertiesBaseControl1.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Date;
+            this.propertiesBaseControl1.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom;
             this.propertiesBaseControl1.CheckedComboObjectType = "1, 2, 0";
             this.propertiesBaseControl1.EndModeEx = default(ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode);
             this.propertiesBaseControl1.FromDateTime = new System.DateTime(2022, 4, 6, 0, 0, 0, 0);

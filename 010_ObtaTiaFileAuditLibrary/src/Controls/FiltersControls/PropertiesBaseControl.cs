@@ -152,16 +152,16 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		{
 			// A selected begin mode means a fixed start date. Otherwise the period starts at the
 			// beginning of time.
-			get { return comboBoxPeriod.BeginModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.beginOfTime; }
-			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate ? 1 : 0); }
+			get { return comboBoxPeriod.BeginModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.FirstEvent; }
+			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom ? 1 : 0); }
 		}
 
 		public global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode EndModeEx
 		{
 			// A selected end mode means a fixed end date. Otherwise the period runs to the end of
 			// time.
-			get { return comboBoxPeriod.EndModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.endOfTime; }
-			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate ? 1 : 0); }
+			get { return comboBoxPeriod.EndModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.EventTo : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent; }
+			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.EventTo ? 1 : 0); }
 		}
 
 		public SizeFilterMode SizeFilterMode
