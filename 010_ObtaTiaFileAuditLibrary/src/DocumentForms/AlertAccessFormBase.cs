@@ -1355,7 +1355,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         this.metroCalendarViewer.Location = new System.Drawing.Point(0, 8);
         this.metroCalendarViewer.Margin = new System.Windows.Forms.Padding(0);
         this.metroCalendarViewer.Name = "metroCalendarViewer";
-        this.metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.Last7days;
+        this.metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.Last7Days;
         this.metroCalendarViewer.Size = new System.Drawing.Size(250, 30);
         this.metroCalendarViewer.TabIndex = 67;
         // 

@@ -63,7 +63,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // Any saved text, even partial, skips this default.
             if (String.IsNullOrWhiteSpace(userSection.Node.InnerText))
             {
-                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.CurrentWeek;
+                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.Week;
             }
         }
 

@@ -59,7 +59,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // With no saved settings, the view opens on the current week.
             if (String.IsNullOrWhiteSpace(userSection.Node.InnerText))
             {
-                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.CurrentWeek;
+                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.Week;
             }
         }
 

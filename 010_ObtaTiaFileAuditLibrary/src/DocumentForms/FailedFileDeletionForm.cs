@@ -61,7 +61,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // week.
             if (String.IsNullOrWhiteSpace(userSection.Node.InnerText))
             {
-                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.CurrentWeek;
+                metroCalendarViewer.SelectedPredefinedPeriod = PredefinedPeriod.Week;
             }
         }
 

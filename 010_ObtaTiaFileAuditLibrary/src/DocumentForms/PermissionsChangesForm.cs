@@ -67,7 +67,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             // An empty user node means nothing has been saved yet, so the period defaults to the
             // current day.
             if (string.IsNullOrWhiteSpace(sectionUser.Node.InnerText))
-                metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.ThisDay;
+                metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.Today;
         }
         protected override void SaveConfigDate(XmlSection section)
         {
