@@ -124,7 +124,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
 
-        public bool AllowHtmlString { get { return allowHtmlString; } set { allowHtmlString = value; base.Text = DisplayOf(rawText); } }
+        public bool AllowHtmlString { get { return allowHtmlString; } set { allowHtmlString = value; base.Text = rawText; Invalidate(); } }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -140,7 +140,7 @@ namespace DevExpress.XtraEditors
         private void FitHeight()
         {
             if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
-            Size s = TextRenderer.MeasureText(base.Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
+            Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
             Height = s.Height + Padding.Vertical;
         }
 
@@ -150,7 +150,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return rawText; }
-            set { rawText = value ?? string.Empty; base.Text = DisplayOf(rawText); FitHeight(); }
+            set { rawText = value ?? string.Empty; base.Text = rawText; FitHeight(); Invalidate(); }
         }
 
         private string DisplayOf(string text)
@@ -168,6 +168,28 @@ namespace DevExpress.XtraEditors
                 TextAlign = Appearance.TextOptions.ToContentAlignment();
             if (Appearance.Image != null) Image = Appearance.Image;
             FitHeight();
+        }
+
+        private bool HasMarkup { get { return allowHtmlString && rawText.IndexOf('<') >= 0; } }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!HasMarkup) return base.GetPreferredSize(proposedSize);
+            Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font);
+            return new Size(s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
+        }
+
+        /// <summary>Text with markup is drawn without its tags.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!HasMarkup) { base.OnPaint(e); return; }
+            TextFormatFlags flags = TextFormatFlags.WordBreak;
+            string a = TextAlign.ToString();
+            if (a.EndsWith("Center")) flags |= TextFormatFlags.HorizontalCenter; else if (a.EndsWith("Right")) flags |= TextFormatFlags.Right;
+            if (a.StartsWith("Middle")) flags |= TextFormatFlags.VerticalCenter; else if (a.StartsWith("Bottom")) flags |= TextFormatFlags.Bottom;
+            if (Image != null) e.Graphics.DrawImage(Image, 0, (Height - Image.Height) / 2);
+            Rectangle r = new Rectangle(Padding.Left + (Image != null ? Image.Width + IndentBetweenImageAndText : 0), Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+            TextRenderer.DrawText(e.Graphics, DisplayOf(rawText), Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
 
         protected override void OnClick(EventArgs e)
@@ -379,7 +401,7 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer
     {
         private SplitPanelVisibility panelVisibility;
-        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+        public SplitContainerControl() { Orientation = Orientation.Vertical; base.SplitterMoved += RaiseSplitterMoved; }
         public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public int SplitterPosition { get { return SplitterDistance; } set { if (value > 0) { try { SplitterDistance = value; } catch (InvalidOperationException) { } catch (ArgumentException) { } } } }
         public SplitPanelVisibility PanelVisibility
@@ -400,6 +422,13 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public SplitCollapsePanel CollapsePanel { get; set; }
         public void SetPanelCollapsed(bool collapsed) { Panel2Collapsed = collapsed; }
+        public new event EventHandler SplitterMoved;
+        public event EventHandler SplitterPositionChanged;
+        private void RaiseSplitterMoved(object sender, SplitterEventArgs e)
+        {
+            SplitterMoved?.Invoke(this, EventArgs.Empty);
+            SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
