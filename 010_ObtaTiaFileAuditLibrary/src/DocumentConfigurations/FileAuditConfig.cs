@@ -29,7 +29,7 @@ public class FileAuditConfig : FileAccessConfigBase
 				new AuditedPath(ServerName.GetValue("*"), FileName.GetValue("*"), null)
 			};
 			AccessEventFilter accessEventFilter = new AccessEventFilter(auditedPaths, UserName.GetValue(null), Process.GetValue(null), DomainName.GetValue(null), base.DateTimeBegin, base.DateTimeEnd, base.BeginMode, base.EndMode, base.TimeFrameMode, base.NumberOfDays, AccessTypeConverter.StringToAccessTypesEx(AccessTypeList.GetValue("All")), (AccessStatus)Accepted.GetValue(3), LocalProcess.GetValue(null), ClientIp.GetValue(null), ClientName.GetValue(null), ObjectTypeConverter.StringToObjectTypesEx(ObjectTypeList.GetValue("All")), GroupName.GetValue(null));
-			using DatabaseHelper.DbConnectionEx connection = new DatabaseHelper.DbConnectionEx(base.ConnectionString, base.DatabaseProvider, base.Password);
+			using DocumentLibrary.DatabaseHelper.DbConnectionEx connection = new DocumentLibrary.DatabaseHelper.DbConnectionEx(base.ConnectionString, base.DatabaseProvider, base.Password);
 			// The connection is only used to build provider-specific query text and is disposed as
 			// soon as the string is returned.
 			return ((RealTimeAccessEventFilter)accessEventFilter).GetQuery(connection, true);

@@ -388,7 +388,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			else
 			{
 				// Filter Paths by server selected
-				List<ConfiguredPath> configuredPathFiltered = (imageComboBoxEditServer.EditValue.ToString().Contains("@") ? FileAudit.CloudPaths : FileAudit.OnPremisePaths);
+				IList<ConfiguredPath> configuredPathFiltered = (imageComboBoxEditServer.EditValue.ToString().Contains("@") ? FileAudit.CloudPaths : FileAudit.OnPremisePaths);
 				foreach (ConfiguredPath path in configuredPathFiltered)
 				{
 					if (path.ServerName == imageComboBoxEditServer.EditValue.ToString())
