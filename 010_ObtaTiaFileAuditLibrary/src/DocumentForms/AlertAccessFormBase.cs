@@ -605,7 +605,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         return new AlertFilter(new List<AuditedPath>(),
           _filters.BeginDateTimeConfig.DateTime, _filters.EndDateTimeConfig.DateTime,
           (ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode) _filters.BeginModeSelected, (ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode) _filters.EndModeSelected,
-          ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.DateRange, 0,
+          ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Custom, 0,
           _filters.AlertType, _filters.AccessStatus, "",
           _filters.Server, _filters.Domain.Trim(), _filters.User.Trim(), "", "", "", "", "",
           _filters.AccessTypes, "", 0, 0
@@ -1355,7 +1355,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         this.metroCalendarViewer.Location = new System.Drawing.Point(0, 8);
         this.metroCalendarViewer.Margin = new System.Windows.Forms.Padding(0);
         this.metroCalendarViewer.Name = "metroCalendarViewer";
-        this.metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.Last7days;
+        this.metroCalendarViewer.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.Last7Days;
         this.metroCalendarViewer.Size = new System.Drawing.Size(250, 30);
         this.metroCalendarViewer.TabIndex = 67;
         // 

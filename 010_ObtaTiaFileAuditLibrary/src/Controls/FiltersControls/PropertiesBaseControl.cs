@@ -152,16 +152,16 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		{
 			// A selected begin mode means a fixed start date. Otherwise the period starts at the
 			// beginning of time.
-			get { return comboBoxPeriod.BeginModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.beginOfTime; }
-			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.fromDate ? 1 : 0); }
+			get { return comboBoxPeriod.BeginModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.FirstEvent; }
+			set { comboBoxPeriod.BeginModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom ? 1 : 0); }
 		}
 
 		public global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode EndModeEx
 		{
 			// A selected end mode means a fixed end date. Otherwise the period runs to the end of
 			// time.
-			get { return comboBoxPeriod.EndModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.endOfTime; }
-			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.toDate ? 1 : 0); }
+			get { return comboBoxPeriod.EndModeSelected ? global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.EventTo : global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.LastEvent; }
+			set { comboBoxPeriod.EndModeSelected = Convert.ToBoolean(value == global::ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode.EventTo ? 1 : 0); }
 		}
 
 		public SizeFilterMode SizeFilterMode
@@ -175,11 +175,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 					case 0:
 						return SizeFilterMode.None;
 					case 1:
-						return SizeFilterMode.Total;
+						return SizeFilterMode.TotalSize;
 					case 2:
-						return SizeFilterMode.Root;
+						return SizeFilterMode.RootSize;
 					case 3:
-						return SizeFilterMode.Compressed;
+						return SizeFilterMode.CompressedSize;
 					default:
 						return SizeFilterMode.None;
 				}
@@ -290,11 +290,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		{
             switch (mode)
             {
-                case AttributeFilterMode.True:
+                case AttributeFilterMode.Yes:
                     return "1";
-                case AttributeFilterMode.False:
+                case AttributeFilterMode.No:
                     return "0";
-                case AttributeFilterMode.Both:
+                case AttributeFilterMode.All:
                 default:
                     return "0,1";
             }
@@ -309,12 +309,12 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 			switch (edit)
 			{
 				case "1":
-					return AttributeFilterMode.True;
+					return AttributeFilterMode.Yes;
 				case "0":
-					return AttributeFilterMode.False;
+					return AttributeFilterMode.No;
 				case "0,1":
 				default:
-					return AttributeFilterMode.Both;
+					return AttributeFilterMode.All;
 			}
 		}
 
@@ -354,11 +354,11 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
         private SizeFilterMode ParseSizeMode(string edit)
         {
             if (edit.Equals(Resources.SizeType_Total))
-                return SizeFilterMode.Total;
+                return SizeFilterMode.TotalSize;
             if (edit.Equals(Resources.SizeType_Root))
-                return SizeFilterMode.Root;
+                return SizeFilterMode.RootSize;
             if (edit.Equals(Resources.SizeType_Compressed))
-                return SizeFilterMode.Compressed;
+                return SizeFilterMode.CompressedSize;
             return SizeFilterMode.None;
         }
         #endregion
