@@ -274,7 +274,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     repo.FileSystemFilter.EndModeEx = propertiesBaseControl1.EndModeEx;
                     // File-list reports always store an explicit from/to time frame with no day
                     // count, whatever the frame was before.
-                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.FromTo;
+                    repo.FileSystemFilter.TimeFrameMode = global::ObtaTia.DocumentConfigurations.DocumentConfigurations.TimeFrameSelectionMode.Custom;
                     repo.FileSystemFilter.NumberOfDays = 0;
                     repo.FileSystemFilter.SizeFilterMode = propertiesBaseControl1.SizeFilterMode;
                     repo.FileSystemFilter.SizeLimit = propertiesBaseControl1.SizeLimit;
@@ -488,37 +488,37 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.CreatedFile | AccessTypeFilter.DeletedFile | AccessTypeFilter.ModifiedFile | AccessTypeFilter.OwnerChanged | AccessTypeFilter.PermissionChanged,
+                        AccessTypes = AccessTypeFilter.Creation | AccessTypeFilter.Delete | AccessTypeFilter.Write | AccessTypeFilter.Ownership | AccessTypeFilter.Permissions,
                     };
                 case "AccessesFilesRenameForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.RenamedFile
+                        AccessTypes = AccessTypeFilter.Rename
                     };
                 case "AccessesFilesReadedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ReadedFile
+                        AccessTypes = AccessTypeFilter.Read
                     };
                 case "AccessesFilesWritingForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ModifiedFile
+                        AccessTypes = AccessTypeFilter.Write
                     };
                 case "AccessesFilesDeletedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.DeletedFile
+                        AccessTypes = AccessTypeFilter.Delete
                     };
                 case "AccessesFilesExecutedForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Accepted,
-                        AccessTypes = AccessTypeFilter.ExecutedFile
+                        AccessTypes = AccessTypeFilter.Execute
                     };
                 case "DeniedAccessForm":
                     return new AccessEventFilter
@@ -529,30 +529,30 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.ReadedFile
+                        AccessTypes = AccessTypeFilter.Read
                     };
                 case "FailedFileWritingForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.ModifiedFile
+                        AccessTypes = AccessTypeFilter.Write
                     };
                 case "FailedFileDeletionForm":
                     return new AccessEventFilter
                     {
                         AccessStatus = AccessStatus.Refused,
-                        AccessTypes = AccessTypeFilter.DeletedFile
+                        AccessTypes = AccessTypeFilter.Delete
                     };
                 case "PermissionsChangesNewForm":
                 case "PermissionsChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessTypes = AccessTypeFilter.PermissionChanged
+                        AccessTypes = AccessTypeFilter.Permissions
                     };
                 case "OwnershipChangesForm":
                     return new AccessEventFilter
                     {
-                        AccessTypes = AccessTypeFilter.OwnerChanged
+                        AccessTypes = AccessTypeFilter.Ownership
                     };
                 case "FileAccessViewerForm":
                 default:
@@ -774,7 +774,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             this.propertiesBaseControl1.AttributeEncrypted = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
             this.propertiesBaseControl1.AttributeHidden = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
             this.propertiesBaseControl1.AttributeReadOnly = default(ObtaTia.FileAuditAPI.AttributeFilterMode);
-            this.propertiesBaseControl1.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.Date;
+            this.propertiesBaseControl1.BeginModeEx = ObtaTia.DocumentConfigurations.DocumentConfigurations.BeginTimeMode.EventFrom;
             this.propertiesBaseControl1.CheckedComboObjectType = "1, 2, 0";
             this.propertiesBaseControl1.EndModeEx = default(ObtaTia.DocumentConfigurations.DocumentConfigurations.EndTimeMode);
             this.propertiesBaseControl1.FromDateTime = new System.DateTime(2022, 4, 6, 0, 0, 0, 0);
