@@ -1,0 +1,35 @@
+using ObtaTia.DocumentLibrary.DocumentConfigurations;
+using Xunit;
+
+namespace Security.Tests.DocumentLibrary
+{
+    public class ConfigurationBaseTests
+    {
+        public class MailSettings : ConfigurationBase
+        {
+            [SerializeProperty(typeof(MailSettings))]
+            public string Server { get; set; }
+
+            [SerializeProperty(typeof(MailSettings))]
+            public int Port { get; set; }
+
+            [SerializeCryptedProperty(typeof(MailSettings))]
+            public string Password { get; set; }
+        }
+
+        [Fact]
+        public void SavedConfigurationReloadsWithItsEncryptedPassword()
+        {
+            var saved = new MailSettings { Server = "smtp.example.org", Port = 587, Password = "s3cret" };
+            saved.SaveXml(out string xml);
+            Assert.Contains("smtp.example.org", xml);
+            Assert.DoesNotContain("s3cret", xml);
+
+            var loaded = new MailSettings();
+            loaded.LoadXml(xml);
+            Assert.Equal("smtp.example.org", loaded.Server);
+            Assert.Equal(587, loaded.Port);
+            Assert.Equal("s3cret", loaded.Password);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DocumentConfigurations;
+using Xunit;
+
+namespace Security.Tests.DocumentLibrary
+{
+    public class SampleDocumentConfiguration : DocumentConfiguration
+    {
+        protected override void AddPages() { }
+        public override object GetDocument() { return null; }
+        public override void GenerateDocuments(ref List<string> files) { }
+        public override Type GetDocumentFormType() { return null; }
+        public override string Description { get { return "Sample"; } }
+        public override string DescriptionReportFooter { get { return "Sample"; } }
+    }
+
+    public class DocumentTreeHelperTests
+    {
+        [Fact]
+        public void DocumentConfigurationsOfAnAssemblyAreLoadedAndBuiltByName()
+        {
+            DocumentTreeHelper.LoadDocumentConfigurations(typeof(SampleDocumentConfiguration).Assembly);
+            string name = typeof(SampleDocumentConfiguration).FullName;
+
+            Assert.Same(typeof(SampleDocumentConfiguration).Assembly, DocumentTreeHelper.DocumentTree[name]);
+            Assert.IsType<SampleDocumentConfiguration>(DocumentTreeHelper.BuildDocumentConfig(name));
+            DocumentTreeHelper.DocumentTreeLegacy["OldSampleConfiguration"] = name;
+            Assert.IsType<SampleDocumentConfiguration>(DocumentTreeHelper.BuildDocumentConfig("OldSampleConfiguration"));
+            Assert.Null(DocumentTreeHelper.BuildDocumentConfig("Unknown.Configuration"));
+        }
+    }
+}
