@@ -27,7 +27,14 @@ namespace DevExpress.Utils
         internal List<Image> List { get { return images; } }
         public void AddImage(Image image) { images.Add(image); }
         public void AddImage(Image image, string name) { images.Add(image); Images.Names.Add(name); }
-        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { images.Insert(Math.Min(index, images.Count), image); }
+        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { InsertImage(image, name, resourceType, index); }
+        public void InsertImage(Image image, string name, Type resourceType, int index)
+        {
+            int i = Math.Max(0, Math.Min(index, images.Count));
+            images.Insert(i, image);
+            while (Images.Names.Count < i) Images.Names.Add(null);
+            Images.Names.Insert(i, name);
+        }
         public void InsertGalleryImage(string name, string path, Image image, int index) { images.Insert(Math.Min(index, images.Count), image); }
         public void BeginInit() { }
         public void EndInit() { }
@@ -49,6 +56,18 @@ namespace DevExpress.Utils
         private readonly ImageCollection owner;
         internal ImageCollectionImages(ImageCollection owner) { this.owner = owner; }
         public List<string> Names { get; } = new List<string>();
+        /// <summary>The names of the images, by index.</summary>
+        public List<string> Keys { get { return Names; } }
+        /// <summary>The images with their names, by index.</summary>
+        public List<ImageInfo> InnerImages
+        {
+            get
+            {
+                var list = new List<ImageInfo>();
+                for (int i = 0; i < owner.List.Count; i++) list.Add(new ImageInfo(i < Names.Count ? Names[i] : null, owner.List[i]));
+                return list;
+            }
+        }
         public Image this[int index] { get { return owner.List[index]; } }
         public Image this[string name] { get { int i = Names.IndexOf(name); return i >= 0 && i < owner.List.Count ? owner.List[i] : null; } }
         public int Count { get { return owner.List.Count; } }
@@ -58,6 +77,13 @@ namespace DevExpress.Utils
         public void SetKeyName(int index, string name) { while (Names.Count <= index) Names.Add(null); Names[index] = name; }
         public void Clear() { owner.List.Clear(); Names.Clear(); }
         public IEnumerator GetEnumerator() { return owner.List.GetEnumerator(); }
+    }
+
+    public class ImageInfo
+    {
+        public ImageInfo(string name, Image image) { Name = name; Image = image; }
+        public string Name { get; private set; }
+        public Image Image { get; private set; }
     }
 
     public class SvgImageCollection : Component, System.ComponentModel.ISupportInitialize

@@ -43,6 +43,11 @@ namespace DevExpress.XtraBars
         public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
         public AppearanceObject MenuCaption { get; } = new AppearanceObject();
+        private IEnumerable<AppearanceObject> All { get { return new[] { Normal, Hovered, Pressed, Disabled, MenuCaption }; } }
+        public void SetVAlignment(VertAlignment alignment) { foreach (AppearanceObject a in All) a.TextOptions.VAlignment = alignment; }
+        public void SetWordWrap(WordWrap wrap) { foreach (AppearanceObject a in All) a.TextOptions.WordWrap = wrap; }
+        public void SetFont(Font font) { foreach (AppearanceObject a in All) a.Font = font; }
+        public void SetForeColor(Color color) { foreach (AppearanceObject a in All) a.ForeColor = color; }
     }
 
     public class BarItemImageOptions
@@ -80,7 +85,8 @@ namespace DevExpress.XtraBars
         public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarShortcut ItemShortcut { get; set; }
-        public bool ShowItemShortcut { get; set; }
+        public DefaultBoolean ShowItemShortcut { get; set; }
+        public DefaultBoolean AutoFillWidthInMenu { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemContentAlignment Alignment { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
@@ -90,7 +96,7 @@ namespace DevExpress.XtraBars
         public int MergeOrder { get; set; }
         public bool CausesValidation { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
         public event ItemClickEventHandler ItemClick;
@@ -583,6 +589,8 @@ namespace DevExpress.XtraBars
         public MenuDrawMode MenuDrawMode { get; set; }
         public string MenuCaption { get; set; }
         public int MinWidth { get; set; }
+        public DefaultBoolean DrawMenuSideStrip { get; set; }
+        public DefaultBoolean MultiColumn { get; set; }
         public bool ShowCaption { get; set; }
         public bool ShowNavigationHeader { get; set; }
         public BarItemAppearance MenuAppearance { get; } = new BarItemAppearance();

@@ -17,12 +17,14 @@ namespace DevExpress.XtraCharts
     public class SeriesPoint
     {
         public SeriesPoint() { }
-        public SeriesPoint(object argument, params object[] values) { Argument = argument; Values = values.Select(v => v is double d ? d : Convert.ToDouble(v ?? 0)).ToArray(); }
-        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
-        public object Argument { get; set; }
+        public SeriesPoint(object argument, params object[] values) { ArgumentValue = argument; Values = values.Select(v => v is double d ? d : Convert.ToDouble(v ?? 0)).ToArray(); }
+        public SeriesPoint(object argument, params double[] values) { ArgumentValue = argument; Values = values; }
+        /// <summary>The argument as given (a date, a number or a text); ordering and drawing use it.</summary>
+        internal object ArgumentValue { get; set; }
+        public string Argument { get { return ArgumentValue is DateTime d ? d.ToString() : Convert.ToString(ArgumentValue); } set { ArgumentValue = value; } }
         public double[] Values { get; set; } = new double[0];
-        public DateTime DateTimeArgument { get { return Argument is DateTime d ? d : DateTime.MinValue; } }
-        public double NumericalArgument { get { try { return Convert.ToDouble(Argument); } catch (Exception) { return 0; } } }
+        public DateTime DateTimeArgument { get { return ArgumentValue is DateTime d ? d : DateTime.MinValue; } set { ArgumentValue = value; } }
+        public double NumericalArgument { get { try { return Convert.ToDouble(ArgumentValue); } catch (Exception) { return 0; } } set { ArgumentValue = value; } }
         public Color Color { get; set; }
         public object Tag { get; set; }
         public double Value { get { return Values.Length > 0 ? Values[0] : 0; } }
@@ -65,7 +67,7 @@ namespace DevExpress.XtraCharts
         public object MarkerOptions { get; set; }
     }
 
-    public class SeriesLabelBase { public string TextPattern { get; set; } public DefaultBoolean Visible { get; set; } public void BeginInit() { } public void EndInit() { } }
+    public class SeriesLabelBase { public string TextPattern { get; set; } public bool Visible { get; set; } = true; public void BeginInit() { } public void EndInit() { } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase, ISupportInitialize { public BarSeriesLabelPosition Position { get; set; } }
     public enum BarSeriesLabelPosition { Top, Center, TopInside, BottomInside }
 
@@ -106,7 +108,7 @@ namespace DevExpress.XtraCharts
     public class AxisRange { public object MinValue { get; set; } public object MaxValue { get; set; } public double SideMarginsValue { get; set; } public bool AutoSideMargins { get; set; } = true; public bool Auto { get; set; } = true; public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; } }
     public class DateTimeScaleOptions { public double GridOffset { get; set; } public double GridSpacing { get; set; } = 1; public DateTimeMeasureUnit MeasureUnit { get; set; } public DateTimeGridAlignment GridAlignment { get; set; } public bool AutoGrid { get; set; } = true; public SeriesAggregateFunction AggregateFunction { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; public double GridSpacing { get; set; } = 1; }
-    public class AxisLabel { public DefaultBoolean EnableAntialiasing { get; set; } public string TextPattern { get; set; } public int Angle { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public DefaultBoolean Visible { get; set; } }
+    public class AxisLabel { public DefaultBoolean EnableAntialiasing { get; set; } public string TextPattern { get; set; } public int Angle { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public bool Visible { get; set; } = true; }
     public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
     public class GridLines { public bool Visible { get; set; } public Color Color { get; set; } }
 
@@ -152,6 +154,7 @@ namespace DevExpress.XtraCharts
         public bool EnableAxisXZooming { get; set; }
         public Color DefaultPaneBackColor { get; set; }
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane();
+        public DevExpress.XtraPrinting.PaddingInfo Margins { get; } = new DevExpress.XtraPrinting.PaddingInfo();
     }
 
     public class Legend
@@ -164,6 +167,7 @@ namespace DevExpress.XtraCharts
         public LegendDirection Direction { get; set; }
         public Color BackColor { get; set; }
         public Font Font { get; set; }
+        public bool TextVisible { get; set; } = true;
         public BorderOptions Border { get; } = new BorderOptions();
     }
     public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
@@ -242,7 +246,7 @@ namespace DevExpress.XtraCharts
         public void SaveToStream(Stream stream)
         {
             StreamWriter w = new StreamWriter(stream);
-            foreach (Series s in Series) foreach (SeriesPoint p in s.Points) w.WriteLine(string.Join(";", s.Name, Convert.ToString(p.Argument, System.Globalization.CultureInfo.InvariantCulture), p.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            foreach (Series s in Series) foreach (SeriesPoint p in s.Points) w.WriteLine(string.Join(";", s.Name, Convert.ToString(p.ArgumentValue, System.Globalization.CultureInfo.InvariantCulture), p.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             w.Flush();
         }
         public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { using (Bitmap b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) { DrawToBitmap(b, ClientRectangle); b.Save(path, format); } }
@@ -265,7 +269,7 @@ namespace DevExpress.XtraCharts
             var points = visible.SelectMany(s => s.Points).ToList();
             if (points.Count == 0) return;
             double max = Math.Max(1, points.Max(p => p.Value));
-            var args = points.Select(p => p.Argument).Distinct().ToList();
+            var args = points.Select(p => p.ArgumentValue).Distinct().ToList();
             if (visible.Any(s => s.SeriesPointsSorting == SortingMode.Ascending)) args = args.OrderBy(a => a as IComparable).ToList();
             float slot = area.Width / (float)Math.Max(1, args.Count);
             using (Pen axis = new Pen(Color.Gray)) { e.Graphics.DrawLine(axis, area.Left, area.Bottom, area.Right, area.Bottom); e.Graphics.DrawLine(axis, area.Left, area.Top, area.Left, area.Bottom); }
@@ -277,7 +281,7 @@ namespace DevExpress.XtraCharts
                 using (Brush b = new SolidBrush(c))
                     foreach (SeriesPoint p in s.Points)
                     {
-                        int i = args.IndexOf(p.Argument);
+                        int i = args.IndexOf(p.ArgumentValue);
                         float h = (float)(area.Height * p.Value / max);
                         float w = slot / (visible.Count + 1);
                         e.Graphics.FillRectangle(b, area.Left + i * slot + w * si + w / 2, area.Bottom - h, Math.Max(1, w), h);

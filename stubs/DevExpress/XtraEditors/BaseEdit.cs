@@ -282,6 +282,9 @@ namespace DevExpress.XtraEditors
             if (inner is TextBox tb && base.Properties is RepositoryItemMemoEdit p) { tb.ScrollBars = p.ScrollBars; tb.WordWrap = p.WordWrap; }
         }
         public string[] Lines { get { return ((TextBox)inner).Lines; } set { ((TextBox)inner).Lines = value; } }
+        public bool UseOptimizedRendering { get; set; }
+        /// <summary>The memo's appearance and border painter, for measuring its text.</summary>
+        public object GetViewInfo() { return new DevExpress.XtraEditors.ViewInfo.MemoEditViewInfo(Properties) { Bounds = ClientRectangle }; }
         protected override Size DefaultSize { get { return new Size(100, 96); } }
     }
 

@@ -227,7 +227,15 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageListBoxItemCollection : ListItemCollectionBase<ImageListBoxItem>
     {
         public int Add(object value) { return base.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value)); }
-        public int Add(object value, int imageIndex) { return Add(new ImageListBoxItem(value, imageIndex)); }
+        public int Add(object value, int imageIndex) { return base.Add(new ImageListBoxItem(value, imageIndex)); }
+        public void Remove(object item) { List.Remove(item); }
+        public int IndexOf(object item) { for (int i = 0; i < Count; i++) if (Equals(this[i], item) || Equals(this[i].Value, item)) return i; return -1; }
+        public void AddRange(object[] items)
+        {
+            BeginUpdate();
+            try { foreach (object o in items) base.Add(o as ImageListBoxItem ?? new ImageListBoxItem(o)); }
+            finally { EndUpdate(); }
+        }
     }
 
     public class RadioGroupItemCollection : ListItemCollectionBase<RadioGroupItem>

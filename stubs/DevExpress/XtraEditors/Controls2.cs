@@ -78,7 +78,7 @@ namespace DevExpress.XtraEditors
         public int ImageToTextIndent { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public Size SvgImageSize { get; set; }
         public ContentAlignment Alignment { get; set; }
     }
@@ -482,7 +482,20 @@ namespace DevExpress.XtraEditors
 
     public class ImageListBoxControl : BaseListBoxControl
     {
-        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; }
+        private readonly ImageListBoxItemCollection items = new ImageListBoxItemCollection();
+        public ImageListBoxControl()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20;
+            items.CollectionChanged += (s, e) =>
+            {
+                BeginUpdate();
+                BaseItems.Clear();
+                foreach (ImageListBoxItem i in items) BaseItems.Add(i);
+                EndUpdate();
+            };
+        }
+        /// <summary>The items, each a value with an image index; the list shows them in order.</summary>
+        public new ImageListBoxItemCollection Items { get { return items; } }
         public object ImageList { get; set; }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

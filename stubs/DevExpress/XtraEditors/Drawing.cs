@@ -76,6 +76,13 @@ namespace DevExpress.Utils.Drawing
         public static void DrawObject(GraphicsCache cache, ObjectPainter painter, ObjectInfoArgs e) { e.Cache = cache; painter.DrawObject(e); }
     }
 
+    /// <summary>A one-pixel border: the bounds that hold a client rectangle.</summary>
+    public class BorderPainter : ObjectPainter
+    {
+        public virtual Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e) { Rectangle r = e.Bounds; r.Inflate(1, 1); return r; }
+        public virtual Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e, Rectangle client) { client.Inflate(1, 1); return client; }
+    }
+
     public class StyleObjectInfoArgs : ObjectInfoArgs
     {
         public StyleObjectInfoArgs() { }
@@ -90,9 +97,17 @@ namespace DevExpress.Skins
         string SkinName { get; }
     }
 
+    public class SkinImage
+    {
+        private Image image;
+        public void SetImage(Image image, Color transparent) { this.image = image; }
+        public ImageCollection GetImages() { ImageCollection c = new ImageCollection(); if (image != null) c.AddImage(image); else c.AddImage(new Bitmap(1, 1)); return c; }
+    }
+
     public class SkinElement
     {
         public SkinElement(string name) { Name = name; }
+        public SkinImage Image { get; } = new SkinImage();
         public string Name { get; private set; }
         public Color Color { get; set; }
     }
@@ -177,7 +192,12 @@ namespace DevExpress.XtraEditors.ViewInfo
     }
 
     public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(RepositoryItem item) : base(item) { } public Rectangle MaskBoxRect { get { return ContentRect; } } }
-    public class MemoEditViewInfo : TextEditViewInfo { public MemoEditViewInfo(RepositoryItem item) : base(item) { } }
+    public class MemoEditViewInfo : TextEditViewInfo
+    {
+        public MemoEditViewInfo(RepositoryItem item) : base(item) { }
+        public AppearanceObject Appearance { get { return Item?.Appearance ?? new AppearanceObject(); } }
+        public DevExpress.Utils.Drawing.BorderPainter BorderPainter { get; } = new DevExpress.Utils.Drawing.BorderPainter();
+    }
     public class ButtonEditViewInfo : TextEditViewInfo { public ButtonEditViewInfo(RepositoryItem item) : base(item) { } }
     public class PopupBaseEditViewInfo : ButtonEditViewInfo { public PopupBaseEditViewInfo(RepositoryItem item) : base(item) { } }
     public class ComboBoxViewInfo : PopupBaseEditViewInfo { public ComboBoxViewInfo(RepositoryItem item) : base(item) { } }

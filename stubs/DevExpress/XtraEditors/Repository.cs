@@ -262,6 +262,18 @@ namespace DevExpress.XtraEditors.Repository
             return p == null ? row : p.GetValue(row);
         }
         public CheckedListBoxItemCollection GetItems() { return Items; }
+        /// <summary>Fills the items with the flag values of an enumeration (zero left out).</summary>
+        public void SetFlags(Type enumType)
+        {
+            Items.BeginUpdate();
+            try
+            {
+                Items.Clear();
+                foreach (object v in Enum.GetValues(enumType))
+                    if (Convert.ToInt64(v) != 0) Items.Add(new CheckedListBoxItem(v, v.ToString()));
+            }
+            finally { Items.EndUpdate(); }
+        }
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
         internal void RaiseItemCheck(object sender, int index, CheckState state) { ItemCheck?.Invoke(sender, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state)); }
         public string GetCheckedItems() { return string.Join(SeparatorChar + " ", Items.GetCheckedValues()); }

@@ -11,8 +11,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public interface ITileControl { }
-    public interface ITileItem { }
+    public interface ITileControl { TileControlViewInfo ViewInfo { get; } }
+    public interface ITileItem { ITileControl Control { get; } }
 
     public class TileItemAppearances
     {
@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors
         public bool UseText { get; set; } = true;
         public bool UseImage { get; set; } = true;
         public object Animation { get; set; }
-        public TileItemAppearances Appearance { get; } = new TileItemAppearances();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class TileItemFrameCollection : List<TileItemFrame> { }
@@ -96,6 +96,7 @@ namespace DevExpress.XtraEditors
         public TileItem() { Elements = new TileItemElementCollection { Owner = this }; }
         internal TileGroup OwnerGroup { get; set; }
         internal TileControl Control { get { return OwnerGroup?.Control; } }
+        ITileControl ITileItem.Control { get { return Control; } }
         public TileGroup Group { get { return OwnerGroup; } }
         public string Name { get; set; }
         public int Id { get; set; }
@@ -120,7 +121,8 @@ namespace DevExpress.XtraEditors
             if (frame.UseText && frame.Elements.Count > 0) { Elements.Clear(); foreach (TileItemElement e in frame.Elements) Elements.Add(e); }
             if (frame.UseImage && frame.Image != null) Image = frame.Image;
             if (frame.BackgroundImage != null) BackgroundImage = frame.BackgroundImage;
-            if (frame.Appearance.Normal.Options.UseBackColor) AppearanceItem.Normal.BackColor = frame.Appearance.Normal.BackColor;
+            if (frame.Appearance.Options.UseBackColor) AppearanceItem.Normal.BackColor = frame.Appearance.BackColor;
+            if (frame.Appearance.Options.UseBorderColor) AppearanceItem.Normal.BorderColor = frame.Appearance.BorderColor;
             Changed();
         }
         public TileItemSize ItemSize { get { return itemSize; } set { itemSize = value; Changed(); } }
@@ -225,6 +227,7 @@ namespace DevExpress.XtraEditors
         public TileItemElement Element { get; private set; }
         public Rectangle ImageBounds { get; set; }
         public Rectangle TextBounds { get; set; }
+        public Rectangle ImageContentBounds { get { return ImageBounds; } }
     }
 
     public class TileItemViewInfo
@@ -241,6 +244,7 @@ namespace DevExpress.XtraEditors
         public TileControlViewInfo(ITileControl control) { Owner = control as TileControl; }
         public TileControl Owner { get; private set; }
         public List<TileItemViewInfo> Items { get; } = new List<TileItemViewInfo>();
+        public int ItemSize { get { return GetItemHeight(); } }
 
         protected virtual int GetItemHeight() { return Owner?.ItemSize > 0 ? Owner.ItemSize : 120; }
 
@@ -320,8 +324,8 @@ namespace DevExpress.XtraEditors
 
         public TileGroupCollection Groups { get; private set; }
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
-        public TileControlAppearances AppearanceGroupText { get; } = new TileControlAppearances();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceGroupText { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
         public int ItemSize { get; set; } = 120;

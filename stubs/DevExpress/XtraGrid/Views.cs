@@ -107,6 +107,8 @@ namespace DevExpress.XtraGrid.Columns
         public string FilterInfo { get; set; }
         public ColumnFilterInfo FilterInfoObject { get; set; }
         public void BestFit() { }
+        public void Group() { if (GroupIndex < 0) GroupIndex = OwnerView == null ? 0 : OwnerView.Columns.Count(c => c.GroupIndex >= 0); Changed(); }
+        public void UnGroup() { GroupIndex = -1; Changed(); }
         public int GetBestWidth() { return width; }
         public void Resize(int newWidth) { Width = newWidth; }
         public int ColumnHandle { get { return AbsoluteIndex; } }
@@ -645,6 +647,14 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly ColumnView view;
         internal ViewFilter(ColumnView view) { this.view = view; }
         public void Clear() { view.ActiveFilterString = null; }
+        /// <summary>Filters the view by a column's filter (the filter strings are joined with AND).</summary>
+        public void Add(GridColumn column, ColumnFilterInfo filter)
+        {
+            if (column != null) column.FilterInfoObject = filter;
+            string f = filter?.FilterString;
+            if (string.IsNullOrEmpty(f)) return;
+            view.ActiveFilterString = string.IsNullOrEmpty(view.ActiveFilterString) ? f : "(" + view.ActiveFilterString + ") AND (" + f + ")";
+        }
         public bool IsEmpty { get { return string.IsNullOrEmpty(view.ActiveFilterString); } }
         public string Expression { get { return view.ActiveFilterString; } }
         public override string ToString() { return view.ActiveFilterString ?? string.Empty; }
