@@ -26,8 +26,10 @@ namespace Security.Tests.Base
                 Console.SetOut(oldOut);
             }
 
-            Assert.StartsWith("Warning: ", output.ToString());
-            Assert.Contains(" Warning disk D: almost full", output.ToString());
+            // Other tests may trace at the same time: look at this test's line only.
+            string line = Array.Find(output.ToString().Split('\n'), l => l.Contains("disk D: almost full"));
+            Assert.StartsWith("Warning: ", line);
+            Assert.Contains(" Warning disk D: almost full", line);
         }
     }
 }
