@@ -42,14 +42,8 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
         /// </summary>
         ArchiveAll,
 
-        // The names the engine and the manager use for the operations above.
-        Clean = RemoveOlderThan,
-        Remove = RemoveOlderThan,
-        ClearAllEvents = ClearAll,
-        Archive = ArchiveOlderThan,
-        CleanDBWithChangesArchiving = ArchiveOlderThan,
-        RemoveBasedOnAttributes = ArchiveOlderThan,
-        ClearAllServerEventsInRealTimeDatabase = RemoveServer
+        // The name the manager's database cleaner uses for ClearAll.
+        ClearAllEvents = ClearAll
     }
     /// <summary>
     /// Interface for Event Cleaner configurations.
