@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
-            properties = CreateRepositoryItem();
+            properties = CreateRegisteredItem() ?? CreateRepositoryItem();
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => ApplyProperties();
             inner = CreateInnerControl();
@@ -65,6 +65,15 @@ namespace DevExpress.XtraEditors
         protected override Size DefaultSize { get { return new Size(100, 20); } }
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         protected virtual Control CreateInnerControl() { return null; }
+
+        /// <summary>The settings object of an editor registered under this editor's type name, if any.</summary>
+        private RepositoryItem CreateRegisteredItem()
+        {
+            DevExpress.XtraEditors.Registrator.EditorClassInfo info = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            if (info?.PropertiesType == null || !typeof(RepositoryItem).IsAssignableFrom(info.PropertiesType)) return null;
+            RepositoryItem item = (RepositoryItem)Activator.CreateInstance(info.PropertiesType);
+            return CreateRepositoryItem().GetType().IsInstanceOfType(item) ? item : null;
+        }
         public Control InnerControl { get { return inner; } }
 
         protected void HookInner(Control c)
@@ -96,7 +105,7 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItem Properties { get { return properties; } }
-        public virtual string EditorTypeName { get { return properties.EditorTypeName; } }
+        public virtual string EditorTypeName { get { return GetType().Name; } }
 
         [Bindable(true)]
         public virtual object EditValue
