@@ -411,8 +411,8 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         private bool pageVisible = true;
-        public XtraTabPage() { }
-        public XtraTabPage(string text) : base(text) { }
+        public XtraTabPage() { Appearance.PageClient.Changed += (s, e) => Appearance.PageClient.ApplyTo(this); }
+        public XtraTabPage(string text) : this() { Text = text; }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public DefaultBoolean ShowCloseButton { get; set; }
         public string Tooltip { get; set; }

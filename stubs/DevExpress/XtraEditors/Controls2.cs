@@ -20,7 +20,9 @@ namespace DevExpress.XtraEditors
     {
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        private AppearanceObject appearance;
+        /// <summary>Colours and font; used ones are applied to the form.</summary>
+        public AppearanceObject Appearance { get { if (appearance == null) { appearance = new AppearanceObject(); appearance.Changed += (s, e) => appearance.ApplyTo(this); } return appearance; } }
         public FormShowMode ShowMode { get; set; }
         public bool AllowFormSkin { get; set; }
         public DefaultBoolean FormBorderEffect { get; set; }
@@ -38,7 +40,9 @@ namespace DevExpress.XtraEditors
 
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        private AppearanceObject appearance;
+        /// <summary>Colours and font; used ones are applied to the control.</summary>
+        public AppearanceObject Appearance { get { if (appearance == null) { appearance = new AppearanceObject(); appearance.Changed += (s, e) => appearance.ApplyTo(this); } return appearance; } }
     }
 
     public class XtraScrollableControl : ScrollableControl
