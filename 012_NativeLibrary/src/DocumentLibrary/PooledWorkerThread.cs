@@ -43,6 +43,14 @@ namespace ObtaTia.DocumentLibrary
             get { return _ThreadPool; }
         }
 
+        /// <summary>
+        /// The thread itself, once Start has run.
+        /// </summary>
+        public Thread Thread
+        {
+            get { return thread; }
+        }
+
         public bool Running
         {
             get { return running; }

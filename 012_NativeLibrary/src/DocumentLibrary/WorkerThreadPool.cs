@@ -62,6 +62,11 @@ namespace ObtaTia.DocumentLibrary
             get { return threads.Count; }
         }
 
+        public PooledWorkerThread GetWorkerThread(int index)
+        {
+            return threads[index];
+        }
+
         public void Start()
         {
             lock (listLock)

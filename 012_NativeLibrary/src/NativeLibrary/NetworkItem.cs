@@ -86,6 +86,19 @@ namespace NativeLibrary
         public string CanonicalName;
         public string DistinguishName;
 
+        public NetOuItem()
+        {
+        }
+
+        /// <summary>
+        /// An organisational unit known by its canonical (path) name and its distinguished name.
+        /// </summary>
+        public NetOuItem(string canonicalName, string distinguishName)
+        {
+            CanonicalName = canonicalName;
+            DistinguishName = distinguishName;
+        }
+
         /// <summary>
         /// Shows the canonical name, or the distinguished name when it is empty.
         /// </summary>

@@ -12,6 +12,20 @@ namespace TaskScheduler
 {
 	public class ScheduledTasks : IDisposable
 	{
+		public ScheduledTasks()
+		{
+		}
+
+		/// <summary>
+		/// The scheduler of a computer: only the local one (null, empty or its own name) is held here.
+		/// </summary>
+		public ScheduledTasks(string computer)
+		{
+			if (!string.IsNullOrEmpty(computer) && !string.Equals(computer.TrimStart('\\'), Environment.MachineName, StringComparison.OrdinalIgnoreCase)
+				&& !string.Equals(computer, "localhost", StringComparison.OrdinalIgnoreCase) && computer != ".")
+				throw new UnauthorizedAccessException(string.Format("The Task Scheduler of {0} cannot be reached.", computer));
+		}
+
 		internal static string Folder
 		{
 			get { return HostStore.GetFolder("Tasks"); }

@@ -3,7 +3,7 @@ namespace Cloud.Audit.Models.Enums
     /// <summary>
     /// Audited operations across all providers. The numbers are likely stored or exchanged as
     /// integers, so existing values must never be renumbered or reused; new members go at the end
-    /// with the next free number, which is 315 after FolderMoveFailed. Unsupported is 0 so an
+    /// with the next free number, which is 325 after FolderUploaded. Unsupported is 0 so an
     /// unmapped or default value reads as unsupported. Some member names differ slightly from their
     /// summaries or carry misspellings, such as DisableSharedFileDownlaods and
     /// RandomwareRecoveryComplete; renaming them would break any code or serialized text that
@@ -1585,5 +1585,17 @@ namespace Cloud.Audit.Models.Enums
         /// Folder Move Failed
         /// </summary>
         FolderMoveFailed = 314,
+
+        /// <summary>
+        /// Names the audit engine's activity mapping uses: the same operations as above, or new ones.
+        /// </summary>
+        ItemOpen = FileRead, ItemUpload = FileUpload, ItemCreate = FileCreation, ItemMove = FileMove,
+        ItemRename = FileRename, ItemRestore = FileRestore, FolderCreated = FolderCreation,
+        ItemLock = FileLocked, ItemUnlock = FileUnlocked, ItemDelete = FileDelete, ItemShare = FileShared,
+        FolderShare = FolderShared, ItemCopy = FileCopy, ItemUnshare = FileUnshared,
+        FolderUnshare = FolderUnshared, LinkCreated = CreateLink, LinkRemoved = DisableLink,
+        FileOpenedForLogin = 315, ItemPermissionChange = 316, FolderPermissionChange = 317,
+        ItemPreview = 318, LinkUpdated = 319, SharingChanged = 320, FolderSharingChanged = 321,
+        RestoreFailed = 322, FolderRestoreFailed = 323, FolderUploaded = 324,
     }
 }
