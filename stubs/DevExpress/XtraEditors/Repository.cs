@@ -120,8 +120,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public virtual string GetDisplayText(object editValue) { return GetDisplayText(editValue, editValue == null ? string.Empty : DisplayFormat.Format(editValue)); }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>Designer initialization: settings are applied once, at EndInit.</summary>
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
         public virtual void BeginUpdate() { updateCount++; }
         public virtual void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; OnPropertiesChanged(); } }
         public virtual void Assign(RepositoryItem item) { if (item == null) return; Appearance.Assign(item.Appearance); ReadOnly = item.ReadOnly; BorderStyle = item.BorderStyle; }
