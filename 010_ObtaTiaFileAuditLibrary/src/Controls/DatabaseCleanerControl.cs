@@ -634,13 +634,13 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             switch (wizard.ProviderType)
             {
-                case DatabaseWizard.ProviderTypeEnumeration.ODBC:
+                case DatabaseWizard.ProviderTypeEnumeration.Odbc:
                     ArchiveDbProvider = "System.Data.Odbc"; break;
 
-                case DatabaseWizard.ProviderTypeEnumeration.OLEDB:
+                case DatabaseWizard.ProviderTypeEnumeration.OleDb:
                     ArchiveDbProvider = "System.Data.OleDb"; break;
 
-                case DatabaseWizard.ProviderTypeEnumeration.SQLServer:
+                case DatabaseWizard.ProviderTypeEnumeration.SqlClient:
                     ArchiveDbProvider = "System.Data.SqlClient"; break;
 
                 case DatabaseWizard.ProviderTypeEnumeration.MySQL:

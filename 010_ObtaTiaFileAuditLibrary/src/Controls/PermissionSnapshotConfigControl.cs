@@ -125,7 +125,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
         private void SnapshotListDeleteButton_Click(object sender, EventArgs e)
         {
-            if (MetroMessageBox.Show(this, Properties.Resources.SnapshotDeleteConfirmText, Properties.Resources.SnapshotDeleteConfirmTitle, MetroMessageBoxButtons.OkCancel, MetroMessageBoxIcon.Warning) == DialogResult.OK)
+            if (MetroMessageBox.Show(this, Properties.Resources.SnapshotDeleteConfirmText, Properties.Resources.SnapshotDeleteConfirmTitle, MetroMessageBoxButtons.OKCancel, MetroMessageBoxIcon.Warning) == DialogResult.OK)
             {
                 // The grid allows multi-select, so every selected row's Id is collected and all of
                 // them are removed in one call.
@@ -207,7 +207,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // The job is started by its schedule name. The snapshot grid is then rebound so the
             // new snapshot shows up.
             FileAudit.StartTask(s.ScheduledScan.ScheduleName);
-            MetroMessageBox.Show(this, Properties.Resources.ScheduledSnapshotStartTask, MetroMessageBoxButtons.Ok, MetroMessageBoxIcon.Information);
+            MetroMessageBox.Show(this, Properties.Resources.ScheduledSnapshotStartTask, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Information);
             SetupGridSnapshot();
         }
 
@@ -247,7 +247,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             // msg is empty when no report uses the scan. In that case the plain Warning icon is
             // shown; when reports are affected, the Exclamation icon is shown.
-            if (MetroMessageBox.Show(this, msg + Properties.Resources.SnapshotScheduledDeleteConfirmText, Properties.Resources.SnapshotScheduledDeleteConfirmTitle, MetroMessageBoxButtons.OkCancel, string.IsNullOrWhiteSpace(msg) ? MetroMessageBoxIcon.Warning : MetroMessageBoxIcon.Exclamation) == DialogResult.OK)
+            if (MetroMessageBox.Show(this, msg + Properties.Resources.SnapshotScheduledDeleteConfirmText, Properties.Resources.SnapshotScheduledDeleteConfirmTitle, MetroMessageBoxButtons.OKCancel, string.IsNullOrWhiteSpace(msg) ? MetroMessageBoxIcon.Warning : MetroMessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 FileAudit.RemoveScheduledScan(s.ScheduledScan);
                 SetupGridScheduledSnapshot();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.ConfigurationSections;
 using ObtaTia.FileAuditLibrary.DocumentForms;
@@ -31,5 +32,25 @@ public class FileAccesssViewerConfig : DocumentConfiguration
 	public override System.Type GetDocumentFormType()
 	{
 		return typeof(FileAccessViewerForm);
+	}
+
+	public override void GenerateDocuments(ref List<string> files)
+	{
+	}
+
+	public override string Description
+	{
+		get
+		{
+			return null;
+		}
+	}
+
+	public override string DescriptionReportFooter
+	{
+		get
+		{
+			return null;
+		}
 	}
 }

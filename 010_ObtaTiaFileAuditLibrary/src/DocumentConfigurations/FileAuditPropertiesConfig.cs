@@ -542,13 +542,13 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 	{
 		string pageGroup = "";
 		AddPage("ScanOptions", Resources.SettingsScanOptions, pageGroup, typeof(Scanner.FileAuditScanSection));
-		AddPage("Database", Resources.SettingsDatabase, pageGroup, typeof(FileAuditDatabaseSection), check: false, FileAudit, null);
-		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroEmailSettingsSection), check: false, FileAudit, null);
+		AddPage("Database", Resources.SettingsDatabase, pageGroup, typeof(FileAuditDatabaseSection), silentSection: false, FileAudit, null);
+		AddPage("EmailSettings", Resources.SettingsEmail, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroEmailSettingsSection), silentSection: false, FileAudit, null);
 		AddPage("Accounts", Resources.SettingsAccounts, pageGroup, typeof(ConfigurationSections.OptionsSections.MetroAccountsSection));
-		AddPage("License", Resources.SettingsLicense, pageGroup, typeof(LicenseSection), check: false, FileAudit, FileAuditCallBack);
-		AddPage("Permissions", Resources.SettingsPermissions, pageGroup, typeof(PermissionsSection), check: false, FileAudit, null);
-		AddPage("Service", Resources.SettingsService, pageGroup, typeof(ConfigurationSections.OptionsSections.ServiceSection), check: false, FileAudit, null);
-		AddPage("CustomizeLogoReport", ObtaTia.FileAuditAPI.Properties.Resources.LogoConfiguration, pageGroup, typeof(MetroCustomizeLogoReportsSection), check: false, FileAudit, null);
+		AddPage("License", Resources.SettingsLicense, pageGroup, typeof(LicenseSection), silentSection: false, FileAudit, FileAuditCallBack);
+		AddPage("Permissions", Resources.SettingsPermissions, pageGroup, typeof(PermissionsSection), silentSection: false, FileAudit, null);
+		AddPage("Service", Resources.SettingsService, pageGroup, typeof(ConfigurationSections.OptionsSections.ServiceSection), silentSection: false, FileAudit, null);
+		AddPage("CustomizeLogoReport", ObtaTia.FileAuditAPI.Properties.Resources.LogoConfiguration, pageGroup, typeof(MetroCustomizeLogoReportsSection), silentSection: false, FileAudit, null);
 	}
 
 	protected override void AddPages()
@@ -578,8 +578,33 @@ public class FileAuditPropertiesConfig : DocumentConfiguration, IEmailSmtpSettin
 		}
 	}
 
+	public override object GetDocument()
+	{
+		return null;
+	}
+
 	public override System.Type GetDocumentFormType()
 	{
 		return typeof(PropertyForm);
+	}
+
+	public override void GenerateDocuments(ref List<string> files)
+	{
+	}
+
+	public override string Description
+	{
+		get
+		{
+			return null;
+		}
+	}
+
+	public override string DescriptionReportFooter
+	{
+		get
+		{
+			return null;
+		}
 	}
 }

@@ -1370,7 +1370,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                 // The confirmation box only appears when other alerts share the script. The &&
                 // short-circuits, so a script used by no rule, or only by the current one, is
                 // deleted without asking.
-                if (GetAllProcessesWithEditProcessName().Count > 0 && !fitsInOnlyAlert && MetroMessageBox.Show(this, deleteWarning, MetroMessageBoxButtons.OKCancel, MetroMessageBoxIcon.WARNING) == DialogResult.Cancel)
+                if (GetAllProcessesWithEditProcessName().Count > 0 && !fitsInOnlyAlert && MetroMessageBox.Show(this, deleteWarning, MetroMessageBoxButtons.OKCancel, MetroMessageBoxIcon.Warning) == DialogResult.Cancel)
                 {
                     return;
                 }
