@@ -166,7 +166,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                         }
                        
                         if (auditedPath.PathType == AuditedPathType.BogusPath)
-                            throw new UserException(new FileNotFoundException());
+                            throw new UserException(new FileNotFoundException().Message);
                         // Only local folders, local files, local root folders and attached devices
                         // may go on to the wizard. Any other type stops the whole loop through the
                         // catch below.

@@ -19,10 +19,10 @@ public class FileAuditFolderEnumeration : FolderEnumeration
 		// Builds the report tree: the reporter root with three children linked to it by its name.
 		_folders = new FolderDefinition[4]
 		{
-			new FolderDefinition("FileAuditReporter", "Reporter", null, 43, 1),
+			new FolderDefinition("FileAuditReporter", "Reporter", null, 43, 1, null),
 			new FolderDefinition("FileAuditReports", Resources.Reports, "FileAuditReporter", 7),
 			new FolderDefinition(TableFolderName, Resources.Tables, "FileAuditReporter", 48),
-			new FolderDefinition("Query", Resources.Query, "FileAuditReporter", "ObtaTia.FileAuditLibrary.Resources.db builder.ico", 1)
+			new FolderDefinition("Query", Resources.Query, "FileAuditReporter", "ObtaTia.FileAuditLibrary.Resources.db builder.ico", 1, null)
 		};
 	}
 }

@@ -12,5 +12,10 @@ namespace ObtaTia.FileAuditLibrary.DocumentConfigurations
         public new const string FolderName = "My queries";
 
         #endregion
+
+        public MyQueries()
+            : base(FolderName)
+        {
+        }
     }
 }

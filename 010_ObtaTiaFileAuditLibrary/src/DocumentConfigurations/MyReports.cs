@@ -12,5 +12,10 @@ namespace ObtaTia.FileAuditLibrary.DocumentConfigurations
         public new const string FolderName = "My reports";
 
         #endregion
+
+        public MyReports()
+            : base(FolderName)
+        {
+        }
     }
 }

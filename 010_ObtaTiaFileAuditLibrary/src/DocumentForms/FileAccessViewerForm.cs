@@ -491,7 +491,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				// UNC paths cannot be set up through the wizard, so they are reported as not
 				// found.
 				if (pathFilter.PathType == AuditedPathType.UniversalNamingConvention)
-					throw new UserException(new FileNotFoundException());
+					throw new UserException(new FileNotFoundException().Message);
 				if (new ConfigPathWizardForm(pathFilter, objectauditEnabled, ntfsAuditConfigured, isNtfsAuditInherited, isServerLicensed, fileAudit.IsServerScheduled(pathFilter.ServerName), true, fileAudit, fileAuditCallBack).ShowDialog(owner) == DialogResult.OK)
 				{
 					isOK = true;

@@ -584,7 +584,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                         if (_flyoutAudit != FlyoutAudit.WindowsMonitoredPath)
                         {
                             if (clicked.PathType == AuditedPathType.NotFound)
-                                throw new UserException(new FileNotFoundException());
+                                throw new UserException(new FileNotFoundException().Message);
 
                             if (clicked.PathType != AuditedPathType.Directory &&
                                 clicked.PathType != AuditedPathType.CloudProductSyncDirectory &&
@@ -630,7 +630,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                             if (b && (ntfsAuditStatus == NtfsAuditStatus.AuditAllSet || (e && ntfsAuditStatus != NtfsAuditStatus.NoAccess)) && d)
                                 return true;
                             if (clicked.PathType == AuditedPathType.NotFound)
-                                throw new UserException(new FileNotFoundException());
+                                throw new UserException(new FileNotFoundException().Message);
                             form = new ConfigPathWizardForm(clicked, b, ntfsAuditStatus, ntfsInheritanceEnabled, d, s, false, FileAudit, _FileAuditCallBack);
                             form.NtfsConfigurationOperation = this;
                             r = form.ShowDialog(this) == DialogResult.OK;
