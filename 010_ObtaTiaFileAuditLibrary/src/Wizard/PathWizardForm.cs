@@ -3,6 +3,7 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.Utils;
 using DevExpress.XtraWizard;
 using System;
 using System.Collections.Generic;
