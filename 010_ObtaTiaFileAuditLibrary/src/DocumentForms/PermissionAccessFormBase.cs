@@ -1659,9 +1659,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
                 // The output path's UNC server is replaced by the service's server name. Replace
                 // changes every occurrence of that name in the path.
-                if (scheduledReport.FilePath.GetServerFromUnc() != FileAudit.ServerName)
+                if (PathEx.GetServerFromUnc(scheduledReport.FilePath) != FileAudit.ServerName)
                 {
-                    scheduledReport.FilePath = scheduledReport.FilePath.Replace(scheduledReport.FilePath.GetServerFromUnc(), FileAudit.ServerName);
+                    scheduledReport.FilePath = scheduledReport.FilePath.Replace(PathEx.GetServerFromUnc(scheduledReport.FilePath), FileAudit.ServerName);
                 }
 
                 this.ScheduledReportSelected = scheduledReport;
