@@ -270,7 +270,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 row["_Sd_ModifType"] = EnumTranslater.Translate(translator.ModificationType) ?? "";
                 switch (translator.ModificationType)
                 {
-                    case AceChangesTranslator.ModificationTypeEnum.Add:
+                    case AceChangesTranslator.ModificationTypeEnum.Added:
                         row["Sd_AccessType"] = translator.AccessType.New ?? "";
                         row["Sd_Inheritance"] = translator.Inheritance.NewInheritance ?? "";
                         row["Sd_ApplyTo"] = translator.Inheritance.NewApplyTo ?? "";
@@ -278,7 +278,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
                     // Removed ACEs show their old values struck through with <s>. These three
                     // values are not passed through ?? "".
-                    case AceChangesTranslator.ModificationTypeEnum.Remove:
+                    case AceChangesTranslator.ModificationTypeEnum.Removed:
                         row["Sd_AccessType"] = "<s>" + translator.AccessType.Old + "</s>";
                         row["Sd_Inheritance"] = "<s>" + translator.Inheritance.OldInheritance + "</s>";
                         row["Sd_ApplyTo"] = "<s>" + translator.Inheritance.OldApplyTo + "</s>";
@@ -286,14 +286,14 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
                     // Each of the three fields shows an old/new pair only if that field itself
                     // changed. Otherwise it shows the old value plain.
-                    case AceChangesTranslator.ModificationTypeEnum.Modify:
+                    case AceChangesTranslator.ModificationTypeEnum.Modified:
                         row["Sd_AccessType"] = this.FormatMultiLine(translator.AccessType.IsModified, translator.AccessType.Old, translator.AccessType.New);
                         row["Sd_Inheritance"] = this.FormatMultiLine(translator.Inheritance.IsInheritedModified, translator.Inheritance.OldInheritance, translator.Inheritance.NewInheritance);
                         row["Sd_ApplyTo"] = this.FormatMultiLine(translator.Inheritance.IsApplyToModified, translator.Inheritance.OldApplyTo, translator.Inheritance.NewApplyTo);
                         break;
 
                     case AceChangesTranslator.ModificationTypeEnum.None:
-                    case AceChangesTranslator.ModificationTypeEnum.NoAccess:
+                    case AceChangesTranslator.ModificationTypeEnum.Identical:
                         row["Sd_AccessType"] = translator.AccessType.Old ?? "";
                         row["Sd_Inheritance"] = translator.Inheritance.OldInheritance ?? "";
                         row["Sd_ApplyTo"] = translator.Inheritance.OldApplyTo ?? "";
