@@ -440,11 +440,11 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // Do the background action
             if (bProcess.IsEnabling)
             {
-                FileAudit.EnableObjectAccessAudit(new ComputerItem(bProcess.TileItemSelected.Name), false);
+                FileAudit.EnableObjectAccessAudit(new ComputerItem(bProcess.TileItemSelected.Name, bProcess.TileItemSelected.Name), false);
             }
             else
             {
-                FileAudit.DisableObjectAccessAudit(new ComputerItem(bProcess.TileItemSelected.Name));
+                FileAudit.DisableObjectAccessAudit(new ComputerItem(bProcess.TileItemSelected.Name, bProcess.TileItemSelected.Name));
             }
 
             // If the audit call throws, this step does not run and the tile stays in

@@ -165,7 +165,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				// remaining enum values keep their declaration order.
 				if (accessType != AccessType.Created && accessType != AccessType.All)
 				{
-					int index = checkedComboBoxEdit.Properties.Items.Add(accessType, Access.AccessTypeIds[accessType], CheckState.Checked, true);
+					int index = checkedComboBoxEdit.Properties.Items.Add(accessType, Access.AccessTypeIds[(int)accessType], CheckState.Checked, true);
 					if (accessType == AccessType.FilePermission)
 					{
 						cloudItemIndex = index;
@@ -208,7 +208,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// Inserting at the same index twice leaves All first, then Created, both ahead of the
 			// FilePermission item and the CloudMode header. If no FilePermission value exists,
 			// cloudItemIndex stays -1 and Insert throws.
-			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.Created, Access.AccessTypeIds[AccessType.Created], CheckState.Checked, true));
+			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.Created, Access.AccessTypeIds[(int)AccessType.Created], CheckState.Checked, true));
 			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.All, Access.AccessTypeIds[AccessType.All], CheckState.Checked, true));
 		}
 
