@@ -114,8 +114,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
 				var pathText = $"<color={(m.Disabled ? ColorHelper.UtilityGrayBlue300 : ColorHelper.TextPrimary900)}><size=+8>{m.PathFilters.Count}</size><br><size=-4>{Resources.paths}</size></color>";
 				var pathNameText = "<size=-3><color=" + (m.Disabled ? ColorHelper.UtilityGrayBlue300 : ColorHelper.CandyGrapFizz600) + "><b>" + name + "</b><color></size>";
 
-				tileItemConfiguration.CreateTileItemElement("PathNumber", pathText, contentAlignment: TileItemContentAlignment.BottomLeft, glowsOnActivation: DefaultBoolean.True);
-				tileItemConfiguration.CreateTileItemElement("Title", pathNameText, contentAlignment: TileItemContentAlignment.TopLeft, glowsOnActivation: DefaultBoolean.True);
+				tileItemConfiguration.CreateTileItemElement("PathNumber", pathText, TileItemContentAlignment.BottomLeft, DefaultBoolean.True);
+				tileItemConfiguration.CreateTileItemElement("Title", pathNameText, TileItemContentAlignment.TopLeft, DefaultBoolean.True);
 
 				// Elements created on the configuration show only once they are added to the
 				// TileItem.

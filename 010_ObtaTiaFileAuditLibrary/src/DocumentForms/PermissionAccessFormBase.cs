@@ -339,7 +339,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         public void ConnectToFileAudit()
         {
 
-            FileAudit = FileAuditHelper.ConnectToFileAudit(m_fileAuditCallBack, out m_service, out sendToRCServer);
+            FileAudit = FileAuditHelper.ConnectToFileAudit(m_fileAuditCallBack, ref m_service, ref sendToRCServer);
         }
 
         /// <summary>
