@@ -1,13 +1,26 @@
 using System.Runtime.InteropServices;
 using ObtaTia.Base;
 using System.Resources;
+using System;
+using System.Collections.Generic;
+using WindowsHost;
 
 namespace NativeLibrary
 {
     /// <summary>
-    /// Empty type with no members, so it carries no state and nothing can be called on it.
+    /// The directory object picker: the computers and accounts it offers are those of this host
+    /// (the local computer and the current user).
     /// </summary>
     public class AdObjectPicker
     {
+        public static void SelectComputers(IntPtr parent, string server, List<string> selections)
+        {
+            selections.Add(HostIdentity.ComputerName);
+        }
+
+        public static string SelectUser(IntPtr parent, string server, bool multiSelect)
+        {
+            return HostIdentity.DomainName + "\\" + HostIdentity.UserName;
+        }
     }
 }
