@@ -32,6 +32,14 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         }
 
       
+        /// <summary>
+        /// The values of ComboBoxPosition.
+        /// </summary>
+        public static class ComboBoxPositions
+        {
+            public const int Above = 0;
+        }
+
         #endregion // Label columns
         #region Combobox Display
         /// <summary>

@@ -151,6 +151,19 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
         }
 
         /// <summary>
+        /// The expression converting a value to an integer, in the engine's own form.
+        /// </summary>
+        public static string SqlConvertInt(string value, DbImplementation dbImplementation)
+        {
+            switch (dbImplementation)
+            {
+                case DbImplementation.MsAccess: return "CLng(" + value + ")";
+                case DbImplementation.MySql: return GetSqlCast(value, "SIGNED", dbImplementation);
+                default: return GetSqlCast(value, "INTEGER", dbImplementation);
+            }
+        }
+
+        /// <summary>
         /// The column type of a field for the engine. A VarChar of BigTextFieldSize is unbounded.
         /// </summary>
         public static string GetDbImplementationType(TableDefinition.FieldType fieldType, DbImplementation dbImplementation, int fieldLength)
