@@ -50,14 +50,10 @@ namespace ObtaTia.FileAuditAPI
         {
             StartADEngine();
             StartMonitoringMaintenance();
-            StartMonitoringDiskSpace();
-            StartMonitoringServicePerformance();
         }
 
         private void StopBackgroundServices()
         {
-            StopMonitoringServicePerformance();
-            StopMonitoringDiskSpace();
             StopMonitoringMaintenance();
             StopADEngine();
         }

@@ -102,9 +102,10 @@ namespace ObtaTia.FileAuditAPI
         private RealTimeDisplayThreadPool WPtupRlr1a;
         private FileAuditMailThreadPool oM7ulVlHAJ;
         private PerformanceMonitor QJQylKdLMw;
-        private System.Timers.Timer IUeyOCQqYx;
-        private System.Timers.Timer YGwyNvCXxp;
-        private System.Timers.Timer jA2y5i315S;
+        // Performance and disk space checks each minute; a restart after five minutes over the memory limit.
+        private System.Timers.Timer IUeyOCQqYx = new System.Timers.Timer(60000);
+        private System.Timers.Timer YGwyNvCXxp = new System.Timers.Timer(300000);
+        private System.Timers.Timer jA2y5i315S = new System.Timers.Timer(60000);
         private MemoryStream FgmyKLbTJ5 = new MemoryStream();
         private MemoryStream p3jywWmM9Q = new MemoryStream();
         private Dictionary<string, RealTimeView> EAmuvWJnRy = new Dictionary<string, RealTimeView>();

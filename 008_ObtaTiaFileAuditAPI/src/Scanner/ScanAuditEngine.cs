@@ -258,14 +258,6 @@ namespace ObtaTia.FileAuditAPI.Scanner
 
         public override NetworkItem[] TargetItems => scanAuditConfig.TargetItems;
 
-        /// <summary>
-        /// Each computer's connection progress goes to the progress form, as the folder scan does.
-        /// </summary>
-        private void ScanNotification(ConnectionItem connectionItem, PooledWorkerThread.NotifyLevel notifyLevel)
-        {
-            ProgressForm?.ProgressNotification(connectionItem, notifyLevel);
-        }
-
         internal static void Clean()
         {
             // Removes entries older than one day.
