@@ -24,7 +24,15 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
             DbConnection = DbProviderFactories.GetFactory(databaseProvider).CreateConnection();
             DbConnection.ConnectionString = GetConnectionStringWithPassword(connectionString, password);
             DbConnection.Open();
+            System.Threading.Interlocked.Increment(ref connexionsCount);
         }
+
+        /// <summary>
+        /// The number of these connections made and not yet disposed.
+        /// </summary>
+        public static int connexionsCount;
+
+        private bool _disposed;
 
         public string ConnectionString { get; }
 
@@ -93,6 +101,11 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
 
         public void Dispose()
         {
+            if (!_disposed)
+            {
+                _disposed = true;
+                System.Threading.Interlocked.Decrement(ref connexionsCount);
+            }
             DbConnection.Dispose();
         }
     }
