@@ -339,7 +339,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         public void ConnectToFileAudit()
         {
 
-            FileAudit = FileAuditHelper.ConnectToFileAudit(m_fileAuditCallBack, out m_service, out sendToRCServer);
+            FileAudit = FileAuditHelper.ConnectToFileAudit(m_fileAuditCallBack, ref m_service, ref sendToRCServer);
         }
 
         /// <summary>
@@ -1659,9 +1659,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
                 // The output path's UNC server is replaced by the service's server name. Replace
                 // changes every occurrence of that name in the path.
-                if (scheduledReport.FilePath.GetServerFromUnc() != FileAudit.ServerName)
+                if (PathEx.GetServerFromUnc(scheduledReport.FilePath) != FileAudit.ServerName)
                 {
-                    scheduledReport.FilePath = scheduledReport.FilePath.Replace(scheduledReport.FilePath.GetServerFromUnc(), FileAudit.ServerName);
+                    scheduledReport.FilePath = scheduledReport.FilePath.Replace(PathEx.GetServerFromUnc(scheduledReport.FilePath), FileAudit.ServerName);
                 }
 
                 this.ScheduledReportSelected = scheduledReport;
