@@ -4,14 +4,13 @@ using System.ServiceModel;
 using ObtaTia.FileAuditLibrary;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
-using System.Globalization;
 using System.Threading;
 
 namespace FileAuditService
 {
     /// <summary>
     /// Dispatch message inspector; it copies the client's CustomHeader (version and client id) into
-    /// the request properties, where the engine reads it, and runs the call in the client's culture
+    /// the request properties, where the engine reads it, and runs the call in the service's culture
     /// </summary>
     public class CulutureMessageInspector : System.ServiceModel.Dispatcher.IDispatchMessageInspector
     {
@@ -25,23 +24,17 @@ namespace FileAuditService
         /// <returns></returns>
         public object AfterReceiveRequest(ref System.ServiceModel.Channels.Message request, System.ServiceModel.IClientChannel channel, System.ServiceModel.InstanceContext instanceContext)
         {
-            CultureInfo culture = Global.Culture;
             for (int i = 0; i < request.Headers.Count; i++)
             {
-                string headerName = request.Headers[i].Name;
-                if (headerName == "CustomHeader")
+                if (request.Headers[i].Name == "CustomHeader")
                 {
                     // FileAudit.ClientCommandSetVersion looks for it in OperationContext.IncomingMessageProperties
                     request.Properties["CustomHeader"] = request.Headers.GetHeader<CustomHeader>(i);
                 }
-                else if (headerName == "Culture")
-                {
-                    culture = new CultureInfo(request.Headers.GetHeader<string>(i));
-                }
             }
-            if (culture != null)
+            if (Global.Culture != null)
             {
-                Thread.CurrentThread.CurrentUICulture = culture;
+                Thread.CurrentThread.CurrentUICulture = Global.Culture;
             }
 
             // The correlation state is null, so BeforeSendReply always receives null.
