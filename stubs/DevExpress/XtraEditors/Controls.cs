@@ -202,6 +202,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : ListItemCollectionBase<CheckedListBoxItem>
     {
+        // Declared here too, so that an int index is a position and not a value looked up.
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
         public CheckedListBoxItem this[object value] { get { foreach (CheckedListBoxItem i in List) if (Equals(i.Value, value)) return i; return null; } }
         public int Add(object value) { return base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public int Add(object value, bool isChecked) { return Add(new CheckedListBoxItem(value, isChecked)); }
