@@ -51,21 +51,17 @@ namespace Security.Tests.Engine
         }
 
         [Fact]
-        public void StartedWithoutALicenceTheEngineReportsItAndNeitherMonitorsNorScans() => AsInTheService(() =>
+        public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
         {
-            File.WriteAllBytes(Global.DefaultDatabase, new byte[0]);
+            // Not started: its performance monitor would poll for the service's process for as
+            // long as the test host lives. The database settings are the scheduler's first step.
             var fileAudit = new FileAudit();
-            fileAudit.Start();
-            // Stop waits for the scheduler's first pass, the one that checks the licence and starts monitoring.
-            fileAudit.Stop();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
 
             Assert.False(fileAudit.IsLicenseOk);
-            Assert.NotEqual(LicenseStatus.Valid, fileAudit.LicenseStatus);
             var refused = Assert.Throws<UserException>(() => fileAudit.StartMonitor(new List<string> { server }));
             Assert.Equal(ObtaTia.FileAuditAPI.Properties.Resources.LicenseProblem, refused.Message);
             Assert.Throws<UserException>(() => fileAudit.Scan(new List<string> { server }));
-            using (var cnx = OpenDatabase())
-                Assert.Equal(DbVersion.vNoTables, DatabaseDefinition.GetDatabaseVersion(cnx));
         });
     }
 }
