@@ -26,9 +26,10 @@ namespace Cloud.Audit.Client.Idp
         private string _slotsUrl;
 
         /// <summary>
-        /// Address of the cloud services run on this machine, which the Local slot uses.
+        /// Address of the cloud services run on this machine, which the Local slot uses; set it
+        /// where they listen on another port.
         /// </summary>
-        public const string LocalUrl = "http://localhost:53263";
+        public static string LocalUrl { get; set; } = "http://localhost:53263";
 
         /// <summary>
         /// Get or set Url where caller can consult slot definitions for state-connector application

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Cloud.Audit.Client.Idp;
+using Cloud.Audit.Client.Logic;
+using Cloud.Audit.Models.Enums;
+using CloudAuditService;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.Cloud;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditAPI.Scanner;
+using Xunit;
+
+namespace Security.Tests.Cloud
+{
+    /// <summary>
+    /// The engine's cloud monitor against the stand-in of the cloud service, on a temporary data
+    /// folder with its SQLite default database there. FileAudit is not started.
+    /// </summary>
+    [Collection("Native host")]
+    public class CloudAccessEventsMonitorTests : IDisposable
+    {
+        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly LocalCloud cloud = new LocalCloud();
+
+        public CloudAccessEventsMonitorTests()
+        {
+            Global.InitCulture();
+            Global.CommonApplicationDataFolder = dataFolder;
+            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
+        }
+
+        public void Dispose()
+        {
+            cloud.Dispose();
+            IdpManager.ResetInstance();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// An engine set up as the scheduler sets it up, its identity on the Local slot pointed at
+        /// the stand-in, and its cloud monitor.
+        /// </summary>
+        private (FileAudit, CloudAccessEventsMonitor) CreateMonitor()
+        {
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            using (DbConnectionEx connection = fileAudit.SyncDatabaseConnectionSettings.GetConnectionEx())
+            {
+                new DatabaseDefinition().CreateTables(connection);
+                PooledDataBaseThread.CacheMaxPathLength(connection);
+            }
+            fileAudit.Options.MergeCloudUsersWithADUsers = false;
+
+            SlotsApplication.LocalUrl = cloud.Url;
+            IdpManager.ResetInstance();
+            IdpManager.InitInstance(slot: Slot.Local, user: "FA_2@idp-accounts.example", password: "pw", adid: "install-2",
+                create: true, simpleLogger: fileAudit, appName: "Security.Tests");
+            return (fileAudit, new CloudAccessEventsMonitor(fileAudit, (int)Slot.Local));
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        [Fact]
+        public async Task APushedActivityBecomesAnEventRowOfTheCloud()
+        {
+            var (fileAudit, monitor) = CreateMonitor();
+            string subscriptionId = cloud.Subscribe((int)Provider.Box, "Contoso");
+            cloud.Push(new
+            {
+                Provider = Provider.Box, ActivityType = ActivityType.File, SubscriptionId = subscriptionId, UniqueId = "act-1",
+                UserEmail = "ann@example.org", UserOperation = Operation.FileUpload, ObjectName = "/q3.xlsx", Date = DateTime.UtcNow
+            });
+
+            // No licence here passes the cloud licence check that opens ConnectAsync: the steps it
+            // takes behind that check, with the monitor as the client's receiver of activities.
+            var manager = new CloudServicesManager(monitor, "Security.Tests", fileAudit);
+            typeof(CloudAccessEventsMonitor).GetField("_serviceManager", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(monitor, manager);
+            Call(monitor, "ConfigureDataBaseThread", new ScanAuditConfig());
+            try
+            {
+                Assert.True(await manager.SigninAsync(null, "KEY", "", (int)Slot.Local, "admin@example.org", 1));
+                Call(monitor, "UpdateCloudSubscriptions");
+
+                Assert.Equal(new[] { "FA_2@idp-accounts.example" }, cloud.RegisteredAccounts);
+                Assert.Equal(subscriptionId, Assert.Single(monitor.CloudSubscriptions).Id);
+                Assert.Equal(subscriptionId, Assert.Single(fileAudit.CloudProviders).SubscriptionId);
+
+                await monitor.UnsubscribeAsync(subscriptionId);
+                Assert.Empty(cloud.SubscriptionIds);
+                Assert.Empty(monitor.CloudSubscriptions);
+
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (monitor.TotalRecords == 0 && DateTime.UtcNow < deadline)
+                    await Task.Delay(100);
+            }
+            finally
+            {
+                var stop = monitor.StopAsync();
+                Assert.True(stop.Wait(TimeSpan.FromSeconds(30)));
+            }
+
+            Assert.False(monitor.IsConnected);
+            using (DbConnectionEx connection = fileAudit.SyncDatabaseConnectionSettings.GetConnectionEx())
+            {
+                DataTable events = new FillDataTable(connection, "SELECT Computer, FileName, UserAccount, AccessId FROM FA_Events");
+                DataRow row = Assert.Single(events.Rows.Cast<DataRow>());
+                // The cloud's rows stand under the provider's server, as it is configured.
+                Assert.Equal(CloudProvider.GetServerName(FileAuditProvider.Box), row["Computer"]);
+                Assert.Equal("ann@example.org", row["UserAccount"]);
+                Assert.Equal((int)AccessType.WriteFile, Convert.ToInt32(row["AccessId"]));
+                Assert.EndsWith("q3.xlsx", (string)row["FileName"]);
+            }
+        }
+
+        [Fact]
+        public async Task ConnectIsRefusedWithoutACloudLicence()
+        {
+            var (fileAudit, monitor) = CreateMonitor();
+
+            var refused = await Assert.ThrowsAsync<Exception>(() => monitor.ConnectAsync(new ScanAuditConfig()));
+            Assert.Contains("license", refused.Message);
+            Assert.DoesNotContain("/api/cloud/signin", cloud.Calls);
+        }
+    }
+}
