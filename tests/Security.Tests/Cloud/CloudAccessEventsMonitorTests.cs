@@ -89,7 +89,8 @@ namespace Security.Tests.Cloud
             Call(monitor, "ConfigureDataBaseThread", new ScanAuditConfig());
             try
             {
-                Assert.True(await manager.SigninAsync(null, "KEY", "", (int)Slot.Local, "admin@example.org", 1));
+                Assert.True(await manager.SigninAsync((string)Call(monitor, "GetAccountString"), fileAudit.LicenseLey,
+                    (string)Call(monitor, "GetCloudUsageEnd"), (int)Slot.Local, fileAudit.AdminEmailAddress, (int)DatabaseDefinition.ProductDatabaseVersionNumber));
                 Call(monitor, "UpdateCloudSubscriptions");
 
                 Assert.Equal(new[] { "FA_2@idp-accounts.example" }, cloud.RegisteredAccounts);
@@ -124,12 +125,14 @@ namespace Security.Tests.Cloud
         }
 
         [Fact]
-        public async Task ConnectIsRefusedWithoutACloudLicence()
+        public async Task ConnectFromTheCloudPageIsRefusedWithoutACloudLicence()
         {
-            var (fileAudit, monitor) = CreateMonitor();
+            var (fileAudit, _) = CreateMonitor();
+            // The engine's own monitor, as its start creates it.
+            Call(fileAudit, "StartCloudServices");
 
-            var refused = await Assert.ThrowsAsync<Exception>(() => monitor.ConnectAsync(new ScanAuditConfig()));
-            Assert.Contains("license", refused.Message);
+            var refused = await Assert.ThrowsAsync<Exception>(() => fileAudit.CloudConnectAsync("S-1-5-21-1"));
+            Assert.Equal("Your current license does not permit the use of cloud-based features.", refused.Message);
             Assert.DoesNotContain("/api/cloud/signin", cloud.Calls);
         }
     }

@@ -45,7 +45,7 @@ namespace Security.Tests.Cloud
                 var client = new Client();
                 var manager = new CloudServicesManager(client, "Security.Tests", new TestLogger());
 
-                Assert.True(await manager.SigninAsync(null, "KEY", "", (int)Slot.Local, "admin@example.org", 1));
+                Assert.True(await manager.SigninAsync(null, null, "", (int)Slot.Local, "admin@example.org", 1));
                 Assert.Equal(new[] { "FA_1@idp-accounts.example" }, cloud.RegisteredAccounts);
                 Assert.NotNull(manager.InstallationId);
                 Assert.Equal(subscriptionId, Assert.Single(manager.ClientAccount.Subscriptions).SubscriptionId);
@@ -81,7 +81,7 @@ namespace Security.Tests.Cloud
                 InitIdp(cloud);
                 var manager = new CloudServicesManager(new Client(), "Security.Tests", new TestLogger());
 
-                Assert.False(await manager.SigninAsync(null, "KEY", "", (int)Slot.Local, "admin@example.org", 1));
+                Assert.False(await manager.SigninAsync(null, null, "", (int)Slot.Local, "admin@example.org", 1));
                 Assert.Equal(LoginStatus.InvalidLicense, manager.LoginStatus);
                 Assert.False(manager.IsConnected);
             }

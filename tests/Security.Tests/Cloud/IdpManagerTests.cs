@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Net;
+using System.Threading.Tasks;
 using Cloud.Audit.Client.Http;
 using Cloud.Audit.Client.Idp;
+using CloudAuditService;
 using Xunit;
 
 namespace Security.Tests.Cloud
@@ -31,6 +33,37 @@ namespace Security.Tests.Cloud
             finally
             {
                 IdpManager.ResetInstance();
+            }
+        }
+
+        [Fact]
+        public async Task TokenPastItsLifeIsRenewedWithTheRefreshKey()
+        {
+            var cloud = new LocalCloud();
+            try
+            {
+                CloudServicesManagerTests.InitIdp(cloud);
+                var idp = IdpManager.GetInstance();
+                Assert.NotNull(await idp.GetJwtTokenAsync());
+                // Registered; from now on the account signs in with its password.
+                IdpManager.InitInstance(slot: Slot.Local, user: "FA_1@idp-accounts.example", password: "pw", adid: "install-1",
+                    create: false, simpleLogger: new TestLogger(), appName: "Security.Tests");
+                idp.JwtToken = null;
+                string authenticated = await idp.GetJwtTokenAsync();
+                var old = idp.JwtToken;
+                idp.JwtToken = new JwtToken { access_token = old.access_token, refresh_token = old.refresh_token, expires_in = -1 };
+
+                string refreshed = await idp.GetJwtTokenAsync();
+
+                Assert.Equal(new[] { "/api/auth/registerclient", "/api/auth/authenticate", "/api/auth/refresh" }, cloud.Calls);
+                Assert.NotNull(refreshed);
+                Assert.NotEqual(authenticated, refreshed);
+                Assert.False(string.IsNullOrEmpty(idp.JwtToken.refresh_token));
+            }
+            finally
+            {
+                IdpManager.ResetInstance();
+                cloud.Dispose();
             }
         }
     }

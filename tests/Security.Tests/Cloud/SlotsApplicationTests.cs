@@ -46,7 +46,7 @@ namespace Security.Tests.Cloud
                 Assert.Equal("https://prod.example", await new Application(slotsUrl, Slot.Prod).ApiUrl());
                 Assert.Equal("https://test.example", await new Application(slotsUrl, Slot.Test).ApiUrl());
                 Assert.Equal("https://default.example", await new Application(slotsUrl, Slot.Dev).ApiUrl());
-                await serving;
+                Assert.Same(serving, await Task.WhenAny(serving, Task.Delay(10000)));
             }
         }
     }
