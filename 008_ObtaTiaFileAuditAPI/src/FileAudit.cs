@@ -309,7 +309,7 @@ namespace ObtaTia.FileAuditAPI
             bool newAccount = false;
             // With no stored account, a random account name and password are generated, and the
             // identity service is asked to create the account (create: true). The credentials are
-            // only persisted through SetPasswords once registration reports the account.
+            // only kept (SaveIdpAccount) once registration reports the account.
             if (idpAccount == null)
             {
                 newAccount = true;
@@ -339,16 +339,13 @@ namespace ObtaTia.FileAuditAPI
                             ApiAccount acc = arg.account as ApiAccount;
                             if (acc != null)
                             {
-                                NativeLibrary.Connection.SetPasswords(
-                                    new List<Account>()
-                                    {
+                                NativeLibrary.Connection.SaveIdpAccount(
                                         new Account
                                         {
                                             AccountName = acc.account_name,
                                             Password = acc.password,
                                             Domain = acc.ADDomainNEW
                                         }
-                                    }
                                 );
                             }
                         }

@@ -40,16 +40,26 @@ namespace Security.Tests.Cloud
         {
             cloud.Dispose();
             IdpManager.ResetInstance();
+            NativeLibrary.Connection.SaveIdpAccount(null);
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         /// <summary>
         /// An engine set up as the scheduler sets it up, its identity on the Local slot pointed at
-        /// the stand-in, and its cloud monitor.
+        /// the stand-in, and a cloud monitor of it.
         /// </summary>
         private (FileAudit, CloudAccessEventsMonitor) CreateMonitor()
         {
+            // A new installation, with the Local slot chosen in the saved options that the engine
+            // reads when it is built.
+            NativeLibrary.Connection.SaveIdpAccount(null);
+            var configured = new FileAudit();
+            configured.Options.CloudMagicNumber = (int)Slot.Local;
+            configured.SaveToFile();
+            SlotsApplication.LocalUrl = cloud.Url;
+            IdpManager.ResetInstance();
+
             var fileAudit = new FileAudit();
             fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
             using (DbConnectionEx connection = fileAudit.SyncDatabaseConnectionSettings.GetConnectionEx())
@@ -57,12 +67,8 @@ namespace Security.Tests.Cloud
                 new DatabaseDefinition().CreateTables(connection);
                 PooledDataBaseThread.CacheMaxPathLength(connection);
             }
+            // The Active Directory engine that would name the cloud users comes up with the start.
             fileAudit.Options.MergeCloudUsersWithADUsers = false;
-
-            SlotsApplication.LocalUrl = cloud.Url;
-            IdpManager.ResetInstance();
-            IdpManager.InitInstance(slot: Slot.Local, user: "FA_2@idp-accounts.example", password: "pw", adid: "install-2",
-                create: true, simpleLogger: fileAudit, appName: "Security.Tests");
             return (fileAudit, new CloudAccessEventsMonitor(fileAudit, (int)Slot.Local));
         }
 
@@ -93,7 +99,9 @@ namespace Security.Tests.Cloud
                     (string)Call(monitor, "GetCloudUsageEnd"), (int)Slot.Local, fileAudit.AdminEmailAddress, (int)DatabaseDefinition.ProductDatabaseVersionNumber));
                 Call(monitor, "UpdateCloudSubscriptions");
 
-                Assert.Equal(new[] { "FA_2@idp-accounts.example" }, cloud.RegisteredAccounts);
+                Assert.Equal(new[] { IdpManager.GetInstance().AccountName }, cloud.RegisteredAccounts);
+                // Kept for the engine's next start, which then signs in with it.
+                Assert.Equal(IdpManager.GetInstance().AccountName, NativeLibrary.Connection.GetIdpAccount()?.AccountName);
                 Assert.Equal(subscriptionId, Assert.Single(monitor.CloudSubscriptions).Id);
                 Assert.Equal(subscriptionId, Assert.Single(fileAudit.CloudProviders).SubscriptionId);
 
