@@ -677,7 +677,16 @@ namespace ObtaTia.FileAuditAPI
             }
 
             CloudAutoConnect = true;
-            return await cloudAccessEventsMonitor.ConnectAsync(CreateScanAuditConfigFromComputers(ScheduledServers)).ConfigureAwait(false);
+            try
+            {
+                return await cloudAccessEventsMonitor.ConnectAsync(CreateScanAuditConfigFromComputers(ScheduledServers)).ConfigureAwait(false);
+            }
+            catch (Exception ex)
+            {
+                // The cloud page shows LastError when the connect fails.
+                LastError = ex.Message;
+                return false;
+            }
         }
 
         public async Task CloudSignoutAsync()

@@ -139,8 +139,8 @@ namespace Security.Tests.Cloud
             // The engine's own monitor, as its start creates it.
             Call(fileAudit, "StartCloudServices");
 
-            var refused = await Assert.ThrowsAsync<Exception>(() => fileAudit.CloudConnectAsync("S-1-5-21-1"));
-            Assert.Equal("Your current license does not permit the use of cloud-based features.", refused.Message);
+            Assert.False(await fileAudit.CloudConnectAsync("S-1-5-21-1"));
+            Assert.Equal("Your current license does not permit the use of cloud-based features.", fileAudit.LastError);
             Assert.DoesNotContain("/api/cloud/signin", cloud.Calls);
         }
     }
