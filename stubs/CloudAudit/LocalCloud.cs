@@ -1,8 +1,9 @@
-// Stands in for the cloud audit service and its identity server, the two web services the cloud
-// client (001 CloudAudit: IdpRequestManager, CloudServicesManager) calls: the identity server's
-// POST /api/auth/registerclient, /api/auth/authenticate and /api/auth/refresh (the refresh key is
-// handed out in the X-LANRODEX-KEY cookie and sent back in the X-LANRODEX-KEY header), and the cloud service's /api/cloud/signin, signout,
-// unsubscribe, subscriptionurl and activities (the activities pushed to the installation).
+// Stands in for the cloud audit service and its identity server, the two web services that the
+// cloud client (001 CloudAudit: IdpRequestManager, CloudServicesManager) calls: the identity
+// server's POST /api/auth/registerclient, /api/auth/authenticate and /api/auth/refresh (the
+// refresh key is handed out in the X-LANRODEX-KEY cookie and sent back in the X-LANRODEX-KEY
+// header), and the cloud service's /api/cloud/signin, signout, unsubscribe, subscriptionurl and
+// activities (the activities pushed to the installation).
 // A small HTTP server on localhost, on a free port chosen when it starts; it answers from what it
 // was sent and what it holds: the accounts registered with it, the tokens it issued, the
 // subscriptions it was given and the activities queued to it.
