@@ -78,7 +78,7 @@ namespace Security.Tests.Cloud
         }
 
         [Fact]
-        public async Task APushedActivityBecomesAnEventRowOfTheCloud()
+        public async Task APushedActivityBecomesAnEventRowOfItsProvider()
         {
             var (fileAudit, monitor) = CreateMonitor();
             string subscriptionId = cloud.Subscribe((int)Provider.Box, "Contoso");
