@@ -1,7 +1,12 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Reflection;
+using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.DocumentLibrary.DocumentConfigurations;
+using ObtaTia.DocumentLibrary.Scheduler;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.Alerts;
@@ -26,6 +31,7 @@ namespace Security.Tests.Mail
             Global.InitCulture();
             Global.CommonApplicationDataFolder = dataFolder;
             Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
+            Global.CommonReportsFolder = dataFolder;
         }
 
         public void Dispose()
@@ -38,12 +44,47 @@ namespace Security.Tests.Mail
         {
             var fileAudit = new FileAudit();
             fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
-            var smtp = fileAudit.Options.SmtpSettings;
+            PointAt(fileAudit.Options.SmtpSettings, server);
+            return fileAudit;
+        }
+
+        private static void PointAt(EmailSmtpSettings smtp, LocalSmtpReceiver server)
+        {
             smtp.SmtpServer = "127.0.0.1";
             smtp.SmtpPort = server.Port;
             smtp.Authentication = SmtpAuthentication.None;
             smtp.From = "audit@example.org";
-            return fileAudit;
+        }
+
+        /// <summary>
+        /// The engine's database with one deletion on FS1 for each file, an hour ago.
+        /// </summary>
+        private static void SeedEvents(params string[] fileNames)
+        {
+            using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
+            {
+                var definition = new DatabaseDefinition();
+                definition.CreateTables(cnx);
+                DataTable events = definition.FA_Events.GetTable();
+                long recordNumber = 1;
+                foreach (string fileName in fileNames)
+                {
+                    DataRow row = events.NewRow();
+                    row["Computer"] = "FS1";
+                    row["FileName"] = fileName;
+                    row["UserAccount"] = "bob";
+                    row["DomainName"] = "CORP";
+                    row["Process"] = "explorer.exe";
+                    row["Accepted"] = 1;
+                    row["AccessRights"] = 0x10000;
+                    row["AccessId"] = (int)AccessType.Delete;
+                    row["RecordNumber"] = recordNumber++;
+                    row["EventTime"] = DateTime.Now.AddHours(-1);
+                    row["ObjectType"] = (int)FileSystemObjectType.File;
+                    events.Rows.Add(row);
+                }
+                definition.FA_Events.UpdateTable(cnx, events);
+            }
         }
 
         /// <summary>
@@ -100,7 +141,7 @@ namespace Security.Tests.Mail
             {
                 var fileAudit = NewEngine(server);
                 fileAudit.AdminEmailAddress = "admin@example.org;";
-                fileAudit.ServiceEmailNotificationLevels = "Error";
+                fileAudit.ServiceEmailNotificationLevels = "Error;";
 
                 Step(fileAudit, "StartMailThreadPool");
                 try
@@ -117,6 +158,48 @@ namespace Security.Tests.Mail
                 finally
                 {
                     Step(fileAudit, "StopMailThreadPool");
+                }
+            }
+        });
+
+        [Fact(Skip = "Waits for Integer columns to read back as Int32 from SQLite (SqlGenerator/FieldDefinition in 004): FileAccessFieldTranslator casts AccessId and Accepted to int")]
+        public void AnAutomaticReportRunAsItsTaskWritesItsRowsAndMailsThem() => AsInTheService(() =>
+        {
+            using (var server = new LocalSmtpReceiver())
+            {
+                SeedEvents(@"C:\Data\budget.xlsx", @"C:\Other\notes.txt");
+                var fileAudit = NewEngine(server);
+                // The report's mail step reads the SMTP settings of the process's default engine,
+                // which in the service is the engine itself.
+                PointAt(FileAudit.DefaultInstance.Options.SmtpSettings, server);
+                DocumentTreeHelper.LoadDocumentConfigurations(typeof(FileAudit).Assembly);
+
+                var report = new ScheduledAccessEventReport { Name = "Data " + Guid.NewGuid().ToString("N").Substring(0, 8), RawData = true, FilePath = dataFolder, MailSubjectTemplate = "Weekly data report" };
+                report.AccessEventFilter.PathFilters.Add(new AuditedPath("FS1", @"C:\Data"));
+                report.Recipients.Add(new MailRecipient("admin@example.org", "Admin"));
+                fileAudit.SetAnyScheduledReport(report);
+                string taskName = report.AutoScheduleName;
+                try
+                {
+                    using (var task = new TaskScheduler.ScheduledTasks().OpenTask(taskName))
+                        Assert.Equal("/EXECUTETASK \"" + taskName + "\"", task.Parameters);
+
+                    // What FileAuditService.exe does with that switch.
+                    new ProductScheduler(System.Windows.Forms.Application.ExecutablePath).ExecuteTask(taskName);
+
+                    string exportFile = Path.Combine(dataFolder, report.Name + ".csv");
+                    string export = File.ReadAllText(exportFile);
+                    Assert.Contains(@"FS1,C:\Data\budget.xlsx,bob,CORP", export);
+                    Assert.DoesNotContain("notes.txt", export);
+                    var received = server.Wait();
+                    Assert.Equal(new[] { "<admin@example.org>" }, received.RcptTo);
+                    Assert.Contains("Subject: Weekly data report", received.Data);
+                    Assert.Contains("filename=\"" + report.Name + ".csv\"", received.Data);
+                    Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(exportFile)), string.Concat(received.Data.Split('\r', '\n')));
+                }
+                finally
+                {
+                    fileAudit.DeleteTask(taskName);
                 }
             }
         });
