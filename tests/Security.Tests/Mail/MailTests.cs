@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.DocumentLibrary;
@@ -95,6 +98,16 @@ namespace Security.Tests.Mail
             typeof(FileAudit).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fileAudit, null);
         }
 
+        private static void WaitFor(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "timed out");
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         private static void AsInTheService(Action action)
         {
             System.Threading.Tasks.Task.Run(action).GetAwaiter().GetResult();
@@ -129,6 +142,40 @@ namespace Security.Tests.Mail
                 finally
                 {
                     Step(fileAudit, "StopManageAlertThreadPool");
+                    Step(fileAudit, "StopMailThreadPool");
+                }
+            }
+        });
+
+        [Fact]
+        public void AnAlertThatCannotBeDeliveredIsReportedAsAServiceEventUntilOneGoesThrough() => AsInTheService(() =>
+        {
+            using (var server = new LocalSmtpReceiver())
+            {
+                var fileAudit = NewEngine(server);
+                var rule = new MonitorRule { Name = "Data" };
+                rule.AddPath(new AuditedPath("FS1", @"C:\Data"));
+                rule.Recipients.Add(new MailRecipient("admin@example.org", "Admin"));
+                fileAudit.SetMonitorRule(rule);
+                var access = new AccessEvent { ServerName = "FS1", FileName = @"C:\Data\report.docx", AccessType = AccessType.Write, Accepted = true, UserName = "bob", DomainName = "CORP", ObjectType = FileSystemObjectType.File };
+                var closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                fileAudit.Options.SmtpSettings.SmtpPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+                closed.Stop();
+
+                Step(fileAudit, "StartMailThreadPool");
+                try
+                {
+                    fileAudit.SendNotifications(access);
+                    WaitFor(() => fileAudit.GetServiceEvents().Any(e => e.Id == ServiceEventId.EMail && e.Level == ServiceEventLevel.Error));
+
+                    fileAudit.Options.SmtpSettings.SmtpPort = server.Port;
+                    fileAudit.SendNotifications(access);
+                    server.Wait();
+                    WaitFor(() => fileAudit.GetServiceEvents().Any(e => e.Id == ServiceEventId.EMail && e.Level == ServiceEventLevel.Information));
+                }
+                finally
+                {
                     Step(fileAudit, "StopMailThreadPool");
                 }
             }
