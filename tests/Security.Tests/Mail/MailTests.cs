@@ -224,10 +224,10 @@ namespace Security.Tests.Mail
                 var report = new ScheduledAccessEventReport { Name = "Data " + Guid.NewGuid().ToString("N").Substring(0, 8), RawData = true, FilePath = dataFolder, MailSubjectTemplate = "Weekly data report" };
                 report.AccessEventFilter.PathFilters.Add(new AuditedPath("FS1", @"C:\Data"));
                 report.Recipients.Add(new MailRecipient("admin@example.org", "Admin"));
-                fileAudit.SetAnyScheduledReport(report);
                 string taskName = report.AutoScheduleName;
                 try
                 {
+                    fileAudit.SetAnyScheduledReport(report);
                     using (var task = new TaskScheduler.ScheduledTasks().OpenTask(taskName))
                         Assert.Equal("/EXECUTETASK \"" + taskName + "\"", task.Parameters);
 
