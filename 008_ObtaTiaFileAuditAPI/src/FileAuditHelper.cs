@@ -291,7 +291,10 @@ namespace ObtaTia.FileAuditAPI
         public static IFileAudit GetInProcessFileAudit(FileAuditCallBack fileAuditCallBack, ref FileAuditClient fileAuditClient)
         {
             // A new instance on every call; DefaultInstance and InProcess are left untouched.
-            IFileAudit fileAudit = new FileAudit(new FileAuditInProcessCallBackProvider(fileAuditCallBack));
+            FileAudit fileAudit = new FileAudit(new FileAuditInProcessCallBackProvider(fileAuditCallBack));
+            // No service scheduler has run for this instance: its database settings come from the
+            // options, as the scheduler's first pass sets them.
+            fileAudit.SyncDatabaseConnectionSettings = new DatabaseHelper.SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
 
             if (fileAuditClient == null)
             {

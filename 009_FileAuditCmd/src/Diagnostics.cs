@@ -590,9 +590,9 @@ namespace FileAuditCmd
         {
             try
             {
-                // CodeBase is a file URI, so it is converted through Uri to get a local directory
-                // path before FileAuditMetro.exe is looked up beside this tool.
-                string filePath = Path.Combine(new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)).LocalPath, @"FileAuditMetro.exe");
+                // CodeBase is a file URI, so it is converted through Uri to get a local path
+                // before FileAuditMetro.exe is looked up beside this tool.
+                string filePath = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), @"FileAuditMetro.exe");
 
                 if (!File.Exists(filePath))
                 {

@@ -106,6 +106,18 @@ namespace FileAuditCmd
         /// </summary>
         public static void ScanFolders(IFileAudit fileAudit)
         {
+            // ScanFolderSync waits for a completion that an unlicensed engine, or one without an
+            // on-premise path, never gives, as Diagnostics scans only a licensed server.
+            if (!fileAudit.IsLicenseOk)
+            {
+                Console.WriteLine("No scan: the license is not valid ({0}).", fileAudit.LicenseStatus);
+                return;
+            }
+            if (fileAudit.OnPremisePaths.Count == 0)
+            {
+                Console.WriteLine("No scan: no audited paths to scan.");
+                return;
+            }
             Console.WriteLine("Scanning the configured folders...");
             fileAudit.ScanFolderSync(true, true, true);
             Console.WriteLine("Scan done.");
