@@ -123,7 +123,7 @@ namespace Security.Tests.Cmd
 			Assert.Contains("Events since 7 days in the database: 2", output);
 			Assert.Contains("Configured paths for " + server, output);
 			Assert.Contains("Server '" + server + "'", output);
-			Assert.Contains("License status:", output);
+			Assert.Contains("License type: ", output);
 			Assert.Equal(new[] { "alice", "bob" }, File.ReadAllLines(Path.Combine(dataFolder, "LicUsr.csv")));
 			Assert.Contains("Records: 2", File.ReadAllText(Path.Combine(dataFolder, "Diagnostics.txt")));
 		}
