@@ -117,8 +117,8 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                         str = "NOT NULL PRIMARY KEY AUTO_INCREMENT";
                         break;
                     case SqlGenerator.DbImplementation.SQLite:
-                        // SQLite accepts AUTOINCREMENT only on an INTEGER PRIMARY KEY column, so
-                        // the type mapping for this field must produce INTEGER.
+                        // SQLite accepts AUTOINCREMENT only on an INTEGER PRIMARY KEY column: the
+                        // field is created as a LongInteger, which maps to INTEGER.
                         str = "PRIMARY KEY AUTOINCREMENT";
                         break;
                     // Engines not listed get the SQL Server form.
@@ -131,7 +131,8 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                 str = dbImplementation == SqlGenerator.DbImplementation.SQLServer ? "NULL" : "NULL UNIQUE";
             else if (_Constraint == TableDefinition.FieldConstraint.UniqueNotNullable)
                 str = "NOT NULL UNIQUE";
-            return string.Format("{0} {1} {2}", SqlGenerator.EncodeField(_FieldName, dbImplementation), SqlGenerator.GetDbImplementationType(_FieldType, dbImplementation, _FieldLength), str);
+            TableDefinition.FieldType fieldType = _Constraint == TableDefinition.FieldConstraint.AutoNumber && dbImplementation == SqlGenerator.DbImplementation.SQLite ? TableDefinition.FieldType.LongInteger : _FieldType;
+            return string.Format("{0} {1} {2}", SqlGenerator.EncodeField(_FieldName, dbImplementation), SqlGenerator.GetDbImplementationType(fieldType, dbImplementation, _FieldLength), str);
         }
 
         /// <summary>

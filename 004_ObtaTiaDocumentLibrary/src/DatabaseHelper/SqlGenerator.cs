@@ -199,7 +199,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                     {
                         case DbImplementation.MsAccess: return "LONG";
                         case DbImplementation.SqlServer:
-                        case DbImplementation.MySql: return "INT";
+                        case DbImplementation.MySql:
+                        // SQLite hands an INT column back as Int32, an INTEGER one as Int64.
+                        case DbImplementation.SQLite: return "INT";
                         default: return "INTEGER";
                     }
                 case TableDefinition.FieldType.LongInteger:

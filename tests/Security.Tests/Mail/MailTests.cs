@@ -209,7 +209,7 @@ namespace Security.Tests.Mail
             }
         });
 
-        [Fact(Skip = "Waits for Integer columns to read back as Int32 from SQLite (SqlGenerator/FieldDefinition in 004): FileAccessFieldTranslator casts AccessId and Accepted to int")]
+        [Fact]
         public void AnAutomaticReportRunAsItsTaskWritesItsRowsAndMailsThem() => AsInTheService(() =>
         {
             using (var server = new LocalSmtpReceiver())
