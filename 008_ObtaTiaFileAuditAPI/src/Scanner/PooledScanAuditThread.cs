@@ -18,6 +18,15 @@ namespace ObtaTia.FileAuditAPI.Scanner
         /// </summary>
         protected override void ProcessDataSet(ref DataSet dataSet, bool createNew)
         {
+            // The position reached is kept as stored, so that the next data sets update its row
+            // rather than add it again.
+            DataTable lastScannedEvents = GetPooledAuditDataBaseThreadPool().LastScannedEvents;
+            lock (lastScannedEvents)
+            {
+                lastScannedEvents.Merge(dataSet.Tables["FA_LastEvents"]);
+                lastScannedEvents.AcceptChanges();
+            }
+
             // The item is marked as the last one when no new DataSet follows; the first-batch flag
             // is read before it is cleared below.
             _DataBaseThreadPool.Produce(new DataSetItem(dataSet, _ComputerName, !createNew, _FirstDataSet));
@@ -65,7 +74,9 @@ namespace ObtaTia.FileAuditAPI.Scanner
         private DataSet NewDataSet()
         {
             DataSet dataSet = _DbDef.CreateDataSet(0);
-            dataSet.Tables["FA_LastEvents"].Merge(GetPooledAuditDataBaseThreadPool().LastScannedEvents);
+            DataTable lastScannedEvents = GetPooledAuditDataBaseThreadPool().LastScannedEvents;
+            lock (lastScannedEvents)
+                dataSet.Tables["FA_LastEvents"].Merge(lastScannedEvents);
             return dataSet;
         }
 

@@ -45,7 +45,7 @@ namespace Security.Tests.Engine
         /// <summary>
         /// The engine runs as the service runs it, away from the test's synchronization context.
         /// </summary>
-        private static void AsInTheService(Action action)
+        internal static void AsInTheService(Action action)
         {
             System.Threading.Tasks.Task.Run(action).GetAwaiter().GetResult();
         }

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using NativeLibrary;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAccessLibrary;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditAPI.Scanner;
+using Xunit;
+
+namespace Security.Tests.Engine
+{
+    /// <summary>
+    /// The real-time monitor below its licence check: the Security-log agent's records of an
+    /// audited temporary folder go through the engine's access-event engine and database pool into
+    /// FA_Events of the SQLite default database.
+    /// </summary>
+    [Collection("Native host")]
+    public class MonitorTests : IDisposable
+    {
+        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "monitor-" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly string server = Environment.MachineName;
+
+        public MonitorTests()
+        {
+            Global.InitCulture();
+            Global.CommonApplicationDataFolder = dataFolder;
+            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
+        }
+
+        public void Dispose()
+        {
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+        }
+
+        private static object Create(string typeName, params object[] args)
+        {
+            return Activator.CreateInstance(typeof(FileAudit).Assembly.GetType("ObtaTia.FileAuditAPI.Scanner." + typeName, true), args);
+        }
+
+        private static DataRow[] Events(DbConnectionEx cnx)
+        {
+            return new DatabaseDefinition().FA_Events.LoadTable(cnx).Select();
+        }
+
+        [Fact]
+        public void AccessesSeenByTheAgentReachFAEvents() => EngineTests.AsInTheService(() =>
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(dataFolder, "Audited")).FullName;
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            DatabaseConnectionSettings dbSettings = fileAudit.SyncDatabaseConnectionSettings.DatabaseConnectionSettings;
+            using (DbConnectionEx cnx = dbSettings.GetConnectionEx())
+            {
+                new DatabaseDefinition().CreateTables(cnx);
+                // The scheduler's step before it starts the monitor.
+                PooledDataBaseThread.CacheMaxPathLength(cnx);
+            }
+
+            Assert.True(PathManager.EnableObjectAudit(server));
+            Assert.True(PathManager.ConfigureNtfsAudit(server, folder, true));
+            WindowsHost.SecurityLog.Open(server);
+
+            // As StartMonitor builds it, with no licensed computer: the computer's thread is run
+            // at the step that follows the licence check.
+            var config = new ScanAuditConfig
+            {
+                ConnectionString = dbSettings.ConnectionString, DatabaseProvider = dbSettings.DatabaseProvider, RealTime = true,
+                TargetItems = new NetworkItem[] { new NetComputerItem(server) }, ThreadCount = 1, ExcludedExtensions = new[] { "tmp" }
+            };
+            var stop = new ManualResetEvent(false);
+            var dbPool = (DataBaseThreadPool)Create("AuditDataBaseThreadPool", dbSettings, 1, 0, config, new AccessEventDispatcher(fileAudit));
+            object engines = Create("AccessEventEngines");
+            var scanPool = (ScanThreadPool)Create("ScanAuditThreadPool", 1, dbPool, config, stop, SqlGenerator.DbImplementation.SQLite, engines);
+            scanPool.IniConfiguration = config.AgentConfiguration;
+            using (DbConnectionEx cnx = dbSettings.GetConnectionEx())
+                scanPool.LastScannedEvents = new DatabaseDefinition().FA_LastEvents.LoadTable(cnx);
+            var thread = (PooledConnectionThread)scanPool.GetWorkerThread(0);
+            typeof(PooledConnectionThread).GetField("_ComputerName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(thread, server);
+            typeof(PooledConnectionThread).GetField("_ConnectionItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(thread, new ConnectionItem(server, 0));
+            Exception failure = null;
+            var monitor = new Thread(() =>
+            {
+                try { typeof(PooledConnectionThread).GetMethod("Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(thread, null); }
+                catch (TargetInvocationException ex) { failure = ex.InnerException; }
+            });
+            dbPool.Start();
+            monitor.Start();
+            try
+            {
+                File.WriteAllText(Path.Combine(folder, "skipped.tmp"), "x");
+                File.WriteAllText(Path.Combine(folder, "budget.xlsx"), "x");
+                Thread.Sleep(1500);
+                File.AppendAllText(Path.Combine(folder, "budget.xlsx"), "more");
+                // Older than the stand-in's two seconds, the file moved is taken as renamed.
+                Thread.Sleep(2500);
+                File.Move(Path.Combine(folder, "budget.xlsx"), Path.Combine(folder, "budget-2027.xlsx"));
+                Thread.Sleep(1500);
+                File.Delete(Path.Combine(folder, "budget-2027.xlsx"));
+
+                DataRow[] rows = new DataRow[0];
+                using (DbConnectionEx cnx = dbSettings.GetConnectionEx())
+                    for (int i = 0; i < 300 && !rows.Any(r => (string)r["FileName"] == Path.Combine(folder, "budget-2027.xlsx")); i++)
+                    {
+                        Thread.Sleep(100);
+                        rows = Events(cnx);
+                    }
+
+                AccessEvent[] events = rows.Select(AccessEvent.FromRow).Where(e => e.FileName.StartsWith(folder)).ToArray();
+                Assert.Contains(events, e => e.FileName.EndsWith("budget.xlsx") && e.AccessType == AccessType.Creation);
+                Assert.Contains(events, e => e.FileName.EndsWith("budget.xlsx") && e.AccessType == AccessType.Write);
+                Assert.Contains(events, e => e.FileName.EndsWith("budget.xlsx") && e.AccessType == AccessType.Rename);
+                Assert.Contains(events, e => e.FileName.EndsWith("budget-2027.xlsx") && e.AccessType == AccessType.Delete);
+                Assert.DoesNotContain(events, e => e.FileName.EndsWith(".tmp"));
+                Assert.All(events, e => Assert.Equal(server, e.ServerName));
+            }
+            finally
+            {
+                // As ScanAuditEngine.StopRealTime(true) stops the monitor.
+                stop.Set();
+                engines.GetType().GetMethod("PauseAll").Invoke(engines, new object[] { true });
+                Assert.True(monitor.Join(30000));
+                Assert.Null(failure);
+                dbPool.Stop();
+                Assert.True(dbPool.WaitStopped(30000));
+                PathManager.RemoveNtfsAudit(server, folder, true);
+            }
+
+            // The last record read is where the next start resumes.
+            using (DbConnectionEx cnx = dbSettings.GetConnectionEx())
+            {
+                DataRow lastEvent = new DatabaseDefinition().FA_LastEvents.LoadTable(cnx).Select().Single(r => (string)r["Computer"] == server);
+                Assert.Equal(WindowsHost.SecurityLog.Read(server).Last().RecordNumber, Convert.ToInt64(lastEvent["RecordNumber"]));
+            }
+        });
+    }
+}
