@@ -496,7 +496,7 @@ namespace ObtaTia.FileAuditAPI
                     lock (ScanEngineLock)
                     {
                         TraceLog.TraceInformation("CompactDatabase - ScanEngine Lock Acquired.");
-                        StopMonitor();
+                        IList<string> monitoredComputers = StopMonitor();
 
                         TraceLog.TraceInformation("CompactDatabase - Acquiring ScanScanEngineLock Lock.");
                         lock (ScanScanEngineLock)
@@ -524,12 +524,13 @@ namespace ObtaTia.FileAuditAPI
                             }
                             catch (Exception ex)
                             {
-                                // A failed compact is only traced. The code still continues with
-                                // ScanLocalMachine.
+                                // A failed compact is only traced. The code still restarts the
+                                // monitoring it stopped.
                                 Trace.TraceError("Compacting database {0} {1}", ex.Message, ex.InnerException == null ? string.Empty : ex.InnerException.Message);
                             }
 
-                            ScanLocalMachine();
+                            if (monitoredComputers != null)
+                                ScanLocalMachine();
                         }
                         TraceLog.TraceInformation("CompactDatabase - ScanScanEngineLock Lock Released.");
                     }

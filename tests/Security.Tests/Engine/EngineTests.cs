@@ -9,7 +9,9 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.Alerts;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditAPI.MonitorRules;
 using ObtaTia.FileAuditAPI.Scanner;
 using Xunit;
 
@@ -49,6 +51,135 @@ namespace Security.Tests.Engine
         {
             System.Threading.Tasks.Task.Run(action).GetAwaiter().GetResult();
         }
+
+        /// <summary>
+        /// The engine as the scheduler's first pass leaves it: its database settings from the
+        /// options and the database checked, created at the current schema where it has no table.
+        /// </summary>
+        private FileAudit NewEngineWithItsDatabase()
+        {
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            typeof(FileAudit).GetMethod("SyncDatabaseVersionWithServiceEx", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fileAudit, null);
+            return fileAudit;
+        }
+
+        private AccessEvent Access(string user, AccessType accessType, DateTime time, string file = @"D:\Shares\Finance\budget.xlsx")
+        {
+            return new AccessEvent
+            {
+                ServerName = server, FileName = file, UserName = user, DomainName = "CORP", Process = "excel.exe", Accepted = true,
+                AccessType = accessType, AccessMask = AccessMask.WRITE_DATA, AccessTime = time, RecNumber = time.Ticks, ObjectType = FileSystemObjectType.File
+            };
+        }
+
+        private void Store(params AccessEvent[] accessEvents)
+        {
+            var definition = new DatabaseDefinition();
+            DataTable events = definition.FA_Events.GetTable();
+            foreach (AccessEvent accessEvent in accessEvents)
+            {
+                // The columns the engine's AccessEventEngine writes.
+                DataRow row = events.NewRow();
+                row["Computer"] = accessEvent.ServerName;
+                row["FileName"] = accessEvent.FileName;
+                row["UserAccount"] = accessEvent.UserName;
+                row["DomainName"] = accessEvent.DomainName;
+                row["Process"] = accessEvent.Process;
+                row["Accepted"] = accessEvent.Accepted;
+                row["AccessRights"] = (int)accessEvent.AccessMask;
+                row["AccessId"] = (int)accessEvent.AccessType;
+                row["RecordNumber"] = accessEvent.RecNumber;
+                row["EventTime"] = accessEvent.AccessTime;
+                row["ObjectType"] = (int)accessEvent.ObjectType;
+                events.Rows.Add(row);
+            }
+            using (DbConnectionEx cnx = OpenDatabase())
+                definition.FA_Events.UpdateTable(cnx, events);
+        }
+
+        [Fact]
+        public void AuditedPathsServersAndMonitorRulesAreSavedInDefaultXmlAndReloaded() => AsInTheService(() =>
+        {
+            var fileAudit = new FileAudit();
+            Assert.Equal("System.Data.SQLite", fileAudit.Options.DatabaseProvider);
+            Assert.Contains(Global.DefaultDatabase, fileAudit.Options.ConnectionString);
+
+            var finance = new AuditedPath(server, @"D:\Shares\Finance");
+            fileAudit.SetConfiguredPath(finance);
+            fileAudit.AddServerToSchedule(server);
+            var rule = new MonitorRule { Name = "Finance deletions", AccessTypes = AccessTypeFilter.Delete, UserAccount = "alice" };
+            rule.AddPath(finance);
+            fileAudit.SetMonitorRule(rule);
+            fileAudit.SaveToFile();
+            Assert.True(File.Exists(Path.Combine(dataFolder, "Default.xml")));
+
+            var reloaded = new FileAudit();
+            Assert.Contains(reloaded.ConfiguredPaths, p => p.UniqueId == finance.UniqueId);
+            Assert.Contains(reloaded.ScheduledServers, s => string.Equals(s.NetBIOSName, server, StringComparison.OrdinalIgnoreCase));
+            MonitorRule again = reloaded.FindMonitorRule("Finance deletions");
+            Assert.Equal(AccessTypeFilter.Delete, again.AccessTypes);
+            Assert.Equal("alice", again.UserAccount);
+            Assert.True(again.ContainsPath(finance));
+            Assert.Equal("System.Data.SQLite", reloaded.Options.DatabaseProvider);
+        });
+
+        [Fact]
+        public void StoredEventsComeBackThroughAUserAndTimeFilter() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            using (DbConnectionEx cnx = OpenDatabase())
+                Assert.Equal(DatabaseDefinition.ProductDatabaseVersionNumber, DatabaseDefinition.GetDatabaseVersion(cnx));
+
+            DateTime now = DateTime.Now;
+            Store(Access("alice", AccessType.Write, now.AddHours(-2)), Access("bob", AccessType.Write, now.AddHours(-1)),
+                Access("alice", AccessType.Delete, now.AddDays(-10)));
+
+            var filter = new AccessEventFilter { UserAccount = "alice", FromDaysFromToday = 2 };
+            DataTable rows = fileAudit.GetFilteredAccessEvents(filter);
+
+            AccessEvent found = AccessEvent.FromRow(rows.Rows.Cast<DataRow>().Single());
+            Assert.Equal("alice", found.UserName);
+            Assert.Equal(AccessType.Write, found.AccessType);
+        });
+
+        [Fact]
+        public void AMonitorRuleThatMatchesAnAccessWritesAnAlert() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            fileAudit.Options.AlertSendingMode = AlertSendingMode.SendAlertsToReport;
+            var rule = new MonitorRule { Name = "Deletions by alice", AccessTypes = AccessTypeFilter.Delete, UserAccount = "alice" };
+            rule.AddPath(new AuditedPath(server, @"D:\Shares\Finance"));
+            fileAudit.SetMonitorRule(rule);
+
+            DateTime now = DateTime.Now;
+            fileAudit.ManageAlertExecution(Access("alice", AccessType.Write, now));
+            fileAudit.ManageAlertExecution(Access("bob", AccessType.Delete, now));
+            fileAudit.ManageAlertExecution(Access("alice", AccessType.Delete, now));
+
+            using (DbConnectionEx cnx = OpenDatabase())
+            {
+                DataRow alert = new DatabaseDefinition().FA_Alert.LoadTable(cnx).Rows.Cast<DataRow>().Single();
+                Assert.Equal("Deletions by alice", alert["AlertName"]);
+                Assert.Equal("alice", alert["UserName"]);
+            }
+        });
+
+        [Fact]
+        public void TheCleanerRemovesTheEventsOlderThanItsLimit() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            DateTime now = DateTime.Now;
+            Store(Access("alice", AccessType.Write, now.AddDays(-40)), Access("alice", AccessType.Write, now.AddDays(-1)));
+
+            fileAudit.CleanEvents(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveOlderThan, 30);
+
+            using (DbConnectionEx cnx = OpenDatabase())
+            {
+                DataRow kept = new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows.Cast<DataRow>().Single();
+                Assert.True((DateTime)kept["EventTime"] > now.AddDays(-2));
+            }
+        });
 
         [Fact]
         public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
