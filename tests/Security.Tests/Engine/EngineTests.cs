@@ -125,6 +125,21 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void AnUnreadableDefaultXmlGivesWayToThePreviousSave() => AsInTheService(() =>
+        {
+            var fileAudit = new FileAudit();
+            fileAudit.SetMonitorRule(new MonitorRule { Name = "First" });
+            fileAudit.SaveToFile();
+            fileAudit.SetMonitorRule(new MonitorRule { Name = "Second" });
+            fileAudit.SaveToFile();
+            File.WriteAllText(Path.Combine(dataFolder, "Default.xml"), "<Configuration");
+
+            var reloaded = new FileAudit();
+            Assert.NotNull(reloaded.FindMonitorRule("First"));
+            Assert.Null(reloaded.FindMonitorRule("Second"));
+        });
+
+        [Fact]
         public void StoredEventsComeBackThroughAUserAndTimeFilter() => AsInTheService(() =>
         {
             FileAudit fileAudit = NewEngineWithItsDatabase();
@@ -157,12 +172,10 @@ namespace Security.Tests.Engine
             fileAudit.ManageAlertExecution(Access("bob", AccessType.Delete, now));
             fileAudit.ManageAlertExecution(Access("alice", AccessType.Delete, now));
 
-            using (DbConnectionEx cnx = OpenDatabase())
-            {
-                DataRow alert = new DatabaseDefinition().FA_Alert.LoadTable(cnx).Rows.Cast<DataRow>().Single();
-                Assert.Equal("Deletions by alice", alert["AlertName"]);
-                Assert.Equal("alice", alert["UserName"]);
-            }
+            Alert alert = fileAudit.Alerts.Single();
+            Assert.Equal("Deletions by alice", alert.AlertName);
+            Assert.Equal("alice", alert.UserName);
+            Assert.Equal(AccessTypeFilter.Delete, alert.AccessType);
         });
 
         [Fact]
