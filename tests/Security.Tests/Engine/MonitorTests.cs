@@ -68,13 +68,12 @@ namespace Security.Tests.Engine
             Assert.True(PathManager.ConfigureNtfsAudit(server, folder, true));
             WindowsHost.SecurityLog.Open(server);
 
-            // As StartMonitor builds it, with no licensed computer: the computer's thread is run
-            // at the step that follows the licence check.
-            var config = new ScanAuditConfig
-            {
-                ConnectionString = dbSettings.ConnectionString, DatabaseProvider = dbSettings.DatabaseProvider, RealTime = true,
-                TargetItems = new NetworkItem[] { new NetComputerItem(server) }, ThreadCount = 1, ExcludedExtensions = new[] { "tmp" }
-            };
+            // The configuration StartMonitor builds from the options; with no licensed computer,
+            // the computer's thread is run at the step that follows the licence check.
+            fileAudit.Options.ExcludedExtensions = new[] { ".tmp" };
+            var config = (ScanAuditConfig)typeof(FileAudit).GetMethod("CreateScanAuditConfigFromServerNames", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(fileAudit, new object[] { new List<string> { server } });
+            config.RealTime = true;
             var stop = new ManualResetEvent(false);
             var dbPool = (DataBaseThreadPool)Create("AuditDataBaseThreadPool", dbSettings, 1, 0, config, new AccessEventDispatcher(fileAudit));
             object engines = Create("AccessEventEngines");
