@@ -280,10 +280,10 @@ namespace ObtaTia.FileAccessLibrary
 				UserName = (string)row["UserAccount"],
 				DomainName = row["DomainName"] is string ? (string)row["DomainName"] : null,
 				Process = row["Process"] is string ? (string)row["Process"] : null,
-				Accepted = Convert.ToInt32(row["Accepted"]) == 1,
-				AccessMask = (AccessMask)(row["AccessRights"] is DBNull ? 0 : Convert.ToInt32(row["AccessRights"])),
-				Privileges = row["Privileges"] is DBNull ? 0 : (uint)Convert.ToInt32(row["Privileges"]),
-				AccessType = (AccessType)Convert.ToInt32(row["AccessId"]),
+				Accepted = (int)row["Accepted"] == 1,
+				AccessMask = (AccessMask)(row["AccessRights"] is int ? (int)row["AccessRights"] : 0),
+				Privileges = row["Privileges"] is int ? (uint)((int)row["Privileges"]) : 0,
+				AccessType = (AccessType)(int)row["AccessId"],
 
 				// hack people!
 				RecNumber =
@@ -291,7 +291,7 @@ namespace ObtaTia.FileAccessLibrary
 
 				AccessTime = (DateTime)row["EventTime"],
 				AccessLocalTime = row["EventLocalTime"] is DateTime ? (DateTime)row["EventLocalTime"] : DateTime.MinValue,
-				ObjectType = (FileSystemObjectType)(row["ObjectType"] is DBNull ? 0 : Convert.ToInt32(row["ObjectType"])),
+				ObjectType = (FileSystemObjectType)(row["ObjectType"] is int ? (int)row["ObjectType"] : 0),
 				ClientAddress = row["ClientAddress"] is string ? (string)row["ClientAddress"] : null,
 				LogonId = row["LogonId"] is string ? (string)row["LogonId"] : null,
 				ClientName = row["ClientName"] is string ? (string)row["ClientName"] : null,

@@ -145,25 +145,25 @@ namespace ObtaTia.FileAuditAPI.Alerts
         public Alert FromRow(DataRow row)
         {
             Alert ret = new Alert();
-            ret.AccessType = (AccessTypeFilter)Convert.ToInt32(row["AccessType"]);
+            ret.AccessType = (AccessTypeFilter)row["AccessType"];
             ret.AlertName = row.IsNull("AlertName") ? string.Empty : (string)row["AlertName"];
             ret.AlertTime = (DateTime)row["AlertTime"];
-            ret.AlertType = (AlertType)Convert.ToInt32(row["AlertType"]);
+            ret.AlertType = (AlertType)row["AlertType"];
             ret.ClientAddress = ((string)row["ClientAddress"]).Split(new string[] { "\n" }, StringSplitOptions.None).ToList();
             ret.ClientName = ((string)row["ClientName"]).Split(new string[] { "\n" }, StringSplitOptions.None).ToList();
             ret.DomainName = row.IsNull("DomainName") ? string.Empty : (string)row["DomainName"];
             ret.MailRecipient = ((string)row["MailRecipient"]).Split(new string[] { "\n" }, StringSplitOptions.None).ToList();
             ret.Path = ((string)row["Path"]).Split(new string[] { "\n" }, StringSplitOptions.None).ToList();
             ret.ServerName = row.IsNull("ServerName") ? string.Empty : (string)row["ServerName"];
-            ret.Status = (AccessStatus)Convert.ToInt32(row["Status"]);
+            ret.Status = (AccessStatus)row["Status"];
             ret.UserName = row.IsNull("UserName") ? string.Empty : (string)row["UserName"];
             ret.Script = ((string)row["Script"]).Split(new string[] { "\n" }, StringSplitOptions.None).ToList();
             if (ret.AlertType == Alerts.AlertType.SingleAlert)
                 ret.Process = row.IsNull("Process") ? string.Empty : (string)row["Process"];
             if (ret.AlertType == Alerts.AlertType.MassAlert)
             {
-                ret.EffectiveCount = row.IsNull("EffectiveCount") ? 0 : Convert.ToInt32(row["EffectiveCount"]);
-                ret.EffectiveTimePeriodInSec = row.IsNull("EffectiveTimePeriodInSec") ? 0 : Convert.ToInt32(row["EffectiveTimePeriodInSec"]);
+                ret.EffectiveCount = row.IsNull("EffectiveCount") ? 0 : (int)row["EffectiveCount"];
+                ret.EffectiveTimePeriodInSec = row.IsNull("EffectiveTimePeriodInSec") ? 0 : (int)row["EffectiveTimePeriodInSec"];
             }
             return ret;
         }
