@@ -28,6 +28,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 				new FAFieldDefinition("ObjectType", FieldType.Integer),
 				new FAFieldDefinition("ClientAddress", FieldType.VarChar, 254),
 				new FAFieldDefinition("LogonId", FieldType.VarChar, 254),
+				// The reports read the events in blocks of Ids (RealTimeAccessEventFilter).
+				new FAFieldDefinition("Id", FieldType.Integer, FieldConstraint.AutoNumber),
 				new FAFieldDefinition("ClientName", FieldType.VarChar, 254, DbVersion.v4),
 				new FAFieldDefinition("UniqueId", FieldType.VarChar, 254, DbVersion.v520),
 				new FAFieldDefinition("OldFileName", FieldType.VarChar, 254, DbVersion.v520),
