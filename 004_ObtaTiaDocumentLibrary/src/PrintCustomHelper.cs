@@ -693,7 +693,9 @@ namespace ObtaTia.DocumentLibrary
         {
             All = 0,// Print chart and grid
             OnlyDatas = 1,
-            OnlyCharts=2
+            OnlyCharts=2,
+            // the report forms' exports: their grid alone
+            NoPrinting = OnlyDatas, ExportOnly = OnlyDatas
         }
         #endregion
     }

@@ -31,6 +31,8 @@ namespace ObtaTia.FileAuditAPI
 		CheckedOut = 21,
 		CheckedOutDiscarded = 22,
 		Destroy = 23,
+		// the "all accesses" entry of the report forms' access type lists; no event has it
+		All = 24,
 
 		DeleteFile = Delete,
 		ChangeOwner = Ownership,

@@ -138,7 +138,10 @@ namespace ObtaTia.FileAuditAPI
 		File,
 		Mask,
 		FileOrFolder,
-		NotFound
+		NotFound,
+		// the names the report forms use
+		Wildcard = Mask,
+		UniversalNamingConvention = Share
 	}
 
 	public enum DataReaderValueType

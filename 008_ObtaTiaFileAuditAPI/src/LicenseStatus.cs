@@ -20,6 +20,11 @@ namespace ObtaTia.FileAuditAPI
         Offline,
         OfflineButStillRuns,
         Deactivated,
-        Invalid
+        Invalid,
+        Pending,
+        MaintenanceNotChecked,
+        InternetRequired,
+        PendingVerification,
+        CloudLicenseRevoked
     }
 }

@@ -53,6 +53,8 @@ namespace DevExpress.Utils.Menu
     public class DXMenuItemCollection : List<DXMenuItem>
     {
         public new DXMenuItem Add(DXMenuItem item) { base.Add(item); return item; }
+        /// <summary>The item with this caption, or null.</summary>
+        public DXMenuItem this[string caption] { get { return Find(i => i.Caption == caption); } }
     }
 
     public class DXSubMenuItem : DXMenuItem

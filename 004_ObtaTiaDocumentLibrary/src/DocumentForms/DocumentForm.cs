@@ -32,7 +32,9 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         {
             ConfigAndDoc, ConfigOnly, DocOnly,
             // the names of the scheduler screen
-            GenericView = ConfigAndDoc, SectionView = ConfigOnly
+            GenericView = ConfigAndDoc, SectionView = ConfigOnly,
+            // the names of the report forms
+            Main = ConfigAndDoc, SectionsOnly = ConfigOnly, FormOnly = DocOnly
         }
 
         #endregion Enums

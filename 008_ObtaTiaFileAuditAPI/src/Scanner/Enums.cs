@@ -51,6 +51,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
 	{
 		Pending = 1,
 		Running = 2,
-		Done = 3
+		Done = 3,
+		Success = Done
 	}
 }

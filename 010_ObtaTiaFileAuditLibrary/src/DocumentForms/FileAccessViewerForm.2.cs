@@ -771,7 +771,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 {
                     foreach (DataRow row in available)
                     {
-                        customGridControlAccesses.Add(row);
+                        AddRowPostHandler(row);
                     }
                 }));
             }

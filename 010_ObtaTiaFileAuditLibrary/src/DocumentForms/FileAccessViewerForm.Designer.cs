@@ -218,7 +218,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroCalendarViewer.EndModeSelected = true;
 			this.metroCalendarViewer.EndRelativeDate = 0;
 			this.metroCalendarViewer.Name = "metroCalendarViewer";
-			this.metroCalendarViewer.SelectedPredefinedPeriod = MetroCalendarControl.PredefinedPeriod.Tomorrow;
+			this.metroCalendarViewer.SelectedPredefinedPeriod = MetroCalendarControl.PredefinedPeriod.Today;
 			this.metroCalendarViewer.Closed += new ClosedEventHandler(this.ChkDateRelative_ClosedEventHandler);
 			resources.ApplyResources(this.buttonEditFind, "buttonEditFind");
 			this.buttonEditFind.Name = "buttonEditFind";

@@ -209,7 +209,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// FilePermission item and the CloudMode header. If no FilePermission value exists,
 			// cloudItemIndex stays -1 and Insert throws.
 			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.Created, Access.AccessTypeIds[(int)AccessType.Created], CheckState.Checked, true));
-			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.All, Access.AccessTypeIds[AccessType.All], CheckState.Checked, true));
+			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.All, FileAuditLibrary.Properties.Resources.All, CheckState.Checked, true));
 		}
 
 		public FileAccessViewerForm(IFileAudit fileAudit, FileAuditCallBack fileAuditCallBack, IFileAuditMainForm fileAuditMainForm)

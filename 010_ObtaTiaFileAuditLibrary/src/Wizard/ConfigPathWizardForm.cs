@@ -293,6 +293,15 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         }
 
         bool canClickNext = false;
+
+        /// <summary>
+        /// While a step is being processed Next and Finish wait; otherwise Next follows the checks.
+        /// </summary>
+        private void UpdateProcessState(bool inProcess)
+        {
+            metroNoBorderButtonNext.Enabled = !inProcess && canClickNext;
+            metroNoBorderButtonFinish.Enabled = !inProcess;
+        }
         #region Page Action Click Next
         /// <summary>
         /// Setting this also enables or disables Next and switches the status line between "items

@@ -596,6 +596,7 @@ namespace DevExpress.XtraBars
         public BarItemAppearance MenuAppearance { get; } = new BarItemAppearance();
         public bool Visible { get { return strip != null && strip.Visible; } }
         public IPopup IPopup { get { return new IPopup(this); } }
+        internal ContextMenuStrip Strip { get { return strip; } }
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
@@ -647,6 +648,8 @@ namespace DevExpress.XtraBars
         private readonly PopupMenu menu;
         internal IPopup(PopupMenu menu) { this.menu = menu; }
         public void ClosePopup() { menu.HidePopup(); }
+        /// <summary>The control that shows the open menu.</summary>
+        public Control CustomControl { get { return menu.Strip; } }
     }
 
     /// <summary>A panel shown as a drop-down at a screen point.</summary>
@@ -655,6 +658,8 @@ namespace DevExpress.XtraBars
         private ToolStripDropDown dropDown;
         public PopupControlContainer() { Visible = false; }
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarManager Manager { get; set; }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }

@@ -72,6 +72,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonImageOptions ImageOptions { get; set; }
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; Owner?.OnButtonsChanged(); } }
         public int Index { get { return Owner == null ? -1 : Owner.Buttons.IndexOf(this); } }
+        public event EventHandler Click;
+        internal void RaiseClick(object editor) { Click?.Invoke(this, EventArgs.Empty); }
 
         internal string DisplayCaption
         {

@@ -18,6 +18,9 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        private string htmlText;
+        /// <summary>The caption with its formatting tags; the title bar shows its plain text.</summary>
+        public string HtmlText { get { return htmlText; } set { htmlText = value; Text = Regex.Replace(value ?? string.Empty, "<[^>]*>", string.Empty); } }
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
         private AppearanceObject appearance;
@@ -517,6 +520,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        public ListBoxDrawItemEventArgs(Graphics graphics, AppearanceObject appearance, Rectangle bounds, object item, int index)
+        { Graphics = graphics; Appearance = appearance; Bounds = bounds; Item = item; Index = index; }
+        public Graphics Graphics { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public object Item { get; private set; }
+        public int Index { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
     /// <summary>A CheckedListBox showing a CheckedListBoxItemCollection; checking an item updates its CheckState.</summary>
     public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
@@ -542,6 +558,8 @@ namespace DevExpress.XtraEditors
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new CheckedListBoxItemCollection Items { get { return items; } }
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        /// <summary>Raised for each item painted by a list that draws its items.</summary>
+        public new event ListBoxDrawItemEventHandler DrawItem;
 
         private void SyncItems()
         {

@@ -171,6 +171,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             ButtonPressed?.Invoke(sender, new ButtonPressedEventArgs(button));
             ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
+            button.RaiseClick(sender);
         }
     }
 

@@ -337,6 +337,8 @@ namespace DevExpress.XtraEditors
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
         public bool AllowDrag { get; set; }
+        /// <summary>Tiles show their text with its formatting tags taken out (see the painting below).</summary>
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool AllowDragTilesBetweenGroups { get; set; }
         public bool AllowItemHover { get; set; } = true;
         public bool AllowSelectedItem { get; set; }

@@ -50,7 +50,16 @@ namespace DevExpress.XtraGrid
     public class RepositoryItemCollection : CollectionBase
     {
         public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
+        public RepositoryItem this[string name] { get { foreach (RepositoryItem i in List) if (i.Name == name) return i; return null; } }
         public int Add(RepositoryItem item) { return List.Add(item); }
+        /// <summary>Makes and adds the repository item of the editor named ("CheckEdit": RepositoryItemCheckEdit).</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            Type t = typeof(RepositoryItem).Assembly.GetType(typeof(RepositoryItem).Namespace + ".RepositoryItem" + editorName, true);
+            RepositoryItem item = (RepositoryItem)Activator.CreateInstance(t);
+            List.Add(item);
+            return item;
+        }
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) List.Add(i); }
         public bool Contains(RepositoryItem item) { return List.Contains(item); }
     }

@@ -377,7 +377,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         public GridColumn SortedColumns { get { return Columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None); } }
-        public IEnumerable<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex); } }
+        public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); } }
 
         internal DataTable DataTable
         {
@@ -534,8 +534,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { ActiveFilterString = null; }
         public void ClearFindFilter() { FindFilterText = null; }
         public void ApplyFindFilter(string text) { FindFilterText = text; }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
+        public void ShowFindPanel() { IsFindPanelVisible = true; }
+        public void HideFindPanel() { IsFindPanelVisible = false; }
+        public bool IsFindPanelVisible { get; private set; }
         public void ShowEditor() { GridControl?.BeginEdit(true); }
         public void HideEditor() { GridControl?.EndEdit(); }
         public void CloseEditor() { GridControl?.EndEdit(); }
@@ -895,6 +896,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsEditing { get { return GridControl?.IsCurrentCellInEditMode ?? false; } }
         public List<GridColumn> GroupedColumns { get { return Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList(); } }
         public GridViewInfo ViewInfo { get { return (GridViewInfo)GetViewInfo(); } }
+        /// <summary>The column chooser; ShowCustomization opens none here.</summary>
+        public Form CustomizationForm { get { return null; } }
+        /// <summary>The filter panel shows while a column filter is set.</summary>
+        public bool IsShowFilterPanel { get { return !string.IsNullOrEmpty(ActiveFilterString); } }
         public override object GetViewInfo() { return new GridViewInfo(this); }
 
         protected override void OnGridControlChanged()
@@ -1033,11 +1038,18 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle Rows { get; set; }
         public Rectangle ColumnPanel { get; set; }
         public Rectangle Client { get; set; }
+        public int ColumnTotalWidth { get; set; }
+        public int ColumnPanelWidth { get; set; }
     }
 
     public class GridViewInfo : DevExpress.XtraEditors.ViewInfo.BaseControlViewInfo
     {
-        public GridViewInfo(GridView view) { View = view; }
+        public GridViewInfo(GridView view)
+        {
+            View = view;
+            ViewRects.ColumnTotalWidth = view.VisibleColumns.Sum(c => c.Width);
+            ViewRects.ColumnPanelWidth = view.GridControl?.ClientSize.Width ?? 0;
+        }
         public GridView View { get; private set; }
         public GridViewRects ViewRects { get; } = new GridViewRects();
         public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>();
