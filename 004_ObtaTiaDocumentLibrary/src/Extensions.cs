@@ -65,5 +65,19 @@ namespace ObtaTia.DocumentLibrary {
 			// in the returned values.
 			return r.Matches(value).Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value.Trim()).Where(v => !string.IsNullOrWhiteSpace(v)).ToArray();
 		}
+
+		/// <summary>
+		/// The text shown for a notification level: its resource (Error, Information, Warning), else its name.
+		/// </summary>
+		public static string Translate(this PooledWorkerThread.NotifyLevel level) {
+			return Properties.Resources.ResourceManager.GetString(level.ToString(), Properties.Resources.Culture) ?? level.ToString();
+		}
+
+		/// <summary>
+		/// The text shown for a connection step: its State_ resource, else its name.
+		/// </summary>
+		public static string Translate(this PooledConnectionThread.State state) {
+			return Properties.Resources.ResourceManager.GetString("State_" + state, Properties.Resources.Culture) ?? PooledConnectionThread.GetStateText(state);
+		}
 	}
 }

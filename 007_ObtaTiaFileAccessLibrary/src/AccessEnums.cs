@@ -35,6 +35,7 @@ namespace ObtaTia.FileAuditAPI
 		All = 24,
 
 		DeleteFile = Delete,
+		RemoveFile = Delete,
 		ChangeOwner = Ownership,
 		ChangePermission = Permissions,
 		ChangeEaOrAcl = Permissions,

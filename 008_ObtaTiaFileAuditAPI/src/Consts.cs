@@ -214,7 +214,9 @@ namespace ObtaTia.FileAuditAPI
 		/// <summary>
 		/// All is the five role bits: 0x1 | 0x2 | 0x4 | 0x8 | 0x10 = 0x1F.
 		/// </summary>
-		All = 0x1F
+		All = 0x1F,
+		// not one of the roles: no role grants it
+		DebugMode = 0x20
 	}
 
 	public static class FileAuditRoles

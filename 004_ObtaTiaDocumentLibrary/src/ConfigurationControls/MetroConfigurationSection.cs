@@ -194,7 +194,9 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             Group,
             Executable,
             Extension,
-            None
+            None,
+            // the names the scan options page uses
+            File = Executable, Settings = Extension
         }
 
         #endregion

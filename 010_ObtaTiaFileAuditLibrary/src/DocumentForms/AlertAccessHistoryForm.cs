@@ -30,7 +30,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         public AlertAccessHistoryForm()
         {
             InitializeComponent();
-            InitializeComponent2();
         }
 
         /// <summary>
@@ -42,7 +41,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             : base(fileAudit, fileAuditCallBack, fileAuditMainForm)
         {
             InitializeComponent();
-            InitializeComponent2();
             IsChangedService = false;
         }
 

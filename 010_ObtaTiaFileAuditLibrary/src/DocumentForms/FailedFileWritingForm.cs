@@ -23,7 +23,6 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             : base(fileAudit, fileAuditCallBack, fileAuditMainForm)
         {
             InitializeComponent();
-            InitializeComponent2();
             IsChangedService = false;
         }
 

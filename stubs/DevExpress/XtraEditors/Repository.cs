@@ -150,6 +150,8 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
+        /// <summary>The images that &lt;image=...&gt; tags in the text name.</summary>
+        public object HtmlImages { get; set; }
         public bool AcceptsTab { get; set; }
     }
 

@@ -255,7 +255,7 @@ namespace DevExpress.XtraGrid
         }
 
         public new event EventHandler DataSourceChanged;
-        public event EventHandler ViewRegistered;
+        public event ViewOperationEventHandler ViewRegistered;
 
         public void ForceInitialize() { if (mainView == null) { BaseView v = MainView; } }
         public void BeginUpdate() { updateCount++; }

@@ -888,8 +888,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; }
         public int FooterPanelHeight { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
-        public ScrollVisibilityStyle VertScrollVisibility { get; set; }
-        public ScrollVisibilityStyle HorzScrollVisibility { get; set; }
+        public DevExpress.XtraEditors.ScrollVisibility VertScrollVisibility { get; set; }
+        public DevExpress.XtraEditors.ScrollVisibility HorzScrollVisibility { get; set; }
+        public int DetailVerticalIndent { get; set; }
+        /// <summary>Layout changes of one detail clone go to the others (details are not shown here).</summary>
+        public bool SynchronizeClones { get; set; } = true;
         public int TopRowIndex { get { return GridControl?.FirstDisplayedScrollingRowIndex ?? 0; } set { var g = GridControl; if (g != null && value >= 0 && value < g.Rows.Count) g.FirstDisplayedScrollingRowIndex = value; } }
         public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
@@ -944,6 +947,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseMasterRow(int rowHandle) { }
         public bool GetMasterRowExpanded(int rowHandle) { return false; }
+        public void SetMasterRowExpanded(int rowHandle, string relationName, bool expand) { if (expand) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
         public string GetGroupRowDisplayText(int rowHandle) { return string.Empty; }
         public object GetGroupRowValue(int rowHandle) { return null; }
         public int GetChildRowCount(int rowHandle) { return 0; }
