@@ -457,6 +457,8 @@ namespace DevExpress.XtraEditors
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new ListBoxItemsView Items { get { return new ListBoxItemsView(this); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
+        /// <summary>A list with items has one selected: the first, until another is chosen.</summary>
+        internal void SelectFirstItem() { if (SelectedIndex < 0 && base.Items.Count > 0 && SelectionMode != SelectionMode.None) SelectedIndex = 0; }
         public void UnSelectAll() { ClearSelected(); }
         public object GetItem(int index) { return index >= 0 && index < base.Items.Count ? base.Items[index] : null; }
         public string GetItemText(int index) { return GetItemText(GetItem(index)); }
@@ -470,9 +472,9 @@ namespace DevExpress.XtraEditors
         internal ListBoxItemsView(BaseListBoxControl owner) { this.owner = owner; }
         public int Count { get { return owner.BaseItems.Count; } }
         public object this[int index] { get { return owner.BaseItems[index]; } set { owner.BaseItems[index] = value; } }
-        public int Add(object item) { return owner.BaseItems.Add(item); }
-        public void AddRange(object[] items) { owner.BaseItems.AddRange(items); }
-        public void Insert(int index, object item) { owner.BaseItems.Insert(index, item); }
+        public int Add(object item) { int i = owner.BaseItems.Add(item); owner.SelectFirstItem(); return i; }
+        public void AddRange(object[] items) { owner.BaseItems.AddRange(items); owner.SelectFirstItem(); }
+        public void Insert(int index, object item) { owner.BaseItems.Insert(index, item); owner.SelectFirstItem(); }
         public void Remove(object item) { owner.BaseItems.Remove(item); }
         public void RemoveAt(int index) { owner.BaseItems.RemoveAt(index); }
         public bool Contains(object item) { return owner.BaseItems.Contains(item); }

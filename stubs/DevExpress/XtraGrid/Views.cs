@@ -255,7 +255,8 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual string ViewName { get { return GetType().Name; } }
         public string Name { get; set; }
         public string LevelName { get; set; }
-        public object DataSource { get { return gridControl?.DataSource; } }
+        /// <summary>The list the view shows: a table is shown through its default view.</summary>
+        public object DataSource { get { object s = gridControl?.DataSource; return s is DataTable t ? t.DefaultView : s; } }
         public object Tag { get; set; }
         public bool IsLoading { get { return false; } }
         public bool IsDetailView { get { return false; } }
@@ -899,6 +900,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsEditing { get { return GridControl?.IsCurrentCellInEditMode ?? false; } }
         public List<GridColumn> GroupedColumns { get { return Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList(); } }
         public GridViewInfo ViewInfo { get { return (GridViewInfo)GetViewInfo(); } }
+        /// <summary>The tab strip of the detail views (none: details are not shown here).</summary>
+        internal DevExpress.XtraGrid.Tab.ViewTab TabControl { get { return null; } }
         /// <summary>The column chooser; ShowCustomization opens none here.</summary>
         public Form CustomizationForm { get { return null; } }
         /// <summary>The filter panel shows while a column filter is set.</summary>

@@ -571,8 +571,10 @@ namespace DevExpress.XtraReports.UI
     }
     public enum ImageAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 
-    public class XRRichText : XRControl
+    public class XRRichText : XRControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Rtf { get; set; }
         public string Html { get; set; }
         public string SerializableRtfString { get { return Rtf; } set { Rtf = value; } }
@@ -793,6 +795,16 @@ namespace DevExpress.XtraReports.UI
                 {
                     rows.Add(cols.Select(c => Convert.ToString(r[c])).ToList());
                     DataSourceRowChanged?.Invoke(this, new DataSourceRowEventArgs(i++, t.Rows.Count));
+                }
+            }
+            else
+            {
+                // A report with no data of its own shows the rows of its sub-reports, one after the other.
+                foreach (XRSubreport sub in AllControls(this).OfType<XRSubreport>().Where(x => x.ReportSource != null).ToList())
+                {
+                    sub.ReportSource.CreateDocument();
+                    if (header.Count == 0 && sub.ReportSource.PrintingSystem.Header != null) header = sub.ReportSource.PrintingSystem.Header;
+                    if (sub.ReportSource.PrintingSystem.Rows != null) rows.AddRange(sub.ReportSource.PrintingSystem.Rows);
                 }
             }
             PrintingSystem.SetContent(header, rows);
