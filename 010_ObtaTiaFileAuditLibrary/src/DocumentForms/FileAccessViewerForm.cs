@@ -26,6 +26,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -159,7 +160,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		{
 			checkedComboBoxEdit.Properties.Items.Clear();
 			int cloudItemIndex = -1;
-			foreach (AccessType accessType in Enum.GetValues(typeof(AccessType)))
+			// Each access type once: the enum also names several of them a second time.
+			foreach (AccessType accessType in Enum.GetValues(typeof(AccessType)).Cast<AccessType>().Distinct())
 			{
 				// Created and All are left out here and inserted later at fixed positions, so the
 				// remaining enum values keep their declaration order.

@@ -417,8 +417,10 @@ namespace DevExpress.XtraEditors
         public event OpenLinkEventHandler OpenLink;
     }
 
-    public class PopupBaseEdit : ButtonEdit
+    public class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
+        /// <summary>The window the popup shows in (none for editors that open none).</summary>
+        public virtual Control PopupWindow { get { return null; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
@@ -624,6 +626,8 @@ namespace DevExpress.XtraEditors
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         private ToolStripDropDown dropDown;
+        /// <summary>The drop-down that shows the check list (made on first use, shown on open).</summary>
+        public override Control PopupWindow { get { return dropDown ?? (dropDown = new ToolStripDropDown { Padding = Padding.Empty }); } }
         private CheckedListBox list;
         private bool syncing;
 
@@ -698,7 +702,7 @@ namespace DevExpress.XtraEditors
                 Properties.RaiseItemCheck(this, e.Index, e.NewValue);
             };
             list.Size = new Size(Math.Max(Width, 120), Math.Min(Math.Max(1, Properties.Items.Count), Math.Max(1, Properties.DropDownRows)) * list.ItemHeight + 4);
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown = dropDown ?? new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = list.Size });
             dropDown.Closed += (s, e) => PopupClosedByInner();
             dropDown.Show(this, new Point(0, Height));
