@@ -138,6 +138,22 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.splitContainerControlDoc.SplitterPosition = 250;
 			resources.ApplyResources(this.tableLayoutHeader, "tableLayoutHeader");
 			this.tableLayoutHeader.BackColor = Color.Transparent;
+			// columns 0-2 are the label, list and spacer the path, server and provider reports widen
+			this.tableLayoutHeader.ColumnCount = 10;
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 230F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 8F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 230F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 8F));
+			this.tableLayoutHeader.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
+			this.tableLayoutHeader.RowCount = 3;
+			this.tableLayoutHeader.RowStyles.Add(new RowStyle(SizeType.Absolute, 10F));
+			this.tableLayoutHeader.RowStyles.Add(new RowStyle(SizeType.Absolute, 32F));
+			this.tableLayoutHeader.RowStyles.Add(new RowStyle(SizeType.Absolute, 10F));
 			this.tableLayoutHeader.Controls.Add(this.buttonFilters, 9, 1);
 			this.tableLayoutHeader.Controls.Add(this.buttonGenerate, 5, 1);
 			this.tableLayoutHeader.Controls.Add(this.metroCalendarViewer, 3, 1);
