@@ -18,6 +18,9 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        private string htmlText;
+        /// <summary>The caption with its formatting tags; the title bar shows its plain text.</summary>
+        public string HtmlText { get { return htmlText; } set { htmlText = value; Text = Regex.Replace(value ?? string.Empty, "<[^>]*>", string.Empty); } }
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
         private AppearanceObject appearance;
@@ -454,6 +457,8 @@ namespace DevExpress.XtraEditors
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new ListBoxItemsView Items { get { return new ListBoxItemsView(this); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
+        /// <summary>A list with items has one selected: the first, until another is chosen.</summary>
+        internal void SelectFirstItem() { if (SelectedIndex < 0 && base.Items.Count > 0 && SelectionMode != SelectionMode.None) SelectedIndex = 0; }
         public void UnSelectAll() { ClearSelected(); }
         public object GetItem(int index) { return index >= 0 && index < base.Items.Count ? base.Items[index] : null; }
         public string GetItemText(int index) { return GetItemText(GetItem(index)); }
@@ -467,9 +472,9 @@ namespace DevExpress.XtraEditors
         internal ListBoxItemsView(BaseListBoxControl owner) { this.owner = owner; }
         public int Count { get { return owner.BaseItems.Count; } }
         public object this[int index] { get { return owner.BaseItems[index]; } set { owner.BaseItems[index] = value; } }
-        public int Add(object item) { return owner.BaseItems.Add(item); }
-        public void AddRange(object[] items) { owner.BaseItems.AddRange(items); }
-        public void Insert(int index, object item) { owner.BaseItems.Insert(index, item); }
+        public int Add(object item) { int i = owner.BaseItems.Add(item); owner.SelectFirstItem(); return i; }
+        public void AddRange(object[] items) { owner.BaseItems.AddRange(items); owner.SelectFirstItem(); }
+        public void Insert(int index, object item) { owner.BaseItems.Insert(index, item); owner.SelectFirstItem(); }
         public void Remove(object item) { owner.BaseItems.Remove(item); }
         public void RemoveAt(int index) { owner.BaseItems.RemoveAt(index); }
         public bool Contains(object item) { return owner.BaseItems.Contains(item); }
@@ -517,6 +522,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        public ListBoxDrawItemEventArgs(Graphics graphics, AppearanceObject appearance, Rectangle bounds, object item, int index)
+        { Graphics = graphics; Appearance = appearance; Bounds = bounds; Item = item; Index = index; }
+        public Graphics Graphics { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public object Item { get; private set; }
+        public int Index { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
     /// <summary>A CheckedListBox showing a CheckedListBoxItemCollection; checking an item updates its CheckState.</summary>
     public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
@@ -542,6 +560,8 @@ namespace DevExpress.XtraEditors
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         public new CheckedListBoxItemCollection Items { get { return items; } }
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        /// <summary>Raised for each item painted by a list that draws its items.</summary>
+        public new event ListBoxDrawItemEventHandler DrawItem;
 
         private void SyncItems()
         {
