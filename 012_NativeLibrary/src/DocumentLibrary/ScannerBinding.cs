@@ -54,7 +54,10 @@ namespace ObtaTia.DocumentLibrary
         {
             MethodInfo engineFactory = Method(pool, "InsertOrUpdateAccessEventEngine", typeof(string), Get(Get(pool, "DataBaseThreadPool"), "AccessEventMonitor")?.GetType() ?? typeof(object), typeof(int));
             if (engineFactory == null)
-                throw new ConnectionException(ConnectionException.Reason.ServiceNotFound);
+            {
+                RunFolderScan(thread, pool, computerName);
+                return;
+            }
 
             object scanConfig = Get(pool, "ScanConfig");
             object dispatcher = Get(Get(pool, "DataBaseThreadPool"), "AccessEventMonitor");
@@ -88,6 +91,27 @@ namespace ObtaTia.DocumentLibrary
             reader.LoadDataFromRoutine(ref dataSet);
 
             // The last data set goes with no new one after it.
+            Method(thread, "ProcessDataSet", typeof(DataSet).MakeByRefType(), typeof(bool))
+                .Invoke(thread, new object[] { dataSet, false });
+        }
+
+        /// <summary>
+        /// Reads the computer's folders, files and access lists, as the pool's agent configuration
+        /// names them, into the thread's data sets: a pool with no access-event engine scans folders.
+        /// </summary>
+        private static void RunFolderScan(PooledConnectionThread thread, ConnectionThreadPool pool, string computerName)
+        {
+            var reader = new ScanFolders(computerName, pool.GetAgentConfiguration(computerName));
+            reader.ProcessDataSet = (DataTransmitter.ProcessDataSetRoutine)Delegate.CreateDelegate(
+                typeof(DataTransmitter.ProcessDataSetRoutine), thread, Method(thread, "ProcessDataSet", typeof(DataSet).MakeByRefType()));
+            reader.RecordNotification = (DataTransmitter.RecordNotificationRoutine)Delegate.CreateDelegate(
+                typeof(DataTransmitter.RecordNotificationRoutine), thread, Method(thread, "RecordAdded", typeof(int), typeof(int), typeof(int), typeof(string), typeof(string)));
+
+            // As the thread makes each next data set.
+            object dbDef = Get(thread, "_DbDef");
+            DataSet dataSet = (DataSet)Method(dbDef, "CreateDataSet", typeof(int)).Invoke(dbDef, new object[] { int.MaxValue });
+            reader.LoadDataFromRoutine(ref dataSet);
+
             Method(thread, "ProcessDataSet", typeof(DataSet).MakeByRefType(), typeof(bool))
                 .Invoke(thread, new object[] { dataSet, false });
         }

@@ -32,6 +32,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("id_scan", FieldType.Integer, FieldConstraint.PrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("id_snapshot", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("shot_time", FieldType.DateTime, DbVersion.v561),
+				new WRFieldDefinition("config_file", FieldType.VarChar, 254, DbVersion.v561),
+				new WRFieldDefinition("description", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
 		{
 		}
@@ -74,6 +76,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("attribs", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_realfolder", "id_acl" };
 		}
 
 		protected override string ComputerDomainField
@@ -100,6 +103,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("attribs", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_realfile", "id_acl" };
 		}
 
 		protected override string ComputerDomainField
@@ -108,14 +112,16 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		}
 	}
 
-	/// <summary>The errors met by a scan; EventLevel 1 marks an error.</summary>
+	/// <summary>The errors met by a scan; EventLevel 1 marks an error. The columns follow the
+	/// order in which DataBaseThreadPool.InsertError and the scan id (column 4) fill them.</summary>
 	public class ScanErrors : WRComputerTable
 	{
 		public ScanErrors()
 			: base(new FieldDefinition[]
 			{
-				new WRFieldDefinition("id_scan", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("EventLevel", FieldType.Integer, DbVersion.v561),
+				new WRFieldDefinition("EventNumber", FieldType.Integer, DbVersion.v561),
+				new WRFieldDefinition("id_scan", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.Text, DbVersion.v561),
 			}, DbVersion.v561)
 		{
@@ -140,6 +146,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("id_acl", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_share", "id_acl" };
 		}
 
 		protected override string ComputerDomainField

@@ -15,6 +15,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
                     new WRFieldDefinition("aceflags", TableDefinition.FieldType.Integer, DbVersion.v561),
                 }, DbVersion.v561)
         {
+            _PrimaryKey = false;
+            _ObjectIdFields = new[] { "object_id" };
         }
 
         public override void DeleteComputerRecords(string tableName, DbConnectionEx cnx, int snapshot, string computers)
