@@ -171,8 +171,8 @@ namespace ObtaTia.FileAuditAPI
 
             ScanFolderAsync(files, folders, getPermissions, operationId);
             // ScanFolderAsync registers this event as config.ScanCompleted, and ScanFolder sets it
-            // on every path that returns normally, including the aborted and unknown-id paths. If
-            // ScanFolder throws before the wait is released, this call blocks with no timeout.
+            // on every path that returns normally, including the aborted and unknown-id paths, and
+            // on the licence refusal. If the scan itself throws, this call blocks with no timeout.
             Vd3ueipVpR[operationId].WaitOne();
             Vd3ueipVpR[operationId].Dispose();
             Vd3ueipVpR.Remove(operationId);
@@ -293,6 +293,11 @@ namespace ObtaTia.FileAuditAPI
 
             if (!IsLicenseOk)
             {
+                // The waiter is released on the refusal too, so ScanFolderSync returns.
+                if (config.ScanCompleted != null)
+                {
+                    config.ScanCompleted.Set();
+                }
                 throw new UserException(Properties.Resources.LicenseProblem);
             }
 

@@ -120,6 +120,18 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void WithoutALicenceScanFolderSyncReturnsWithNoSnapshot() => EngineTests.AsInTheService(() =>
+        {
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            typeof(FileAudit).GetMethod("SyncDatabaseVersionWithServiceEx", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fileAudit, null);
+            fileAudit.SetConfiguredPath(new AuditedPath(server, dataFolder));
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => fileAudit.ScanFolderSync(true, true, true)).Wait(30000));
+            Assert.Empty(Rows(fileAudit, "snapshots"));
+        });
+
+        [Fact]
         public void AnAuditedPathThatIsGoneIsAScanErrorOfTheSnapshot() => EngineTests.AsInTheService(() =>
         {
             string gone = Path.Combine(dataFolder, "Gone");
