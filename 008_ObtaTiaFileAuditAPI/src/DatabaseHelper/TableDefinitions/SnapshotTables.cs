@@ -7,6 +7,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 	// and server_name from ComputerDomainTable where ComputerDomainField names it;
 	// the columns are those the queries, the archive and the merge code read. They came with the
 	// snapshots release (v561: GetDatabaseVersion reports v561 while "snapshots" is missing).
+	// config_file holds the scan's whole agent configuration, every audited path included.
 
 	/// <summary>One row per snapshot (folder scan).</summary>
 	public class snapshots : WRTableDefinition
@@ -16,7 +17,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			{
 				new WRFieldDefinition("id_snapshot", FieldType.Integer, FieldConstraint.PrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("shot_time", FieldType.DateTime, DbVersion.v561),
-				new WRFieldDefinition("config_file", FieldType.VarChar, 254, DbVersion.v561),
+				new WRFieldDefinition("config_file", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
 		{
@@ -32,7 +33,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("id_scan", FieldType.Integer, FieldConstraint.PrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("id_snapshot", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("shot_time", FieldType.DateTime, DbVersion.v561),
-				new WRFieldDefinition("config_file", FieldType.VarChar, 254, DbVersion.v561),
+				new WRFieldDefinition("config_file", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
 		{
