@@ -106,8 +106,8 @@ namespace FileAuditCmd
         /// </summary>
         public static void ScanFolders(IFileAudit fileAudit)
         {
-            // ScanFolderSync waits for a completion that an unlicensed engine, or one without an
-            // on-premise path, never gives, as Diagnostics scans only a licensed server.
+            // An unlicensed engine refuses the scan, as Diagnostics scans only a licensed server;
+            // without an on-premise path ScanFolderSync would wait for a scan never queued.
             if (!fileAudit.IsLicenseOk)
             {
                 Console.WriteLine("No scan: the license is not valid ({0}).", fileAudit.LicenseStatus);
