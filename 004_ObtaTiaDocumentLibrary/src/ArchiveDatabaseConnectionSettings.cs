@@ -35,6 +35,16 @@ namespace ObtaTia.DocumentLibrary
             exist = true;
         }
 
+        /// <summary>
+        /// Archive settings for the database the given settings connect to.
+        /// </summary>
+        public ArchiveDatabaseConnectionSettings(DatabaseConnectionSettings settings) : this()
+        {
+            ConnectionString = settings.ConnectionString;
+            DatabaseProvider = settings.DatabaseProvider;
+            Password = settings.Password;
+        }
+
         [SerializeProperty]
         [DataMemberAttribute]
         public override String ConnectionString

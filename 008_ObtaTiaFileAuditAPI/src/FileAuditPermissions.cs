@@ -25,6 +25,18 @@ namespace ObtaTia.FileAuditAPI
 
         }
 
+        /// <summary>
+        /// False for a group's SID: the built-in groups, Everyone and Authenticated Users.
+        /// </summary>
+        public bool IsUser
+        {
+            get
+            {
+                string sid = !string.IsNullOrEmpty(Sid) ? Sid : GetSecurityIdentifier().Value;
+                return sid != "S-1-1-0" && sid != "S-1-5-11" && !sid.StartsWith("S-1-5-32-");
+            }
+        }
+
         public FileAuditRights AllowedFileAuditRights
         {
             get { return (FileAuditRights)AllowedRights; }

@@ -20,6 +20,8 @@ namespace ObtaTia.FileAuditAPI
         Offline,
         OfflineButStillRuns,
         Deactivated,
-        Invalid
+        Invalid,
+        Evaluation,
+        EvaluationExpired
     }
 }

@@ -538,9 +538,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                 ConfigurationViewSection.PathFilter = auditPath;
 
                 var lastPart = auditPath.LocalPath.Substring(auditPath.LocalPath.LastIndexOf("\\") + 1);
-                // For LocalPartial paths, an entry without an extension is treated as a folder.
+                // For Mask paths, an entry without an extension is treated as a folder.
                 // Otherwise the path's own IsFolder value decides.
-                var isFolder = auditPath.PathType == AuditedPathType.LocalPartial
+                var isFolder = auditPath.PathType == AuditedPathType.Mask
                                    ? !System.IO.Path.HasExtension(auditPath.LocalPath)
                                    : auditPath.IsFolder;
                 FileAuditMetroHelper.ActivatePage("DashboardControl_" + ReportNameForm, $"{(isFolder ? Resources.Folder : Resources.File)} {lastPart}");
@@ -581,7 +581,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                     ConfigurationViewSection.PathFilter = auditPath;
 
                     var lastPart = auditPath.LocalPath.Substring(auditPath.LocalPath.LastIndexOf("\\") + 1);
-                    var isFolder = auditPath.PathType == AuditedPathType.LocalPartial
+                    var isFolder = auditPath.PathType == AuditedPathType.Mask
                                        ? !System.IO.Path.HasExtension(auditPath.LocalPath)
                                        : auditPath.IsFolder;
                     FileAuditMetroHelper.ActivatePage("DashboardControl_" + ReportNameForm, $"{(isFolder ? Resources.Folder : Resources.File)} {lastPart}");
@@ -643,7 +643,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                     var printHelper = new PrintCustomHelper(this, doc.PrintDashboardDocumentForm, formPrint.ReportConfig);
 
                     printHelper.Landscape = true;
-                    printHelper.Print = PrintCustomHelper.PrintOption.Direct;
+                    printHelper.Print = PrintCustomHelper.PrintOption.All;
                     printHelper.PrintAllInCustomReport();
                     // The print helper's document form is stored back on the viewer, so later
                     // prints reuse it.

@@ -207,7 +207,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             }
 
             // The add button is always the first control in the panel, before any recipient.
-            flowLayoutPanelRecipients.Controls.Add(AddMetroButton(Properties.Resources.AddRecipient, MetroConfigurationSection.ButtonImageMode.AddSmallButton, Properties.Resources.ToolTip_AddRecipient));
+            flowLayoutPanelRecipients.Controls.Add(AddMetroButton(Properties.Resources.AddRecipient, MetroConfigurationSection.ButtonImageMode.Add, Properties.Resources.ToolTip_AddRecipient));
             
             // Si on LOAD avec une propriété object et que recipients.Recipients est différent de null
             // dans certain cas Recipients peut être null
@@ -234,7 +234,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             _dictionaryRecipients.Add(mailRecipient.Address, mailRecipient);
 
             string text = $"{mailRecipient.DisplayName}{Environment.NewLine}{mailRecipient.Address}";
-            MetroButton recipientButton = AddMetroButton(text, MetroConfigurationSection.ButtonImageMode.RemoveSmallButton);
+            MetroButton recipientButton = AddMetroButton(text, MetroConfigurationSection.ButtonImageMode.None);
             recipientButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             recipientButton.ButtonFont = new Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 9);
             flowLayoutPanelRecipients.Controls.Add(recipientButton);

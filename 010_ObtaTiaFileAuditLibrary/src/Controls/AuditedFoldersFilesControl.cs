@@ -231,9 +231,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
                             FileAudit.RemoveNTFSAuditAsync(configuredPath, operationId);
 
-                            // The row stays visible and only shows Deleting. It leaves the list
+                            // The row stays visible and only shows Removing. It leaves the list
                             // when the completion reports success.
-                            gridViewConfig.SetRowCellValue(handle, gridViewConfig.Columns["NtfsAudit"], NtfsAudit.Deleting);
+                            gridViewConfig.SetRowCellValue(handle, gridViewConfig.Columns["NtfsAudit"], NtfsAudit.Removing);
                            
 
                         }
@@ -297,7 +297,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 LoadDataSourceGridViewConfig();
 
                 // The error icon is used as soon as any selected path is not configured.
-                MetroMessageBox.Show(this, message, MetroMessageBoxButtons.OK, hasFalseMessage ? MetroMessageBoxIcon.Error : MetroMessageBoxIcon.Success);
+                MetroMessageBox.Show(this, message, MetroMessageBoxButtons.OK, hasFalseMessage ? MetroMessageBoxIcon.Error : MetroMessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -485,7 +485,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 // the individual results.
                 if (hasObjectAccessConfigured && ntfsAuditStus == NtfsAuditStatus.Configured && licensed)
                 {
-                    MetroMessageBox.Show(this, Resources.AuditCorrectlyConfigured, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Success);
+                    MetroMessageBox.Show(this, Resources.AuditCorrectlyConfigured, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Information);
                 }
                 else
                 {
@@ -555,22 +555,22 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             if (e.CellValue.GetType() == typeof(NtfsAudit))
             {
-                // Configured and Deleting share one colour. Every failing or missing state shares
-                // another colour, and Pending has its own.
+                // Configured and Removing share one colour. Every aborted or missing state shares
+                // another colour, and Configuring has its own.
                 switch ((NtfsAudit)e.CellValue)
                 {
                     case NtfsAudit.Configured:
-                    case NtfsAudit.Deleting:
+                    case NtfsAudit.Removing:
                         e.Appearance.ForeColor = System.Drawing.ColorTranslator.FromHtml(ColorHelper.UtilityBlue500);
                         break;
 
-                    case NtfsAudit.PartiallyNotConfigured:
+                    case NtfsAudit.ConfigurationAborted:
                     case NtfsAudit.NotConfigured:
-                    case NtfsAudit.Failure:
+                    case NtfsAudit.RemoveAborted:
                         e.Appearance.ForeColor = System.Drawing.ColorTranslator.FromHtml(ColorHelper.WatermelonJuice500);
                         break;
 
-                    case NtfsAudit.Pending:
+                    case NtfsAudit.Configuring:
                         e.Appearance.ForeColor = System.Drawing.ColorTranslator.FromHtml(ColorHelper.UtilityBlueLight500);
                         break;
 

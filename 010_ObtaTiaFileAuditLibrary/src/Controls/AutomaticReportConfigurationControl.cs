@@ -176,9 +176,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
         // For a new report, Save needs a valid name plus the tab the report type requires:
         // Monitored Paths for Time, Schedule for File or Event, nothing more for Alert. Test
         // follows Save here.
-        btnSave.Enabled = (fItemNameOk && (GetReportType() == ReportType.Time && fTabPathsState == TabState.CurrentModified
-          || ((GetReportType() == ReportType.File || GetReportType() == ReportType.Event)
-          && fTabScheduleState == TabState.CurrentModified) || GetReportType() == ReportType.Alert));
+        btnSave.Enabled = (fItemNameOk && (GetReportType() == ReportType.Events && fTabPathsState == TabState.CurrentModified
+          || ((GetReportType() == ReportType.Properties || GetReportType() == ReportType.Permissions)
+          && fTabScheduleState == TabState.CurrentModified) || GetReportType() == ReportType.Alerts));
 
         metroButtonTest.Enabled = btnSave.Enabled;
       }
@@ -190,9 +190,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
           // modified tab enables both. With no changes, Save stays off but Test stays on, so an
           // unchanged saved report can still be tested.
           if (fTabMainState == TabState.Unknown ||
-              (GetReportType() == ReportType.Time && fTabPathsState == TabState.Unknown) ||
+              (GetReportType() == ReportType.Events && fTabPathsState == TabState.Unknown) ||
               fTabRecipientsState == TabState.Unknown ||
-              ((GetReportType() == ReportType.File || GetReportType() == ReportType.Event) && fTabScheduleState == TabState.Unknown))
+              ((GetReportType() == ReportType.Properties || GetReportType() == ReportType.Permissions) && fTabScheduleState == TabState.Unknown))
           {
             btnSave.Enabled = false;
             metroButtonTest.Enabled = btnSave.Enabled;
@@ -461,12 +461,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
       // each one. Required tabs of a new report start Unknown, or CurrentModified when the report
       // came from a source form with its data already filled in.
       fTabMainState = NewItem ? (_FromViewerForm ? TabState.CurrentModified : TabState.Unknown) : TabState.Current;
-      fTabPathsState = GetReportType() == ReportType.Time && NewItem
+      fTabPathsState = GetReportType() == ReportType.Events && NewItem
         ? (_FromViewerForm ? TabState.CurrentModified : TabState.Unknown)
         : TabState.Current;
       fTabRecipientsState = TabState.Current;
       fTabFileState = TabState.Current;
-      fTabScheduleState = (GetReportType() == ReportType.File || GetReportType() == ReportType.Event) && NewItem
+      fTabScheduleState = (GetReportType() == ReportType.Properties || GetReportType() == ReportType.Permissions) && NewItem
         ? (_FromViewerForm ? TabState.CurrentModified : TabState.Unknown)
         : TabState.Current;
       tabControlConfig.SelectedTabPageIndex = 0;
@@ -534,13 +534,13 @@ namespace ObtaTia.FileAuditLibrary.Controls
       // The property setters below call UpdateButton, so they may enable Save before it is checked
       // further down.
       string msgConfirm = "";
-      if (GetReportType() == ReportType.Time)
+      if (GetReportType() == ReportType.Events)
       {
         TabScheduleState = TabState.CurrentModified;
         msgConfirm = Resources.SaveConfigurationReportEvents;
       }
       else
-        if (GetReportType() == ReportType.File || GetReportType() == ReportType.Event)
+        if (GetReportType() == ReportType.Properties || GetReportType() == ReportType.Permissions)
       {
         TabPathsState = TabState.Current;
           // File and Event reports take their schedule state from the schedule section itself.
@@ -548,7 +548,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
           msgConfirm = Resources.SaveConfigurationReportProperties;
       }
         else
-        if (GetReportType() == ReportType.Alert)
+        if (GetReportType() == ReportType.Alerts)
         {
           TabScheduleState = TabState.CurrentModified;
         msgConfirm = "alert message error";
@@ -634,7 +634,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
     private void TestReport()
     {
       // Only Time and Alert reports can be tested. Other types get an information message instead.
-      if (GetReportType() != ReportType.Time && GetReportType() != ReportType.Alert)
+      if (GetReportType() != ReportType.Events && GetReportType() != ReportType.Alerts)
       {
         MetroMessageBox.Show(this, Resources.TestReportFileSystem, MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Information);
         return;

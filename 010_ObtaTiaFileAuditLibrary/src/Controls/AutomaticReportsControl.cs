@@ -180,13 +180,13 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // so an unknown ReportInternalType is not handled here.
             switch (report.GroupType)
             {
-                case DocumentLibrary.Report.Group.FileTypes:
+                case DocumentLibrary.Report.Group.Summary:
                     return System.Drawing.ColorTranslator.FromHtml("#67D5CF");
-                case DocumentLibrary.Report.Group.FileActivity:
+                case DocumentLibrary.Report.Group.Accesses:
                     return System.Drawing.ColorTranslator.FromHtml("#C1C0BE");
-                case DocumentLibrary.Report.Group.Accounts:
+                case DocumentLibrary.Report.Group.Permissions:
                     return System.Drawing.ColorTranslator.FromHtml("#E9C033");
-                case DocumentLibrary.Report.Group.Policies:
+                case DocumentLibrary.Report.Group.Alerts:
                     return System.Drawing.ColorTranslator.FromHtml("#E87240");
                 default:
                     return System.Drawing.ColorTranslator.FromHtml("#91A0A8");

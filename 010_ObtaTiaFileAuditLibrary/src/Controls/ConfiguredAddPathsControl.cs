@@ -165,12 +165,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
                             auditedPath = FileAudit.GetAuditedPath(combinedPath);
                         }
                        
-                        if (auditedPath.PathType == AuditedPathType.BogusPath)
+                        if (auditedPath.PathType == AuditedPathType.NotFound)
                             throw new UserException(new FileNotFoundException().Message);
-                        // Only local folders, local files, local root folders and attached devices
+                        // Only folders, files and shares
                         // may go on to the wizard. Any other type stops the whole loop through the
                         // catch below.
-                        if(auditedPath.PathType != AuditedPathType.LocalFolder && auditedPath.PathType != AuditedPathType.LocalFile && auditedPath.PathType != AuditedPathType.LocalRootFolder && auditedPath.PathType != AuditedPathType.AttachedDevice)
+                        if(auditedPath.PathType != AuditedPathType.Folder && auditedPath.PathType != AuditedPathType.File && auditedPath.PathType != AuditedPathType.Share)
                             throw new UserException(Resources.InvalidPath);
 
 

@@ -441,9 +441,9 @@ namespace ObtaTia.FileAuditLibrary.Controls
             }
             else if (e.Column.FieldName == "ScanDate")
             {
-                // A snapshot whose status is Created shows the "new snapshot" label in place of
+                // A snapshot whose status is Pending shows the "new snapshot" label in place of
                 // its date.
-                if ((customGridViewSnapshot.GetRow(e.ListSourceRowIndex) as SnapshotInfo).Status == SnapshotStatus.Created)
+                if ((customGridViewSnapshot.GetRow(e.ListSourceRowIndex) as SnapshotInfo).Status == SnapshotStatus.Pending)
                 {
                     e.DisplayText = Properties.Resources.SnapshotNew;
                 }

@@ -96,7 +96,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 {
                     // Reporting and Alert groups use the black star variant; other groups use the
                     // plain one.
-                    tileItem.AddTileItemElement("", 12, TileItemContentAlignment.MiddleRight, Color.White, Color.White, report.GroupType == Report.Group.Reporting || report.GroupType == Report.Group.Alert ? Properties.Resources.icon_favori_full_black_20 : Properties.Resources.icon_favori_full_20, TileControlImageToTextAlignment.Right);
+                    tileItem.AddTileItemElement("", 12, TileItemContentAlignment.MiddleRight, Color.White, Color.White, report.GroupType == Report.Group.Accesses || report.GroupType == Report.Group.Failed ? Properties.Resources.icon_favori_full_black_20 : Properties.Resources.icon_favori_full_20, TileControlImageToTextAlignment.Right);
                 }
 
                 // The Report stored in Tag is read back by the click and hover handlers.
@@ -129,7 +129,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 {
                     TileItem = e.Item
                 };
-                var graySuffix = report.GroupType == Report.Group.Reporting || report.GroupType == Report.Group.Alert ? "_black" : "";
+                var graySuffix = report.GroupType == Report.Group.Accesses || report.GroupType == Report.Group.Failed ? "_black" : "";
                 tileItem.AddTileItemElement("", 12, TileItemContentAlignment.MiddleRight, Color.White, Color.White, (Bitmap) Properties.Resources.ResourceManager.GetObject("icon_favori_" + (report.Favorite ? "empty" : "full") + graySuffix + "_20"), TileControlImageToTextAlignment.Right);
 
                 if (report.Favorite)
@@ -190,7 +190,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                     // every tile exposes element 1 for the click handler to test.
                     var tileItem = new DocumentForms.TileItemConfiguration();
                     tileItem.TileItem = hi.ItemInfo.Item;
-                    tileItem.AddTileItemElement("", 12, TileItemContentAlignment.MiddleRight, Color.White, Color.White, ((Report) tileItem.TileItem.Tag).GroupType == Report.Group.Reporting || ((Report) tileItem.TileItem.Tag).GroupType == Report.Group.Alert ? Properties.Resources.icon_favori_empty_black_20 : Properties.Resources.icon_favori_empty_20, TileControlImageToTextAlignment.Right);
+                    tileItem.AddTileItemElement("", 12, TileItemContentAlignment.MiddleRight, Color.White, Color.White, ((Report) tileItem.TileItem.Tag).GroupType == Report.Group.Accesses || ((Report) tileItem.TileItem.Tag).GroupType == Report.Group.Failed ? Properties.Resources.icon_favori_empty_black_20 : Properties.Resources.icon_favori_empty_20, TileControlImageToTextAlignment.Right);
                     prevFavoriteTileItem = hi.ItemInfo.Item;
                 }
             }

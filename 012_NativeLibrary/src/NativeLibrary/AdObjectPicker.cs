@@ -9,7 +9,7 @@ namespace NativeLibrary
 {
     /// <summary>
     /// The directory object picker: the computers and accounts it offers are those of this host
-    /// (the local computer and the current user).
+    /// (the local computer, the current user and the built-in Users group).
     /// </summary>
     public class AdObjectPicker
     {
@@ -21,6 +21,11 @@ namespace NativeLibrary
         public static string SelectUser(IntPtr parent, string server, bool multiSelect)
         {
             return HostIdentity.DomainName + "\\" + HostIdentity.UserName;
+        }
+
+        public static string SelectGroup(IntPtr parent, string server, bool multiSelect)
+        {
+            return "BUILTIN\\Users";
         }
     }
 }

@@ -237,6 +237,8 @@ namespace DevExpress.XtraEditors
             UseVisualStyleBackColor = true;
         }
 
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        protected override bool ShowFocusCues { get { return ShowFocusRectangle != DefaultBoolean.False && base.ShowFocusCues; } }
         public new AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceHovered { get; private set; }
         public AppearanceObject AppearancePressed { get; private set; }
@@ -329,7 +331,6 @@ namespace DevExpress.XtraEditors
     {
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
-        public DefaultBoolean ShowFocusRectangle { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;

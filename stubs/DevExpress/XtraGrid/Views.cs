@@ -184,6 +184,7 @@ namespace DevExpress.XtraGrid.Columns
             view.ColumnsChanged();
         }
         public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder order) { var i = new GridColumnSortInfo(column, order); Add(i); column.SortOrder = order; return i; }
+        public new void AddRange(IEnumerable<GridColumnSortInfo> infos) { ClearAndAddRange(this.Concat(infos).ToArray(), view.RequestedGroupCount); }
     }
 
     public class DateFilterPopup
@@ -561,7 +562,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BestFitColumns(bool visibleRows) { BestFitColumns(); }
         public void SetFocusedRowModified() { }
         public void CancelUpdateCurrentRow() { GridControl?.CancelEdit(); }
-        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        /// <summary>Setting it groups by that many of the first sorted columns, now and for sort columns added later.</summary>
+        public int GroupCount
+        {
+            get { return Columns.Count(c => c.GroupIndex >= 0); }
+            set { RequestedGroupCount = value; SortInfo.ClearAndAddRange(SortInfo.ToArray(), value); }
+        }
+        internal int RequestedGroupCount { get; private set; }
         public DataController DataController { get { return new DataController(this); } }
         public void ShowCustomization() { }
         public void HideCustomization() { }
@@ -865,6 +872,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         public GridView() { }
+        /// <summary>The column that takes the width the other columns leave.</summary>
+        public GridColumn AutoFillColumn { get; set; }
+        public bool IsLoadingPanelVisible { get; private set; }
+        public void ShowLoadingPanel() { IsLoadingPanelVisible = true; if (GridControl != null) GridControl.UseWaitCursor = true; }
+        public void HideLoadingPanel() { IsLoadingPanelVisible = false; if (GridControl != null) GridControl.UseWaitCursor = false; }
+        public void FocusInvalidRow() { var g = GridControl; if (g != null) { g.CurrentCell = null; g.ClearSelection(); } }
         public GridView(GridControl grid) { SetGridControl(grid); }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();

@@ -86,7 +86,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			labelLicenseTypeDescription.Text = string.Format(linkFormat, Resources.ResourceManager.GetString($"LicenseTypeDescription_{licenseType}"));
 
 			// Show License Status Text
-			var format = (licenseStatus == LicenseStatus.ExpireInLessThanOneMonth || licenseStatus == LicenseStatus.Expired || licenseStatus == LicenseStatus.LicenseReachesCloudUser ||
+			var format = (licenseStatus == LicenseStatus.ExpireInLessThanOneMonth || licenseStatus == LicenseStatus.Expired || licenseStatus == LicenseStatus.UsersOverTheLimit ||
 				licenseStatus == LicenseStatus.Deactivated || licenseStatus == LicenseStatus.Offline || licenseStatus == LicenseStatus.Invalid) ? $"<color={ColorHelper.WatermelonJuice600}><b>{{0}}</b></color>" : "<b>{0}</b>";
 			// For MSP licences the row shows a status word instead of a date, and its caption is
 			// relabelled. Evaluation states are forced to the success colour, overriding the

@@ -285,7 +285,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
         // The dictionary entry is removed by button text and the button by its name; both must
         // match for the list and the buttons to stay in step.
         accounts.Remove(selectedButton.Text);
-        RemoveMetroButton(selectedButton.Name, flowLayoutPanelAccounts);
+        RemoveMetroButton(selectedButton, flowLayoutPanelAccounts);
         IsModified = true;
         ((SettingsConfigForm)ParentForm).SaveCurrentSection();
       }

@@ -338,6 +338,13 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             /// Use the NONE image
             /// </summary>
             None,
+
+            AddPlus = Add,
+            AddSmallButton = Add,
+            RemoveSmallButton = None,
+            Default = None,
+            File = Executable,
+            Settings = Extension,
         }
 
         /// <summary>

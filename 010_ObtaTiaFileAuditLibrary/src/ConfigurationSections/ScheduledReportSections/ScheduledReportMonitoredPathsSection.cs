@@ -49,10 +49,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 
 			switch (report.ReportType)
 			{
-				case ReportType.AccessEvents:
+				case ReportType.Events:
 					paths = ((ScheduledAccessEventReport)propertyObject).AccessEventFilter.PathFilters;
 					break;
-				case ReportType.FileSystem:
+				case ReportType.Properties:
 					paths = ((ScheduledFileSystemReport)propertyObject).FileSystemFilter.PathFilters;
 					break;
 				// Permissions reports are stored as file system reports whose filter is a
@@ -90,7 +90,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 			// removed paths do not survive.
 			switch (reportType)
 			{
-				case ReportType.AccessEvents:
+				case ReportType.Events:
 					((ScheduledAccessEventReport)propertyObject).AccessEventFilter.PathFilters.Clear();
 
 					foreach (AuditedPath auditedPath in _NewAuditedPathList)
@@ -98,7 +98,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 						((ScheduledAccessEventReport)propertyObject).AccessEventFilter.PathFilters.Add(auditedPath);
 					}
 					break;
-				case ReportType.FileSystem:
+				case ReportType.Properties:
 					((ScheduledFileSystemReport)propertyObject).FileSystemFilter.PathFilters.Clear();
 
 					foreach (AuditedPath auditedPath in _NewAuditedPathList)

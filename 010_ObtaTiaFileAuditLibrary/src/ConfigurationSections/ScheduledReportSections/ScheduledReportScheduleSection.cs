@@ -20,7 +20,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
         /// <summary>
         /// The list starts out hidden-kind until ChangeScheduledSystem is called.
         /// </summary>
-        ReportType _SelectedType = ReportType.FileSystem;
+        ReportType _SelectedType = ReportType.Events;
         ScheduledSnapshots _ScheduledSnapshots;
         public ScheduledReportScheduleSection() : this(null)
         { }
@@ -71,8 +71,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
         public void ChangeScheduledSystem(ReportType reportType)
         {
             _SelectedType = reportType;
-            // FileSystem and User reports take no snapshots, so the list is hidden for them.
-            if (reportType == ReportType.FileSystem || reportType == ReportType.User)
+            // Events and Alerts reports take no snapshots, so the list is hidden for them.
+            if (reportType == ReportType.Events || reportType == ReportType.Alerts)
             {
                 tableLayoutScheduledSnapshot.SendToBack();
                 tableLayoutScheduledSnapshot.Visible = false;
@@ -105,7 +105,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
         {
             // For these kinds the panel is hidden, so the grid keeps its default filtering and
             // ticks are left alone.
-            if (_SelectedType == ReportType.FileSystem || _SelectedType == ReportType.User)
+            if (_SelectedType == ReportType.Events || _SelectedType == ReportType.Alerts)
             {
                 return;
             }
@@ -114,9 +114,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             {
                 return;
             }
-            // Objects reports show every snapshot. UserAuxiliary reports show only snapshots whose
+            // Properties reports show every snapshot. Permissions reports show only snapshots whose
             // scan records permissions.
-            if (_SelectedType == ReportType.Objects || (_SelectedType == ReportType.UserAuxiliary && item.ScheduledScan.ScanPermissions))
+            if (_SelectedType == ReportType.Properties || (_SelectedType == ReportType.Permissions && item.ScheduledScan.ScanPermissions))
             {
                 e.Visible = true;
                 return;

@@ -139,9 +139,9 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             checkedComboAlertType.Properties.Items.Clear();
             foreach (AlertType item in Enum.GetValues(typeof (AlertType)))
             {
-                // As with access status, Unknown and Excluded are skipped and every remaining
+                // None and All are skipped and every remaining
                 // object type starts checked, replacing the designer's fixed items.
-                if (item != AlertType.Unknown && item != AlertType.Excluded)
+                if (item != AlertType.None && item != AlertType.All)
                 {
                     // The item value is the enum cast to int, so the edit value is a
                     // comma-separated list of numbers such as "1, 2".
@@ -278,7 +278,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             if (combo == checkedComboAccessStatus) isReset = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccessStatus.EditValue) == 0;
             // Only checked combos reach this through the designer wiring; a null sender skips the
             // border update but still notifies the host below.
-            if (combo != null) combo.BorderColorError(isReset);
+            if (combo != null) FileAuditMetroHelper.BorderColorError(combo, isReset);
 
             // The host is notified on every change, including an empty selection, so it must
             // handle the reset state itself.

@@ -191,15 +191,15 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		{
 			get
 			{
-				// Only the first two positions are mapped. Any other index reads as Bytes.
+				// Only the first two positions are mapped. Any other index reads as MB.
 				switch (comboBoxSizeUnit.SelectedIndex)
 				{
 					case 0:
-						return SizeUnit.Bytes;
+						return SizeUnit.MB;
 					case 1:
-						return SizeUnit.KBytes;
+						return SizeUnit.GB;
 					default:
-						return SizeUnit.Bytes;
+						return SizeUnit.MB;
 				}
 			}
 			// Selects by the enum name, which is the text FillComboSizeUnit stores for each item.
@@ -912,7 +912,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             this.comboBoxPeriod.Location = new System.Drawing.Point(0, 156);
             this.comboBoxPeriod.Margin = new System.Windows.Forms.Padding(0);
             this.comboBoxPeriod.Name = "comboBoxPeriod";
-            this.comboBoxPeriod.SelectedPredefinedPeriod = ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod.None;
+            this.comboBoxPeriod.SelectedPredefinedPeriod = (ObtaTia.ConfigurationItems.MetroCalendarControl.PredefinedPeriod)(-1);
             this.comboBoxPeriod.Size = new System.Drawing.Size(147, 30);
             this.comboBoxPeriod.TabIndex = 98;
             // 

@@ -586,9 +586,8 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                             if (clicked.PathType == AuditedPathType.NotFound)
                                 throw new UserException(new FileNotFoundException().Message);
 
-                            if (clicked.PathType != AuditedPathType.Directory &&
-                                clicked.PathType != AuditedPathType.CloudProductSyncDirectory &&
-                                clicked.PathType != AuditedPathType.CloudProviderDirectory &&
+                            if (clicked.PathType != AuditedPathType.Folder &&
+                                clicked.PathType != AuditedPathType.FileOrFolder &&
                                 clicked.PathType != AuditedPathType.File)
                             {
                                 throw new UserException(Resources.InvalidPath);

@@ -51,7 +51,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             this.row = row;
             // Anything other than a file alert is treated as a mass-access alert throughout this
             // control.
-            this.fileAlert = ((AlertType)this.row["AlertType"]) == AlertType.AlertType_File;
+            this.fileAlert = ((AlertType)this.row["AlertType"]) == AlertType.SingleAlert;
 
             this.labelTitle.Text = Resources.AlertDetail;
             this.labelAlertSection.Text = Resources.AlertSection;

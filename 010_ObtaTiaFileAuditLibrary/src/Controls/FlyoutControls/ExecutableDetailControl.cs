@@ -1478,7 +1478,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                     this,
                     $"<b>{GetAllProcessesWithEditProcessName().Count} {Properties.Resources.Exe_AlertConcerned}</b>" + Environment.NewLine + string.Join(Environment.NewLine, GetAllProcessesWithEditProcessName()),
                     MetroMessageBoxButtons.OK,
-                    MetroMessageBoxIcon.REPORTEDITOR);
+                    MetroMessageBoxIcon.Information);
             }
         }
 

@@ -13,6 +13,7 @@ namespace ObtaTia.Base.TaskScheduler
 		OnIdle = 5,
 		OnSystemStart = 6,
 		OnLogon = 7,
+		Automatic = 8,
 		// The names the schedulers and their sections use for the same types.
 		Daily = RunDaily,
 		DailyOnceADay = RunDaily,
