@@ -252,7 +252,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
 		private void FindMonitorRule() 
 		{
-			DocumentLibrary.Controls.BaseManageControl control = FileAuditMetroHelper.FindDocument("AlertRulesControl").Control as DocumentLibrary.Controls.BaseManageControl;
+			AlertRulesControl control = FileAuditMetroHelper.FindDocument("AlertRulesControl").Control as AlertRulesControl;
 			if (control != null)
 			{
 				_FrequencyMonitor = ((AlertRulesControl)control).IsNewFrequencyMonitorRule;

@@ -13,6 +13,8 @@ using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAuditLibrary.Properties;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.MonitorRules;
+using ContextMenu = DevExpress.XtraBars.PopupMenu;
+using PopupControl = DevExpress.XtraBars.PopupMenu;
 
 namespace ObtaTia.FileAuditLibrary.Controls
 {
@@ -254,7 +256,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
         /// </summary>
         private void AddRowValue(string fieldName, string caption, string value)
         {
-            List<Control> labelControls = tableLayoutPanelDetail.GetAllControls(typeof(LabelControl));
+            List<Control> labelControls = MetroHelper.GetAllControls(tableLayoutPanelDetail, typeof(LabelControl));
             LabelControl labelCaption = (LabelControl)labelControls.Find(f => f.Name == "label" + fieldName);
             LabelControl labelRowValue = (LabelControl)labelControls.Find(f => f.Name == "labelRow" + fieldName);
             labelCaption.Text = "<color=" + ColorHelper.TextQuarterary500 + "><size=0>" + caption + "</size></color>";

@@ -32,7 +32,8 @@ internal class ResourceDisplayAttribute : ObtaTia.DocumentLibrary.DocumentConfig
 	{
 		get
 		{
-			return _resourceManager.GetString(base.Description);
+			// The description is optional: no key, no text.
+			return base.Description == null ? null : _resourceManager.GetString(base.Description);
 		}
 		set
 		{

@@ -14,7 +14,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentConfigurations
     /// Report whose SQL text is typed by the user and stored in the configuration XML.
     /// </summary>
     [Icon("ObtaTia.FileAuditLibrary.Resources.table.ico")]
-    [Title("SQLQueryConfig_Title", "Query", 0)]
+    [ResourceDisplay("SQLQueryConfig_Title", "Query", 0)]
     public class SQLQueryConfig : DatabaseReportConfiguration
     {
         #region Constructor

@@ -218,6 +218,14 @@ namespace DevExpress.XtraCharts
             BackColor = Color.White;
             Chart = new DevExpress.XtraCharts.Native.Chart(this);
         }
+        /// <summary>The chart's inner padding; All sets every side of the control's padding.</summary>
+        public new ChartPadding Padding { get { return new ChartPadding(this); } }
+        public class ChartPadding
+        {
+            private readonly Control owner;
+            internal ChartPadding(Control owner) { this.owner = owner; }
+            public int All { get { return owner.Padding.All; } set { owner.Padding = new System.Windows.Forms.Padding(value); } }
+        }
         public SeriesCollection Series { get; private set; }
         public Series[] SeriesSerializable { get { return Series.ToArray(); } set { Series.Clear(); if (value != null) Series.AddRange(value); } }
         public Diagram Diagram { get { return diagram ?? (diagram = new XYDiagram()); } set { diagram = value; } }

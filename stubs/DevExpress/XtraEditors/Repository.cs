@@ -230,6 +230,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemCheckedComboBoxEdit() { Items = new CheckedListBoxItemCollection(); Items.CollectionChanged += (s, e) => OnPropertiesChanged(); SeparatorChar = ','; }
         public CheckedListBoxItemCollection Items { get; private set; }
         public char SeparatorChar { get; set; }
+        /// <summary>A container shown in place of the item list, when one is set.</summary>
+        public PopupContainerControl PopupControl { get; set; }
         public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
         public bool SelectAllItemVisible { get; set; } = true;
         public string SelectAllItemCaption { get; set; }

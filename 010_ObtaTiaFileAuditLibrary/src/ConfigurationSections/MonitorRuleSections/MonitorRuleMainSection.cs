@@ -435,7 +435,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
                 ||
                 (ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.None)
                 ||
-                (ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Individual)
+                (ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Unknown)
                 ||
                 (accessesBaseControl1.ComboGroupError)
                 ||

@@ -245,7 +245,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
         /// Removes a metro button
         /// </summary>
         /// <returns>TRUE if removed</returns>
-        public bool RemoveMetroButton(Button button, FlowLayoutPanel flowLayoutPanel)
+        public bool RemoveMetroButton(Control button, FlowLayoutPanel flowLayoutPanel)
         {
             // Same lookup as GetCurrentMetroButton: by Name, first match only, and all panel
             // controls are expected to be MetroButtons.
@@ -340,11 +340,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             None,
 
             AddPlus = Add,
-            AddSmallButton = Add,
-            RemoveSmallButton = None,
             Default = None,
-            File = Executable,
-            Settings = Extension,
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
         {
             switch (reportListControl1.CurrentReport.ReportType)
             {
-                case ReportType.AccessEvents:
+                case ReportType.Events:
                     var access = ((ScheduledAccessEventReport)a);
 
                     // The detail-level combo only applies to this one access-event form; its index
@@ -180,13 +180,13 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     accessesBaseControl1.LocalProcess = ((RealTimeAccessEventFilter)access.AccessEventFilter).LocalProcess;
                     DateTimeFilters.LoadProperties(access.AccessEventFilter);
                     break;
-                case ReportType.PermissionsChanges:
+                case ReportType.Permissions:
                     var perm = ((ScheduledFileSystemReport)a);
                     permissionBaseControl1.InheritedFilter = ((PermissionsFilter)(perm).FileSystemFilter).InheritedFilter;
                     permissionBaseControl1.PermissionTypeFilter = ((PermissionsFilter)(perm).FileSystemFilter).PermissionTypeFilter;
                     permissionBaseControl1.ComboOwner = ((FileSystemFilter)((PermissionsFilter)(perm).FileSystemFilter)).Owner;
                     break;
-                case ReportType.FileList:
+                case ReportType.Properties:
                     var filesys = ((ScheduledFileSystemReport)a);
                     propertiesBaseControl1.CheckedComboObjectType = ObjectTypeConverter.ObjectTypesToString((filesys).FileSystemFilter.ObjectType);
                     propertiesBaseControl1.AttributeReadOnly = filesys.FileSystemFilter.ReadOnlyAttributeFilter;
@@ -228,7 +228,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             scheduledReportBase.ReportInternalType = reportListControl1.ControlName;
             switch (reportListControl1.CurrentReport.ReportType)
             {
-                case ReportType.AccessEvents:
+                case ReportType.Events:
                     var report = propertyObject as ScheduledAccessEventReport;
                     if (reportListControl1.CurrentReport.ControlName == "PermissionsChangesNewForm")
                     {
@@ -251,7 +251,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     accessesBaseControl1.SaveXmlRecentValues(Name);
                     DateTimeFilters.ApplyProperties(report.AccessEventFilter);
                     break;
-                case ReportType.PermissionsChanges:
+                case ReportType.Permissions:
                     var rep = propertyObject as ScheduledFileSystemReport;
                     ((PermissionsFilter)(rep).FileSystemFilter).UseSimplifiedMode = reportListControl1.CurrentReport.ControlName == "PermissionsSimplifiedForm";
                     ((PermissionsFilter)(rep).FileSystemFilter).InheritedFilter = permissionBaseControl1.InheritedFilter;
@@ -259,7 +259,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     ((FileSystemFilter)((PermissionsFilter)(rep).FileSystemFilter)).Owner = permissionBaseControl1.ComboOwner;
                     permissionBaseControl1.SaveXmlRecentValues(Name);
                     break;
-                case ReportType.FileList:
+                case ReportType.Properties:
                     var repo = propertyObject as ScheduledFileSystemReport;
                     repo.FileSystemFilter.ObjectType = ObjectTypeConverter.StringToObjectTypes(propertiesBaseControl1.CheckedComboObjectType);
                     repo.FileSystemFilter.ReadOnlyAttributeFilter = propertiesBaseControl1.AttributeReadOnly;
@@ -354,12 +354,12 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 
             switch (reportListControl1.CurrentReport.ReportType)
             {
-                case ReportType.AccessEvents:
+                case ReportType.Events:
 
                     bool status1 = AccessTypeConverter.StringToAccessTypes(accessesBaseControl1.CheckedComboAccessType) == AccessTypeFilter.None
                                    || AccessStatusConverter.StringToAccessStatus(accessesBaseControl1.CheckedComboAccessStatus) == AccessStatus.None
                                    || ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.None
-                                   || ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Connection
+                                   || ObjectTypeConverter.StringToObjectTypes(accessesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Unknown
                                    || _editionWasModified == FileAuditConfigurationControl.TabState.CurrentError
                                    || accessesBaseControl1.ComboGroupError;
 
@@ -367,15 +367,15 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     // error state.
                     _reportMainControl.TabMainState = status1 ? FileAuditConfigurationControl.TabState.CurrentError : FileAuditConfigurationControl.TabState.CurrentModified;
                     break;
-                case ReportType.PermissionsChanges:
+                case ReportType.Permissions:
                     bool status2 = permissionBaseControl1.IsModifiedError > 0
                                    || _editionWasModified == FileAuditConfigurationControl.TabState.CurrentError;
 
                     _reportMainControl.TabMainState = status2 ? FileAuditConfigurationControl.TabState.CurrentError : FileAuditConfigurationControl.TabState.CurrentModified;
                     break;
-                case ReportType.FileList:
+                case ReportType.Properties:
                     bool status3 = ObjectTypeConverter.StringToObjectTypes(propertiesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.None
-                                   || ObjectTypeConverter.StringToObjectTypes(propertiesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Connection
+                                   || ObjectTypeConverter.StringToObjectTypes(propertiesBaseControl1.CheckedComboObjectType) == FileSystemObjectTypeFilter.Unknown
                                    || propertiesBaseControl1.IsModifiedError > 0
                                    || _editionWasModified == FileAuditConfigurationControl.TabState.CurrentError;
 
@@ -422,7 +422,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             AutomaticReportConfigurationControl mainForm = (AutomaticReportConfigurationControl)Parent.Parent.Parent;
             switch (reportListControl1.CurrentReport.ReportType)
             {
-                case ReportType.PermissionsChanges:                    
+                case ReportType.Permissions:                    
                     ModifyTableLayoutReportTypes(permissionBaseControl1);
                     permissionBaseControl1._FileAudit = _FileAudit;         
                     permissionBaseControl1.LoadXmlRecentValues(Name);
@@ -431,14 +431,14 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     if(a == null && !(mainForm.ScheduledReportSelected is ScheduledFileSystemReport))
                         mainForm.ScheduledReportSelected = new ScheduledFileSystemReport(new PermissionsFilter());
                     break;
-                case ReportType.FileList:
+                case ReportType.Properties:
                     ModifyTableLayoutReportTypes(propertiesBaseControl1);
                     propertiesBaseControl1._FileAudit = _FileAudit;         
                     propertiesBaseControl1.LoadXmlRecentValues(Name);
                     if(a == null && !(mainForm.ScheduledReportSelected is ScheduledFileSystemReport))
                         mainForm.ScheduledReportSelected = new ScheduledFileSystemReport();
                     break;
-                case ReportType.AccessEvents:                    
+                case ReportType.Events:                    
                     ModifyTableLayoutReportTypes(DateTimeFilters, accessesBaseControl1);
                     accessesBaseControl1._FileAudit = _FileAudit;
                     accessesBaseControl1.LoadXmlRecentValues(Name);
@@ -467,7 +467,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
 
             // The internal type is always taken from the list so the stored report keeps the form
             // it was created for.
-            mainForm.ScheduledReportSelected.ReportInternalType = reportListControl1.CurrentReport.ControlName;
+            ((ScheduledReportBase)mainForm.ScheduledReportSelected).ReportInternalType = reportListControl1.CurrentReport.ControlName;
             if (!_loading)
             {
                 _editionWasModified = FileAuditConfigurationControl.TabState.CurrentModified;

@@ -26,7 +26,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 		public PropertiesBaseControl()
         {
             InitializeComponent();
-            ManagedTheme.Init(this);
+            ObtaTia.Theme.AppThemeHelper.SetStyles(this);
 
             // All four headings take labelDate's font family at 14 pt.
             labelDate.Font = new Font(labelDate.Font.FontFamily, 14.0f);
