@@ -36,6 +36,15 @@ namespace ObtaTia.FileAuditLibrary.Controls
             buttonEditFile.Properties.Buttons[0].ToolTip = AppProperties.ToolTip_BrowsePath;
             buttonEditFile.Properties.Buttons[1].ToolTip = AppProperties.ToolTip_ValidatePath;
         }
+
+        /// <summary>
+        /// The page's texts: where the path comes from and what it is added for.
+        /// </summary>
+        private void InitializeResources()
+        {
+            labelNetworkPath.Text = AppProperties.FromTheNetwork;
+            labelSelectPathForMonitoring.Text = AppProperties.ToolTip_AddFileMonitored;
+        }
         #endregion
 
         #region Events handlers

@@ -33,6 +33,15 @@ namespace ObtaTia.FileAuditLibrary.Controls
             buttonEditFolder.Properties.Buttons[0].ToolTip = AppProperties.ToolTip_BrowsePath;
             buttonEditFolder.Properties.Buttons[1].ToolTip = AppProperties.ToolTip_ValidatePath;
         }
+
+        /// <summary>
+        /// The page's texts: where the path comes from and what it is added for.
+        /// </summary>
+        private void InitializeResources()
+        {
+            labelNetworkPath.Text = AppProperties.FromTheNetwork;
+            labelSelectPathForMonitoring.Text = AppProperties.ToolTip_AddFolderMonitored;
+        }
         #endregion
 
         #region Protected methods

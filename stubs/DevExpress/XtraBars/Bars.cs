@@ -583,7 +583,6 @@ namespace DevExpress.XtraBars
         void System.ComponentModel.ISupportInitialize.EndInit() { }
 
         private ContextMenuStrip strip;
-        internal ContextMenuStrip Strip { get { return strip; } }
         public PopupMenu() { }
         public PopupMenu(BarManager manager) { Manager = manager; }
         public PopupMenu(IContainer container) { container?.Add(this); }
@@ -647,8 +646,6 @@ namespace DevExpress.XtraBars
     {
         private readonly PopupMenu menu;
         internal IPopup(PopupMenu menu) { this.menu = menu; }
-        /// <summary>The control that shows the open menu.</summary>
-        public Control CustomControl { get { return menu.Strip; } }
         public void ClosePopup() { menu.HidePopup(); }
     }
 

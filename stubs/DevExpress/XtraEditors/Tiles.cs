@@ -329,7 +329,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
         public int ItemSize { get; set; } = 120;
-        public DefaultBoolean AllowHtmlText { get; set; }
         public int IndentBetweenItems { get; set; }
         public int IndentBetweenGroups { get; set; }
         public int ItemPadding2 { get; set; }
