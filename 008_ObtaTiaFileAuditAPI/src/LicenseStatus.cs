@@ -21,6 +21,8 @@ namespace ObtaTia.FileAuditAPI
         OfflineButStillRuns,
         Deactivated,
         Invalid,
+        Evaluation,
+        EvaluationExpired,
         Pending,
         MaintenanceNotChecked,
         InternetRequired,

@@ -245,7 +245,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
         /// Removes a metro button
         /// </summary>
         /// <returns>TRUE if removed</returns>
-        public bool RemoveMetroButton(Button button, FlowLayoutPanel flowLayoutPanel)
+        public bool RemoveMetroButton(Control button, FlowLayoutPanel flowLayoutPanel)
         {
             // Same lookup as GetCurrentMetroButton: by Name, first match only, and all panel
             // controls are expected to be MetroButtons.
@@ -338,6 +338,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             /// Use the NONE image
             /// </summary>
             None,
+
+            AddPlus = Add,
+            Default = None,
         }
 
         /// <summary>
