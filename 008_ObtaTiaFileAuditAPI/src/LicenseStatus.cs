@@ -22,6 +22,11 @@ namespace ObtaTia.FileAuditAPI
         Deactivated,
         Invalid,
         Evaluation,
-        EvaluationExpired
+        EvaluationExpired,
+        Pending,
+        MaintenanceNotChecked,
+        InternetRequired,
+        PendingVerification,
+        CloudLicenseRevoked
     }
 }

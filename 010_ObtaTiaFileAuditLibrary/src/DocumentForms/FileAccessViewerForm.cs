@@ -26,6 +26,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -159,7 +160,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		{
 			checkedComboBoxEdit.Properties.Items.Clear();
 			int cloudItemIndex = -1;
-			foreach (AccessType accessType in Enum.GetValues(typeof(AccessType)))
+			// Each access type once: the enum also names several of them a second time.
+			foreach (AccessType accessType in Enum.GetValues(typeof(AccessType)).Cast<AccessType>().Distinct())
 			{
 				// Created and All are left out here and inserted later at fixed positions, so the
 				// remaining enum values keep their declaration order.
@@ -209,7 +211,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			// FilePermission item and the CloudMode header. If no FilePermission value exists,
 			// cloudItemIndex stays -1 and Insert throws.
 			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.Created, Access.AccessTypeIds[(int)AccessType.Created], CheckState.Checked, true));
-			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.All, Access.AccessTypeIds[AccessType.All], CheckState.Checked, true));
+			checkedComboBoxEdit.Properties.Items.Insert(cloudItemIndex, new CheckedListBoxItem(AccessType.All, FileAuditLibrary.Properties.Resources.All, CheckState.Checked, true));
 		}
 
 		public FileAccessViewerForm(IFileAudit fileAudit, FileAuditCallBack fileAuditCallBack, IFileAuditMainForm fileAuditMainForm)

@@ -329,7 +329,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
         public int ItemSize { get; set; } = 120;
-        public DefaultBoolean AllowHtmlText { get; set; }
         public int IndentBetweenItems { get; set; }
         public int IndentBetweenGroups { get; set; }
         public int ItemPadding2 { get; set; }
@@ -338,6 +337,8 @@ namespace DevExpress.XtraEditors
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
         public bool AllowDrag { get; set; }
+        /// <summary>Tiles show their text with its formatting tags taken out (see the painting below).</summary>
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool AllowDragTilesBetweenGroups { get; set; }
         public bool AllowItemHover { get; set; } = true;
         public bool AllowSelectedItem { get; set; }

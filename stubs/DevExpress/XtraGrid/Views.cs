@@ -256,7 +256,8 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual string ViewName { get { return GetType().Name; } }
         public string Name { get; set; }
         public string LevelName { get; set; }
-        public object DataSource { get { return gridControl?.DataSource; } }
+        /// <summary>The list the view shows: a table is shown through its default view.</summary>
+        public object DataSource { get { object s = gridControl?.DataSource; return s is DataTable t ? t.DefaultView : s; } }
         public object Tag { get; set; }
         public bool IsLoading { get { return false; } }
         public bool IsDetailView { get { return false; } }
@@ -378,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         public GridColumn SortedColumns { get { return Columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None); } }
-        public IEnumerable<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex); } }
+        public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); } }
 
         internal DataTable DataTable
         {
@@ -535,8 +536,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { ActiveFilterString = null; }
         public void ClearFindFilter() { FindFilterText = null; }
         public void ApplyFindFilter(string text) { FindFilterText = text; }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
+        public void ShowFindPanel() { IsFindPanelVisible = true; }
+        public void HideFindPanel() { IsFindPanelVisible = false; }
+        public bool IsFindPanelVisible { get; private set; }
         public void ShowEditor() { GridControl?.BeginEdit(true); }
         public void HideEditor() { GridControl?.EndEdit(); }
         public void CloseEditor() { GridControl?.EndEdit(); }
@@ -900,14 +902,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; }
         public int FooterPanelHeight { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
-        public ScrollVisibilityStyle VertScrollVisibility { get; set; }
-        public ScrollVisibilityStyle HorzScrollVisibility { get; set; }
+        public DevExpress.XtraEditors.ScrollVisibility VertScrollVisibility { get; set; }
+        public DevExpress.XtraEditors.ScrollVisibility HorzScrollVisibility { get; set; }
+        public int DetailVerticalIndent { get; set; }
+        /// <summary>Layout changes of one detail clone go to the others (details are not shown here).</summary>
+        public bool SynchronizeClones { get; set; } = true;
         public int TopRowIndex { get { return GridControl?.FirstDisplayedScrollingRowIndex ?? 0; } set { var g = GridControl; if (g != null && value >= 0 && value < g.Rows.Count) g.FirstDisplayedScrollingRowIndex = value; } }
         public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
         public bool IsEditing { get { return GridControl?.IsCurrentCellInEditMode ?? false; } }
         public List<GridColumn> GroupedColumns { get { return Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList(); } }
         public GridViewInfo ViewInfo { get { return (GridViewInfo)GetViewInfo(); } }
+        /// <summary>The tab strip of the detail views (none: details are not shown here).</summary>
+        internal DevExpress.XtraGrid.Tab.ViewTab TabControl { get { return null; } }
+        /// <summary>The column chooser; ShowCustomization opens none here.</summary>
+        public Form CustomizationForm { get { return null; } }
+        /// <summary>The filter panel shows while a column filter is set.</summary>
+        public bool IsShowFilterPanel { get { return !string.IsNullOrEmpty(ActiveFilterString); } }
         public override object GetViewInfo() { return new GridViewInfo(this); }
 
         protected override void OnGridControlChanged()
@@ -952,6 +963,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseMasterRow(int rowHandle) { }
         public bool GetMasterRowExpanded(int rowHandle) { return false; }
+        public void SetMasterRowExpanded(int rowHandle, string relationName, bool expand) { if (expand) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
         public string GetGroupRowDisplayText(int rowHandle) { return string.Empty; }
         public object GetGroupRowValue(int rowHandle) { return null; }
         public int GetChildRowCount(int rowHandle) { return 0; }
@@ -1046,11 +1058,18 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle Rows { get; set; }
         public Rectangle ColumnPanel { get; set; }
         public Rectangle Client { get; set; }
+        public int ColumnTotalWidth { get; set; }
+        public int ColumnPanelWidth { get; set; }
     }
 
     public class GridViewInfo : DevExpress.XtraEditors.ViewInfo.BaseControlViewInfo
     {
-        public GridViewInfo(GridView view) { View = view; }
+        public GridViewInfo(GridView view)
+        {
+            View = view;
+            ViewRects.ColumnTotalWidth = view.VisibleColumns.Sum(c => c.Width);
+            ViewRects.ColumnPanelWidth = view.GridControl?.ClientSize.Width ?? 0;
+        }
         public GridView View { get; private set; }
         public GridViewRects ViewRects { get; } = new GridViewRects();
         public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>();

@@ -7,6 +7,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 	// and server_name from ComputerDomainTable where ComputerDomainField names it;
 	// the columns are those the queries, the archive and the merge code read. They came with the
 	// snapshots release (v561: GetDatabaseVersion reports v561 while "snapshots" is missing).
+	// config_file holds the scan's whole agent configuration, every audited path included.
 
 	/// <summary>One row per snapshot (folder scan).</summary>
 	public class snapshots : WRTableDefinition
@@ -16,7 +17,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 			{
 				new WRFieldDefinition("id_snapshot", FieldType.Integer, FieldConstraint.PrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("shot_time", FieldType.DateTime, DbVersion.v561),
-				new WRFieldDefinition("config_file", FieldType.VarChar, 254, DbVersion.v561),
+				new WRFieldDefinition("config_file", FieldType.Text, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
 		{
@@ -32,6 +33,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("id_scan", FieldType.Integer, FieldConstraint.PrimaryKey, DbVersion.v561),
 				new WRFieldDefinition("id_snapshot", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("shot_time", FieldType.DateTime, DbVersion.v561),
+				new WRFieldDefinition("config_file", FieldType.Text, DbVersion.v561),
+				new WRFieldDefinition("description", FieldType.VarChar, 254, DbVersion.v561),
 			}, DbVersion.v561)
 		{
 		}
@@ -74,6 +77,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("attribs", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_realfolder", "id_acl" };
 		}
 
 		protected override string ComputerDomainField
@@ -100,6 +104,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("attribs", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_realfile", "id_acl" };
 		}
 
 		protected override string ComputerDomainField
@@ -108,14 +113,16 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 		}
 	}
 
-	/// <summary>The errors met by a scan; EventLevel 1 marks an error.</summary>
+	/// <summary>The errors met by a scan; EventLevel 1 marks an error. The columns follow the
+	/// order in which DataBaseThreadPool.InsertError and the scan id (column 4) fill them.</summary>
 	public class ScanErrors : WRComputerTable
 	{
 		public ScanErrors()
 			: base(new FieldDefinition[]
 			{
-				new WRFieldDefinition("id_scan", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("EventLevel", FieldType.Integer, DbVersion.v561),
+				new WRFieldDefinition("EventNumber", FieldType.Integer, DbVersion.v561),
+				new WRFieldDefinition("id_scan", FieldType.Integer, DbVersion.v561),
 				new WRFieldDefinition("description", FieldType.Text, DbVersion.v561),
 			}, DbVersion.v561)
 		{
@@ -140,6 +147,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper.TableDefinitions
 				new WRFieldDefinition("id_acl", FieldType.Integer, DbVersion.v561),
 			}, DbVersion.v561)
 		{
+			_ObjectIdFields = new[] { "id_share", "id_acl" };
 		}
 
 		protected override string ComputerDomainField

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.IO;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAccessLibrary;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditAPI.DocumentConfigurations;
+using ObtaTia.FileAuditLibrary.DocumentConfigurations;
+using Xunit;
+
+namespace Security.Tests.FileAuditLibrary
+{
+    /// <summary>
+    /// The report forms on the engine's SQLite database in a temporary data folder.
+    /// </summary>
+    [Collection("Native host")]
+    public class ReportFormsTests : IDisposable
+    {
+        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public ReportFormsTests()
+        {
+            Global.InitCulture();
+            Global.CommonApplicationDataFolder = dataFolder;
+            Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
+            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
+        }
+
+        public void Dispose()
+        {
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+        }
+
+        private static void AddEvent(DataTable events, string fileName, AccessType accessType, DateTime time)
+        {
+            DataRow row = events.NewRow();
+            row["Computer"] = "FS01";
+            row["FileName"] = fileName;
+            row["UserAccount"] = "alice";
+            row["DomainName"] = "CORP";
+            row["Process"] = "excel.exe";
+            row["Accepted"] = 1;
+            row["AccessRights"] = 0x10000;
+            row["AccessId"] = (int)accessType;
+            row["RecordNumber"] = time.Ticks;
+            row["EventTime"] = time;
+            row["ObjectType"] = (int)FileSystemObjectType.File;
+            events.Rows.Add(row);
+        }
+
+        [Fact]
+        public void TheScheduledAccessReportExportsTheEventsOfTheEngineDatabase()
+        {
+            using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
+            {
+                var definition = new DatabaseDefinition();
+                definition.CreateTables(cnx);
+                DataTable events = definition.FA_Events.GetTable();
+                AddEvent(events, @"D:\Shares\Finance\budget.xlsx", AccessType.Write, DateTime.Now.AddMinutes(-5));
+                AddEvent(events, @"D:\Shares\HR\salaries.xlsx", AccessType.Delete, DateTime.Now.AddMinutes(-2));
+                definition.FA_Events.UpdateTable(cnx, events);
+            }
+            // Not started: the generator only reads the database, as the service's report scheduler does.
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            var report = new FileAccessFilterConfig(new FileAccessFilterConfig().GetAccessEventFilter(), "Accesses") { ReportInternalType = "FileAccessViewerForm" };
+            string file = Path.Combine(dataFolder, "accesses.csv");
+
+            new FileAuditDocumentGenerator().GenerateReport(file, report);
+
+            string csv = File.ReadAllText(file);
+            Assert.Contains(@"D:\Shares\Finance\budget.xlsx", csv);
+            Assert.Contains(@"D:\Shares\HR\salaries.xlsx", csv);
+        }
+    }
+}
