@@ -64,8 +64,10 @@ namespace Security.Tests.FileAuditLibrary
                 definition.FA_Events.UpdateTable(cnx, events);
             }
             // Not started: the generator only reads the database, as the service's report scheduler does.
-            var fileAudit = new FileAudit();
-            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            // The generator reads the engine made first in the process (the service has only one):
+            // it is pointed at this test's database, as the options of a new engine name it.
+            var options = new FileAudit().Options;
+            FileAudit.DefaultInstance.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
             var report = new FileAccessFilterConfig(new FileAccessFilterConfig().GetAccessEventFilter(), "Accesses") { ReportInternalType = "FileAccessViewerForm" };
             string file = Path.Combine(dataFolder, "accesses.csv");
 
