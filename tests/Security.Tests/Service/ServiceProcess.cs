@@ -1,0 +1,98 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using FileAuditService;
+using Xunit;
+
+namespace Security.Tests.Service
+{
+	/// <summary>
+	/// The built FileAuditService.exe, started as a user starts it (console mode, under mono) in a child
+	/// process with its TCP endpoint on a free port, and killed on Dispose: the engine never runs inside
+	/// the test host.
+	/// </summary>
+	sealed class ServiceProcess : IDisposable
+	{
+		// Mono's net.tcp listener takes the address the host name resolves to, not every address
+		public readonly string Host = Dns.GetHostName();
+		public readonly int Port = FreePort();
+		readonly ServiceConfiguration configuration;
+		readonly Process process = new Process();
+		readonly StringBuilder output = new StringBuilder();
+
+		public ServiceProcess()
+		{
+			configuration = new ServiceConfiguration(Port);
+			process.StartInfo = new ProcessStartInfo("mono", "\"" + typeof(FAService).Assembly.Location + "\"")
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			process.StartInfo.EnvironmentVariables["MONO_IOMAP"] = "all";
+			process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+			process.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+			process.Start();
+			process.BeginOutputReadLine();
+			process.BeginErrorReadLine();
+			try
+			{
+				DateTime deadline = DateTime.Now.AddSeconds(90);
+				while (!Listening())
+				{
+					Assert.False(process.HasExited, "the service ended: " + output);
+					Assert.True(DateTime.Now < deadline, "the service did not listen: " + output);
+					Thread.Sleep(500);
+				}
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
+		}
+
+		static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		bool Listening()
+		{
+			try
+			{
+				using (var tcp = new TcpClient())
+				{
+					tcp.Connect(Host, Port);
+					return true;
+				}
+			}
+			catch (SocketException)
+			{
+				return false;
+			}
+		}
+
+		public void Dispose()
+		{
+			try
+			{
+				if (!process.HasExited)
+					process.Kill();
+				process.WaitForExit(10000);
+			}
+			finally
+			{
+				process.Dispose();
+				configuration.Dispose();
+			}
+		}
+	}
+}
