@@ -10,7 +10,7 @@ namespace Security.Tests.Manager
 	public class MainFormTests
 	{
 		[Fact]
-		public void MainFormConnectsToTheServiceItsPreferencesNameAndShowsItsLicence()
+		public void MainFormConnectsToTheServiceItsPreferencesNameAndShowsItsLicence() => ServiceProcess.AsAClient(() =>
 		{
 			// Only the user's folder: the common folder and database stay as the other tests set them
 			Global.ApplicationName = "FileAudit";
@@ -38,6 +38,6 @@ namespace Security.Tests.Manager
 				Global.MainForm = null;
 				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
 			}
-		}
+		});
 	}
 }

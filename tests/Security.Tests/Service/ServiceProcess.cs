@@ -23,6 +23,20 @@ namespace Security.Tests.Service
 		readonly Process process = new Process();
 		readonly StringBuilder output = new StringBuilder();
 
+		/// <summary>
+		/// Runs a client of the service on a thread of its own: Mono's WCF client leaves an ambient
+		/// transaction on the calling thread, in which every later SQLite connection would enlist.
+		/// </summary>
+		public static void AsAClient(Action action)
+		{
+			Exception failure = null;
+			var thread = new Thread(() => { try { action(); } catch (Exception ex) { failure = ex; } });
+			thread.Start();
+			Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the client did not finish");
+			if (failure != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+		}
+
 		public ServiceProcess()
 		{
 			configuration = new ServiceConfiguration(Port);

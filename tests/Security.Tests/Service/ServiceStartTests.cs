@@ -8,7 +8,7 @@ namespace Security.Tests.Service
 	public class ServiceStartTests
 	{
 		[Fact]
-		public void ConsoleStartServesTheEngineOverTcp()
+		public void ConsoleStartServesTheEngineOverTcp() => ServiceProcess.AsAClient(() =>
 		{
 			using (var service = new ServiceProcess())
 			{
@@ -27,7 +27,7 @@ namespace Security.Tests.Service
 					channel?.Abort();
 				}
 			}
-		}
+		});
 	}
 
 	[CollectionDefinition("Service start", DisableParallelization = true)]
