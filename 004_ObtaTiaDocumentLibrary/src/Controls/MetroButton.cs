@@ -149,8 +149,10 @@ namespace ObtaTia.DocumentLibrary.Controls
 			{
 				_button.BackColor = value;
 				// Border, hover and pressed colours follow the back colour so the flat button
-				// never shows a frame or a colour flash.
-				_button.FlatAppearance.BorderColor = ButtonBackColor;
+				// never shows a frame or a colour flash; a border cannot be transparent, so a
+				// transparent back colour keeps the border it has.
+				if (ButtonBackColor != Color.Transparent)
+					_button.FlatAppearance.BorderColor = ButtonBackColor;
 				_button.FlatAppearance.MouseDownBackColor = ButtonBackColor;
 				_button.FlatAppearance.MouseOverBackColor = ButtonBackColor;
 			}

@@ -63,9 +63,10 @@ namespace Security.Tests.FileAuditLibrary
                 AddEvent(events, @"D:\Shares\HR\salaries.xlsx", AccessType.Delete, DateTime.Now.AddMinutes(-2));
                 definition.FA_Events.UpdateTable(cnx, events);
             }
-            // Not started: the generator only reads the database, as the service's report scheduler does.
-            var fileAudit = new FileAudit();
-            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            // Not started: the generator only reads the database of the default engine, as the service's report scheduler does
+            // (the first engine made in the process, maybe another test's: point it at this database).
+            var fileAudit = FileAudit.DefaultInstance;
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings("data source=" + Global.DefaultDatabase + ";version=3", fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
             var report = new FileAccessFilterConfig(new FileAccessFilterConfig().GetAccessEventFilter(), "Accesses") { ReportInternalType = "FileAccessViewerForm" };
             string file = Path.Combine(dataFolder, "accesses.csv");
 

@@ -1,0 +1,144 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAccessLibrary;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditLibrary.ConfigurationSections;
+using ObtaTia.FileAuditLibrary.DocumentConfigurations;
+using ObtaTia.FileAuditLibrary.DocumentForms;
+using Xunit;
+
+namespace Security.Tests.FileAuditLibrary
+{
+    /// <summary>
+    /// The manager's screens built as the main window builds them, on an engine (never started)
+    /// over a temporary data folder.
+    /// </summary>
+    [Collection("Native host")]
+    public class ScreensTests : IDisposable
+    {
+        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public ScreensTests()
+        {
+            Global.InitCulture();
+            Global.CommonApplicationDataFolder = dataFolder;
+            Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
+            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
+        }
+
+        public void Dispose()
+        {
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+        }
+
+        private static FileAudit Engine()
+        {
+            var fileAudit = new FileAudit();
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
+            return fileAudit;
+        }
+
+        private static void AddEvents(params (string FileName, bool Accepted)[] accesses)
+        {
+            using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
+            {
+                var definition = new DatabaseDefinition();
+                definition.CreateTables(cnx);
+                DataTable events = definition.FA_Events.GetTable();
+                foreach (var (fileName, accepted) in accesses)
+                {
+                    DataRow row = events.NewRow();
+                    row["Computer"] = "FS01";
+                    row["FileName"] = fileName;
+                    row["UserAccount"] = "alice";
+                    row["DomainName"] = "CORP";
+                    row["Process"] = "excel.exe";
+                    row["Accepted"] = accepted ? 1 : 0;
+                    row["AccessRights"] = 0x10000;
+                    row["AccessId"] = (int)AccessType.Delete;
+                    row["RecordNumber"] = DateTime.Now.Ticks + events.Rows.Count;
+                    row["EventTime"] = DateTime.Now.AddMinutes(-events.Rows.Count - 1);
+                    row["ObjectType"] = (int)FileSystemObjectType.File;
+                    events.Rows.Add(row);
+                }
+                definition.FA_Events.UpdateTable(cnx, events);
+            }
+        }
+
+        private static Form Show(Control control)
+        {
+            var form = control as Form ?? new Form();
+            form.Size = new System.Drawing.Size(1200, 800);
+            if (form == control)
+            {
+                form.Show();
+                Application.DoEvents();
+                return form;
+            }
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Theory]
+        [InlineData(typeof(FileAccessViewerForm), true, true)]
+        [InlineData(typeof(AccessesFilesDeletedForm), true, false)]
+        [InlineData(typeof(DeniedAccessForm), false, true)]
+        public void AReportFormListsTheEventsOfTheEngineDatabase(Type reportForm, bool listsGranted, bool listsDenied)
+        {
+            AddEvents((@"D:\Shares\Finance\budget.xlsx", true), (@"D:\Shares\HR\salaries.xlsx", false));
+            var fileAudit = Engine();
+
+            var report = (FileAccessViewerForm)Activator.CreateInstance(reportForm, fileAudit, null, null);
+            using (Show(report))
+            {
+                report.RefreshGridView();
+                // the report loads in the background and binds its table when done
+                for (var until = DateTime.Now.AddSeconds(30); report.GridViewAccess.GridControl.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                var rows = ((DataTable)report.GridViewAccess.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToList();
+                Assert.Equal(listsGranted, rows.Contains(@"D:\Shares\Finance\budget.xlsx"));
+                Assert.Equal(listsDenied, rows.Contains(@"D:\Shares\HR\salaries.xlsx"));
+            }
+        }
+
+        [Fact]
+        public void TheDashboardShowsTheLastAccessesOfTheEngineDatabase()
+        {
+            AddEvents((@"D:\Shares\Finance\budget.xlsx", true));
+            // as a report's user link opens it: the user's dashboard
+            ConfigurationViewSection.UserAccount = "alice";
+            ConfigurationViewSection.ReportNameForm = "FileAccessViewerForm";
+            var dashboard = new DashboardConfig(Engine(), null).GetControl();
+            try
+            {
+                using (Show(dashboard))
+                {
+                    // the first tile, the user dashboard, loads in the background once the page is shown
+                    DevExpress.XtraGrid.GridControl grid = null;
+                    for (var until = DateTime.Now.AddSeconds(30); grid?.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    {
+                        Application.DoEvents();
+                        grid = dashboard.Controls.Find("customGridControlLastAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
+                    }
+                    var rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToList();
+                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, rows);
+                }
+            }
+            finally
+            {
+                ConfigurationViewSection.UserAccount = null;
+                ConfigurationViewSection.ReportNameForm = null;
+            }
+        }
+    }
+}
