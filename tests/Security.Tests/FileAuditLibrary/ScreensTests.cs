@@ -140,5 +140,30 @@ namespace Security.Tests.FileAuditLibrary
                 ConfigurationViewSection.ReportNameForm = null;
             }
         }
+
+        [Fact]
+        public void TheAuditedPathsAndServersPagesListWhatTheEngineOptionsConfigure()
+        {
+            var configuring = Engine();
+            configuring.SetConfiguredPath(new AuditedPath(@"D:\Shares\Finance"));
+            configuring.SetConfiguredPath(new AuditedPath(@"E:\Projects"));
+            configuring.AddServerToSchedule(new ConfiguredServer("fs01.corp.local", "FS01"));
+            configuring.SaveToFile();
+            var fileAudit = Engine();
+
+            var pathsPage = new AuditedPathsConfig(fileAudit).GetControl();
+            var serversPage = new AuditedServersConfig(fileAudit).GetControl();
+            var auditedServersPage = new AuditedServersMetroConfig(fileAudit, null).GetControl();
+            using (Show(pathsPage))
+            using (Show(serversPage))
+            using (Show(auditedServersPage))
+            {
+                var paths = pathsPage.Controls.Find("listBoxControlConfiguredPaths", true).OfType<ListBox>().Single().Items.Cast<ConfiguredPath>();
+                Assert.Equal(new[] { @"D:\Shares\Finance (Configured)", @"E:\Projects (Configured)" }, paths.Select(p => p.ToString()));
+                var servers = (System.Collections.IEnumerable)serversPage.Controls.Find("gridControlServers", true).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+                Assert.Equal(new[] { "FS01" }, servers.Cast<ConfiguredServer>().Select(c => c.NetBIOSName));
+                Assert.Contains(">2<", auditedServersPage.Controls.Find("labelPaths", true).Single().Text);
+            }
+        }
     }
 }
