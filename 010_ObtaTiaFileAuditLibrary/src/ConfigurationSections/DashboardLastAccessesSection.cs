@@ -191,7 +191,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         public override void InitializeControl()
         {
             // loading
-            tblResultat.Text = "<color=" + ColorHelper.TextTertiary600 + "<size=0>" + ObtaTia.FileAuditLibrary.Properties.Resources.LoadingFromDatabase + "</size></color>";
+            tblResultat.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + ObtaTia.FileAuditLibrary.Properties.Resources.LoadingFromDatabase + "</size></color>";
 
             // display the last 30 access
             DisplayLast30Access();
@@ -238,7 +238,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             gridControlScroll.DataSource = dataSource;
             // When LimitReached is set, the count is shown with a "≥" prefix because the query
             // stopped at its row limit. For example, "≥1000" means at least 1000 events.
-            tblResultat.Text = $"<color={ColorHelper.TextTertiary600}<size=0>{(LimitReached ? "≥" : String.Empty)}{dataSource.Rows.Count} {ObtaTia.DocumentConfigurations.Properties.Resources.Events}</size></color>";
+            tblResultat.Text = $"<color={ColorHelper.TextTertiary600}><size=0>{(LimitReached ? "≥" : String.Empty)}{dataSource.Rows.Count} {ObtaTia.DocumentConfigurations.Properties.Resources.Events}</size></color>";
         }
 
         // MAXIMUM USAGE GOTO USER SECTION
@@ -451,7 +451,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                 // runs. Any exception during the refresh is reported to the user instead of
                 // escaping the click handler.
                 MetroHelper.DisplayPopupControlContainer(FilterPop, true);
-                tblResultat.Text = "<color=" + ColorHelper.TextTertiary600 + "<size=0>" + FileAuditLibrary.Properties.Resources.LoadingFromDatabase + "</size></color>";
+                tblResultat.Text = "<color=" + ColorHelper.TextTertiary600 + "><size=0>" + FileAuditLibrary.Properties.Resources.LoadingFromDatabase + "</size></color>";
                 UpdateAccessEventFilter(); StartLoading();
             }
             catch (Exception exception)
