@@ -9,6 +9,7 @@ using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditLibrary.ConfigurationSections;
+using ObtaTia.FileAuditLibrary.Controls;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using Xunit;
@@ -89,6 +90,11 @@ namespace Security.Tests.FileAuditLibrary
             return form;
         }
 
+        private static string[] FileNames(DevExpress.XtraGrid.GridControl grid)
+        {
+            return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToArray();
+        }
+
         [Theory]
         [InlineData(typeof(FileAccessViewerForm), true, true)]
         [InlineData(typeof(AccessesFilesDeletedForm), true, false)]
@@ -105,7 +111,7 @@ namespace Security.Tests.FileAuditLibrary
                 // the report loads in the background and binds its table when done
                 for (var until = DateTime.Now.AddSeconds(30); report.GridViewAccess.GridControl.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
                     Application.DoEvents();
-                var rows = ((DataTable)report.GridViewAccess.GridControl.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToList();
+                var rows = FileNames(report.GridViewAccess.GridControl);
                 Assert.Equal(listsGranted, rows.Contains(@"D:\Shares\Finance\budget.xlsx"));
                 Assert.Equal(listsDenied, rows.Contains(@"D:\Shares\HR\salaries.xlsx"));
             }
@@ -130,8 +136,17 @@ namespace Security.Tests.FileAuditLibrary
                         Application.DoEvents();
                         grid = dashboard.Controls.Find("customGridControlLastAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
                     }
-                    var rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToList();
-                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, rows);
+                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
+
+                    // the last accesses tile
+                    ((DashboardControl)dashboard).DisplaySection("DashboardLastAccessesSection");
+                    grid = null;
+                    for (var until = DateTime.Now.AddSeconds(30); grid?.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    {
+                        Application.DoEvents();
+                        grid = dashboard.Controls.Find("customGridControlAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
+                    }
+                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
                 }
             }
             finally
