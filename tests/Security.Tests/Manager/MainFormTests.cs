@@ -36,6 +36,7 @@ namespace Security.Tests.Manager
 			finally
 			{
 				Global.MainForm = null;
+				Global.MetroUIViewBase = null;
 				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
 			}
 		});
