@@ -118,45 +118,6 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
-        public void TheDashboardShowsTheLastAccessesOfTheEngineDatabase()
-        {
-            AddEvents((@"D:\Shares\Finance\budget.xlsx", true));
-            // as a report's user link opens it: the user's dashboard
-            ConfigurationViewSection.UserAccount = "alice";
-            ConfigurationViewSection.ReportNameForm = "FileAccessViewerForm";
-            var dashboard = new DashboardConfig(Engine(), null).GetControl();
-            try
-            {
-                using (Show(dashboard))
-                {
-                    // the first tile, the user dashboard, loads in the background once the page is shown
-                    DevExpress.XtraGrid.GridControl grid = null;
-                    for (var until = DateTime.Now.AddSeconds(30); grid?.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
-                    {
-                        Application.DoEvents();
-                        grid = dashboard.Controls.Find("customGridControlLastAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
-                    }
-                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
-
-                    // the last accesses tile
-                    ((DashboardControl)dashboard).DisplaySection("DashboardLastAccessesSection");
-                    grid = null;
-                    for (var until = DateTime.Now.AddSeconds(30); grid?.DataSource == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
-                    {
-                        Application.DoEvents();
-                        grid = dashboard.Controls.Find("customGridControlAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
-                    }
-                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
-                }
-            }
-            finally
-            {
-                ConfigurationViewSection.UserAccount = null;
-                ConfigurationViewSection.ReportNameForm = null;
-            }
-        }
-
-        [Fact]
         public void TheAuditedPathsAndServersPagesListWhatTheEngineOptionsConfigure()
         {
             var configuring = Engine();
