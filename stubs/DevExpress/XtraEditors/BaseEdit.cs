@@ -945,6 +945,8 @@ namespace DevExpress.XtraEditors
 
     public class PictureEdit : BaseEdit
     {
+        // a picture may lie over its parent with a transparent background
+        public PictureEdit() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
         protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }; }
         public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }

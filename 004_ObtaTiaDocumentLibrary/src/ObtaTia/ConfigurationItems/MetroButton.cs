@@ -224,8 +224,10 @@ namespace ObtaTia.ConfigurationItems
             {
                 this.button.Height = this.button.Image.Height;
             }
-            // Setting the border colour to the background colour hides the flat border.
-            this.button.FlatAppearance.BorderColor = this.BackColor;
+            // Setting the border colour to the background colour hides the flat border; a border
+            // cannot be transparent, so a transparent background keeps the border it has.
+            if (this.BackColor != Color.Transparent)
+                this.button.FlatAppearance.BorderColor = this.BackColor;
             // With no image, the text is left-aligned instead of centred.
             if (this.imageNormal == null)
                 this.button.TextAlign = ContentAlignment.MiddleLeft;
