@@ -7,6 +7,8 @@ using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditAPI.MonitorRules;
+using DevExpress.XtraEditors;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using Xunit;
@@ -70,6 +72,21 @@ namespace Security.Tests.FileAuditLibrary
                 form.SaveCurrentSection();
             }
             Assert.Equal("mail.corp.local", fileAudit.Options.SmtpServer);
+        }
+
+        [Fact]
+        public void TheAlertRulesPageShowsATileForEachRuleOfTheEngine()
+        {
+            fileAudit.SetMonitorRule(new MonitorRule { Name = "Finance deletions" });
+            using (var form = new Form())
+            {
+                var page = new AlertRulesConfig(fileAudit, new FileAuditCallBack()).GetControl();
+                form.Controls.Add(page);
+                form.Show();
+                Application.DoEvents();
+                var tiles = (TileControl)page.Controls.Find("tileControlAlerts", true).Single();
+                Assert.Contains(tiles.Groups.SelectMany(g => g.Items), tile => tile.Name == "Finance deletions");
+            }
         }
     }
 }
