@@ -39,6 +39,8 @@ namespace Security.Tests.Service
 
 		public ServiceProcess()
 		{
+			// The tasks' folder, which the installer makes and the engine's scheduler reads at start
+			System.IO.Directory.CreateDirectory(ObtaTia.DocumentLibrary.TaskSchedulerHelper.GetFolder());
 			configuration = new ServiceConfiguration(Port);
 			process.StartInfo = new ProcessStartInfo("mono", "\"" + typeof(FAService).Assembly.Location + "\"")
 			{
