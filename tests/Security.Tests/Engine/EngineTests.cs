@@ -21,22 +21,10 @@ namespace Security.Tests.Engine
     /// The engine on a temporary data folder, with its SQLite default database there.
     /// </summary>
     [Collection("Native host")]
-    public class EngineTests : IDisposable
+    public class EngineTests : EngineDataFolder
     {
-        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string server = Environment.MachineName;
-
-        public EngineTests()
+        public EngineTests() : base("engine")
         {
-            Global.InitCulture();
-            Global.CommonApplicationDataFolder = dataFolder;
-            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
-        }
-
-        public void Dispose()
-        {
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         private DbConnectionEx OpenDatabase()

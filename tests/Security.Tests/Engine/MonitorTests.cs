@@ -22,22 +22,10 @@ namespace Security.Tests.Engine
     /// FA_Events of the SQLite default database.
     /// </summary>
     [Collection("Native host")]
-    public class MonitorTests : IDisposable
+    public class MonitorTests : EngineDataFolder
     {
-        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "monitor-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string server = Environment.MachineName;
-
-        public MonitorTests()
+        public MonitorTests() : base("monitor")
         {
-            Global.InitCulture();
-            Global.CommonApplicationDataFolder = dataFolder;
-            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
-        }
-
-        public void Dispose()
-        {
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         private static object Create(string typeName, params object[] args)

@@ -19,22 +19,10 @@ namespace Security.Tests.Engine
     /// sets them up, into a snapshot of the SQLite default database.
     /// </summary>
     [Collection("Native host")]
-    public class ScanTests : IDisposable
+    public class ScanTests : EngineDataFolder
     {
-        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scan-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string server = Environment.MachineName;
-
-        public ScanTests()
+        public ScanTests() : base("scan")
         {
-            Global.InitCulture();
-            Global.CommonApplicationDataFolder = dataFolder;
-            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
-        }
-
-        public void Dispose()
-        {
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         private static object Create(string typeName, params object[] args)

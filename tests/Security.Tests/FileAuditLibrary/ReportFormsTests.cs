@@ -8,6 +8,7 @@ using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
+using Security.Tests.Engine;
 using Xunit;
 
 namespace Security.Tests.FileAuditLibrary
@@ -16,22 +17,11 @@ namespace Security.Tests.FileAuditLibrary
     /// The report forms on the engine's SQLite database in a temporary data folder.
     /// </summary>
     [Collection("Native host")]
-    public class ReportFormsTests : IDisposable
+    public class ReportFormsTests : EngineDataFolder
     {
-        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public ReportFormsTests()
+        public ReportFormsTests() : base("reports")
         {
-            Global.InitCulture();
-            Global.CommonApplicationDataFolder = dataFolder;
             Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
-            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
-        }
-
-        public void Dispose()
-        {
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         private static void AddEvent(DataTable events, string fileName, AccessType accessType, DateTime time)

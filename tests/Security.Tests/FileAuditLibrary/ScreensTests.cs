@@ -12,6 +12,7 @@ using ObtaTia.FileAuditLibrary.ConfigurationSections;
 using ObtaTia.FileAuditLibrary.Controls;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditLibrary.DocumentForms;
+using Security.Tests.Engine;
 using Xunit;
 
 namespace Security.Tests.FileAuditLibrary
@@ -21,22 +22,11 @@ namespace Security.Tests.FileAuditLibrary
     /// over a temporary data folder.
     /// </summary>
     [Collection("Native host")]
-    public class ScreensTests : IDisposable
+    public class ScreensTests : EngineDataFolder
     {
-        private readonly string dataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public ScreensTests()
+        public ScreensTests() : base("screens")
         {
-            Global.InitCulture();
-            Global.CommonApplicationDataFolder = dataFolder;
             Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
-            Global.DefaultDatabase = Path.Combine(dataFolder, "FileAudit.db");
-        }
-
-        public void Dispose()
-        {
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(dataFolder, true); } catch (IOException) { }
         }
 
         private static FileAudit Engine()
