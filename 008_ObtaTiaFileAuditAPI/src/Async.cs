@@ -34,11 +34,12 @@ namespace ObtaTia.FileAuditAPI
       try
       {
         // A null result means success; a returned Exception is reported only by its message.
+        // An operation no client asked for (a task run) has no one to notify.
         object result = Execute();
         if (result is Exception)
           // Avoid serialization problems at the client side
           result = ((Exception) result).Message;
-        _ClientCallback.NotifyAsyncCompletion(_OperationId, result);
+        _ClientCallback?.NotifyAsyncCompletion(_OperationId, result);
       }
       catch (Exception ex)
       {

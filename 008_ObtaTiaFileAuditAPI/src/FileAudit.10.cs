@@ -135,8 +135,9 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="operation">The operation.</param>
         private void CallWorker(AsyncOperation operation)
         {
-            // The worker thread is named once so it can be identified in diagnostics.
-            if (kEJyjtm49D.GetWorkerThread(0).Thread.Name == null)
+            // The worker thread is named once so it can be identified in diagnostics. Without the
+            // pool (a task run, or the engine stopping) ProduceAsyncOperation runs the operation here.
+            if (kEJyjtm49D != null && kEJyjtm49D.GetWorkerThread(0).Thread.Name == null)
             {
                 kEJyjtm49D.GetWorkerThread(0).Thread.Name = "fileaudit maintenance";
             }

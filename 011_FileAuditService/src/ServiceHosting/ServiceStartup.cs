@@ -12,6 +12,7 @@ using NativeLibrary;
 using ObtaTia.Base;
 using ObtaTia.FileAuditLibrary.DocumentConfigurations;
 using ObtaTia.FileAuditAPI.DocumentConfigurations;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.DocumentLibrary.Scheduler;
 
 namespace ServiceHosting
@@ -68,7 +69,10 @@ namespace ServiceHosting
             // ProductScheduler saves every Windows task as: <this exe> /EXECUTETASK "<task name>"
             if ((args.Length > 1) && (args[0].ToUpper() == "/EXECUTETASK"))
             {
-                FAService.LoadDocumentConfigurations();
+                LoadDocumentGeneration();
+                // The engine the task's reports read, with the database its scheduler's first pass would set
+                FileAudit fileAudit = FileAudit.DefaultInstance;
+                fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings(fileAudit.Options.ConnectionString, fileAudit.Options.DatabaseProvider, fileAudit.Options.DatabasePassword);
                 new ProductScheduler(Application.ExecutablePath).ExecuteTask(args[1]);
                 return;
             }
@@ -104,14 +108,7 @@ namespace ServiceHosting
             TraceLog.TraceInformation(string.Format("Starting FileAudit Service in console mode ({0})", execFileName));
 
             // The same start as FAService.OnStart
-            FileAuditDocumentGenerator documentGenerator = new FileAuditDocumentGenerator();
-            FileAccessFilterConfig.DocumentGenerator = documentGenerator;
-            FileSystemFilterConfig.DocumentGenerator = documentGenerator;
-            FilePermissionsFilterConfig.DocumentGenerator = documentGenerator;
-            AlertFilterConfig.DocumentGenerator = documentGenerator;
-
-            NativeLibrary.Connection.LoadPasswords();
-            FAService.LoadDocumentConfigurations();
+            LoadDocumentGeneration();
 
             ConsoleFileAudit = new FileAudit(new FileAuditServiceCallBackProvider());
             FileAudit.DefaultInstance = ConsoleFileAudit;
@@ -129,6 +126,21 @@ namespace ServiceHosting
             TraceLog.TraceInformation("FileAudit Service started");
 
             Application.Run(new WaitForm());
+        }
+
+        /// <summary>
+        /// What FAService.OnStart sets up before the engine, which a task's reports need too.
+        /// </summary>
+        private static void LoadDocumentGeneration()
+        {
+            FileAuditDocumentGenerator documentGenerator = new FileAuditDocumentGenerator();
+            FileAccessFilterConfig.DocumentGenerator = documentGenerator;
+            FileSystemFilterConfig.DocumentGenerator = documentGenerator;
+            FilePermissionsFilterConfig.DocumentGenerator = documentGenerator;
+            AlertFilterConfig.DocumentGenerator = documentGenerator;
+
+            NativeLibrary.Connection.LoadPasswords();
+            FAService.LoadDocumentConfigurations();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,13 +6,15 @@ namespace Security.Tests.Service
 {
 	/// <summary>
 	/// The configuration the service loads from its data folder, replaced for a test by one that
-	/// opens the TCP endpoint on the given port, and put back afterwards.
+	/// opens the TCP endpoint on the given port, on a database of its own, and put back afterwards.
 	/// </summary>
 	sealed class ServiceConfiguration : IDisposable
 	{
 		static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObtaTia", "FileAudit");
 		static readonly string[] Files = { "Default.xml", "Default.old.xml", "Default.lastknowngood.xml" };
 		readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+		// The service's database, of its own
+		public readonly string Database = Path.Combine(Path.GetTempPath(), "service-" + Guid.NewGuid().ToString("N") + ".db");
 
 		public ServiceConfiguration(int port)
 		{
@@ -24,11 +26,13 @@ namespace Security.Tests.Service
 				File.Delete(path);
 			}
 			File.WriteAllText(Path.Combine(Folder, "Default.xml"),
-				"<Configuration><ServiceSection><AllowRemoteConnections>True</AllowRemoteConnections><TcpPort>" + port + "</TcpPort></ServiceSection></Configuration>");
+				"<Configuration><DatabaseSection><DatabaseProvider>System.Data.SQLite</DatabaseProvider><ConnectionString>data source=" + Database + ";version=3</ConnectionString></DatabaseSection>" +
+				"<ServiceSection><AllowRemoteConnections>True</AllowRemoteConnections><TcpPort>" + port + "</TcpPort></ServiceSection></Configuration>");
 		}
 
 		public void Dispose()
 		{
+			File.Delete(Database);
 			foreach (KeyValuePair<string, string> file in saved)
 			{
 				if (file.Value != null)

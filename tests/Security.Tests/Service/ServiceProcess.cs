@@ -20,6 +20,7 @@ namespace Security.Tests.Service
 		public readonly string Host = Dns.GetHostName();
 		public readonly int Port = FreePort();
 		readonly ServiceConfiguration configuration;
+		public string Database => configuration.Database;
 		readonly Process process = new Process();
 		readonly StringBuilder output = new StringBuilder();
 
