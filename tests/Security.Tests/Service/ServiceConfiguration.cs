@@ -6,13 +6,15 @@ namespace Security.Tests.Service
 {
 	/// <summary>
 	/// The configuration the service loads from its data folder, replaced for a test by one that
-	/// opens the TCP endpoint on the given port, on a database of its own, and put back afterwards.
+	/// opens the TCP endpoint on the given port, on a database of its own, with one audited path, and put
+	/// back afterwards.
 	/// </summary>
 	sealed class ServiceConfiguration : IDisposable
 	{
 		static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObtaTia", "FileAudit");
 		static readonly string[] Files = { "Default.xml", "Default.old.xml", "Default.lastknowngood.xml" };
 		readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+		public const string AuditedPath = @"D:\Shares\Finance";
 		// The service's database, of its own
 		public readonly string Database = Path.Combine(Path.GetTempPath(), "service-" + Guid.NewGuid().ToString("N") + ".db");
 
@@ -27,7 +29,8 @@ namespace Security.Tests.Service
 			}
 			File.WriteAllText(Path.Combine(Folder, "Default.xml"),
 				"<Configuration><DatabaseSection><DatabaseProvider>System.Data.SQLite</DatabaseProvider><ConnectionString>data source=" + Database + ";version=3</ConnectionString></DatabaseSection>" +
-				"<ServiceSection><AllowRemoteConnections>True</AllowRemoteConnections><TcpPort>" + port + "</TcpPort></ServiceSection></Configuration>");
+				"<ServiceSection><AllowRemoteConnections>True</AllowRemoteConnections><TcpPort>" + port + "</TcpPort></ServiceSection>" +
+				"<ConfiguredPaths><ConfiguredPath><Server><NetBIOSName>FS1</NetBIOSName><NetAddress>FS1</NetAddress></Server><LocalPath>" + AuditedPath + "</LocalPath></ConfiguredPath></ConfiguredPaths></Configuration>");
 		}
 
 		public void Dispose()

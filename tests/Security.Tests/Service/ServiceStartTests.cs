@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel;
 using ObtaTia.FileAuditAPI;
 using Xunit;
@@ -20,6 +21,7 @@ namespace Security.Tests.Service
 					Assert.Equal(ClientServerCompatibility.SameVersion, FileAuditHelper.Compatibility);
 					// The engine answers with the configuration it loaded, and its licence stays in force
 					Assert.Equal(service.Port, remote.TcpPort);
+					Assert.Equal(new[] { ServiceConfiguration.AuditedPath }, remote.ConfiguredPaths.Select(path => path.LocalPath));
 					Assert.NotEqual(LicenseStatus.Valid, remote.LicenseStatus);
 				}
 				finally
