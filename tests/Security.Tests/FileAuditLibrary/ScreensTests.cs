@@ -108,6 +108,44 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void TheDashboardShowsTheUsersLastAccessesOfTheEngineDatabase()
+        {
+            AddEvents((@"D:\Shares\Finance\budget.xlsx", true));
+            // as a report's user link opens it: the user's dashboard
+            ConfigurationViewSection.UserAccount = "alice";
+            ConfigurationViewSection.ReportNameForm = "FileAccessViewerForm";
+            // Mono posts every WinForms synchronization context to the thread that made the first one, here another
+            // test's thread: the dashboard's load ends (RunWorkerCompleted) through the plain context instead.
+            var context = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            var dashboard = new DashboardConfig(Engine(), null).GetControl();
+            try
+            {
+                using (Show(dashboard))
+                {
+                    // its load shows the first tile in the background; the dashboard's loading flag drops when it is done
+                    var isLoading = typeof(DashboardControl).GetField("_isLoading", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    DevExpress.XtraGrid.GridControl grid = null;
+                    for (var until = DateTime.Now.AddSeconds(30); (grid == null || (bool)isLoading.GetValue(dashboard)) && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    {
+                        Application.DoEvents();
+                        grid = dashboard.Controls.Find("customGridControlLastAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
+                    }
+                    Assert.False((bool)isLoading.GetValue(dashboard));
+                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
+                }
+            }
+            finally
+            {
+                ConfigurationViewSection.UserAccount = null;
+                ConfigurationViewSection.ReportNameForm = null;
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        [Fact]
         public void TheAuditedPathsAndServersPagesListWhatTheEngineOptionsConfigure()
         {
             var configuring = Engine();

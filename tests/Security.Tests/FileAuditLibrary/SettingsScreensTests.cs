@@ -75,6 +75,18 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void TheDatabaseEditDialogOpensOnTheEngineDatabase()
+        {
+            using (var form = new ObtaTia.FileAuditLibrary.Forms.DatabaseForm(ObtaTia.FileAuditLibrary.Forms.DatabaseForm.MngType.Edit, fileAudit, new FileAuditCallBack()))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(fileAudit.Options.ConnectionString, form.Controls.Find("TextConnectionString", true).Single().Text);
+                Assert.Equal(fileAudit.Options.DatabaseProvider, ((CheckComboConfig)form.Controls.Find("DatabaseProvider", true).Single()).SelectedText);
+            }
+        }
+
+        [Fact]
         public void TheAlertRulesPageShowsATileForEachRuleOfTheEngine()
         {
             fileAudit.SetMonitorRule(new MonitorRule { Name = "Finance deletions" });

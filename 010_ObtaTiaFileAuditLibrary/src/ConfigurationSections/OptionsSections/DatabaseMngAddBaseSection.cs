@@ -21,6 +21,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			: this()
 		{
 			buttonOk.Text = Properties.Resources.Db_Edit;
+			DatabaseProvider.SelectedText = archiveSettings.DatabaseProvider;
 			TextConnectionString.Text = archiveSettings.ConnectionString;
 		}
 

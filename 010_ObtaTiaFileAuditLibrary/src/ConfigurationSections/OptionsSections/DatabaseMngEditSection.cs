@@ -18,6 +18,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			_fileAudit = fileAudit;
 			var options = fileAudit.Options;
 			OldConnectionString = new DatabaseConnectionSettings(options.ConnectionString, options.DatabaseProvider, options.DatabasePassword);
+			// The fields start on the service's database, loaded as the settings' database page loads them.
+			LoadConfig(new DocumentConfigurations.FileAuditPropertiesConfig(fileAudit, fileAuditCallBack));
 			labelTitle.Text = Properties.Resources.Db_Edit_Description;
 			buttonOk.Text = Properties.Resources.Db_Edit;
 			buttonOk.Visible = true;
