@@ -353,7 +353,8 @@ namespace DevExpress.XtraEditors
         public HorzAlignment HorizontalAlignment { get; set; }
         public VertAlignment VerticalAlignment { get; set; }
         public object Images { get; set; }
-        public TileItem SelectedItem { get; set; }
+        private TileItem selectedItem;
+        public TileItem SelectedItem { get { return selectedItem; } set { selectedItem = value; Invalidate(); } }
         public ItemCheckMode ItemCheckMode { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
