@@ -202,9 +202,9 @@ namespace ObtaTia.ConfigurationItems
                 okButton.Enabled = isValidSelection;
                 if (isValidSelection)
                 {
-                    // Presets show their own name. CustomRange shows "from - to", using the first
-                    // or last event label for an open end.
-                    popupContainerEdit.Text = periodListBox.SelectedIndex != 12
+                    // Presets show their own name. CustomRange, or no period selected, shows
+                    // "from - to", using the first or last event label for an open end.
+                    popupContainerEdit.Text = periodListBox.SelectedIndex >= 0 && periodListBox.SelectedIndex != 12
                         ? periodTexts[periodListBox.SelectedIndex]
                         : (beginModeConfig.SelectedIndex == 0 ? Resources.FirstEvent : BeginDateTime.ToShortDateString())
                         + " - " + (endModeConfig.SelectedIndex == 0 ? Resources.LastEvent : EndDateTime.ToShortDateString());

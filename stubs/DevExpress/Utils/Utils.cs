@@ -68,7 +68,8 @@ namespace DevExpress.Utils
                 return list;
             }
         }
-        public Image this[int index] { get { return owner.List[index]; } }
+        /// <summary>The image at this index; none (as by name) where the collection's stream held no image there.</summary>
+        public Image this[int index] { get { return index >= 0 && index < owner.List.Count ? owner.List[index] : null; } }
         public Image this[string name] { get { int i = Names.IndexOf(name); return i >= 0 && i < owner.List.Count ? owner.List[i] : null; } }
         public int Count { get { return owner.List.Count; } }
         public int Add(Image image) { owner.List.Add(image); return owner.List.Count - 1; }

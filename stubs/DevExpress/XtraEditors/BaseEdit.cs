@@ -679,7 +679,8 @@ namespace DevExpress.XtraEditors
                 if (s != null) foreach (string x in s.Split(Properties.SeparatorChar)) parts.Add(x.Trim());
                 Properties.Items.BeginUpdate();
                 foreach (CheckedListBoxItem i in Properties.Items)
-                    i.CheckState = value != null && (s != null ? parts.Contains(Convert.ToString(i.Value)) : Equals(i.Value, value)) ? CheckState.Checked : CheckState.Unchecked;
+                    // an enum item's value is named in the text by its name or its number
+                    i.CheckState = value != null && (s != null ? parts.Contains(Convert.ToString(i.Value)) || (i.Value is Enum && parts.Contains(Convert.ToInt64(i.Value).ToString())) : Equals(i.Value, value)) ? CheckState.Checked : CheckState.Unchecked;
                 Properties.Items.EndUpdate();
                 ValueToInner(value);
             }
@@ -717,6 +718,8 @@ namespace DevExpress.XtraEditors
         }
 
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck { add { Properties.ItemCheck += value; } remove { Properties.ItemCheck -= value; } }
+        /// <summary>The box shows the checked items' display text; the value comes from the check list only.</summary>
+        protected override Control CreateInnerControl() { TextBox box = new TextBox { ReadOnly = true }; box.TextChanged += (s, e) => OnTextChanged(e); return box; }
     }
 
     public class LookUpEditBase : PopupBaseEdit

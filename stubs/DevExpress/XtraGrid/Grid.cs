@@ -413,6 +413,19 @@ namespace DevExpress.XtraGrid
         public void ExportToHtml(string path, object options) { Export(path, ','); }
         public void ExportToMht(string path) { Export(path, ','); }
         public void ExportToRtf(string path) { Export(path, ','); }
+        /// <summary>Rows added to or removed from the bound list change the view's row count.</summary>
+        private IBindingList boundList;
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (boundList != null) boundList.ListChanged -= BoundListChanged;
+            boundList = base.DataSource as IBindingList;
+            if (boundList != null) boundList.ListChanged += BoundListChanged;
+        }
+        private void BoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted) (MainView as ColumnView)?.RaiseRowCountChanged();
+        }
     }
 }
 
