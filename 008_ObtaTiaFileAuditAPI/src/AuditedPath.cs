@@ -586,8 +586,8 @@ namespace ObtaTia.FileAuditAPI
                     return true;
 
                 // The separator is appended before the prefix test so that "C:\DATA" does not
-                // match "C:\DATABASE".
-                if (filterpath.StartsWith(_localPathUpper + "\\"))
+                // match "C:\DATABASE"; the host's own separator is taken too where it is another.
+                if (filterpath.StartsWith(_localPathUpper + "\\") || filterpath.StartsWith(_localPathUpper + Path.DirectorySeparatorChar))
                     return true;
             }
             else 

@@ -313,5 +313,25 @@ namespace Security.Tests.FileAuditLibrary
                     fileAudit.DeleteTask(report.AutoScheduleName);
             }
         }
+
+        [Fact]
+        public void TheNotificationsPageListsTheServiceEventsAndTheAdminAddress()
+        {
+            fileAudit.AdminEmailAddress = "admin@corp.local;";
+            fileAudit.InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.DatabaseInsertion, "The database is full");
+            fileAudit.InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.Performance, "2 GB remaining on disk");
+            using (var window = new MainWindow(fileAudit))
+            {
+                var notifications = window.Open<NotificationsControl>("NotificationsControl");
+                window.NoDialog();
+
+                var grid = (DevExpress.XtraGrid.GridControl)notifications.Controls.Find("customGridControlConfig", true).Single();
+                var events = ((IEnumerable<ServiceEvent>)grid.DataSource).ToList();
+                Assert.Contains(events, e => e.Level == ServiceEventLevel.Error && e.Message == "The database is full");
+                Assert.Contains(events, e => e.Level == ServiceEventLevel.Warning && e.Message == "2 GB remaining on disk");
+                Assert.Equal(events.Count.ToString(), notifications.Controls.Find("labelControlNbEvents", true).Single().Text);
+                Assert.Equal("admin@corp.local;", notifications.Controls.Find("AdminEmailAddress", true).Single().Text);
+            }
+        }
     }
 }
