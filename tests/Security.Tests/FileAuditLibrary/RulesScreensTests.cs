@@ -92,10 +92,8 @@ namespace Security.Tests.FileAuditLibrary
                 }
             }
 
-            public static MainWindow Current;
             public MainWindow(IFileAudit fileAudit)
             {
-                Current = this;
                 main = new FileAuditMetroForm { FileAudit = fileAudit };
                 // What its connection to the service sets: the engine and the callback its pages get.
                 typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new FileAuditCallBack());
