@@ -331,5 +331,33 @@ namespace Security.Tests.FileAuditLibrary
                 Assert.Equal("admin@corp.local;", notifications.Controls.Find("AdminEmailAddress", true).Single().Text);
             }
         }
+
+        [Fact]
+        public void ARuleOpenedFromItsTileKeepsItsFiltersAndIsSavedUnderItsNewName()
+        {
+            fileAudit.Options.SmtpServer = "mail.corp.local";
+            fileAudit.Options.From = "audit@corp.local";
+            var rule = new MonitorRule { Name = "Finance deletions", AccessTypes = AccessTypeFilter.Delete };
+            rule.AddPath(new AuditedPath("FS01", @"D:\Shares\Finance"));
+            rule.Recipients.Add(new MailRecipient("admin@corp.local", "Admin"));
+            fileAudit.SetMonitorRule(rule);
+            using (var window = new MainWindow(fileAudit))
+            {
+                var rules = window.Open<AlertRulesControl>("AlertRulesControl");
+                Tile(rules, "tileControlAlerts", "Finance deletions").PerformItemClick();
+                Application.DoEvents();
+                var editor = (AlertConfigurationControl)window.Page("AlertConfigurationControl");
+                Assert.False(editor.NewItem);
+                var main = Tab<MonitorRuleMainSection>(new Dictionary<string, ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection>(editor.ConfigurationSections), "Main");
+                Field<Control>(main, "nameUserControl1").Controls.OfType<TextEdit>().Single().Text = "Finance removals";
+                window.Action("Save");
+                window.NoDialog();
+            }
+            MonitorRule saved = fileAudit.MonitorRules.Single();
+            Assert.Equal("Finance removals", saved.Name);
+            Assert.Equal(AccessTypeFilter.Delete, saved.AccessTypes);
+            Assert.Equal(new[] { @"D:\Shares\Finance" }, saved.PathFilters.Select(p => p.LocalPath));
+            Assert.Equal(new[] { "admin@corp.local" }, saved.Recipients.Select(r => r.Address));
+        }
     }
 }

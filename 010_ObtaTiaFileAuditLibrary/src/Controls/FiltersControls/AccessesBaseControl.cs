@@ -140,7 +140,8 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
         private void LoadAccessStatus()
         {
             checkedComboAccessStatus.Properties.Items.Clear();
-            foreach (AccessStatus item in Enum.GetValues(typeof(AccessStatus)))
+            // Each status once: the enum also names them under other names.
+            foreach (AccessStatus item in Enum.GetValues(typeof(AccessStatus)).Cast<AccessStatus>().Distinct())
             {
                 // All and None are not offered as choices; an empty selection is shown as None
                 // by checkedComboStatus_CustomDisplayText instead.
