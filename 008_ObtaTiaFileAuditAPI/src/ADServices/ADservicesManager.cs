@@ -73,7 +73,16 @@ namespace ObtaTia.FileAuditAPI.ADServices
                     // joined to a domain.
                     using (ManagementObject mo = new ManagementObject("Win32_ComputerSystem.Name='" + Environment.MachineName + "'"))
                     {
-                        mo.Get();
+                        try
+                        {
+                            mo.Get();
+                        }
+                        catch (NotImplementedException)
+                        {
+                            // A host without WMI (Mono): a computer whose accounts' domain is its
+                            // own name is in a workgroup.
+                            return Environment.UserDomainName == Environment.MachineName;
+                        }
 
                         if (!string.IsNullOrEmpty((string)mo["Workgroup"]))
                         {

@@ -77,6 +77,7 @@ namespace Security.Tests.FileAuditLibrary
             private readonly Timer watcher = new Timer { Interval = 200 };
             public readonly List<string> Dialogs = new List<string>();
             private readonly ErrorTrace errors = new ErrorTrace();
+            private readonly System.Xml.XmlNode userConfig = Global.UserConfigNode;
 
             /// <summary>
             /// The errors the pages trace (an error dialog shows only the message's first line).
@@ -97,7 +98,10 @@ namespace Security.Tests.FileAuditLibrary
                 main = new FileAuditMetroForm { FileAudit = fileAudit };
                 // What its connection to the service sets: the engine and the callback its pages get.
                 typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new FileAuditCallBack());
-                // The main window's load connects to the service; its view is shown in the host instead.
+                // The main window's load reads the user's configuration and connects to the service;
+                // here the user's configuration is an empty one and the view is shown in the host.
+                var config = new System.Xml.XmlDocument();
+                Global.UserConfigNode = config.AppendChild(config.CreateElement("Configuration"));
                 Global.MetroUIViewBase.Manager.ContainerControl = host;
                 System.Diagnostics.Trace.Listeners.Add(errors);
                 Application.ThreadException += OnThreadException;
@@ -168,6 +172,7 @@ namespace Security.Tests.FileAuditLibrary
                 main.Dispose();
                 Global.MainForm = null;
                 Global.MetroUIViewBase = null;
+                Global.UserConfigNode = userConfig;
             }
         }
 
