@@ -36,28 +36,28 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             localPathComboBoxItems = new List<ImageListBoxItem>();
             InitializeComponent();
 
-            performLayoutControlConfig.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
+            xtraTabControlMain.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
 
-            labelControlPageWelcome.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page0 + "</size></color>";
-            labelControlPath.Text = Resources.WizardPath_Path;
-            labelControlServer.Text = Resources.WizardPath_Server;
-            labelControlLocalPath.Text = Resources.WizardPath_LocalPath;
+            labelPage0Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page0 + "</size></color>";
+            labelPath.Text = Resources.WizardPath_Path;
+            labelServer.Text = Resources.WizardPath_Server;
+            labelLocalPath.Text = Resources.WizardPath_LocalPath;
 
-            labelControlPageStatus.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page1 + "</size></color>";
-            labelControlPageStatusObjectAccessAudited.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page2 + "</size></color>";
-            labelControlPageStatusNtfsAuditConfigured.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page3 + "</size></color>";
-            labelControlPageStatusNtfsAuditInherited.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page4 + "</size></color>";
-            labelControlPageStatusServerLicensed.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page5 + "</size></color>";
-            labelControlPageStatusUnusedLicencesRemain.Text = Resources.WizardPath_UnusedLicenses;
-            labelControlPageStatusServerMonitored.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page6 + "</size></color>";
-            labelControlPageFolderStatusNtfsAuditInherited.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page7 + "</size></color>";
-            labelControlPageScheduleResultCountConfig.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page8 + "</size></color>";
-            labelControlPageScheduleReAggregationConfig.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page9 + "</size></color>";
-            labelControlPageApplyMonitor.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page10 + "</size></color>";
+            labelPage1Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page1 + "</size></color>";
+            labelPage2Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page2 + "</size></color>";
+            labelPage3Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page3 + "</size></color>";
+            labelPage4Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page4 + "</size></color>";
+            labelPage5Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page5 + "</size></color>";
+            labelUnusedLicenses.Text = Resources.WizardPath_UnusedLicenses;
+            labelPage6Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page6 + "</size></color>";
+            labelPage7Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page7 + "</size></color>";
+            labelPage8Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page8 + "</size></color>";
+            labelPage9Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page9 + "</size></color>";
+            labelPage10Title.Text = "<color=" + ColorHelper.TextPrimary900 + "><size=+6>" + Resources.WizardPath_Page10 + "</size></color>";
 
 
 
-            labelControlActions.Text = "<color=" + ColorHelper.UtilityGray400 + "><size=+2>" + Resources.WizardPath_Actions + "</size></color>";
+            labelControlCompletedAction.Text = "<color=" + ColorHelper.UtilityGray400 + "><size=+2>" + Resources.WizardPath_Actions + "</size></color>";
             metroNoBorderButtonCancel.Text = Resources.Cancel;
             metroNoBorderButtonNext.Text = Resources.Next;
             metroNoBorderButtonFinish.Text = Resources.Finish;
@@ -67,22 +67,22 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             // default font. The larger bold status font applies only to the zh-CN UI culture.
             if(LicenseManager.UsageMode != LicenseUsageMode.Designtime && System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "zh-CN")
             {
-                labelControlActionsStatus.Font = new System.Drawing.Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 12, System.Drawing.FontStyle.Bold);
+                labelControlItems.Font = new System.Drawing.Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, 12, System.Drawing.FontStyle.Bold);
             }
-            FillIndexedTileControl(tileItemEffectiveSetting, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
-            FillIndexedTileControl(tileItemNtfsAudit, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
-            FillIndexedTileControl(tileNtfsAuditConfiguredTargetSetting, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
-            FillIndexedTileControl(tileItemAdjustNtfsAuditInheritSetting, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
-            FillIndexedTileControl(tileItemLicenseServer, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
-            FillIndexedTileControl(tileItemMonitorServer, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
+            FillIndexedTileControl(tileControlPage1, new string[] { Resources.WizardPageObjectAccessAuditAuto, Resources.WizardPageObjectAccessAuditConfig });
+            FillIndexedTileControl(tileControlPage2, new string[] { Resources.WizardPageNtfsAuditAuto, Resources.WizardPageNtfsAuditConfig });
+            FillIndexedTileControl(tileControlPage3, new string[] { Resources.WizardPageNtfsAuditAlreadyAuto, Resources.WizardPageNtfsAuditAlreadyConfig });
+            FillIndexedTileControl(tileControlPage4, new string[] { Resources.WizardPageEnforceNtfsAuditInheritAuto, Resources.WizardPageEnforceNtfsAuditInheritConfig });
+            FillIndexedTileControl(tileControlPage5, new string[] { Resources.WizardPageLicenseAuto, Resources.WizardPageLicenseConfig });
+            FillIndexedTileControl(tileControlPage6, new string[] { Resources.WizardPageScheduleConfig, Resources.WizardPageScheduleNoConfig });
 
 
             // This list is the navigation order: paths, object audit, NTFS audit, already-audited,
             // inheritance, license, schedule, settings pages, result. The constructor below
             // removes check pages that pass, so only the checks that still need attention are
             // visited.
-            pages.AddRange(new XtraTabPage[] { tabPagePaths, tabPagePathObjectAuditStatus, tabPagePathNtfsAuditStatus, tabPageAlreadyNtfsAuditStatus, tabPagePathAdjustNtfsAuditInheritStatus, tabPagePathLicenseServerStatus, tabPagePathScheduleMonitorSetting, tabPagePathSettingsResult, tabPagePathScheduleResultCount, tabPagePathScheduleAggregation, tabPageResult });
-            lastPage = tabPageResult;
+            pages.AddRange(new XtraTabPage[] { tabPage0_Welcome, tabPage1_AccessAudit, tabPage2_ConfigNtfs, tabPage3_ReplaceNtfs, tabPage4_InheritanceNtfs, tabPage5_License, tabPage6_Scheduled, tabPage7_MonitorPath, tabPage8_MonitorRule, tabPage9_CreateMonitorRule, tabPage10_Completed });
+            lastPage = tabPage10_Completed;
             // Next starts enabled. Each check setter can only turn it off, because it changes
             // canClickNextVisible only while that is still true. One check the user cannot resolve
             // therefore blocks Next for the whole wizard.
@@ -100,7 +100,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             HtmlText = "<size=-2>" + Resources.PathWizardFor + " " + pathFilter.EffectivePath + "</size>";
             // The inheritance row and its icon exist only for folders. For a file they are hidden,
             // whatever IsNtfsAuditInherited holds.
-            labelControlPageStatusServerMissInherit.Visible = pictureBoxNtfsConfiguredMissInherit.Visible = pathFilter.IsFolder;
+            labelInherited.Visible = pictureInherited.Visible = pathFilter.IsFolder;
 
             this.FileAudit = fileAudit;
             this.fileAuditCallBack = fileAuditCallBack;
@@ -118,8 +118,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             // pathFilter.ServerName for the license lookup.
             this.pathFilter = pathFilter;
             this.Path = pathFilter.EffectivePath;
-            labelControlServerValue.Text = pathFilter.ServerName;
-            labelControlLocalPathValue.Text = pathFilter.LocalPath;
+            textEditServer.Text = pathFilter.ServerName;
+            textEditLocalPath.Text = pathFilter.LocalPath;
             this.ObjectAuditEnabled = objectAuditEnabled;
             // Any non-zero status counts as configured, so Inherited alone also passes this check.
             // Example: Inherited gives true here, while 0 gives false.
@@ -146,14 +146,14 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             // is moved.
             if (withPageCompleting)
             {
-                lastPage = tabPageResult;
+                lastPage = tabPage10_Completed;
             }
             else
             {
                 // Without the completing page, the result page leaves the list. Each failing check
                 // below then records itself as lastPage, so the last failing one in list order
                 // wins.
-                pages.Remove(tabPageResult);
+                pages.Remove(tabPage10_Completed);
             }
 
 
@@ -161,11 +161,11 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             // becomes a candidate for the final page.
             if (ObjectAuditEnabled)
             {
-                pages.Remove(tabPagePathObjectAuditStatus);
+                pages.Remove(tabPage1_AccessAudit);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPagePathObjectAuditStatus;
+                lastPage = tabPage1_AccessAudit;
             }
 
 
@@ -173,11 +173,11 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
             if (NtfsAuditConfigured)
             {
-                pages.Remove(tabPagePathNtfsAuditStatus);
+                pages.Remove(tabPage2_ConfigNtfs);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPagePathNtfsAuditStatus;
+                lastPage = tabPage2_ConfigNtfs;
             }
 
 
@@ -186,40 +186,40 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             // only when that state is true.
             if (!NtfsAuditAlreadyConfigured)
             {
-                pages.Remove(tabPageAlreadyNtfsAuditStatus);
+                pages.Remove(tabPage3_ReplaceNtfs);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPageAlreadyNtfsAuditStatus;
+                lastPage = tabPage3_ReplaceNtfs;
             }
 
             if (IsNtfsAuditInherited)
             {
-                pages.Remove(tabPagePathAdjustNtfsAuditInheritStatus);
+                pages.Remove(tabPage4_InheritanceNtfs);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPagePathAdjustNtfsAuditInheritStatus;
+                lastPage = tabPage4_InheritanceNtfs;
             }
 
 
             if (ServerLicensed)
             {
-                pages.Remove(tabPagePathLicenseServerStatus);
+                pages.Remove(tabPage5_License);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPagePathLicenseServerStatus;
+                lastPage = tabPage5_License;
             }
 
 
             if (ServerScheduled)
             {
-                pages.Remove(tabPagePathScheduleMonitorSetting);
+                pages.Remove(tabPage6_Scheduled);
             }
             else if (!withPageCompleting)
             {
-                lastPage = tabPagePathScheduleMonitorSetting;
+                lastPage = tabPage6_Scheduled;
             }
 
 
@@ -239,7 +239,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 }
             }
             // The wizard always opens on the path overview page, whichever checks were removed.
-            performLayoutControlConfig.SelectedTabPage = tabPagePaths;
+            xtraTabControlMain.SelectedTabPage = tabPage0_Welcome;
             UpdateProcessState(false);
             // From here on, later property changes may update Finish.
             canFinishChange = true;
@@ -268,8 +268,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         {
             // Path is held only in the label text. Reading it returns whatever the label currently
             // shows.
-            get => labelControlPathValue.Text;
-            set => labelControlPathValue.Text = value;
+            get => textEditPath.Text;
+            set => textEditPath.Text = value;
         }
 
         public AuditedPath PathFilter => pathFilter;
@@ -314,7 +314,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 canClickNext = value;
                 metroNoBorderButtonNext.Enabled = canClickNext;
-                labelControlActionsStatus.Text = canClickNext ? Resources.WizardItemsNeedConfigured : Resources.WizardItemsCannotConfigured;
+                labelControlItems.Text = canClickNext ? Resources.WizardItemsNeedConfigured : Resources.WizardItemsCannotConfigured;
             }
 
         }
@@ -335,8 +335,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 objectAuditEnabled = value;
                 bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
-                pictureBoxObjectAccessAudit.Image = objectAuditEnabled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
-                labelControlObjectAudit.Text = objectAuditEnabled ? Resources.ObjectAccessConfiguredServer : hasRight ? Resources.ObjectAccessNeedConfiguredServer : Resources.ObjectAccessNeedConfiguredServerNotRights;
+                pictureObjectAccess.Image = objectAuditEnabled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
+                labelObjectAccess.Text = objectAuditEnabled ? Resources.ObjectAccessConfiguredServer : hasRight ? Resources.ObjectAccessNeedConfiguredServer : Resources.ObjectAccessNeedConfiguredServerNotRights;
                 if (canClickNextVisible)
                 {
                     canClickNextVisible = (objectAuditEnabled || hasRight) ? true : false;
@@ -357,8 +357,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
                 bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
-                pictureBoxNtfsConfigured.Image = ntfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
-                labelControlNtfsStatus.Text = ntfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditNeedConfiguredPath : Resources.NtfsAuditNeedConfiguredPathNoRights;
+                pictureNtfs.Image = ntfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
+                labelNtfs.Text = ntfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditNeedConfiguredPath : Resources.NtfsAuditNeedConfiguredPathNoRights;
                 if (canClickNextVisible)
                 {
                     canClickNextVisible = (ntfsAuditConfigured || hasRight) ? true : false;
@@ -381,8 +381,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
             {
                 ntfsAuditInherited = value;
                 bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
-                pictureBoxNtfsConfiguredMissInherit.Image = ntfsAuditInherited ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
-                labelControlPageStatusServerMissInherit.Text = ntfsAuditInherited ? Resources.NtfsAuditInheritedConfigured : hasRight ? Resources.NtfsAuditInheritedNeedConfigured : Resources.NtfsAuditInheritedNeedConfiguredNoRights;
+                pictureInherited.Image = ntfsAuditInherited ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
+                labelInherited.Text = ntfsAuditInherited ? Resources.NtfsAuditInheritedConfigured : hasRight ? Resources.NtfsAuditInheritedNeedConfigured : Resources.NtfsAuditInheritedNeedConfiguredNoRights;
                 if (canClickNextVisible)
                 {
                     canClickNextVisible = (ntfsAuditConfigured || hasRight) ? true : false;
@@ -408,8 +408,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
                 {
                     bool hasRight = myHasRights(FileAuditRights.AuditConfigurator);
 
-                    pictureBoxNtfsConfigured.Image = !alreadyNtfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
-                    labelControlNtfsStatus.Text = !alreadyNtfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditAlreadyConfigured : Resources.NtfsAuditAlreadyConfiguredNoRights;
+                    pictureNtfs.Image = !alreadyNtfsAuditConfigured ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error;
+                    labelNtfs.Text = !alreadyNtfsAuditConfigured ? Resources.NtfsAuditConfiguredPath : hasRight ? Resources.NtfsAuditAlreadyConfigured : Resources.NtfsAuditAlreadyConfiguredNoRights;
                     if (canClickNextVisible)
                     {
                         canClickNextVisible = (!alreadyNtfsAuditConfigured || hasRight) ? true : false;
@@ -434,8 +434,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
                 bool hasLicense = FileAudit.LicenseAvailableForServer(pathFilter.ServerName);
                 bool hasPathRight = myHasRights(FileAuditRights.MonitorConfigurator);
-                pictureBoxServerLicensed.Image = serverLicensed ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasLicense ? (hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error) : (ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error);
-                labelControlLicenseStatus.Text = serverLicensed ? Resources.LicenseAuditedServer : hasLicense ? (hasPathRight ? Resources.LicenseNotAuditedServer : Resources.LicenseNotAuditedServerNoRights) : Resources.NoLicenseAvailable;
+                pictureLicense.Image = serverLicensed ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasLicense ? (hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error) : (ObtaTia.FileAuditLibrary.Properties.Resources.wizard_error);
+                labelLicense.Text = serverLicensed ? Resources.LicenseAuditedServer : hasLicense ? (hasPathRight ? Resources.LicenseNotAuditedServer : Resources.LicenseNotAuditedServerNoRights) : Resources.NoLicenseAvailable;
                 if (canClickNextVisible)
                 {
                     // Next depends only on being licensed or on a license being free;
@@ -463,8 +463,8 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 
                 // Without ConfigureMonitors the icon is info rather than error, so a missing
                 // schedule is shown as a notice.
-                pictureBoxServerMonitored.Image = serverScheduled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info;
-                labelControlMonitorStatus.Text = serverScheduled ? Resources.ServerConfiguredMonitored : hasPathRight ? Resources.ServerNotConfiguredMonitored : Resources.ServerNotConfiguredMonitoredNoRights;
+                pictureScheduled.Image = serverScheduled ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info : hasPathRight ? ObtaTia.FileAuditLibrary.Properties.Resources.wizard_alert : ObtaTia.FileAuditLibrary.Properties.Resources.wizard_info;
+                labelScheduled.Text = serverScheduled ? Resources.ServerConfiguredMonitored : hasPathRight ? Resources.ServerNotConfiguredMonitored : Resources.ServerNotConfiguredMonitoredNoRights;
             }
         }
         #endregion
@@ -503,101 +503,5 @@ namespace ObtaTia.FileAuditLibrary.Wizard
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraTab.XtraTabControl performLayoutControlConfig;
-        private DevExpress.XtraTab.XtraTabPage tabPagePaths;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathObjectAuditStatus;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathNtfsAuditStatus;
-        private DevExpress.XtraTab.XtraTabPage tabPageAlreadyNtfsAuditStatus;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathAdjustNtfsAuditInheritStatus;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathLicenseServerStatus;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleMonitorSetting;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathSettingsResult;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleResultCount;
-        private DevExpress.XtraTab.XtraTabPage tabPagePathScheduleAggregation;
-        private DevExpress.XtraTab.XtraTabPage tabPageResult;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPaths;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPathValues;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelStatus;
-        private DevExpress.XtraEditors.LabelControl labelControlPageWelcome;
-        private DevExpress.XtraEditors.LabelControl labelControlPath;
-        private DevExpress.XtraEditors.LabelControl labelControlPathValue;
-        private DevExpress.XtraEditors.LabelControl labelControlServer;
-        private DevExpress.XtraEditors.LabelControl labelControlServerValue;
-        private DevExpress.XtraEditors.LabelControl labelControlLocalPath;
-        private DevExpress.XtraEditors.LabelControl labelControlLocalPathValue;
-        private DevExpress.XtraEditors.LabelControl labelControlObjectAudit;
-        private DevExpress.XtraEditors.LabelControl labelControlNtfsStatus;
-        private System.Windows.Forms.PictureBox pictureBoxObjectAccessAudit;
-        private System.Windows.Forms.PictureBox pictureBoxNtfsConfigured;
-        private System.Windows.Forms.PictureBox pictureBoxNtfsConfiguredMissInherit;
-        private System.Windows.Forms.PictureBox pictureBoxServerLicensed;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusServerMissInherit;
-        private DevExpress.XtraEditors.LabelControl labelControlLicenseStatus;
-        private DevExpress.XtraEditors.LabelControl labelControlMonitorStatus;
-        private System.Windows.Forms.PictureBox pictureBoxServerMonitored;
-        private DevExpress.XtraEditors.LabelControl labelControlActionsStatus;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAudit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelObjectAuditHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatus;
-        private DevExpress.XtraEditors.TileControl tileItemEffectiveSetting;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNtfsAudit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNtfsAuditHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusObjectAccessAudited;
-        private DevExpress.XtraEditors.TileControl tileItemNtfsAudit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelAlreadyNtfsAudit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelAlreadyNtfsAuditHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusNtfsAuditConfigured;
-        private DevExpress.XtraEditors.TileControl tileNtfsAuditConfiguredTargetSetting;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNtfsAuditInherit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelNtfsAuditInheritHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusNtfsAuditInherited;
-        private DevExpress.XtraEditors.TileControl tileItemAdjustNtfsAuditInheritSetting;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelLicenseServer;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelLicenseServerHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusServerLicensed;
-        private DevExpress.XtraEditors.TileControl tileItemLicenseServer;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMonitorServer;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMonitorServerHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusServerMonitored;
-        private DevExpress.XtraEditors.TileControl tileItemMonitorServer;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSettingsResult;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSettingsResultHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageFolderStatusNtfsAuditInherited;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelScheduleResultCount;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelScheduleResultCountHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageScheduleResultCountConfig;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelScheduleAggregation;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelScheduleAggregationHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageScheduleReAggregationConfig;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelApplyMonitor;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelApplyMonitorHeader;
-        private DevExpress.XtraEditors.LabelControl labelControlPageApplyMonitor;
-        private DevExpress.XtraEditors.RadioGroup radioGroupApplyMonitor;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelUnusedLicences;
-        private DevExpress.XtraEditors.LabelControl labelControlPageStatusUnusedLicencesRemain;
-        private DevExpress.XtraEditors.LabelControl labelControlUnusedLicencesValue;
-        private ObtaTia.ConfigurationItems.ListBoxControlConfig listBoxControlConfigServers;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelResultCount;
-        private DevExpress.XtraEditors.LabelControl labelControlResultCount;
-        private DevExpress.XtraEditors.TextEdit textEditResultCount;
-        private DevExpress.XtraEditors.LabelControl labelControlAggregation;
-        private ObtaTia.ConfigurationItems.ListBoxControlConfig listBoxControlConfigAggregation;
-        private DevExpress.XtraEditors.LabelControl labelControlMonitorEvents;
-        private DevExpress.XtraEditors.LabelControl labelControlMonitorUsers;
-        private DevExpress.XtraEditors.LabelControl labelControlMonitorPeriod;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEditEvents;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEditUsers;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditPeriod;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButtons;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonPrevious;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonApply;
-        private ObtaTia.DocumentLibrary.Controls.MetroNoBorderButton metroNoBorderButtonClose;
-        private DevExpress.XtraEditors.LabelControl labelControlActions;
-        private DevExpress.XtraEditors.ImageListBoxControl imageListBoxControlLocalPaths;
-        private DevExpress.Utils.ImageCollection imageCollectionTiles;
-        private DevExpress.XtraEditors.TileGroup tileGroup;
-        private DevExpress.XtraEditors.TileItem tileItemAuto;
-        private DevExpress.XtraEditors.TileItem tileItemConfig;
-        private DevExpress.Utils.ImageCollection imageCollectionStatus;
     }
 }
