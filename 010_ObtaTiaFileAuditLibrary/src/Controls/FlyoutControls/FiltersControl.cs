@@ -429,7 +429,8 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 		private void LoadAccessStatus()
 		{
 			checkedComboAccessStatus.Properties.Items.Clear();
-			foreach (var accessStatusEnum in Enum.GetValues(typeof(AccessStatus)))
+			// Each status once: the enum also names them under other names.
+			foreach (var accessStatusEnum in Enum.GetValues(typeof(AccessStatus)).Cast<AccessStatus>().Distinct())
 			{
 				if ((AccessStatus)accessStatusEnum != AccessStatus.All
 					&& (AccessStatus)accessStatusEnum != AccessStatus.None)
