@@ -91,6 +91,8 @@ namespace FileAuditMetro
             this.windowsUIView = new WindowsUIView(this.components);
             this.tileContainerHub = new TileContainer();
 
+            // The size of a first start, before the user's own is saved
+            this.ClientSize = new System.Drawing.Size(1200, 850);
             this.documentManager.ContainerControl = this;
             this.documentManager.View = this.windowsUIView;
             this.windowsUIView.Caption = Global.ApplicationName;

@@ -13,6 +13,9 @@ namespace DevExpress.Utils
     {
         public ImageCollectionStreamer(ImageCollection owner) { Owner = owner; }
         public ImageCollection Owner { get; private set; }
+        /// <summary>A .resx file reference: a strip of square images, each as high as the strip.</summary>
+        public ImageCollectionStreamer(System.IO.Stream stream) { using (Bitmap strip = new Bitmap(stream)) for (int x = 0; x + strip.Height <= strip.Width; x += strip.Height) Images.Add(strip.Clone(new Rectangle(x, 0, strip.Height, strip.Height), strip.PixelFormat)); }
+        public List<Image> Images { get; } = new List<Image>();
     }
 
     public class ImageCollection : Component, System.ComponentModel.ISupportInitialize
@@ -22,7 +25,8 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) : this() { container?.Add(this); }
         public ImageCollectionImages Images { get; private set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public ImageCollectionStreamer ImageStream { get; set; }
+        private ImageCollectionStreamer imageStream;
+        public ImageCollectionStreamer ImageStream { get { return imageStream; } set { imageStream = value; if (value != null) images.AddRange(value.Images); } }
         public Color TransparentColor { get; set; }
         internal List<Image> List { get { return images; } }
         public void AddImage(Image image) { images.Add(image); }
