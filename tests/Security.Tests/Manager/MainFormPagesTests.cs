@@ -32,7 +32,11 @@ namespace Security.Tests.Manager
 
 		readonly ITestOutputHelper output;
 
-		public MainFormPagesTests(ITestOutputHelper output) : base("manager") { this.output = output; }
+		public MainFormPagesTests(ITestOutputHelper output) : base("manager")
+		{
+			this.output = output;
+			Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
+		}
 
 		[Fact]
 		public void EveryPageOpensByItsControlName()
