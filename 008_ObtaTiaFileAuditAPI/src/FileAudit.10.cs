@@ -287,7 +287,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="selectAll">if set to <c>true</c> [select all].</param>
         public async void StreamingAccessEventDataAsync(AccessEventFilter filter, bool selectAll = true)
         {
-            // async void: exceptions thrown in the streaming task are not observed by the caller.
+            // async void: StreamAccessEventData logs its own errors, none reach the caller.
             await Task.Run(() => this.StreamAccessEventData(filter, selectAll));
         }
         /// <summary>
@@ -310,7 +310,14 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The in-progress flag is cleared only after all rows are written, and Pulse wakes
                 // any thread waiting on this lock object.
-                StreamData(filter, p3jywWmM9Q, selectAll);
+                try
+                {
+                    StreamData(filter, p3jywWmM9Q, selectAll);
+                }
+                catch (Exception ex)
+                {
+                    TraceLog.TraceError("Error while streaming access event data: {0}", ex.Message);
+                }
                 // Chunk readers report state false only when this flag is false and the buffer is
                 // empty, which marks the end of the stream.
                 whdyrsvHo6 = false;
@@ -328,7 +335,14 @@ namespace ObtaTia.FileAuditAPI
             {
                 // File-system streaming always selects all columns; the selectAll flag only
                 // affects AccessEventFilter queries.
-                StreamData(filter, FgmyKLbTJ5, true);
+                try
+                {
+                    StreamData(filter, FgmyKLbTJ5, true);
+                }
+                catch (Exception ex)
+                {
+                    TraceLog.TraceError("Error while streaming file system data: {0}", ex.Message);
+                }
                 vHMybDxBPI = false;
                 Monitor.Pulse(Lruy6p21q5);
             }

@@ -435,7 +435,7 @@ namespace ObtaTia.FileAuditAPI
                
                 // This cast depends on the 0/1 normalisation just above.
                 var searchMode = (ADServices.SearchMode)value.ActiveDirectoryEnumerationMode;
-                if (aDServicesManager.SearchMode != searchMode)
+                if (aDServicesManager != null && aDServicesManager.SearchMode != searchMode)
                 {
                     aDServicesManager.SearchMode = searchMode;
                 }

@@ -47,11 +47,14 @@ namespace ObtaTia.FileAuditLibrary
 				}
 				else
 				{
-					e = new FaultException(error.Message);
+					// The code a fault takes by default ("Sender"), named: a fault with no code can't be written
+					e = new FaultException(error.Message, new FaultCode("Sender"));
 				}
 			}
-			// The fault message uses the action "Go".
-			fault = System.ServiceModel.Channels.Message.CreateMessage(version, e.CreateMessageFault(), "Go");
+			// The fault answers under the request's action, by which a duplex client (Mono's) knows its
+			// reply; "Go" is left for a fault raised outside an operation.
+			OperationContext context = OperationContext.Current;
+			fault = System.ServiceModel.Channels.Message.CreateMessage(version, e.CreateMessageFault(), context != null ? context.IncomingMessageHeaders.Action : "Go");
 		}
 		#endregion
 

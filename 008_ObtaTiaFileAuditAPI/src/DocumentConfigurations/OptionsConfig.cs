@@ -814,6 +814,19 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
 
         #endregion
 
+        /// <summary>
+        /// The engine loads its options from its own configuration node: a node with no database
+        /// settings falls back to the local SQLite defaults, as a file does.
+        /// </summary>
+        public override void Load(XmlNode xmlConfigNode)
+        {
+            base.Load(xmlConfigNode);
+            if (string.IsNullOrEmpty(this.ConnectionString.Trim()) || string.IsNullOrEmpty(this.DatabaseProvider.Trim()))
+            {
+                BasicSettings();
+            }
+        }
+
         public override void Load(XmlDocument xmlConfiguration)
         {
             // The base loader fills the attributed section properties first. The string arrays
