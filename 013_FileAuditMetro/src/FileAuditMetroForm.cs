@@ -97,6 +97,7 @@ namespace FileAuditMetro
             this.documentManager.View = this.windowsUIView;
             this.windowsUIView.Caption = Global.ApplicationName;
             this.windowsUIView.QueryControl += new QueryControlEventHandler(this.WindowsUIView_QueryControl);
+            this.windowsUIView.TileClick += new TileClickEventHandler(this.WindowsUIView_TileClick);
             this.tileContainerHub.Caption = Global.ApplicationName;
             this.windowsUIView.ContentContainers.Add(this.tileContainerHub);
 
@@ -143,6 +144,15 @@ namespace FileAuditMetro
             {
                 Global.DisplayException(this, ex);
             }
+        }
+
+        /// <summary>
+        /// A tile of the hub opens its page as the pages open each other: initialised when shown again.
+        /// </summary>
+        private void WindowsUIView_TileClick(object sender, TileClickEventArgs e)
+        {
+            e.Handled = true;
+            FileAuditMetroHelper.ActivatePage(e.Tile.Document.ControlName);
         }
 
         private Control CreatePageControl(string controlName)

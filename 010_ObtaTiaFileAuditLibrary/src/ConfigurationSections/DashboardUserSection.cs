@@ -140,9 +140,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
 
             #region HEADER
 
-            // A ViewPageType of 0 hides the server and parent-folder header by giving its row a
-            // height of 0. Any other view type shows it with a height of 40.
-            if (ViewPageType != 0)
+            // A user's view (ViewPageType 0) and a view of no path hide the server and parent-folder
+            // header by giving its row a height of 0. A file's or folder's view shows it with a height of 40.
+            if (ViewPageType != 0 && ViewPageType != ViewType.None)
             {
                 tableLayoutPanelMain.RowStyles[0].Height = 40;
                 SetParentFolderLabels();

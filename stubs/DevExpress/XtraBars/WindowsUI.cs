@@ -1,6 +1,7 @@
 // Stands in for DevExpress (DevExpress.XtraBars.Docking2010: DocumentManager, WindowsUIView, documents, tile
 // containers, actions and FlyoutDialog): the view shows the active document's control in its host form, with
-// the active container's action buttons in a bar; a flyout is a modal form holding the given control.
+// the active container's action buttons in a bar and, on a page, a back button in the header; a tile container
+// shows a tile (button) for each of its documents, which opens it; a flyout is a modal form holding the given control.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -248,6 +249,17 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public List<object> Tiles { get; } = new List<object>();
     }
 
+    /// <summary>A tile of a tile container: the document it opens.</summary>
+    public class Tile { public Document Document { get; set; } }
+
+    public class TileClickEventArgs : EventArgs
+    {
+        public TileClickEventArgs(Tile tile) { Tile = tile; }
+        public Tile Tile { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void TileClickEventHandler(object sender, TileClickEventArgs e);
+
     public class TileContainerProperties { public int ItemSize { get; set; } public int IndentBetweenGroups { get; set; } public int IndentBetweenItems { get; set; } public Orientation Orientation { get; set; } }
 
     public class PageGroup : BaseContentContainer { }
@@ -291,6 +303,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         private Panel host;
         private FlowLayoutPanel actionBar;
         private Label caption;
+        private FlowLayoutPanel tilePanel;
+        private Button back;
 
         public WindowsUIView() { ContentContainers = new ContentContainerCollection(this); Controller = new WindowsUIViewController(this); }
         public WindowsUIView(IContainer container) : this() { container?.Add(this); }
@@ -306,17 +320,23 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public object AddTileWhenCreatingDocument { get; set; }
         public event EventHandler NavigatedTo;
         public event EventHandler NavigatedFrom;
+        public event TileClickEventHandler TileClick;
 
         private void EnsureHost()
         {
             Control form = Manager?.ContainerControl;
             if (form == null || (host != null && !host.IsDisposed)) return;
             host = new Panel { Dock = DockStyle.Fill };
-            caption = new Label { Dock = DockStyle.Top, Height = 36, Font = new Font(Control.DefaultFont.FontFamily, 14f), TextAlign = ContentAlignment.MiddleLeft };
+            caption = new Label { Dock = DockStyle.Fill, Font = new Font(Control.DefaultFont.FontFamily, 14f), TextAlign = ContentAlignment.MiddleLeft };
+            back = new Button { Text = "<", Dock = DockStyle.Left, Width = 36, FlatStyle = FlatStyle.Flat, Visible = false };
+            back.Click += (s, e) => GoBack();
+            Panel header = new Panel { Dock = DockStyle.Top, Height = 36 };
+            header.Controls.Add(caption);
+            header.Controls.Add(back);
             actionBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Visible = false };
             form.Controls.Add(host);
             form.Controls.Add(actionBar);
-            form.Controls.Add(caption);
+            form.Controls.Add(header);
             host.BringToFront();
         }
 
@@ -325,15 +345,48 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (container == null) return;
             history.Push(ActiveDocument ?? (object)ActiveContentContainer);
             ActiveContentContainer = container;
-            if (container.ActiveDocument != null || container.Items.Count > 0) ActivateDocument(container.ActiveDocument ?? container.Items[0]);
-            else { ShowControl(null, container.Caption); UpdateActionBar(); }
+            if (!(container is TileContainer) && (container.ActiveDocument != null || container.Items.Count > 0)) ActivateDocument(container.ActiveDocument ?? container.Items[0]);
+            else ShowContainer(container);
             NavigatedTo?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>A container without a document shown: a tile container's tiles, in rows, each with its document's caption.</summary>
+        private void ShowContainer(BaseContentContainer container)
+        {
+            ActiveDocument = null;
+            ActiveContentContainer = container;
+            tilePanel?.Dispose();
+            tilePanel = null;
+            if (container is TileContainer tiles)
+            {
+                int size = tiles.Properties.ItemSize > 0 ? tiles.Properties.ItemSize : 120;
+                EnsureHost();
+                tilePanel = new FlowLayoutPanel { AutoScroll = true, Padding = new Padding(24), Size = host != null ? host.ClientSize : Size.Empty };
+                foreach (Document d in tiles.Items)
+                {
+                    Tile tile = new Tile { Document = d };
+                    Button b = new Button { Text = d.Caption, Name = d.ControlName, Image = d.Image, Size = new Size(2 * size, size), Margin = new Padding(Math.Max(4, tiles.Properties.IndentBetweenItems)), TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat };
+                    b.Click += (s, e) => OnTileClick(tile);
+                    tilePanel.Controls.Add(b);
+                }
+            }
+            ShowControl(tilePanel, container.Caption);
+            UpdateActionBar();
+        }
+
+        /// <summary>A click on a tile: TileClick, then, unless a handler took it, the tile's document.</summary>
+        private void OnTileClick(Tile tile)
+        {
+            TileClickEventArgs e = new TileClickEventArgs(tile);
+            TileClick?.Invoke(this, e);
+            if (!e.Handled) ActivateDocument(tile.Document);
         }
 
         internal void ActivateDocument(Document document)
         {
             if (document == null) return;
             if (ActiveDocument != null && ActiveDocument != document) { history.Push(ActiveDocument); NavigatedFrom?.Invoke(this, EventArgs.Empty); }
+            else if (ActiveDocument == null && ActiveContentContainer is TileContainer) { history.Push(ActiveContentContainer); NavigatedFrom?.Invoke(this, EventArgs.Empty); }
             ActiveDocument = document;
             if (ActiveContentContainer == null || !(ActiveContentContainer is Page)) ActiveContentContainer = new Page { View = this, Document = document, Caption = document.Caption };
             Control c = EnsureControl(document);
@@ -348,8 +401,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         {
             if (history.Count == 0) return false;
             object prev = history.Pop();
-            if (prev is Document d) { ActiveDocument = null; ActivateDocument(d); history.Pop(); }
-            else if (prev is BaseContentContainer c) { ActiveDocument = null; ActiveContentContainer = c; ShowControl(null, c.Caption); UpdateActionBar(); }
+            if (prev is Document d) { int n = history.Count; ActiveDocument = null; ActivateDocument(d); while (history.Count > n) history.Pop(); }
+            else if (prev is BaseContentContainer c) ShowContainer(c);
             return true;
         }
 
@@ -359,6 +412,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (host == null) return;
             foreach (Control c in host.Controls.Cast<Control>().ToList()) { c.Visible = false; }
             if (caption != null) caption.Text = text;
+            // A page has the header's back button, the hub none
+            back.Visible = ActiveDocument != null && history.Count > 0;
             if (control == null) return;
             if (control is Form f) { f.TopLevel = false; f.FormBorderStyle = FormBorderStyle.None; }
             control.Dock = DockStyle.Fill;

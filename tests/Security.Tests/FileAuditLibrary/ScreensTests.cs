@@ -114,6 +114,28 @@ namespace Security.Tests.FileAuditLibrary
             // as a report's user link opens it: the user's dashboard
             ConfigurationViewSection.UserAccount = "alice";
             ConfigurationViewSection.ReportNameForm = "FileAccessViewerForm";
+            var (loading, overlaid, files) = LoadDashboard();
+            Assert.False(loading);
+            Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, files);
+        }
+
+        [Fact]
+        public void TheHubsDashboardOfNoUserNorPathEndsItsLoadAndClearsItsOverlay()
+        {
+            AddEvents((@"D:\Shares\Finance\budget.xlsx", true));
+            // as the hub's tile opens it: no user's nor path's view (no audited path chosen)
+            var (loading, overlaid, files) = LoadDashboard();
+            Assert.False(loading);
+            Assert.False(overlaid, "the Please Wait overlay stays");
+            Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, files);
+        }
+
+        /// <summary>
+        /// The dashboard the main window builds, shown until its first tile is loaded: whether it is still loading,
+        /// whether its Please Wait overlay stays, and the files its last accesses' grid lists.
+        /// </summary>
+        private (bool Loading, bool Overlaid, string[] Files) LoadDashboard()
+        {
             // Mono posts every WinForms synchronization context to the thread that made the first one, here another
             // test's thread: the dashboard's load ends (RunWorkerCompleted) through the plain context instead.
             var context = System.Threading.SynchronizationContext.Current;
@@ -132,13 +154,14 @@ namespace Security.Tests.FileAuditLibrary
                         Application.DoEvents();
                         grid = dashboard.Controls.Find("customGridControlLastAccesses", true).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault();
                     }
-                    Assert.False((bool)isLoading.GetValue(dashboard));
-                    Assert.Equal(new[] { @"D:\Shares\Finance\budget.xlsx" }, FileNames(grid));
+                    Application.DoEvents();
+                    return ((bool)isLoading.GetValue(dashboard), dashboard.Controls.OfType<MetroHelper.SemiTransparentPanel>().Any(), FileNames(grid));
                 }
             }
             finally
             {
                 ConfigurationViewSection.UserAccount = null;
+                ConfigurationViewSection.PathFilter = null;
                 ConfigurationViewSection.ReportNameForm = null;
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(context);

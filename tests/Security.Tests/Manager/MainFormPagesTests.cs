@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using FileAuditMetro;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
@@ -17,7 +18,7 @@ namespace Security.Tests.Manager
 {
 	/// <summary>
 	/// The main form on the engine in process (the preferences name no service), its data folder
-	/// and SQLite database temporary: each page the hub and the pages reach, opened by its ControlName.
+	/// and SQLite database temporary: the hub's tiles, and each page the hub and the pages reach, opened by its ControlName.
 	/// </summary>
 	[Collection("Service start")]
 	public class MainFormPagesTests : EngineDataFolder
@@ -75,6 +76,17 @@ namespace Security.Tests.Manager
 						current = "the hub";
 						Pump();
 						Assert.True(form.IsConnected);
+						// The hub shows a tile for each of its pages, with the page's caption; a click on a tile opens its page
+						Assert.Null(Global.MetroUIViewBase.ActiveDocument);
+						foreach (Document hubPage in Global.MetroUIViewBase.ContentContainers.OfType<TileContainer>().Single().Items)
+							if (!form.Controls.Find(hubPage.ControlName, true).OfType<Button>().Any(tile => tile.Visible && tile.Text == hubPage.Caption))
+								faults.Add("the hub: no tile " + hubPage.Caption);
+						current = "the tile of AuditedFoldersFilesControl";
+						form.Controls.Find("AuditedFoldersFilesControl", true).OfType<Button>().First().PerformClick();
+						Pump();
+						var opened = Global.MetroUIViewBase.ActiveDocument;
+						if (opened?.ControlName != "AuditedFoldersFilesControl" || opened.Control?.Visible != true)
+							faults.Add(current + ": shows " + opened?.ControlName);
 						foreach (string page in Pages.Concat(new ReportList().Select(r => r.ControlName)))
 						{
 							current = page;
