@@ -390,7 +390,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             ActiveDocument = document;
             if (ActiveContentContainer == null || !(ActiveContentContainer is Page)) ActiveContentContainer = new Page { View = this, Document = document, Caption = document.Caption };
             Control c = EnsureControl(document);
-            ShowControl(c, document.Caption);
+            ShowControl(c == null || c is Form ? c : DocumentForm(c), document.Caption);
             ActiveContentContainer.Buttons.Clear();
             if (c is ISupportDocumentActions s) s.OnQueryDocumentActions(new DocumentActionsArgs(this, document));
             UpdateActionBar();
@@ -404,6 +404,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (prev is Document d) { int n = history.Count; ActiveDocument = null; ActivateDocument(d); while (history.Count > n) history.Pop(); }
             else if (prev is BaseContentContainer c) ShowContainer(c);
             return true;
+        }
+
+        /// <summary>A document's control (not a form) in a form of its own, as the view hosts it: its ParentForm's ParentForm is the view's form.</summary>
+        private Form DocumentForm(Control control)
+        {
+            if (control.Parent is Form form && form.Parent == host) return form;
+            form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            return form;
         }
 
         private void ShowControl(Control control, string text)
@@ -460,7 +470,8 @@ namespace DevExpress.XtraBars.Docking2010.Customization
         public FlyoutDialog(Form owner, Control control) : this(owner, control, null, null) { }
         public FlyoutDialog(Form owner, Control control, FlyoutAction action, FlyoutProperties properties)
         {
-            Owner = owner;
+            // A document's own form (not top level) owns through the view's form
+            Owner = owner != null && !owner.TopLevel ? owner.TopLevelControl as Form : owner;
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
@@ -498,7 +509,7 @@ namespace DevExpress.XtraBars.Docking2010.Customization
         {
             using (FlyoutDialog d = new FlyoutDialog(owner, control, null, properties))
             {
-                DialogResult r = owner != null ? d.ShowDialog(owner) : d.ShowDialog();
+                DialogResult r = d.Owner != null ? d.ShowDialog(d.Owner) : d.ShowDialog();
                 d.Controls.Remove(control);
                 return r;
             }
@@ -506,13 +517,13 @@ namespace DevExpress.XtraBars.Docking2010.Customization
         public static DialogResult Show(Form owner, FlyoutAction action) { return Show(owner, action, null); }
         public static DialogResult Show(Form owner, FlyoutAction action, FlyoutProperties properties)
         {
-            using (FlyoutDialog d = new FlyoutDialog(owner, null, action, properties)) return owner != null ? d.ShowDialog(owner) : d.ShowDialog();
+            using (FlyoutDialog d = new FlyoutDialog(owner, null, action, properties)) return d.Owner != null ? d.ShowDialog(d.Owner) : d.ShowDialog();
         }
         public static DialogResult Show(Form owner, Control control, FlyoutAction action, FlyoutProperties properties)
         {
             using (FlyoutDialog d = new FlyoutDialog(owner, control, action, properties))
             {
-                DialogResult r = owner != null ? d.ShowDialog(owner) : d.ShowDialog();
+                DialogResult r = d.Owner != null ? d.ShowDialog(d.Owner) : d.ShowDialog();
                 d.Controls.Remove(control);
                 return r;
             }

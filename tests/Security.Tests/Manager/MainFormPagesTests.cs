@@ -81,12 +81,17 @@ namespace Security.Tests.Manager
 						foreach (Document hubPage in Global.MetroUIViewBase.ContentContainers.OfType<TileContainer>().Single().Items)
 							if (!form.Controls.Find(hubPage.ControlName, true).OfType<Button>().Any(tile => tile.Visible && tile.Text == hubPage.Caption))
 								faults.Add("the hub: no tile " + hubPage.Caption);
-						current = "the tile of AuditedFoldersFilesControl";
-						form.Controls.Find("AuditedFoldersFilesControl", true).OfType<Button>().First().PerformClick();
-						Pump();
-						var opened = Global.MetroUIViewBase.ActiveDocument;
-						if (opened?.ControlName != "AuditedFoldersFilesControl" || opened.Control?.Visible != true)
-							faults.Add(current + ": shows " + opened?.ControlName);
+						// twice, from the hub again: shown again, a page is initialised anew, in its own form within the window
+						current = "the tile of ReportingControl";
+						for (int click = 0; click < 2; click++)
+						{
+							FileAuditMetroHelper.ActivateHub();
+							form.Controls.Find("ReportingControl", true).OfType<Button>().Single(tile => tile.Visible).PerformClick();
+							Pump();
+							var opened = Global.MetroUIViewBase.ActiveDocument;
+							if (opened?.ControlName != "ReportingControl" || opened.Control?.Visible != true)
+								faults.Add(current + ": shows " + opened?.ControlName);
+						}
 						foreach (string page in Pages.Concat(new ReportList().Select(r => r.ControlName)))
 						{
 							current = page;
