@@ -83,11 +83,7 @@ namespace Security.Tests.FileAuditLibrary
             IFileAudit fileAudit = FileAuditHelper.GetInProcessFileAudit(callBack, ref client);
             var main = new MainWindow { FileAudit = fileAudit };
             typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, callBack);
-            // As DevExpress's document manager does, the page stands in a form of its own inside the main
-            // window (the page reaches the main window as ParentForm.ParentForm)
-            var documents = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Visible = true };
-            main.Controls.Add(documents);
-            Global.MetroUIViewBase.Manager.ContainerControl = documents;
+            Global.MetroUIViewBase.Manager.ContainerControl = main;
             var dialogs = new List<string>();
             var watcher = new Timer { Interval = 200 };
             watcher.Tick += (s, e) =>
