@@ -11,7 +11,7 @@ namespace Security.Tests.Service
 	/// </summary>
 	sealed class ServiceConfiguration : IDisposable
 	{
-		static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObtaTia", "FileAudit");
+		internal static readonly string Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObtaTia", "FileAudit");
 		static readonly string[] Files = { "Default.xml", "Default.old.xml", "Default.lastknowngood.xml" };
 		readonly Dictionary<string, string> saved = new Dictionary<string, string>();
 		public const string AuditedPath = @"D:\Shares\Finance";

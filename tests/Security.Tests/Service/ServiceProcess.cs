@@ -58,7 +58,7 @@ namespace Security.Tests.Service
 			try
 			{
 				DateTime deadline = DateTime.Now.AddSeconds(90);
-				while (!Listening())
+				while (!Listening(Host, Port))
 				{
 					Assert.False(process.HasExited, "the service ended: " + output);
 					Assert.True(DateTime.Now < deadline, "the service did not listen: " + output);
@@ -72,7 +72,7 @@ namespace Security.Tests.Service
 			}
 		}
 
-		static int FreePort()
+		internal static int FreePort()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
@@ -81,13 +81,13 @@ namespace Security.Tests.Service
 			return port;
 		}
 
-		bool Listening()
+		internal static bool Listening(string host, int port)
 		{
 			try
 			{
 				using (var tcp = new TcpClient())
 				{
-					tcp.Connect(Host, Port);
+					tcp.Connect(host, port);
 					return true;
 				}
 			}

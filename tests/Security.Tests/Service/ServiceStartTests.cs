@@ -1,5 +1,12 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
+using FileAuditService;
 using ObtaTia.FileAuditAPI;
 using Xunit;
 
@@ -8,28 +15,85 @@ namespace Security.Tests.Service
 	[Collection("Service start")]
 	public class ServiceStartTests
 	{
+		/// <summary>
+		/// The exe's start path (Main, console mode) in this process, in an application domain of its
+		/// own: its engine, settings and Global.Cleanup on Exit stay out of the other tests' domain.
+		/// </summary>
 		[Fact]
-		public void ConsoleStartServesTheEngineOverTcp() => ServiceProcess.AsAClient(() =>
+		public void ConsoleStartServesTheEngineOverTcpUntilExit()
 		{
-			using (var service = new ServiceProcess())
+			int port = ServiceProcess.FreePort();
+			string exe = typeof(FAService).Assembly.Location;
+			Directory.CreateDirectory(ObtaTia.DocumentLibrary.TaskSchedulerHelper.GetFolder());
+			string log = Path.Combine(ServiceConfiguration.Folder, "ServiceLog.txt");
+			using (var configuration = new ServiceConfiguration(port))
 			{
-				IClientChannel channel = null;
+				long logStart = File.Exists(log) ? new FileInfo(log).Length : 0;
+				AppDomain domain = AppDomain.CreateDomain("FileAuditService", null,
+					new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" });
+				Exception failure = null;
+				var main = new Thread(() => { try { domain.ExecuteAssembly(exe, new string[0]); } catch (Exception ex) { failure = ex; } }) { IsBackground = true };
+				main.SetApartmentState(ApartmentState.STA);
+				main.Start();
 				try
 				{
-					FileAuditClient client = null;
-					IFileAudit remote = FileAuditHelper.GetRemoteFileAudit(service.Host, service.Port, new FileAuditCallBack(), out channel, ref client);
-					Assert.Equal(ClientServerCompatibility.SameVersion, FileAuditHelper.Compatibility);
-					// The engine answers with the configuration it loaded, and its licence stays in force
-					Assert.Equal(service.Port, remote.TcpPort);
-					Assert.Equal(new[] { ServiceConfiguration.AuditedPath }, remote.ConfiguredPaths.Select(path => path.LocalPath));
-					Assert.NotEqual(LicenseStatus.Valid, remote.LicenseStatus);
+					// Mono's net.tcp listener takes the address the host name resolves to
+					string host = Dns.GetHostName();
+					DateTime deadline = DateTime.Now.AddSeconds(90);
+					while (!ServiceProcess.Listening(host, port))
+					{
+						Assert.True(main.IsAlive, "the service ended: " + failure);
+						Assert.True(DateTime.Now < deadline, "the service did not listen");
+						Thread.Sleep(500);
+					}
+
+					ServiceProcess.AsAClient(() =>
+					{
+						IClientChannel channel = null;
+						try
+						{
+							FileAuditClient client = null;
+							IFileAudit remote = FileAuditHelper.GetRemoteFileAudit(host, port, new FileAuditCallBack(), out channel, ref client);
+							Assert.Equal(ClientServerCompatibility.SameVersion, FileAuditHelper.Compatibility);
+							// The engine answers with the configuration it loaded, and its licence stays in force
+							Assert.Equal(port, remote.TcpPort);
+							Assert.Equal(new[] { ServiceConfiguration.AuditedPath }, remote.ConfiguredPaths.Select(path => path.LocalPath));
+							Assert.NotEqual(LicenseStatus.Valid, remote.LicenseStatus);
+						}
+						finally
+						{
+							channel?.Abort();
+						}
+					});
+
+					// Exit in the tray window's menu stops the engine and ends Main
+					domain.DoCallBack(ClickExit);
+					Assert.True(main.Join(TimeSpan.FromSeconds(60)), "Exit did not end the service");
+					Assert.Null(failure);
+					Assert.False(ServiceProcess.Listening(host, port), "the endpoint is still open");
+					// The licence problem is in the service's log
+					using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+					{
+						reader.BaseStream.Seek(logStart, SeekOrigin.Begin);
+						Assert.Contains("evaluation version of FileAudit has expired", reader.ReadToEnd());
+					}
 				}
 				finally
 				{
-					channel?.Abort();
+					AppDomain.Unload(domain);
 				}
 			}
-		});
+		}
+
+		/// <summary>
+		/// Runs in the service's domain: clicks Exit in the tray window's menu, on its thread.
+		/// </summary>
+		static void ClickExit()
+		{
+			WaitForm form = Application.OpenForms.OfType<WaitForm>().Single();
+			var exit = (ToolStripMenuItem)typeof(WaitForm).GetField("exitToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			form.Invoke(new Action(exit.PerformClick));
+		}
 	}
 
 	[CollectionDefinition("Service start", DisableParallelization = true)]
