@@ -369,6 +369,20 @@ namespace FileAuditService
 			TraceLog.TraceInformation("Shutdown");
 			this.ShutDown();
 		}
+
+		/// <summary>
+		/// Mono's service runner (mono-service) has no start timeout to extend and throws here.
+		/// </summary>
+		private new void RequestAdditionalTime(int milliseconds)
+		{
+			try
+			{
+				base.RequestAdditionalTime(milliseconds);
+			}
+			catch (NotImplementedException)
+			{
+			}
+		}
 		#endregion
 
 		#region Set global state

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -21,6 +22,7 @@ namespace Security.Tests.Service
 		public readonly int Port = FreePort();
 		readonly ServiceConfiguration configuration;
 		public string Database => configuration.Database;
+		public string Log => configuration.LogSinceStart();
 		readonly Process process = new Process();
 		readonly StringBuilder output = new StringBuilder();
 
@@ -38,12 +40,15 @@ namespace Security.Tests.Service
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		}
 
-		public ServiceProcess()
+		/// <param name="serviceManager">started by Mono's service manager (mono-service), as a service</param>
+		public ServiceProcess(bool serviceManager = false)
 		{
 			// The tasks' folder, which the installer makes and the engine's scheduler reads at start
 			System.IO.Directory.CreateDirectory(ObtaTia.DocumentLibrary.TaskSchedulerHelper.GetFolder());
 			configuration = new ServiceConfiguration(Port);
-			process.StartInfo = new ProcessStartInfo("mono", "\"" + typeof(FAService).Assembly.Location + "\"")
+			string exe = typeof(FAService).Assembly.Location;
+			process.StartInfo = new ProcessStartInfo(serviceManager ? "mono-service" : "mono",
+				(serviceManager ? $"--debug -l:\"{Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lock")}\" -d:\"{Path.GetDirectoryName(exe)}\" " : "") + "\"" + exe + "\"")
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
@@ -95,6 +100,15 @@ namespace Security.Tests.Service
 			{
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// Stops the service as the service manager does (SIGTERM); true once it has ended.
+		/// </summary>
+		public bool Stop()
+		{
+			Process.Start("kill", "-TERM " + process.Id).WaitForExit();
+			return process.WaitForExit(60000);
 		}
 
 		public void Dispose()

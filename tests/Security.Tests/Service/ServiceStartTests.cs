@@ -25,10 +25,8 @@ namespace Security.Tests.Service
 			int port = ServiceProcess.FreePort();
 			string exe = typeof(FAService).Assembly.Location;
 			Directory.CreateDirectory(ObtaTia.DocumentLibrary.TaskSchedulerHelper.GetFolder());
-			string log = Path.Combine(ServiceConfiguration.Folder, "ServiceLog.txt");
 			using (var configuration = new ServiceConfiguration(port))
 			{
-				long logStart = File.Exists(log) ? new FileInfo(log).Length : 0;
 				AppDomain domain = AppDomain.CreateDomain("FileAuditService", null,
 					new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" });
 				Exception failure = null;
@@ -72,11 +70,7 @@ namespace Security.Tests.Service
 					Assert.Null(failure);
 					Assert.False(ServiceProcess.Listening(host, port), "the endpoint is still open");
 					// The licence problem is in the service's log
-					using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-					{
-						reader.BaseStream.Seek(logStart, SeekOrigin.Begin);
-						Assert.Contains("evaluation version of FileAudit has expired", reader.ReadToEnd());
-					}
+					Assert.Contains("evaluation version of FileAudit has expired", configuration.LogSinceStart());
 				}
 				finally
 				{
@@ -84,6 +78,25 @@ namespace Security.Tests.Service
 				}
 			}
 		}
+
+		/// <summary>
+		/// Service mode: started by Mono's service manager, stopped as it stops a service (SIGTERM).
+		/// </summary>
+		[Fact]
+		public void ServiceManagerStartsAndStopsTheService() => ServiceProcess.AsAClient(() =>
+		{
+			using (var service = new ServiceProcess(serviceManager: true))
+			{
+				IClientChannel channel = null;
+				FileAuditClient client = null;
+				IFileAudit remote = FileAuditHelper.GetRemoteFileAudit(service.Host, service.Port, new FileAuditCallBack(), out channel, ref client);
+				Assert.Equal(new[] { ServiceConfiguration.AuditedPath }, remote.ConfiguredPaths.Select(path => path.LocalPath));
+				channel.Abort();
+
+				Assert.True(service.Stop(), "the service did not stop");
+				Assert.Contains("FileAudit Service Stopped.", service.Log);
+			}
+		});
 
 		/// <summary>
 		/// Runs in the service's domain: clicks Exit in the tray window's menu, on its thread.
