@@ -11,9 +11,9 @@ using Xunit;
 namespace Security.Tests.Service
 {
 	/// <summary>
-	/// The built FileAuditService.exe, started as a user starts it (console mode, under mono) in a child
-	/// process with its TCP endpoint on a free port, and killed on Dispose: the engine never runs inside
-	/// the test host.
+	/// The built FileAuditService.exe, started as a user starts it (console mode under mono, or as a
+	/// service under mono-service) in a child process with its TCP endpoint on a free port, and killed
+	/// on Dispose.
 	/// </summary>
 	sealed class ServiceProcess : IDisposable
 	{
