@@ -81,6 +81,9 @@ namespace FileAuditMetro
         public FileAuditMetroForm()
         {
             InitializeComponent();
+            // The hub and its pages take the window: no report tree, contents or actions panel beside them
+            HideTree();
+            ShowActionPanel(false);
             ActiveMenuWizard("Add a path to audit");
         }
 

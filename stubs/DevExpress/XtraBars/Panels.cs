@@ -103,6 +103,8 @@ namespace DevExpress.XtraBars.Docking
                 DockVisibility old = visibility;
                 visibility = value;
                 base.Visible = value != DockVisibility.Hidden;
+                // A panel container shows while one of its panels does
+                if (ParentPanel != null) ParentPanel.Visibility = ParentPanel.Controls.OfType<DockPanel>().Any(p => p.visibility != DockVisibility.Hidden) ? DockVisibility.Visible : DockVisibility.Hidden;
                 VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old));
                 DockManager?.RaiseVisibilityChanged(this, value, old);
             }

@@ -91,6 +91,9 @@ namespace Security.Tests.Manager
 							var opened = Global.MetroUIViewBase.ActiveDocument;
 							if (opened?.ControlName != "ReportingControl" || opened.Control?.Visible != true)
 								faults.Add(current + ": shows " + opened?.ControlName);
+							// the page takes the window's width: the classic window's panels are hidden
+							else if (opened.Control.Width != form.ClientSize.Width)
+								faults.Add(current + ": " + opened.Control.Width + " of the window's " + form.ClientSize.Width + " pixels wide");
 						}
 						foreach (string page in Pages.Concat(new ReportList().Select(r => r.ControlName)))
 						{
