@@ -74,7 +74,8 @@ namespace Security.Tests.Service
 				}
 				finally
 				{
-					AppDomain.Unload(domain);
+					// Unloaded only when Exit did not end it: Mono's unload of a domain whose engine has run can crash the process
+					if (main.IsAlive) AppDomain.Unload(domain);
 				}
 			}
 		}
