@@ -82,11 +82,6 @@ namespace Security.Tests.Cloud
         {
             var (fileAudit, monitor) = CreateMonitor();
             string subscriptionId = cloud.Subscribe((int)Provider.Box, "Contoso");
-            cloud.Push(new
-            {
-                Provider = Provider.Box, ActivityType = ActivityType.File, SubscriptionId = subscriptionId, UniqueId = "act-1",
-                UserEmail = "ann@example.org", UserOperation = Operation.FileUpload, ObjectName = "/q3.xlsx", Date = DateTime.UtcNow
-            });
 
             // No licence here passes the cloud licence check that opens ConnectAsync: the steps it
             // takes behind that check, with the monitor as the client's receiver of activities.
@@ -105,13 +100,19 @@ namespace Security.Tests.Cloud
                 Assert.Equal(subscriptionId, Assert.Single(monitor.CloudSubscriptions).Id);
                 Assert.Equal(subscriptionId, Assert.Single(fileAudit.CloudProviders).SubscriptionId);
 
-                await monitor.UnsubscribeAsync(subscriptionId);
-                Assert.Empty(cloud.SubscriptionIds);
-                Assert.Empty(monitor.CloudSubscriptions);
-
+                // Pushed once the monitor holds its subscription: the client takes each activity once
+                cloud.Push(new
+                {
+                    Provider = Provider.Box, ActivityType = ActivityType.File, SubscriptionId = subscriptionId, UniqueId = "act-1",
+                    UserEmail = "ann@example.org", UserOperation = Operation.FileUpload, ObjectName = "/q3.xlsx", Date = DateTime.UtcNow
+                });
                 var deadline = DateTime.UtcNow.AddSeconds(20);
                 while (monitor.TotalRecords == 0 && DateTime.UtcNow < deadline)
                     await Task.Delay(100);
+
+                await monitor.UnsubscribeAsync(subscriptionId);
+                Assert.Empty(cloud.SubscriptionIds);
+                Assert.Empty(monitor.CloudSubscriptions);
             }
             finally
             {
