@@ -110,7 +110,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // The LocalSystem identity gets ServerAdmin without asking the secured object; other
             // rights still go through the normal check.
-            if (_identity.User.IsWellKnown(WellKnownSidType.LocalSystemSid) && right == FileAuditRights.ServerAdmin)
+            if (WindowsHost.HostIdentity.GetSids(_identity)[0].IsWellKnown(WellKnownSidType.LocalSystemSid) && right == FileAuditRights.ServerAdmin)
                 return true; // Service always has server admin rights
 
             return _securedObject.AccessCheck(_identity.Token, (int)right);

@@ -1,5 +1,6 @@
 // Stands in for the Windows account and network services the native library calls (LogonUser /
-// ImpersonateLoggedOnUser, LookupAccountName, NetServerEnum, the domain browser): on this host
+// ImpersonateLoggedOnUser, LookupAccountName, NetServerEnum, the domain browser), for a token's
+// user and group SIDs, and for the Windows authentication of a service's callers: on this host
 // there is one computer, the local one, and one account, the current user.
 using System;
 using System.Collections.Generic;
@@ -173,6 +174,40 @@ namespace WindowsHost
 				}
 				uint rid = 1000 + (uint)(UserName.GetHashCode() & 0xffff);
 				return new SecurityIdentifier("S-1-5-21-0-0-0-" + rid);
+			}
+		}
+
+		/// <summary>
+		/// Windows authentication of a caller whose channel carries no Windows identity: on this
+		/// host every caller is its one account, the current user.
+		/// </summary>
+		public static WindowsIdentity Authenticate()
+		{
+			return WindowsIdentity.GetCurrent();
+		}
+
+		/// <summary>
+		/// The user's and groups' SIDs of an identity, the user's first, as its token holds them;
+		/// where the host keeps none (Mono), those of this host's account: its SID, Everyone,
+		/// Authenticated Users, Users, and Administrators when the account is an administrator.
+		/// </summary>
+		public static List<SecurityIdentifier> GetSids(WindowsIdentity identity)
+		{
+			try
+			{
+				var sids = new List<SecurityIdentifier> { identity.User };
+				foreach (IdentityReference group in identity.Groups)
+					sids.Add((SecurityIdentifier)group.Translate(typeof(SecurityIdentifier)));
+				return sids;
+			}
+			catch (NotImplementedException)
+			{
+				var sids = new List<SecurityIdentifier> { LookupAccountSid(identity.Name, null) };
+				foreach (WellKnownSidType group in new[] { WellKnownSidType.WorldSid, WellKnownSidType.AuthenticatedUserSid, WellKnownSidType.BuiltinUsersSid })
+					sids.Add(new SecurityIdentifier(group, null));
+				if (new WindowsPrincipal(identity).IsInRole(WindowsBuiltInRole.Administrator))
+					sids.Add(new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null));
+				return sids;
 			}
 		}
 

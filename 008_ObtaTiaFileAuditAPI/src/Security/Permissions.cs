@@ -124,15 +124,7 @@ namespace ObtaTia.DocumentLibrary
 
         public bool AccessCheck(IntPtr token, int right)
         {
-            var identity = new WindowsIdentity(token);
-            var sids = new HashSet<string>();
-            if (identity.User != null)
-                sids.Add(identity.User.Value);
-            if (identity.Groups != null)
-            {
-                foreach (IdentityReference group in identity.Groups)
-                    sids.Add(group.Value);
-            }
+            var sids = new HashSet<string>(WindowsHost.HostIdentity.GetSids(new WindowsIdentity(token)).Select(sid => sid.Value));
 
             bool allowed = false;
             foreach (Permission permission in permissions)

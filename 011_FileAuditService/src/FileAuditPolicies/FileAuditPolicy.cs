@@ -37,7 +37,7 @@ namespace FileAuditPolicies
                     WindowsIdentity windowsIdentity = identity as WindowsIdentity;
                     if (windowsIdentity != null)
                     {
-                        evaluationContext.Properties["Principal"] = new CustomPrincipal(windowsIdentity, new PrivateSecuredObject(_fileAudit.Permissions));
+                        evaluationContext.Properties["Principal"] = CreatePrincipal(windowsIdentity);
                         break;
                     }
                 }
@@ -45,6 +45,14 @@ namespace FileAuditPolicies
 
             // Returning true tells WCF this policy is finished and need not be evaluated again.
             return true;
+        }
+
+        /// <summary>
+        /// The caller's principal, whose roles are its rights in the FileAudit permissions.
+        /// </summary>
+        public CustomPrincipal CreatePrincipal(WindowsIdentity identity)
+        {
+            return new CustomPrincipal(identity, new PrivateSecuredObject(_fileAudit.Permissions));
         }
 
         /// <summary>

@@ -1,4 +1,8 @@
 using System;
+using System.Linq;
+using System.Threading;
+using FileAuditPolicies;
+using WindowsHost;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
@@ -40,6 +44,11 @@ namespace FileAuditService
         {
             try
             {
+                // Windows authentication hands the caller's identity to FileAuditPolicy, which makes the call's
+                // principal; a channel that carries none (Mono's net.tcp) is authenticated by the host
+                if (OperationContext.Current != null && ServiceSecurityContext.Current?.WindowsIdentity == null)
+                    Thread.CurrentPrincipal = OperationContext.Current.Host.Authorization.ExternalAuthorizationPolicies
+                        .OfType<FileAuditPolicy>().Single().CreatePrincipal(HostIdentity.Authenticate());
                 return _baseInvoker.Invoke(instance, inputs, out outputs);
             }
             catch (Exception ex)
