@@ -935,7 +935,7 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            if (inner is CheckBox c && base.Properties is RepositoryItemToggleSwitch p && p.ShowText) c.Text = c.Checked ? p.OnText : p.OffText;
+            if (inner is CheckBox c && base.Properties is RepositoryItemToggleSwitch p) c.Text = !p.ShowText ? "" : c.Checked ? p.OnText : p.OffText;
         }
         protected override void OnCheckedChangedCore()
         {
