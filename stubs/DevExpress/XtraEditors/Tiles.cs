@@ -337,7 +337,7 @@ namespace DevExpress.XtraEditors
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
         public bool AllowDrag { get; set; }
-        /// <summary>Tiles show their text with its formatting tags taken out (see the painting below).</summary>
+        /// <summary>Tiles show their text with its formatting tags taken out, in the colour of a leading colour tag, its line break tags kept (see the painting below).</summary>
         public DefaultBoolean AllowHtmlText { get; set; }
         public bool AllowDragTilesBetweenGroups { get; set; }
         public bool AllowItemHover { get; set; } = true;
@@ -460,7 +460,10 @@ namespace DevExpress.XtraEditors
                     AppearanceObject a = el.Appearance.Normal;
                     Font f = a.Options.UseFont ? a.Font : item.AppearanceItem.Normal.Options.UseFont ? item.AppearanceItem.Normal.Font : Font;
                     Color fore = selected ? PickFore(el.Appearance.Selected, a, item.AppearanceItem.Selected, item.AppearanceItem.Normal) : PickFore(a, item.AppearanceItem.Normal, AppearanceItem.Normal);
-                    string text = System.Text.RegularExpressions.Regex.Replace(el.Text, "<[^>]+>", string.Empty);
+                    // a colour tag before any text gives the text its colour; a line break tag breaks the line
+                    var tag = System.Text.RegularExpressions.Regex.Match(el.Text, "^(?:<[^>]+>)*<color=(#[0-9A-Fa-f]{6})>");
+                    if (tag.Success) fore = ColorTranslator.FromHtml(tag.Groups[1].Value);
+                    string text = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(el.Text, "<br/?>", "\n"), "<[^>]+>", string.Empty);
                     Rectangle tr = content;
                     if (img != null && el.ImageToTextAlignment == TileControlImageToTextAlignment.Left) tr = new Rectangle(content.X + img.Width + 4, content.Y, content.Width - img.Width - 4, content.Height);
                     TextRenderer.DrawText(e.Graphics, text, f, tr, fore, Flags(el.TextAlignment) | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
