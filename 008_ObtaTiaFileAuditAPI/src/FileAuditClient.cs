@@ -84,6 +84,14 @@ namespace ObtaTia.FileAuditAPI
             get { return fileAudit is FileAudit; }
         }
 
+        /// <summary>
+        /// In process only: the engine saves its configuration (Default.xml).
+        /// </summary>
+        public void SaveToFile()
+        {
+            ((FileAudit)fileAudit).SaveToFile();
+        }
+
         public string Server
         {
             get { return server; }

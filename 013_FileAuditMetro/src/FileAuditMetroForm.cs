@@ -359,6 +359,12 @@ namespace FileAuditMetro
         public void Disconnect()
         {
             _isConnected = false;
+            // In process the window hosts the engine: it saves the engine's configuration when it lets
+            // the engine go, as the service does when it stops
+            if (_fileAuditClient != null && _fileAuditClient.InProcess)
+            {
+                _fileAuditClient.SaveToFile();
+            }
             if (_channel != null)
             {
                 try
