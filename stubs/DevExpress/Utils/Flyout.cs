@@ -117,10 +117,11 @@ namespace DevExpress.Utils
         internal FlyoutPanelOptions Options { get { return options; } }
     }
 
-    /// <summary>A panel shown in a tool form beside its owner control.</summary>
+    /// <summary>A panel hidden where it stands, shown in a tool form beside its owner control from ShowPopup to HidePopup.</summary>
     public class FlyoutPanel : DevExpress.XtraEditors.PanelControl
     {
         private FlyoutPanelToolForm form;
+        public FlyoutPanel() { Visible = false; }
         public Control OwnerControl { get; set; }
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
         public FlyoutPanelBeakOptions OptionsBeakPanel { get; } = new FlyoutPanelBeakOptions();
