@@ -19,6 +19,9 @@ namespace ObtaTia.DocumentLibrary.DocumentControls
             if (_SplashForm != null)
                 return;
             var ready = new ManualResetEvent(false);
+            // Mono's WindowsFormsSynchronizationContext posts to the thread that first made one; made here,
+            // before the splash thread's form, BackgroundWorker completions reach the main window's thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var thread = new Thread(() =>
             {
                 _SplashForm = (Form)Activator.CreateInstance(splashFormType);
