@@ -231,6 +231,18 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         public TextBox MaskBox { get { return inner as TextBox; } }
 
+        private Timer bufferTimer;
+        private bool settingText;
+        /// <summary>Buffered firing mode: typing (not a Text set in code) raises EditValueChanged once it pauses for EditValueChangedDelay ms (500 when 0).</summary>
+        protected override void OnEditValueChanged()
+        {
+            if (!UpdatingInner || settingText || Properties.EditValueChangedFiringMode != EditValueChangedFiringMode.Buffered) { bufferTimer?.Stop(); base.OnEditValueChanged(); return; }
+            if (bufferTimer == null) { bufferTimer = new Timer(); bufferTimer.Tick += (s, e) => { bufferTimer.Stop(); base.OnEditValueChanged(); }; }
+            bufferTimer.Stop();
+            bufferTimer.Interval = Properties.EditValueChangedDelay > 0 ? Properties.EditValueChangedDelay : 500;
+            bufferTimer.Start();
+        }
+
         protected override void ValueToInner(object value)
         {
             string text = value == null ? string.Empty : Properties.GetDisplayText(value);
@@ -240,7 +252,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return base.Text; }
-            set { base.Text = value; }
+            set { settingText = true; base.Text = value; settingText = false; }
         }
 
         protected override void ApplyProperties()
