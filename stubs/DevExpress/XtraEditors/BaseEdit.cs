@@ -161,7 +161,8 @@ namespace DevExpress.XtraEditors
             properties.Appearance.ApplyTo(inner);
             if (!Enabled) properties.AppearanceDisabled.ApplyTo(inner);
             bool border = properties.BorderStyle != BorderStyles.NoBorder;
-            Padding = border && properties.Appearance.Options.UseBorderColor && !properties.Appearance.BorderColor.IsEmpty ? new Padding(1) : Padding.Empty;
+            // a border colour shows on an explicit border style only, as the skinned default style draws its own
+            Padding = border && properties.BorderStyle != BorderStyles.Default && properties.Appearance.Options.UseBorderColor && !properties.Appearance.BorderColor.IsEmpty ? new Padding(1) : Padding.Empty;
             if (inner is TextBox tb)
             {
                 tb.BorderStyle = !border ? System.Windows.Forms.BorderStyle.None : Padding.All > 0 ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
