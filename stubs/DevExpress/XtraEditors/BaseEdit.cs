@@ -282,6 +282,8 @@ namespace DevExpress.XtraEditors
             box.Multiline = true;
             box.ScrollBars = ScrollBars.Vertical;
             box.AcceptsReturn = true;
+            // Mono gives a text box made multiline after it was sized its first height again when its handle is made: the memo lays it out anew.
+            box.HandleCreated += (s, e) => { if (IsHandleCreated) BeginInvoke(new Action(PerformLayout)); };
             return box;
         }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }

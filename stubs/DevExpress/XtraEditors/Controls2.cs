@@ -144,11 +144,15 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        private bool fitting;
+
+        /// <summary>A label stretched by its parent's layout (anchored top and bottom in a table cell) keeps the height it is given there.</summary>
         private void FitHeight()
         {
-            if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            if (fitting || autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
             Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
-            Height = s.Height + Padding.Vertical;
+            fitting = true;
+            try { Height = s.Height + Padding.Vertical; } finally { fitting = false; }
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); FitHeight(); }
