@@ -13,7 +13,7 @@ namespace ObtaTia.FileAuditLibrary.Forms
 		public ValidationForm()
 		{
 			Text = DocumentLibrary.Global.ApplicationName;
-			Controls.Add(new LabelControl { Dock = DockStyle.Top, Text = "The changes made on this page are not saved. Leave it without saving them?" });
+			Controls.Add(new LabelControl { Dock = DockStyle.Top, AutoSizeMode = LabelAutoSizeMode.Vertical, Text = "The changes made on this page are not saved. Leave it without saving them?" });
 		}
 	}
 }
