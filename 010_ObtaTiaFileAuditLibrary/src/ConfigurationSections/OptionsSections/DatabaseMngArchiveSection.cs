@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -10,7 +11,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 	/// </summary>
 	public class DatabaseMngArchiveSection : DatabaseMngSection
 	{
-		private readonly SpinEdit spinEditDaysToKeep = new SpinEdit { Dock = DockStyle.Bottom };
+		private readonly SpinEdit spinEditDaysToKeep = new SpinEdit { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, Location = new Point(23, 272), Size = new Size(497, 20) };
 
 		public DatabaseMngArchiveSection(string connectionStringProd)
 			: base(connectionStringProd, Properties.Resources.Db_SelectArchive_Description, Properties.Resources.Db_Archive)
@@ -21,8 +22,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 			spinEditDaysToKeep.Properties.MinValue = 0;
 			spinEditDaysToKeep.Properties.MaxValue = 36500;
 			spinEditDaysToKeep.ToolTip = Properties.Resources.Db_DaysToKeep;
-			Controls.Add(spinEditDaysToKeep);
-			Controls.Add(new LabelControl { Dock = DockStyle.Bottom, Text = Properties.Resources.Db_DaysToKeep });
+			// Below the connection's status, in the room the archive dialog is made taller for
+			panelMain.Controls.Add(spinEditDaysToKeep);
+			panelMain.Controls.Add(new LabelControl { Location = new Point(23, 250), Text = Properties.Resources.Db_DaysToKeep });
 		}
 
 		public int DaysToKeep => Convert.ToInt32(spinEditDaysToKeep.Value);
