@@ -33,7 +33,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			buttons.Controls.Add(_buttonCancel);
 			Controls.Add(_panel);
 			Controls.Add(buttons);
-			Size = new Size(600, 520);
+			Size = new Size(753, 520);
 			_panel.CheckedComboObjectType = ObjectTypeConverter.ObjectTypesToString(filters.ObjectTypes);
 			_panel.AttributeReadOnly = filters.ReadOnlyAttributeFilter;
 			_panel.AttributeHidden = filters.HiddenAttributeFilter;
