@@ -183,8 +183,10 @@ namespace DevExpress.XtraEditors
 
         private bool HasMarkup { get { return allowHtmlString && rawText.IndexOf('<') >= 0; } }
 
+        /// <summary>A label with no text takes no room (a WinForms label keeps a line's height).</summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
+            if (rawText.Length == 0) return new Size(Padding.Horizontal, Padding.Vertical);
             if (!HasMarkup) return base.GetPreferredSize(proposedSize);
             Size s = TextRenderer.MeasureText(DisplayOf(rawText), Font);
             return new Size(s.Width + Padding.Horizontal, s.Height + Padding.Vertical);
