@@ -197,6 +197,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             // The schedule name is neither shown nor editable here.
             scheduleSection.ScheduleNameDisabled = true;
             scheduleSection.ScheduleNameVisible = false;
+            scheduleSection.Dock = DockStyle.Fill;
             ScheduleSectionPanel.Controls.Add(scheduleSection);
         }
 
