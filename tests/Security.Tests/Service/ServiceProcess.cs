@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -6,6 +7,10 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using FileAuditService;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAccessLibrary;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
 using Xunit;
 
 namespace Security.Tests.Service
@@ -74,6 +79,36 @@ namespace Security.Tests.Service
 			{
 				Dispose();
 				throw;
+			}
+		}
+
+		public const string EventFile = @"C:\Data\budget.xlsx";
+
+		/// <summary>
+		/// One access an hour ago in the service's database, with its tables: the service creates none while its
+		/// licence is not valid. Written before a client call leaves its transaction on the thread.
+		/// </summary>
+		public void AddEvent()
+		{
+			using (var cnx = new DbConnectionEx("data source=" + Database + ";version=3", "System.Data.SQLite"))
+			{
+				var definition = new DatabaseDefinition();
+				definition.CreateTables(cnx);
+				DataTable events = definition.FA_Events.GetTable();
+				DataRow row = events.NewRow();
+				row["Computer"] = "FS1";
+				row["FileName"] = EventFile;
+				row["UserAccount"] = "bob";
+				row["DomainName"] = "CORP";
+				row["Process"] = "explorer.exe";
+				row["Accepted"] = 1;
+				row["AccessRights"] = 0x10000;
+				row["AccessId"] = (int)AccessType.Delete;
+				row["RecordNumber"] = 1;
+				row["EventTime"] = DateTime.Now.AddHours(-1);
+				row["ObjectType"] = (int)FileSystemObjectType.File;
+				events.Rows.Add(row);
+				definition.FA_Events.UpdateTable(cnx, events);
 			}
 		}
 

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Security.Principal;
 using System.ServiceModel;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
-using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditLibrary.DocumentForms;
 using Xunit;
 
@@ -16,8 +13,6 @@ namespace Security.Tests.Service
 	[Collection("Service start")]
 	public class ServiceRightsTests
 	{
-		const string FileName = @"D:\Shares\Finance\budget.xlsx";
-
 		/// <summary>
 		/// The all accesses report, reading its data as its Generate button does.
 		/// </summary>
@@ -37,26 +32,7 @@ namespace Security.Tests.Service
 		{
 			using (var service = new ServiceProcess())
 			{
-				using (var cnx = new DbConnectionEx("data source=" + service.Database + ";version=3", "System.Data.SQLite"))
-				{
-					var definition = new DatabaseDefinition();
-					definition.CreateTables(cnx);
-					DataTable events = definition.FA_Events.GetTable();
-					DataRow row = events.NewRow();
-					row["Computer"] = "FS01";
-					row["FileName"] = FileName;
-					row["UserAccount"] = "alice";
-					row["DomainName"] = "CORP";
-					row["Process"] = "excel.exe";
-					row["Accepted"] = 1;
-					row["AccessRights"] = 0x10000;
-					row["AccessId"] = (int)AccessType.Write;
-					row["RecordNumber"] = 1;
-					row["EventTime"] = DateTime.Now.AddMinutes(-5);
-					row["ObjectType"] = (int)FileSystemObjectType.File;
-					events.Rows.Add(row);
-					definition.FA_Events.UpdateTable(cnx, events);
-				}
+				service.AddEvent();
 				IClientChannel channel = null;
 				FileAuditClient client = null;
 				FileAuditHelper.GetRemoteFileAudit(service.Host, service.Port, new FileAuditCallBack(), out channel, ref client);
@@ -66,7 +42,7 @@ namespace Security.Tests.Service
 					using (var report = new AllAccesses(client))
 					{
 						Assert.Equal(FileAuditRights.All, client.GetMyRights());
-						Assert.Equal(new[] { FileName }, report.Read());
+						Assert.Equal(new[] { ServiceProcess.EventFile }, report.Read());
 
 						// as the permissions page saves them: only another account is named
 						client.Permissions = new FileAuditPermissions { new FileAuditPermission(new SecurityIdentifier(WellKnownSidType.BuiltinBackupOperatorsSid, null), FileAuditRights.None, FileAuditRights.All) };

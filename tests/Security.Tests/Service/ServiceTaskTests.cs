@@ -60,28 +60,7 @@ namespace Security.Tests.Service
 			{
 				using (var service = new ServiceProcess())
 				{
-					// The service creates no tables while its licence is not valid: one access an hour ago,
-					// written before the client call leaves its transaction on this thread.
-					using (var cnx = new DbConnectionEx("data source=" + service.Database + ";version=3", "System.Data.SQLite"))
-					{
-						var definition = new DatabaseDefinition();
-						definition.CreateTables(cnx);
-						DataTable events = definition.FA_Events.GetTable();
-						DataRow row = events.NewRow();
-						row["Computer"] = "FS1";
-						row["FileName"] = @"C:\Data\budget.xlsx";
-						row["UserAccount"] = "bob";
-						row["DomainName"] = "CORP";
-						row["Process"] = "explorer.exe";
-						row["Accepted"] = 1;
-						row["AccessRights"] = 0x10000;
-						row["AccessId"] = (int)AccessType.Delete;
-						row["RecordNumber"] = 1;
-						row["EventTime"] = DateTime.Now.AddHours(-1);
-						row["ObjectType"] = (int)FileSystemObjectType.File;
-						events.Rows.Add(row);
-						definition.FA_Events.UpdateTable(cnx, events);
-					}
+					service.AddEvent();
 
 					IClientChannel channel = null;
 					try
@@ -99,7 +78,7 @@ namespace Security.Tests.Service
 					string output = ExecuteTask(report.AutoScheduleName);
 					string export = Path.Combine(folder, report.Name + ".pdf");
 					Assert.True(File.Exists(export), "no PDF export: " + output);
-					Assert.Contains(@"C:\Data\budget.xlsx", File.ReadAllText(export));
+					Assert.Contains(ServiceProcess.EventFile, File.ReadAllText(export));
 					Assert.False(File.Exists(Path.Combine(folder, report.Name + ".csv")));
 				}
 			}
