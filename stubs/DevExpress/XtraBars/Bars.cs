@@ -672,6 +672,7 @@ namespace DevExpress.XtraBars
         {
             HidePopup();
             if (Parent != null) Parent.Controls.Remove(this);
+            Location = Point.Empty; // not at its place in its form: Mono leaves a hosted control where it stands, out of the drop-down
             Visible = true;
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             dropDown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size });

@@ -53,6 +53,7 @@ namespace Security.Tests.Screens
 		readonly List<(string Screen, string Line)> offenders = new List<(string, string)>();
 		readonly HashSet<Control> listed = new HashSet<Control>();
 		readonly List<string> faults = new List<string>();
+		int walks;
 
 		public LayoutScanTests(ITestOutputHelper output) : base("layout")
 		{
@@ -191,6 +192,23 @@ namespace Security.Tests.Screens
 								("Script", ""), ("MailRecipient", "admin@corp.local"), ("ServerName", "FS01"), ("Path", @"D:\Shares\Finance\budget.xlsx"), ("AlertTime", DateTime.Now),
 								("UserName", "alice"), ("DomainName", "CORP"), ("Process", "excel.exe"), ("Status", AccessStatus.Success), ("AccessType", AccessTypeFilter.Delete),
 								("ClientAddress", "10.0.0.5"), ("ClientName", "PC05")))),
+							("popup recipient", () =>
+							{
+								// as the alert rule editor's Recipients tab opens it from its add button
+								FileAuditMetroHelper.ActivatePage("AlertRulesControl");
+								Pump(1);
+								((TileControl)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("tileControlAlerts", true).Single()).Groups[0].Items[0].PerformItemClick();
+								Pump(1);
+								Control popup = Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("popupControlRecipient", true).Single();
+								Button add = Descendants(popup.Parent).OfType<Button>().Single(b => b.Text == "Add recipient");
+								TabPage tab = Ancestors(add).OfType<TabPage>().First();
+								((TabControl)tab.Parent).SelectedTab = tab;
+								Pump(0.3);
+								add.PerformClick();
+								Pump(0.5, current, popup);
+								if (popup.Visible && popup.Parent is ToolStripDropDown shown && shown.Visible) Walk(current, shown, shown);
+								MetroHelper.ClosePopupControlContainer();
+							}),
 						};
 						foreach (FlyoutAudit audit in new[] { FlyoutAudit.WindowsAudit, FlyoutAudit.CloudAudit, FlyoutAudit.FilterPath, FlyoutAudit.WindowsMonitoredPath, FlyoutAudit.CloudMonitoredPath })
 							opens.Add(("flyout AddPath " + audit, () => FileAuditMetroHelper.ShowFlyoutAddPath(form, engine, callBack, audit)));
@@ -202,12 +220,12 @@ namespace Security.Tests.Screens
 						foreach (var (screen, open) in opens)
 						{
 							current = screen;
-							int before = scanned.Count;
+							int before = walks;
 							expected = true;
 							try { open(); }
 							catch (Exception ex) { faults.Add(screen + ": " + ex.GetType().Name + " " + ex.Message); }
 							Pump(0.2);
-							if (scanned.Count == before) faults.Add(screen + ": not shown");
+							if (walks == before) faults.Add(screen + ": not shown");
 						}
 						form.Close();
 						Pump(1);
@@ -245,6 +263,7 @@ namespace Security.Tests.Screens
 		/// <summary>Scans the screen, then each other page of each tab control shown within a part of it.</summary>
 		void Walk(string screen, Control root, Control within)
 		{
+			walks++;
 			Scan(screen, root, root);
 			foreach (TabControl tabs in Descendants(within).OfType<TabControl>().ToList())
 			{
