@@ -330,9 +330,10 @@ namespace ObtaTia.FileAuditAPI
                         path = Path.Combine(pathRoot, path.Substring(length));
                 }
 
-                // Whatever is still local is rewritten to its admin share, for example "D:\Data"
-                // on machine SRV becomes "\\SRV\D$\Data".
-                if (!PathEx.IsUnc(path))
+                // Whatever is still local with a drive letter is rewritten to its admin share, for
+                // example "D:\Data" on machine SRV becomes "\\SRV\D$\Data"; a path without one (this
+                // host's "/tmp/audited") names no admin share and stays as it is.
+                if (!PathEx.IsUnc(path) && path.IndexOf(':') == 1)
                     path = $"\\\\{Environment.MachineName}\\{path[0]}${path.Substring(2)}";
             }
 

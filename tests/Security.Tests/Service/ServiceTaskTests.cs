@@ -52,8 +52,7 @@ namespace Security.Tests.Service
 		public void AFormattedAutomaticReportSavedThroughTheServiceIsWrittenByItsTaskRun() => ServiceProcess.AsAClient(() =>
 		{
 			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "svctask-" + Guid.NewGuid().ToString("N"))).FullName;
-			// A new report starts in the reports' folder, made an admin share (\\host\X$\...) as on Windows:
-			// this one writes to a local folder.
+			// A new report starts in the reports' folder: this one writes to a folder of its own.
 			Global.CommonReportsFolder = folder;
 			var report = new ScheduledAccessEventReport { Name = "Report " + Guid.NewGuid().ToString("N").Substring(0, 8), RawData = false, FilePath = folder, ReportInternalType = "FileAccessViewerForm" };
 			try
