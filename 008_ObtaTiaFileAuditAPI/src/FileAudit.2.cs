@@ -714,8 +714,9 @@ namespace ObtaTia.FileAuditAPI
 		/// <returns>True if the tasks of the given kind can be scheduled on the given path</returns>
         public bool CheckScheduledReportUncPath(string path)
         {
-            // Only UNC paths are accepted, so local paths always return false.
-            if (!PathEx.IsUnc(path)) return false;
+            // Only UNC paths and paths of this host without a drive letter are accepted, so local
+            // drive-letter paths always return false.
+            if (!PathEx.IsUnc(path) && path.IndexOf(':') == 1) return false;
 
             try
             {

@@ -315,7 +315,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
         ScheduledAccessEventReport ser = new ScheduledAccessEventReport();
         
         //DOM-IGNORE-BEGIN
-        string reportServer = PathEx.GetServerFromUnc(ser.FilePath);
+        // A path of this host with no drive letter is no UNC path and names no server.
+        string reportServer = PathEx.IsUnc(ser.FilePath) ? PathEx.GetServerFromUnc(ser.FilePath) : FileAudit.ServerName;
         if (reportServer != FileAudit.ServerName)
         {
           ser.FilePath = ser.FilePath.Replace(reportServer, FileAudit.ServerName);

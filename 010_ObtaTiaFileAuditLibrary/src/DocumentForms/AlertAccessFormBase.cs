@@ -926,7 +926,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
           // The report file path is moved onto the connected service's server when its UNC server
           // differs.
-          if (PathEx.GetServerFromUnc(report.FilePath) != FileAudit.ServerName)
+          if (PathEx.IsUnc(report.FilePath) && PathEx.GetServerFromUnc(report.FilePath) != FileAudit.ServerName)
           {
             report.FilePath = report.FilePath.Replace(PathEx.GetServerFromUnc(report.FilePath), FileAudit.ServerName);
           }

@@ -80,7 +80,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				// connected to, that server name is replaced so the scheduled report points at the
 				// current server. Replace swaps every occurrence of the server text in the path,
 				// not only the UNC host part.
-				string server = PathEx.GetServerFromUnc(report.FilePath);
+				string server = PathEx.IsUnc(report.FilePath) ? PathEx.GetServerFromUnc(report.FilePath) : FileAudit.ServerName;
 				if (server != FileAudit.ServerName)
 				{
 					report.FilePath = report.FilePath.Replace(server, FileAudit.ServerName);

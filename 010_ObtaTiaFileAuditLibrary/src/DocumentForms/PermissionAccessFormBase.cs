@@ -1659,7 +1659,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
                 // The output path's UNC server is replaced by the service's server name. Replace
                 // changes every occurrence of that name in the path.
-                if (PathEx.GetServerFromUnc(scheduledReport.FilePath) != FileAudit.ServerName)
+                if (PathEx.IsUnc(scheduledReport.FilePath) && PathEx.GetServerFromUnc(scheduledReport.FilePath) != FileAudit.ServerName)
                 {
                     scheduledReport.FilePath = scheduledReport.FilePath.Replace(PathEx.GetServerFromUnc(scheduledReport.FilePath), FileAudit.ServerName);
                 }

@@ -370,7 +370,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 
                 // When the server name in the report's UNC path differs from fileAudit's server,
                 // every occurrence of it in the path is replaced with fileAudit.ServerName.
-                var fileServerName = PathEx.GetServerFromUnc(fileSystemReport.FilePath);
+                var fileServerName = PathEx.IsUnc(fileSystemReport.FilePath) ? PathEx.GetServerFromUnc(fileSystemReport.FilePath) : fileAudit.ServerName;
                 if (fileServerName != fileAudit.ServerName)
                 {
                     fileSystemReport.FilePath = fileSystemReport.FilePath.Replace(fileServerName, fileAudit.ServerName);
