@@ -82,6 +82,7 @@ namespace ObtaTia.FileAuditAPI
             // The inspector must be added before CreateChannel, because the endpoint's behaviors
             // are applied when the channel is built.
             channelFactory.Endpoint.Behaviors.Add(new CustomInspectorBehavior());
+            KnownTypesSerializerBehavior.Apply(channelFactory.Endpoint.Contract);
 
             IFileAudit FileAuditInterface = channelFactory.CreateChannel(eip);
 

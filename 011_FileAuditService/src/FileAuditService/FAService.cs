@@ -153,6 +153,7 @@ namespace FileAuditService
 						}
 					}
 					endpoint.Behaviors.Add(new CultureBehaviour());
+					KnownTypesSerializerBehavior.Apply(endpoint.Contract);
 				}
 
 				// Walks only the first endpoint's contract operations; every endpoint added above
