@@ -739,30 +739,59 @@ namespace DevExpress.XtraEditors
 
     public class LookUpEditBase : PopupBaseEdit
     {
+        /// <summary>The data source row of each item of the list; -1 for a group's row (a grid lookup's grouped column).</summary>
+        private readonly System.Collections.Generic.List<int> rows = new System.Collections.Generic.List<int>();
+        private bool filling;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEditBase(); }
         protected override Control CreateInnerControl()
         {
-            ComboBox c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            c.SelectedIndexChanged += (s, e) => { if (!UpdatingInner) InnerValueChanged(((RepositoryItemLookUpEditBase)Properties).GetKeyValue(c.SelectedIndex)); };
+            ComboBox c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DrawMode = DrawMode.OwnerDrawFixed };
+            c.SelectedIndexChanged += (s, e) =>
+            {
+                if (filling || UpdatingInner) return;
+                if (c.SelectedIndex >= 0 && rows[c.SelectedIndex] < 0) ValueToInner(EditValue); // a group's row is no value
+                else InnerValueChanged(((RepositoryItemLookUpEditBase)Properties).GetKeyValue(c.SelectedIndex < 0 ? -1 : rows[c.SelectedIndex]));
+            };
+            c.DrawItem += (s, e) =>
+            {
+                e.DrawBackground();
+                if (e.Index < 0 || e.Index >= rows.Count) return;
+                bool group = rows[e.Index] < 0, indent = !group && rows.Contains(-1) && (e.State & DrawItemState.ComboBoxEdit) == 0;
+                using (Font f = new Font(e.Font, group ? FontStyle.Bold : FontStyle.Regular))
+                    TextRenderer.DrawText(e.Graphics, Convert.ToString(c.Items[e.Index]), f, Rectangle.FromLTRB(e.Bounds.X + (indent ? 14 : 2), e.Bounds.Y, e.Bounds.Right, e.Bounds.Bottom), e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            };
             return c;
         }
         protected override bool ShowButton(EditorButton button) { return button.Visible && button.Kind != ButtonPredefines.Combo; }
+        /// <summary>Lists the data source's rows, under their groups when the popup view groups them (sorted by the group's value).</summary>
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
             if (!(inner is ComboBox c) || !(base.Properties is RepositoryItemLookUpEditBase p)) return;
+            filling = true;
             c.Items.Clear();
-            IList l = p.GetList();
-            if (l != null) foreach (object row in l) c.Items.Add(Convert.ToString(RepositoryItemCheckedComboBoxEdit.Member(row, p.DisplayMember)));
+            rows.Clear();
+            IList l = p.GetList() ?? new object[0];
+            DevExpress.XtraGrid.Views.Grid.GridView v = (p as RepositoryItemGridLookUpEdit)?.View;
+            DevExpress.XtraGrid.Columns.GridColumn g = v?.GroupedColumns.Find(x => true);
+            object group = null;
+            foreach (int i in System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Range(0, l.Count), i => g == null ? null : RepositoryItemCheckedComboBoxEdit.Member(l[i], g.FieldName)))
+            {
+                object key = g == null ? null : RepositoryItemCheckedComboBoxEdit.Member(l[i], g.FieldName);
+                if (g != null && (rows.Count == 0 || !Equals(key, group))) { c.Items.Add(string.Format(string.IsNullOrEmpty(v.GroupFormat) ? "{0}: {1}" : v.GroupFormat, g.GetTextCaption(), key, null)); rows.Add(-1); group = key; }
+                c.Items.Add(Convert.ToString(RepositoryItemCheckedComboBoxEdit.Member(l[i], p.DisplayMember)));
+                rows.Add(i);
+            }
+            filling = false;
             ValueToInner(EditValue);
         }
         protected override void ValueToInner(object value)
         {
-            if (inner is ComboBox c && base.Properties is RepositoryItemLookUpEditBase p)
-            {
-                int i = p.GetIndexByKeyValue(value);
-                if (i < c.Items.Count) c.SelectedIndex = i;
-            }
+            if (!(inner is ComboBox c) || !(base.Properties is RepositoryItemLookUpEditBase p)) return;
+            int i = p.GetIndexByKeyValue(value);
+            filling = true;
+            c.SelectedIndex = i < 0 ? -1 : rows.IndexOf(i);
+            filling = false;
         }
         public object GetSelectedDataRow() { return ((RepositoryItemLookUpEditBase)base.Properties).GetRowByKeyValue(EditValue); }
         public int ItemIndex { get { return ((RepositoryItemLookUpEditBase)base.Properties).GetIndexByKeyValue(EditValue); } set { EditValue = ((RepositoryItemLookUpEditBase)base.Properties).GetKeyValue(value); } }

@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = string.Empty;
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
-        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; } = EditValueChangedFiringMode.Default;
         public int EditValueChangedDelay { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -419,9 +419,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
-        public object DataSource { get; set; }
-        public string ValueMember { get; set; }
-        public string DisplayMember { get; set; }
+        private object dataSource;
+        private string valueMember, displayMember;
+        public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; OnPropertiesChanged(); } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; OnPropertiesChanged(); } }
         public int DropDownRows { get; set; } = 7;
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
@@ -462,7 +464,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         private DevExpress.XtraGrid.Views.Grid.GridView view;
-        public DevExpress.XtraGrid.Views.Grid.GridView View { get { return view ?? (view = new DevExpress.XtraGrid.Views.Grid.GridView()); } set { view = value; } }
+        /// <summary>The popup's view: its columns' changes (grouping) change the list.</summary>
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get { return view ?? (View = new DevExpress.XtraGrid.Views.Grid.GridView()); } set { view = value; if (value != null) value.Refreshed += OnPropertiesChanged; } }
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get { return View; } set { View = value; } }
         public void PopulateViewColumns() { View.PopulateColumns(DataSource); }
     }

@@ -282,7 +282,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginSort() { BeginUpdate(); }
         public void EndSort() { EndUpdate(); }
         protected bool IsUpdating { get { return updateCount > 0; } }
-        internal void RefreshView() { if (updateCount == 0) gridControl?.RefreshGrid(); }
+        internal void RefreshView() { if (updateCount == 0) { gridControl?.RefreshGrid(); Refreshed?.Invoke(); } }
+        internal event Action Refreshed;
         public virtual void RefreshData() { RefreshView(); }
         public void LayoutChanged() { RefreshView(); }
         public void Invalidate() { gridControl?.Invalidate(); }
