@@ -171,6 +171,7 @@ namespace DevExpress.XtraGrid
         private object dataSource;
         private int updateCount;
         private readonly InfoCollection availableViews = new InfoCollection();
+        private static readonly Image NoImage = new Bitmap(1, 1);
 
         public GridControl()
         {
@@ -280,10 +281,12 @@ namespace DevExpress.XtraGrid
                 DataGridViewColumn dc;
                 if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
                 else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                else if (c.ColumnEdit is RepositoryItemImageComboBox) dc = new DataGridViewImageColumn();
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
-                dc.DataPropertyName = c.UnboundType == UnboundColumnType.Bound ? c.FieldName : null;
+                // a dotted field name (Server.DisplayName) is read through the nested property, as the cell is formatted
+                dc.DataPropertyName = c.UnboundType == UnboundColumnType.Bound && !(c.FieldName ?? "").Contains(".") ? c.FieldName : null;
                 dc.Tag = c;
                 if (c.Width > 0) { dc.Width = c.Width; dc.MinimumWidth = Math.Min(c.Width, Math.Max(2, c.MinWidth)); }
                 dc.ReadOnly = !c.OptionsColumn.AllowEdit;
@@ -313,8 +316,8 @@ namespace DevExpress.XtraGrid
             GridColumn c = Columns[e.ColumnIndex].Tag as GridColumn;
             ColumnView view = MainView as ColumnView;
             if (c == null || view == null) return;
-            if (c.UnboundType != UnboundColumnType.Bound)
-                e.Value = view.GetUnboundValue(e.RowIndex, c);
+            if (string.IsNullOrEmpty(Columns[e.ColumnIndex].DataPropertyName))
+                e.Value = view.GetRowCellValue(e.RowIndex, c);
             string text = c.GetDisplayText(e.Value);
             string custom = view.RaiseCustomColumnDisplayText(e.RowIndex, c, e.Value, text);
             if (!(Columns[e.ColumnIndex] is DataGridViewImageColumn) && !(Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
@@ -322,6 +325,8 @@ namespace DevExpress.XtraGrid
                 e.Value = custom;
                 e.FormattingApplied = true;
             }
+            // an image combo's cell shows its matching item's image (none: an empty cell)
+            else if (c.ColumnEdit is RepositoryItemImageComboBox ic) e.Value = ImageCollection.GetImage(ic.SmallImages, ic.Items.GetItem(e.Value)?.ImageIndex ?? -1) ?? NoImage;
             AppearanceObject a = view.RaiseRowCellStyle(e.RowIndex, c);
             if (a != null)
             {

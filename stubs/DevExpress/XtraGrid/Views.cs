@@ -492,8 +492,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (row == null || string.IsNullOrEmpty(fieldName)) return null;
             if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(fieldName) ? drv[fieldName] : null;
-            PropertyDescriptor p = TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            return p?.GetValue(row);
+            foreach (string name in fieldName.Split('.')) row = row == null ? null : TypeDescriptor.GetProperties(row).Find(name, true)?.GetValue(row);
+            return row;
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
