@@ -272,7 +272,7 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
-        public void TheAutomaticReportsPageListsTheReportsAndItsEditorSavesANewReportAsItsTask()
+        public void TheAutomaticReportsPageListsTheReportsAndItsEditorSavesTheReportPickedAsItsTask()
         {
             fileAudit.Options.SmtpServer = "mail.corp.local";
             fileAudit.Options.From = "audit@corp.local";
@@ -297,11 +297,21 @@ namespace Security.Tests.FileAuditLibrary
                     var sections = new Dictionary<string, ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection>(editor.ConfigurationSections);
                     var main = Tab<ScheduledReportMainSection>(sections, "Main");
                     Field<Control>(main, "nameUserControl1").Controls.OfType<TextEdit>().Single().Text = name;
-                    Tab<ScheduledReportMonitoredPathsSection>(sections, "MonitoredPaths")._NewAuditedPathList.Add(new AuditedPath("FS01", @"E:\Projects"));
+                    // The Report picker lists the reports under their groups; the user picks the denied accesses report.
+                    Report denied = new ReportList().Single(r => r.ControlName == "DeniedAccessForm");
+                    var picker = (ComboBox)Field<GridLookUpEdit>(Field<Control>(main, "reportListControl1"), "gridLookUpEdit1").InnerControl;
+                    int item = picker.Items.IndexOf(denied.Title);
+                    Assert.Equal(denied.GroupTypeText, picker.Items[item - 1]);
+                    picker.SelectedIndex = item;
+                    var paths = Tab<ScheduledReportMonitoredPathsSection>(sections, "MonitoredPaths");
+                    paths._NewAuditedPathList.Add(new AuditedPath("FS01", @"E:\Projects"));
+                    Application.DoEvents();
+                    Assert.Equal("FS01", Field<DevExpress.XtraGrid.GridControl>(paths, "customGridControlConfig").Rows[0].Cells["gridColumnServerName"].FormattedValue);
                     window.Action("Save");
                     window.NoDialog();
 
                     var saved = (ScheduledAccessEventReport)fileAudit.AllScheduledReports.Single(r => r.Name == name);
+                    Assert.Equal("DeniedAccessForm", saved.ReportInternalType);
                     Assert.Equal(new[] { @"E:\Projects" }, saved.AccessEventFilter.PathFilters.Select(p => p.LocalPath));
                     using (var task = new TaskScheduler.ScheduledTasks().OpenTask(saved.AutoScheduleName))
                         Assert.Equal("/EXECUTETASK \"" + saved.AutoScheduleName + "\"", task.Parameters);
