@@ -282,7 +282,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginSort() { BeginUpdate(); }
         public void EndSort() { EndUpdate(); }
         protected bool IsUpdating { get { return updateCount > 0; } }
-        internal void RefreshView() { if (updateCount == 0) gridControl?.RefreshGrid(); }
+        internal void RefreshView() { if (updateCount == 0) { gridControl?.RefreshGrid(); Refreshed?.Invoke(); } }
+        internal event Action Refreshed;
         public virtual void RefreshData() { RefreshView(); }
         public void LayoutChanged() { RefreshView(); }
         public void Invalidate() { gridControl?.Invalidate(); }
@@ -491,8 +492,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (row == null || string.IsNullOrEmpty(fieldName)) return null;
             if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(fieldName) ? drv[fieldName] : null;
-            PropertyDescriptor p = TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            return p?.GetValue(row);
+            foreach (string name in fieldName.Split('.')) row = row == null ? null : TypeDescriptor.GetProperties(row).Find(name, true)?.GetValue(row);
+            return row;
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
