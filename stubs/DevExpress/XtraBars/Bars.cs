@@ -674,7 +674,7 @@ namespace DevExpress.XtraBars
             if (Parent != null) Parent.Controls.Remove(this);
             Location = Point.Empty; // not at its place in its form: Mono leaves a hosted control where it stands, out of the drop-down
             Visible = true;
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
+            dropDown = new DevExpress.XtraEditors.PopupDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             dropDown.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size });
             dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             Popup?.Invoke(this, EventArgs.Empty);

@@ -827,7 +827,7 @@ namespace DevExpress.XtraEditors
             c.OwnerEdit = this;
             if (c.Parent != null) c.Parent.Controls.Remove(c);
             c.Visible = true;
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown = new PopupDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(c) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = c.Size });
             dropDown.Closed += (s, e) => PopupClosedByInner();
             dropDown.Show(this, new Point(0, Height));

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -390,6 +391,24 @@ namespace DevExpress.XtraEditors
     public class PopupContainerControl : PanelControl
     {
         public PopupContainerEdit OwnerEdit { get; internal set; }
+    }
+
+    /// <summary>
+    /// The drop-down a popup container shows in: Tab and Shift+Tab move the focus to the popup's next or previous
+    /// control, as in the real popup window (a plain drop-down takes Tab for its items, and Mono's
+    /// SelectNextControl focuses nothing outside a ContainerControl).
+    /// </summary>
+    internal class PopupDropDown : ToolStripDropDown
+    {
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & ~Keys.Shift) != Keys.Tab || Items.Count != 1 || !(Items[0] is ToolStripControlHost host)) return base.ProcessDialogKey(keyData);
+            Control next = host.Control;
+            while (next.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus) is Control child) next = child;
+            for (int i = 0; i < 200; i++)
+                if ((next = host.Control.GetNextControl(next, (keyData & Keys.Shift) == 0)) != null && next.CanSelect && next.TabStop && !next.ContainsFocus) { next.Focus(); break; }
+            return true;
+        }
     }
 
     public class GroupControl : PanelControl
