@@ -508,7 +508,7 @@ namespace DevExpress.XtraEditors
             };
             c.TextChanged += (s, e) =>
             {
-                OnTextChanged(e);
+                ShownTextChanged(e);
                 if (!rebuilding && !UpdatingInner && c.DropDownStyle == ComboBoxStyle.DropDown && c.SelectedIndex < 0) InnerValueChanged(c.Text);
             };
             c.DropDown += (s, e) => { if (!IsPopupOpen) ShowPopup(); };
@@ -595,7 +595,12 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             int index = IndexOfValue(EditValue);
             if (index != lastIndex) { lastIndex = index; OnSelectedIndexChanged(); }
+            ShownTextChanged(EventArgs.Empty);
         }
+
+        private string shownText = string.Empty;
+        /// <summary>TextChanged each time the shown text changes, by typing or by a value chosen or set (Mono's DropDownList ComboBox raises none).</summary>
+        private void ShownTextChanged(EventArgs e) { if (Text == shownText) return; shownText = Text; OnTextChanged(e); }
 
         protected virtual void OnSelectedIndexChanged()
         {

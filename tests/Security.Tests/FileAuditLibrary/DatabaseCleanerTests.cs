@@ -90,12 +90,15 @@ namespace Security.Tests.FileAuditLibrary
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    // the one-shot cleaning dialog: remove the events older than 30 days
+                    // the one-shot cleaning dialog: the operation chosen shows the days' field, 30 days enable Run, which removes the older events
                     if (dialog is CleaningOneShotForm cleaning)
                     {
                         cleaning.OneShotCleanOperation = EventCleanOperation.RemoveOlderThan;
+                        bool daysShown = RulesScreensTests.Field<Control>(cleaning, "textEditOneShotConfig").Visible;
                         cleaning.OneShotDaysToKeep = 30;
-                        cleaning.DialogResult = DialogResult.OK;
+                        Control run = RulesScreensTests.Field<Control>(cleaning, "simpleButtonOk");
+                        if (daysShown && run.Enabled) RulesScreensTests.Click(run);
+                        else { dialogs.Add("Run disabled"); cleaning.Close(); }
                     }
                     else
                     {
