@@ -128,7 +128,7 @@ namespace DevExpress.XtraBars
 
         internal virtual void UpdateToolStripItem(ToolStripItem t)
         {
-            t.Text = caption;
+            t.Text = AllowHtmlText == DefaultBoolean.True ? System.Text.RegularExpressions.Regex.Replace(caption ?? string.Empty, "<[^>]*>", string.Empty) : caption;
             t.Image = DisplayImage;
             t.Enabled = enabled;
             t.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
@@ -238,6 +238,8 @@ namespace DevExpress.XtraBars
         public event EventHandler HiddenEditor;
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
+            // a check editor in a menu: its caption with a check mark, a click raises ItemClick
+            if (Edit is RepositoryItemCheckEdit && inMenu) return base.CreateToolStripItem(link, inMenu);
             if (Edit is RepositoryItemComboBox combo)
             {
                 ToolStripComboBox c = new ToolStripComboBox { Width = EditWidth };
@@ -251,6 +253,7 @@ namespace DevExpress.XtraBars
         }
         internal override void UpdateToolStripItem(ToolStripItem t)
         {
+            if (t is ToolStripMenuItem m) { base.UpdateToolStripItem(m); m.Checked = editValue is true; return; }
             t.Enabled = Enabled;
             t.Visible = Visibility != BarItemVisibility.Never;
             if (t is ToolStripComboBox c) { c.SelectedItem = editValue; }

@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid
                 else if (c.ColumnEdit is RepositoryItemImageComboBox) dc = new DataGridViewImageColumn();
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.Name ?? c.FieldName;
-                dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
+                dc.HeaderText = !c.OptionsColumn.ShowCaption ? "" : string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 // a dotted field name (Server.DisplayName) is read through the nested property, as the cell is formatted
                 dc.DataPropertyName = c.UnboundType == UnboundColumnType.Bound && !(c.FieldName ?? "").Contains(".") ? c.FieldName : null;
                 dc.Tag = c;
