@@ -494,12 +494,21 @@ namespace DevExpress.XtraTab
             changingVisibility = true;
             try
             {
-                if (!page.PageVisible) TabPages.Remove(page);
+                TabPage selected = SelectedTab;
+                if (!page.PageVisible)
+                {
+                    // The selection moves to a shown page first, or to none: Mono shows no page in its place, and its focus leaving the
+                    // removed page reads the removed index
+                    if (page == selected) SelectedIndex = TabCount == 1 ? -1 : SelectedIndex + 1 < TabCount ? SelectedIndex + 1 : SelectedIndex - 1;
+                    TabPages.Remove(page);
+                }
                 else if (!TabPages.Contains(page))
                 {
                     int index = 0;
                     foreach (XtraTabPage p in allPages) { if (p == page) break; if (TabPages.Contains(p)) index++; }
                     TabPages.Insert(Math.Min(index, TabPages.Count), page);
+                    // Mono keeps the selected index, not the selected page
+                    if (selected != null) SelectedTab = selected;
                 }
             }
             finally { changingVisibility = false; }

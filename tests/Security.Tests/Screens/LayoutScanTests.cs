@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
 using FileAuditMetro;
 using ObtaTia.DocumentLibrary;
@@ -90,6 +91,9 @@ namespace Security.Tests.Screens
 				var scanning = new HashSet<Form>();
 				var scanned = new HashSet<Form>();
 				bool expected = false;
+				// The answers the scan gives in turn, in place of closing it, to the dialog of their type on top once it is scanned (a dialog
+				// the first one awaits is expected): each tells whether it is done
+				var answers = new Queue<(Type Dialog, Func<Form, bool> Answer)>();
 				var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
 				dialogs.Tick += (s, e) =>
 				{
@@ -100,7 +104,7 @@ namespace Security.Tests.Screens
 						if (scanning.Contains(dialog) || seen.Add(dialog)) continue;
 						if (scanned.Add(dialog))
 						{
-							if (!expected) faults.Add(current + ": shows the dialog '" + Texts(dialog) + "'");
+							if (!expected && !(answers.Count > 0 && answers.Peek().Dialog.IsInstanceOfType(dialog))) { faults.Add(current + ": shows the dialog '" + Texts(dialog) + "'"); answers.Clear(); }
 							scanning.Add(dialog);
 							string screen = expected ? current : current + " > dialog " + dialog.GetType().Name;
 							try { Walk(screen, dialog, dialog); }
@@ -108,7 +112,14 @@ namespace Security.Tests.Screens
 							scanning.Remove(dialog);
 							expected = false;
 						}
-						if (dialog == modals.Last()) dialog.Close();
+						if (dialog != modals.Last()) continue;
+						if (answers.Count == 0) dialog.Close();
+						else if (answers.Peek().Dialog.IsInstanceOfType(dialog))
+						{
+							scanning.Add(dialog);
+							if (answers.Peek().Answer(dialog)) answers.Dequeue();
+							scanning.Remove(dialog);
+						}
 					}
 				};
 				try
@@ -210,6 +221,50 @@ namespace Security.Tests.Screens
 								MetroHelper.ClosePopupControlContainer();
 							}),
 						};
+						opens.Add(("snapshots after Generate", () =>
+						{
+							// as the page's "Generate new snapshot", focused by the click, opens the snapshot flyout, whose Generate closes it
+							FileAuditMetroHelper.ActivatePage("PermissionSnapshotConfigControl");
+							Pump(1);
+							Control page = Global.MetroUIViewBase.ActiveDocument.Control;
+							answers.Enqueue((typeof(FlyoutDialog), dialog => Click(dialog, "buttonGenerate")));
+							var generate = (Button)page.Controls.Find("EmptySnapshotNewButton", true).Single();
+							generate.Focus();
+							generate.PerformClick();
+							Pump(1, current, page);
+							if (!Shown(page.Controls.Find("tabPageSnapshots", true).Single(), page)) faults.Add(current + ": the snapshots page not shown");
+							Walk(current, page, page);
+						}));
+						opens.Add(("add path result", () =>
+						{
+							// as the audited folders page's "Add a path" opens the flyout on the folder typed in, then the wizard up to its Finish
+							string folder = Directory.CreateDirectory(Path.Combine(dataFolder, "Shares", "Projects")).FullName;
+							FileAuditMetroHelper.ActivatePage("AuditedFoldersFilesControl");
+							Pump(1);
+							answers.Enqueue((typeof(FlyoutDialog), dialog =>
+							{
+								dialog.Controls.Find("textEditLocalPath", true).Single().Text = folder;
+								return Click(dialog, "buttonContinue");
+							}));
+							answers.Enqueue((typeof(ConfigPathWizardForm), dialog =>
+							{
+								// a page at each tick, up to its Finish
+								Control finish = dialog.Controls.Find("metroNoBorderButtonFinish", true).Single();
+								return Click(dialog, finish.Visible && finish.Enabled ? finish.Name : "metroNoBorderButtonNext") && finish.Visible && finish.Enabled;
+							}));
+							answers.Enqueue((typeof(FlyoutDialog), dialog =>
+							{
+								// once the flyout has left its first page
+								if (dialog.Controls.Find("tabPageAddPath", true).Any()) return false;
+								Walk(current, dialog, dialog);
+								Control server = dialog.Controls.Find("labelServerResultText", true).Single(), shown = dialog.Controls.Find("labelPathResultText", true).Single();
+								if (!Shown(shown, dialog) || shown.Text != folder || string.IsNullOrEmpty(server.Text))
+									faults.Add(current + ": the result page with the server and the path not shown (" + server.Text + " " + shown.Text + ")");
+								dialog.Close();
+								return true;
+							}));
+							((Button)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("metroButtonAddPath", true).Single()).PerformClick();
+						}));
 						foreach (FlyoutAudit audit in new[] { FlyoutAudit.WindowsAudit, FlyoutAudit.CloudAudit, FlyoutAudit.FilterPath, FlyoutAudit.WindowsMonitoredPath, FlyoutAudit.CloudMonitoredPath })
 							opens.Add(("flyout AddPath " + audit, () => FileAuditMetroHelper.ShowFlyoutAddPath(form, engine, callBack, audit)));
 						foreach (DatabaseForm.MngType type in new[] { DatabaseForm.MngType.Edit, DatabaseForm.MngType.Archive, DatabaseForm.MngType.Transfer })
@@ -377,6 +432,13 @@ namespace Security.Tests.Screens
 						try { texts.Add(t.Module.ResolveString(BitConverter.ToInt32(il, i + 1))); } catch (ArgumentException) { }
 			}
 			return texts;
+		}
+
+		/// <summary>Clicks the dialog's button of that name once the scan's timer tick is over (the click may open a dialog of its own).</summary>
+		static bool Click(Form dialog, string name)
+		{
+			dialog.BeginInvoke(new Action(((Button)dialog.Controls.Find(name, true).Single()).PerformClick));
+			return true;
 		}
 
 		static IEnumerable<Control> Ancestors(Control control)
