@@ -348,6 +348,7 @@ namespace DevExpress.XtraEditors
                 EditorButton button = b;
                 Button c = new Button { Text = b.DisplayCaption, Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 22, Height = Math.Max(18, Height - 2), Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false, Tag = b };
                 c.FlatAppearance.BorderSize = 0;
+                if (string.IsNullOrEmpty(b.Caption)) c.Font = new Font(FontFamily.GenericSansSerif, 8f); // Mono draws no glyph that its 18 px button can't hold at 8.25 pt
                 c.Click += (s, e) => PerformClick(button);
                 buttonPanel.Controls.Add(c);
             }
@@ -831,6 +832,7 @@ namespace DevExpress.XtraEditors
             if (c == null) return;
             c.OwnerEdit = this;
             if (c.Parent != null) c.Parent.Controls.Remove(c);
+            c.Location = Point.Empty; // not at its place in its form: Mono leaves a hosted control where it stands, out of the drop-down
             c.Visible = true;
             dropDown = new PopupDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(c) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = c.Size });

@@ -99,7 +99,9 @@ namespace DevExpress.XtraEditors.Controls
         internal RepositoryItemButtonEdit Owner;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) List.Add(b); }
+        /// <summary>The button a new editor has; the designer's buttons take its place.</summary>
+        internal EditorButton Default;
+        public void AddRange(EditorButton[] buttons) { if (List.Count == 1 && List[0] == Default) List.Clear(); foreach (EditorButton b in buttons) List.Add(b); }
         public void Insert(int index, EditorButton button) { List.Insert(index, button); }
         public void Remove(EditorButton button) { List.Remove(button); }
         public int IndexOf(EditorButton button) { return List.IndexOf(button); }

@@ -113,7 +113,8 @@ namespace DevExpress.XtraEditors.Repository
             if (CustomDisplayText == null) return text;
             CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(value, text);
             CustomDisplayText(OwnerEdit ?? (object)this, e);
-            return e.DisplayText;
+            // an HTML display text shows without its tags
+            return AllowHtmlDraw == DefaultBoolean.True ? System.Text.RegularExpressions.Regex.Replace(e.DisplayText ?? string.Empty, "<[^>]*>", string.Empty) : e.DisplayText;
         }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         internal bool RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); return !e.Cancel; }
@@ -161,7 +162,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons = new EditorButtonCollection { Owner = this };
-            Buttons.Add(new EditorButton());
+            Buttons.Add(Buttons.Default = new EditorButton());
         }
         public EditorButtonCollection Buttons { get; private set; }
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
