@@ -128,7 +128,7 @@ namespace DevExpress.XtraBars
 
         internal virtual void UpdateToolStripItem(ToolStripItem t)
         {
-            t.Text = AllowHtmlText == DefaultBoolean.True ? System.Text.RegularExpressions.Regex.Replace(caption ?? string.Empty, "<[^>]*>", string.Empty) : caption;
+            t.Text = AllowHtmlText == DefaultBoolean.True ? DevExpress.XtraEditors.XtraForm.WithoutTags(caption) : caption;
             t.Image = DisplayImage;
             t.Enabled = enabled;
             t.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;

@@ -21,7 +21,9 @@ namespace DevExpress.XtraEditors
     {
         private string htmlText;
         /// <summary>The caption with its formatting tags; the title bar shows its plain text.</summary>
-        public string HtmlText { get { return htmlText; } set { htmlText = value; Text = Regex.Replace(value ?? string.Empty, "<[^>]*>", string.Empty); } }
+        public string HtmlText { get { return htmlText; } set { htmlText = value; Text = WithoutTags(value); } }
+        /// <summary>An HTML text as shown: without its formatting tags.</summary>
+        internal static string WithoutTags(string html) { return Regex.Replace(html ?? string.Empty, "<[^>]*>", string.Empty); }
         private UserLookAndFeel lookAndFeel;
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new UserLookAndFeel(this)); } }
         private AppearanceObject appearance;

@@ -114,7 +114,7 @@ namespace DevExpress.XtraEditors.Repository
             CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(value, text);
             CustomDisplayText(OwnerEdit ?? (object)this, e);
             // an HTML display text shows without its tags
-            return AllowHtmlDraw == DefaultBoolean.True ? System.Text.RegularExpressions.Regex.Replace(e.DisplayText ?? string.Empty, "<[^>]*>", string.Empty) : e.DisplayText;
+            return AllowHtmlDraw == DefaultBoolean.True ? XtraForm.WithoutTags(e.DisplayText) : e.DisplayText;
         }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         internal bool RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); return !e.Cancel; }

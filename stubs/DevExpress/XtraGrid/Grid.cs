@@ -285,7 +285,7 @@ namespace DevExpress.XtraGrid
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = !c.OptionsColumn.ShowCaption ? "" : string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
-                if (view is GridView html && html.OptionsView.AllowHtmlDrawHeaders) dc.HeaderText = System.Text.RegularExpressions.Regex.Replace(dc.HeaderText, "<[^>]*>", string.Empty);
+                if (view is GridView html && html.OptionsView.AllowHtmlDrawHeaders) dc.HeaderText = DevExpress.XtraEditors.XtraForm.WithoutTags(dc.HeaderText);
                 // a dotted field name (Server.DisplayName) is read through the nested property, as the cell is formatted
                 dc.DataPropertyName = c.UnboundType == UnboundColumnType.Bound && !(c.FieldName ?? "").Contains(".") ? c.FieldName : null;
                 dc.Tag = c;
