@@ -132,7 +132,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 			LoadConfig(xmlConfiguration, out XmlNode sectionNode);
 			TextConnectionString.Text = XmlDataHelper.ReadString(sectionNode, "ConnectionString", string.Empty);
 			Init = false;
-			CheckConnection();
+			CheckConnection(true);
 		}
 
 		public override void SaveConfig(XmlNode xmlConfiguration)
@@ -153,7 +153,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 			TextConnectionString.Text = configuration.GetPropertyValue("ConnectionString") as string ?? string.Empty;
 			m_Password = configuration.GetPropertyValue("DatabasePassword") as string;
 			Init = false;
-			CheckConnection();
+			CheckConnection(true);
 		}
 
 		public override void SaveConfig(DocumentLibrary.DocumentConfigurations.DocumentConfiguration configuration)
@@ -173,6 +173,9 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 		protected virtual void TestConnection(DatabaseConnectionSettings CnxSettings)
 		{
 			DbProviderFactory factory = DbProviderFactories.GetFactory(CnxSettings.DatabaseProvider);
+			// Outside the transaction Mono's WCF client leaves on the manager's thread: enlisted, the
+			// connection would stay open with its database locked until that transaction ends
+			using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
 			using (DbConnection connection = factory.CreateConnection())
 			{
 				connection.ConnectionString = CnxSettings.GetConnectionStringWithPassword();
@@ -183,9 +186,10 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 
 		/// <summary>
 		/// Tests the connection the controls describe and shows the result. With no provider or no
-		/// connection string the database is not defined and nothing is tried.
+		/// connection string the database is not defined and nothing is tried. Only the test that
+		/// follows a load runs with InitTestconnection set: a user edit's result enables the dialogs.
 		/// </summary>
-		protected void CheckConnection()
+		protected void CheckConnection(bool afterLoad = false)
 		{
 			DatabaseConnectionSettings settings = CurrentConnectionString;
 			if (string.IsNullOrEmpty(settings.DatabaseProvider) || string.IsNullOrEmpty(settings.ConnectionString))
@@ -194,7 +198,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 				return;
 			}
 
-			InitTestconnection = true;
+			InitTestconnection = afterLoad;
 			ConnectionStatus = Status.Connecting;
 			try
 			{
