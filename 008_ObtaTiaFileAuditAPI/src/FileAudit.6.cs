@@ -469,6 +469,9 @@ namespace ObtaTia.FileAuditAPI
                 {
                     TraceLog.TraceInformation("Options validation - _DBLock Acquired.");
                     options = value;
+                    // The database the engine's connections are made from follows the options at
+                    // once (a transfer or an edit), not at the next licensed scheduler pass only
+                    SyncDatabaseConnectionSettings?.UpdateDatabaseConnectionSettings(value.ConnectionString, value.DatabaseProvider, value.DatabasePassword);
 
                     PushServiceSettings();
                 }

@@ -145,5 +145,109 @@ namespace Security.Tests.FileAuditLibrary
                 Global.MetroUIViewBase = null;
             }
         }
+
+        /// <summary>
+        /// The page's button opens its database dialog; its section takes the SQLite provider and the
+        /// connection string as a user enters them, then its Next (where shown) and its OK are clicked
+        /// once enabled. Returns the engine, the page's connection string and record count and the
+        /// dialogs' texts once done says it is over.
+        /// </summary>
+        private (IFileAudit, string, string, List<string>) RunDialog(string button, string connectionString, Func<DatabaseCleanerControl, List<string>, bool> done)
+        {
+            AddEvents(100, 50, 1);
+            var callBack = new FileAuditCallBack();
+            FileAuditClient client = null;
+            IFileAudit fileAudit = FileAuditHelper.GetInProcessFileAudit(callBack, ref client);
+            var main = new MainWindow { FileAudit = fileAudit };
+            typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, callBack);
+            Global.MetroUIViewBase.Manager.ContainerControl = main;
+            var dialogs = new List<string>();
+            var watcher = new Timer { Interval = 200 };
+            watcher.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (dialog is DatabaseForm form)
+                    {
+                        var section = RulesScreensTests.Field<Control>(form, "m_dbmngSection");
+                        RulesScreensTests.Field<ObtaTia.ConfigurationItems.CheckComboConfig>(section, "DatabaseProvider").SelectedText = "System.Data.SQLite";
+                        RulesScreensTests.Field<Control>(section, "TextConnectionString").Text = connectionString;
+                        foreach (Control next in new[] { "buttonNext", "buttonOk" }.Select(name => RulesScreensTests.Field<Control>(section, name)).Where(b => b.Visible).ToList())
+                            if (next.Enabled) RulesScreensTests.Click(next);
+                            else { dialogs.Add(next.Name + " disabled"); form.Close(); break; }
+                    }
+                    else
+                    {
+                        dialogs.Add(dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).Select(c => c.Text)));
+                        dialog.Close();
+                    }
+                }
+            };
+            try
+            {
+                main.Show();
+                watcher.Start();
+                FileAuditMetroHelper.ActivatePage("DatabaseCleanerControl");
+                var page = (DatabaseCleanerControl)FileAuditMetroHelper.FindDocument("DatabaseCleanerControl").Control;
+                Wait(() => Text(page, "RecordCount") == "3");
+                RulesScreensTests.Click(RulesScreensTests.Field<Control>(page, button));
+                Wait(() => done(page, dialogs));
+                return (fileAudit, Text(page, "ConnectionString"), Text(page, "RecordCount"), dialogs);
+            }
+            finally
+            {
+                watcher.Dispose();
+                main.Dispose();
+                callBack.StopAsyncThread();
+                Global.MetroUIViewBase = null;
+                Global.MainForm = null;
+            }
+        }
+
+        private static int Events(string connectionString)
+        {
+            using (var cnx = new DbConnectionEx(connectionString, "System.Data.SQLite"))
+                return new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows.Count;
+        }
+
+        [Fact]
+        public void TransferMovesTheEventsToTheNewDatabaseWhichTheEngineThenUses()
+        {
+            string target = "data source=" + System.IO.Path.Combine(dataFolder, "fa3.db") + ";version=3";
+            var (fileAudit, connection, records, dialogs) = RunDialog("buttonTransfer", target, (p, d) => d.Count > 0 && Text(p, "ConnectionString") == target);
+
+            Assert.Contains("Transfer operation has completed successfully.", Assert.Single(dialogs));
+            Assert.Equal("3", records);
+            Assert.Equal(target, fileAudit.Options.ConnectionString);
+            Assert.Equal(target, fileAudit.SyncDatabaseConnectionSettings.DatabaseConnectionSettings.ConnectionString);
+            Assert.Equal(3, Events(target));
+        }
+
+        [Fact]
+        public void ArchivingWithNoDayToKeepMovesTheEventsIntoTheListedArchive()
+        {
+            string archive = "data source=" + System.IO.Path.Combine(dataFolder, "arch1.db") + ";version=3";
+            var (fileAudit, connection, records, dialogs) = RunDialog("buttonArchiving", archive, (p, d) => d.Count > 0 && Text(p, "RecordCount") == "0");
+
+            Assert.Contains("Archiving operation has completed successfully.", Assert.Single(dialogs));
+            Assert.Equal("0", records);
+            Assert.Equal(3, Events(archive));
+            Assert.Contains(fileAudit.ArchiveConnections, a => a.ConnectionString == archive);
+        }
+
+        [Fact]
+        public void EditPointsTheProductionDatabaseAtANewFile()
+        {
+            string edited = "data source=" + System.IO.Path.Combine(dataFolder, "new.db") + ";version=3";
+            // its tables, as the licensed scheduler's pass makes them
+            using (var cnx = new DbConnectionEx(edited, "System.Data.SQLite"))
+                new DatabaseDefinition().CreateTables(cnx);
+            var (fileAudit, connection, records, dialogs) = RunDialog("buttonEdit", edited, (p, d) => d.Count > 0 || Text(p, "ConnectionString") == edited && Text(p, "RecordCount") == "0");
+
+            Assert.Empty(dialogs);
+            Assert.Equal(edited, connection);
+            Assert.Equal("0", records);
+            Assert.Equal(edited, fileAudit.Options.ConnectionString);
+        }
     }
 }
