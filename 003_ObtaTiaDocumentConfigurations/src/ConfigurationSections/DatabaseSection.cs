@@ -269,7 +269,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 			this.DatabaseProvider.Name = "DatabaseProvider";
 			this.DatabaseProvider.Size = new System.Drawing.Size(286, 45);
 			this.DatabaseProvider.TabIndex = 0;
-			this.DatabaseProvider.Text = Resources.Database;
+			this.DatabaseProvider.CheckBoxText = Resources.Database;
 			this.DatabaseProvider.TextAboveControl = true;
 			this.DatabaseProvider.TextEditDisabled = false;
 			this.DatabaseProvider.OnChanged += new System.EventHandler(this.DatabaseProvider_OnChanged);
