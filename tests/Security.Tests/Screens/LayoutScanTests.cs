@@ -145,17 +145,21 @@ namespace Security.Tests.Screens
 							if (Global.MetroUIViewBase.ActiveDocument?.ControlName != page || shown?.Visible != true) faults.Add(page + ": not shown");
 							else Walk(page, shown, shown);
 						}
-						// The editors, from their pages' add tiles
-						foreach (var (page, tiles, editor) in new[] { ("AlertRulesControl", "tileControlAlerts", "AlertConfigurationControl"), ("AutomaticReportsControl", "tileControlConfig", "AutomaticReportConfigurationControl") })
+						// The editors, from their pages' add tiles (the alerts' second group adds a mass-access rule)
+						foreach (var (page, tiles, group, editor) in new[] { ("AlertRulesControl", "tileControlAlerts", 0, "AlertConfigurationControl"), ("AlertRulesControl", "tileControlAlerts", 1, "AlertConfigurationControl"),
+							("AutomaticReportsControl", "tileControlConfig", 0, "AutomaticReportConfigurationControl") })
 						{
-							current = editor;
+							current = editor + (group > 0 ? " (mass access)" : "");
 							FileAuditMetroHelper.ActivatePage(page);
 							Pump(1);
-							((TileControl)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find(tiles, true).Single()).Groups[0].Items[0].PerformItemClick();
-							Pump(1, editor, Global.MetroUIViewBase.ActiveDocument?.Control);
+							((TileControl)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find(tiles, true).Single()).Groups[group].Items[0].PerformItemClick();
+							Pump(1, current, Global.MetroUIViewBase.ActiveDocument?.Control);
 							Control shown = Global.MetroUIViewBase.ActiveDocument?.Control;
-							if (Global.MetroUIViewBase.ActiveDocument?.ControlName != editor || shown?.Visible != true) faults.Add(editor + ": not shown");
-							else Walk(editor, shown, shown);
+							if (Global.MetroUIViewBase.ActiveDocument?.ControlName != editor || shown?.Visible != true) faults.Add(current + ": not shown");
+							else Walk(current, shown, shown);
+							// the mass-access rule's Main tab names its fields
+							foreach (string label in group > 0 ? new[] { "labelFrequency", "labelCountLimit", "labelTimePeriod", "labelLatencePeriod" } : new string[0])
+								if (shown == null || string.IsNullOrWhiteSpace(shown.Controls.Find(label, true).SingleOrDefault()?.Text)) faults.Add(current + ": " + label + " shows no text");
 						}
 						// The settings' sections, each shown in turn
 						current = "FileAuditPropertiesConfig";
