@@ -853,11 +853,11 @@ namespace ObtaTia.FileAuditAPI
                 condCommand = string.Format(" WHERE {0}", conditions.String);
             }
 
-            string selectTop = cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver
+            string selectTop = cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver || cnx.DbImplementation == DbImplementation.MySql
                 ? string.Empty
                 : string.Format("TOP {0}", maxRecords);
 
-            string selectLimit = cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver
+            string selectLimit = cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver || cnx.DbImplementation == DbImplementation.MySql
                 ? string.Format("LIMIT 0,{0}", maxRecords)
                 : string.Empty;
 
@@ -884,12 +884,12 @@ namespace ObtaTia.FileAuditAPI
 
             string selectTop =
                 cnx.DbImplementation == DbImplementation.SQLite ||
-                cnx.DbImplementation == DbImplementation.SQLiteDriver || topCount <= 0
+                cnx.DbImplementation == DbImplementation.SQLiteDriver || cnx.DbImplementation == DbImplementation.MySql || topCount <= 0
                     ? string.Empty
                     : string.Format("TOP {0}", topCount);
 
             string selectLimit = (cnx.DbImplementation == DbImplementation.SQLite ||
-                                  cnx.DbImplementation == DbImplementation.SQLiteDriver) && topCount > 0
+                                  cnx.DbImplementation == DbImplementation.SQLiteDriver || cnx.DbImplementation == DbImplementation.MySql) && topCount > 0
                                      ? string.Format("LIMIT 0,{0}", topCount)
                                      : string.Empty;
 

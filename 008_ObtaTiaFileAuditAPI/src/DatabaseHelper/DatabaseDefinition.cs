@@ -303,7 +303,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseHelper
 				"AND (COLUMN_NAME = 'NewFileName' OR COLUMN_NAME = 'OldFileName') " +
 				"AND {0} < 254",
 
-				cnx.DbImplementation == DbImplementation.MySql
+				columns.Columns.Contains("COLUMN_SIZE")
 				? "COLUMN_SIZE"
 				: "CHARACTER_MAXIMUM_LENGTH")).Length != 0)
 			{
