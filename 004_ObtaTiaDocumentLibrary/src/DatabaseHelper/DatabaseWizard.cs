@@ -78,7 +78,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                 var personalizedMySQL = ProviderTypeEnumeration.MySQL;
                 // Providers per target. Odbc mode sends Access, SQL Server and MySQL through ODBC.
                 // OleDb mode sends Access and SQL Server through OLE DB and leaves MySQL on MySQL.
-                // Full uses OLE DB, SqlClient and ODBC respectively.
+                // Full uses OLE DB, SqlClient, and MySQL's own provider where it is registered, else ODBC.
                 switch (PersonalizedMode)
                 {
                     case PersonalizedModeEnum.Odbc:
@@ -95,7 +95,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                         personalizedSql = ProviderTypeEnumeration.SqlClient;
                         var x = System.Data.Common.DbProviderFactories.GetFactoryClasses();
                         var y = x.Columns["InvariantName"].Table.Rows.Contains("MySql.Data.MySqlClient");
-                        personalizedMySQL = ProviderTypeEnumeration.Odbc;
+                        personalizedMySQL = y ? ProviderTypeEnumeration.MySQL : ProviderTypeEnumeration.Odbc;
                         break;
                     default:
                         break;

@@ -121,9 +121,8 @@ namespace ObtaTia.DocumentLibrary.Forms
 
             var odbcInfo = new ODBCInformation(DbSourceEnumeration.MySql);
 
-            // The result depends only on the ODBC check; the provider-factory lookup above does
-            // not affect it.
-            return odbcInfo.IsDriverOdbcMySql;
+            // The registered MySQL provider or an ODBC MySQL driver.
+            return list || odbcInfo.IsDriverOdbcMySql;
         }
 
         #endregion
