@@ -69,6 +69,8 @@ namespace Security.Tests.Screens
 			Global.InitApplicationDataFolder();
 			string preferences = Path.Combine(Global.ApplicationDataFolder, "Default.xml");
 			string saved = File.Exists(preferences) ? File.ReadAllText(preferences) : null;
+			// The database cleaning's tasks, in the shared tasks' folder, that the page's schedule writes
+			var tasks = new[] { "FileAuditArchiving", "FileAuditCleaning" }.Select(task => Path.Combine(TaskSchedulerHelper.GetFolder(), task + ".xml")).ToDictionary(file => file, file => File.Exists(file) ? File.ReadAllText(file) : null);
 			// One event, so that the pages show their data rather than their "no data" panels
 			using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
 			{
@@ -235,6 +237,20 @@ namespace Security.Tests.Screens
 							if (!Shown(page.Controls.Find("tabPageSnapshots", true).Single(), page)) faults.Add(current + ": the snapshots page not shown");
 							Walk(current, page, page);
 						}));
+						opens.Add(("database cleaning's schedule", () =>
+						{
+							// as a user picks a scheduled archiving on the database cleaning page, monthly then weekly
+							FileAuditMetroHelper.ActivatePage("DatabaseCleanerControl");
+							Pump(1);
+							Control page = Global.MetroUIViewBase.ActiveDocument.Control;
+							((ObtaTia.ConfigurationItems.CheckComboConfig)page.Controls.Find("OperationScheduleDetail", true).Single()).SelectedIndex = 3;
+							Pump(0.5, current, page);
+							if (!Shown(page.Controls.Find("ScheduleSection", true).Single(), page)) faults.Add(current + ": the schedule section not shown");
+							Walk(current + " monthly", page, page);
+							((ObtaTia.ConfigurationItems.CheckComboConfig)page.Controls.Find("checkComboConfigScheduleType", true).Single()).SelectedIndex = 0;
+							Pump(0.5, current, page);
+							Walk(current + " weekly", page, page);
+						}));
 						opens.Add(("add path result", () =>
 						{
 							// as the audited folders page's "Add a path" opens the flyout on the folder typed in, then the wizard up to its Finish
@@ -307,6 +323,8 @@ namespace Security.Tests.Screens
 			finally
 			{
 				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
+				foreach (var task in tasks)
+					if (task.Value != null) File.WriteAllText(task.Key, task.Value); else File.Delete(task.Key);
 			}
 			if (failure != null)
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
