@@ -888,8 +888,9 @@ namespace DevExpress.XtraEditors
         public event SpinEventHandler Spin;
         protected override void ValueToInner(object value)
         {
+            // The editor shows a time of day, whatever the date (the callers give times on 01/01/0001)
             if (inner is DateTimePicker p && value is DateTime d)
-                p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
+                p.Value = d < p.MinDate ? p.MinDate.Date + d.TimeOfDay : d > p.MaxDate ? p.MaxDate : d;
         }
         public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
     }

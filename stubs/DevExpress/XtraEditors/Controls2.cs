@@ -597,10 +597,13 @@ namespace DevExpress.XtraEditors
             syncing = true;
             try
             {
+                // The item selected stays selected, as in the real control, where a check state changes in place
+                int selected = SelectedIndex;
                 BeginUpdate();
                 base.Items.Clear();
                 foreach (CheckedListBoxItem i in items) base.Items.Add(i, i.CheckState);
                 EndUpdate();
+                if (selected < base.Items.Count) SelectedIndex = selected;
             }
             finally { syncing = false; }
         }

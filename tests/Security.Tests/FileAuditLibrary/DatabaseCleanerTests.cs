@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FileAuditMetro;
+using ObtaTia.Base.TaskScheduler;
 using ObtaTia.DocumentConfigurations.DatabaseManager;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using ObtaTia.FileAuditAPI.DatabaseHelper;
@@ -144,6 +148,122 @@ namespace Security.Tests.FileAuditLibrary
                 Global.MainForm = null;
                 Global.MetroUIViewBase = null;
             }
+        }
+
+        /// <summary>
+        /// The page on the engine in process, its modal dialogs answered in turn (each answer tells whether it closed its dialog),
+        /// with the manager's preferences in memory; the cleaning's and archiving's task files of the shared tasks' folder put back.
+        /// </summary>
+        private static void OnThePage(Func<Form, bool> answer, Action<DatabaseCleanerControl, IFileAudit> act)
+        {
+            var callBack = new FileAuditCallBack();
+            FileAuditClient client = null;
+            IFileAudit fileAudit = FileAuditHelper.GetInProcessFileAudit(callBack, ref client);
+            var main = new MainWindow { FileAudit = fileAudit };
+            typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, callBack);
+            Global.MetroUIViewBase.Manager.ContainerControl = main;
+            System.Xml.XmlNode userConfig = Global.UserConfigNode;
+            var preferences = new System.Xml.XmlDocument();
+            Global.UserConfigNode = preferences.AppendChild(preferences.CreateElement("Configuration"));
+            // as the main window's load does
+            DocumentTreeHelper.LoadDocumentConfigurations(typeof(FileAudit).Assembly);
+            var saved = new[] { "FileAuditArchiving", "FileAuditCleaning" }.Select(task => Path.Combine(TaskSchedulerHelper.GetFolder(), task + ".xml")).ToDictionary(file => file, file => File.Exists(file) ? File.ReadAllText(file) : null);
+            AddEvents(100);
+            var answered = new HashSet<Form>();
+            var unexpected = new List<string>();
+            var watcher = new Timer { Interval = 200 };
+            watcher.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f)).ToList())
+                    if (answer(dialog)) answered.Add(dialog);
+                    else { unexpected.Add(dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text))); dialog.Close(); }
+            };
+            try
+            {
+                main.Show();
+                watcher.Start();
+                FileAuditMetroHelper.ActivatePage("DatabaseCleanerControl");
+                Application.DoEvents();
+                act((DatabaseCleanerControl)FileAuditMetroHelper.FindDocument("DatabaseCleanerControl").Control, fileAudit);
+                Assert.Empty(unexpected);
+            }
+            finally
+            {
+                fileAudit.ScheduledArchiving = null;
+                foreach (var file in saved)
+                    if (file.Value != null) File.WriteAllText(file.Key, file.Value); else File.Delete(file.Key);
+                watcher.Dispose();
+                main.Dispose();
+                callBack.StopAsyncThread();
+                Global.MainForm = null;
+                Global.MetroUIViewBase = null;
+                Global.UserConfigNode = userConfig;
+            }
+        }
+
+        [Fact]
+        public void TheArchiveDatabaseChosenInTheWizardIsTheScheduledArchivingsConnection()
+        {
+            string archive = Path.Combine(dataFolder, "arch2.db");
+            string reopened = null;
+            int opens = 0;
+            OnThePage(dialog =>
+            {
+                if (dialog is DBWizardForm wizard)
+                {
+                    var list = RulesScreensTests.Field<CheckedListBox>(wizard, "checkedListBoxControlSelect");
+                    if (opens++ > 0)
+                    {
+                        reopened = string.Join(", ", list.CheckedItems.Cast<object>());
+                        wizard.Close();
+                        return true;
+                    }
+                    // a click on SQLite's check box
+                    System.Drawing.Rectangle item = list.GetItemRectangle(list.Items.Count - 1);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, item.X + 6, item.Y + item.Height / 2, 0);
+                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { click });
+                    RulesScreensTests.Click(RulesScreensTests.Field<Control>(wizard, "simpleButtonOk"));
+                    return true;
+                }
+                if (!(dialog is DBSQLiteForm sqlite)) return false;
+                RulesScreensTests.Field<Control>(sqlite, "buttonEditPath").Text = archive;
+                RulesScreensTests.Click(RulesScreensTests.Field<Control>(sqlite, "simpleButtonOk"));
+                return true;
+            }, (page, fileAudit) =>
+            {
+                // Archive older than, 0 days
+                RulesScreensTests.Field<ObtaTia.ConfigurationItems.CheckComboConfig>(page, "checkComboConfig1").SelectedIndex = 3;
+                RulesScreensTests.Field<Control>(page, "textEditScheduleDays").Text = "0";
+                var connection = RulesScreensTests.Field<DevExpress.XtraEditors.ButtonEdit>(page, "textConnectionString");
+                connection.PerformClick(connection.Properties.Buttons[0]);
+
+                Assert.Equal("data source=" + archive + ";version=3", connection.Text);
+                Assert.Equal(connection.Text, fileAudit.ScheduledArchiving.ArchiveDbConnectionString);
+                Assert.Equal("System.Data.SQLite", fileAudit.ScheduledArchiving.ArchiveDbProvider);
+                // "…" again shows the last choice checked
+                connection.PerformClick(connection.Properties.Buttons[0]);
+                Assert.Equal("SQLite", reopened);
+            });
+        }
+
+        [Fact]
+        public void TheScheduledArchivingReopenedShowsAndKeepsItsTime()
+        {
+            OnThePage(dialog => false, (page, fileAudit) =>
+            {
+                fileAudit.ScheduledArchiving = new ScheduledArchiving { ScheduleType = TriggerType.Weekly, WeekDays = DaysOfTheWeek.Wednesday, StartHour = 3, StartMinute = 30, DaysToKeep = 30,
+                    ArchiveDbProvider = "System.Data.SQLite", ArchiveDbConnectionString = "data source=" + Path.Combine(dataFolder, "arch2.db") + ";version=3" };
+                page.InitializeControl();
+                Application.DoEvents();
+                Assert.Equal(3, RulesScreensTests.Field<ObtaTia.ConfigurationItems.CheckComboConfig>(page, "checkComboConfig1").SelectedIndex);
+                var section = RulesScreensTests.Field<Control>(page, "ScheduleSection");
+                DateTimePicker time = RulesScreensTests.Field<Control>(section, "timeEditStartTime").Controls.OfType<DateTimePicker>().Single();
+                Assert.Equal(new TimeSpan(3, 30, 0), time.Value.TimeOfDay);
+                // 0 days typed: the schedule is saved again, at its time
+                RulesScreensTests.Field<Control>(page, "textEditScheduleDays").Text = "0";
+                Assert.Equal((0, (short)3, (short)30), (fileAudit.ScheduledArchiving.DaysToKeep, fileAudit.ScheduledArchiving.StartHour, fileAudit.ScheduledArchiving.StartMinute));
+            });
         }
     }
 }
