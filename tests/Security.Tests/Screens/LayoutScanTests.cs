@@ -69,8 +69,10 @@ namespace Security.Tests.Screens
 			Global.InitApplicationDataFolder();
 			string preferences = Path.Combine(Global.ApplicationDataFolder, "Default.xml");
 			string saved = File.Exists(preferences) ? File.ReadAllText(preferences) : null;
-			// The database cleaning's tasks, in the shared tasks' folder, that the page's schedule writes
-			var tasks = new[] { "FileAuditArchiving", "FileAuditCleaning" }.Select(task => Path.Combine(TaskSchedulerHelper.GetFolder(), task + ".xml")).ToDictionary(file => file, file => File.Exists(file) ? File.ReadAllText(file) : null);
+			// The database cleaning's tasks, in the shared tasks' folders, that the page's schedule writes
+			var tasks = new[] { "FileAuditArchiving", "FileAuditCleaning" }.SelectMany(task => new[] { Path.Combine(TaskSchedulerHelper.GetFolder(), task + ".xml"),
+				Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObtaTia", "FileAudit", "Host", "Tasks", task + ".job") })
+				.ToDictionary(file => file, file => File.Exists(file) ? File.ReadAllText(file) : null);
 			// One event, so that the pages show their data rather than their "no data" panels
 			using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
 			{
