@@ -96,7 +96,7 @@ namespace FileAuditMetro
 
             // The size of a first start, before the user's own is saved
             this.ClientSize = new System.Drawing.Size(1200, 850);
-            this.documentManager.ContainerControl = this;
+            this.documentManager.MdiParent = this;
             this.documentManager.View = this.windowsUIView;
             this.windowsUIView.Caption = Global.ApplicationName;
             this.windowsUIView.QueryControl += new QueryControlEventHandler(this.WindowsUIView_QueryControl);

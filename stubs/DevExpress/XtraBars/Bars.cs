@@ -507,7 +507,7 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
-        public Form ActiveMdiChild { get { return (Form as Form)?.ActiveMdiChild; } }
+        public Form ActiveMdiChild { get { return Docking2010.DocumentManager.ActiveMdiChild(Form) ?? (Form as Form)?.ActiveMdiChild; } }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }

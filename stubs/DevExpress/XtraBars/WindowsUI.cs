@@ -21,7 +21,11 @@ namespace DevExpress.XtraBars.Docking2010
         public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get; set; }
-        public Control MdiParent { get { return ContainerControl; } set { ContainerControl = value as ContainerControl; } }
+        private static readonly List<DocumentManager> mdiManagers = new List<DocumentManager>();
+        public Control MdiParent { get { return mdiManagers.Contains(this) ? ContainerControl : null; } set { ContainerControl = value as ContainerControl; mdiManagers.Remove(this); if (value != null) mdiManagers.Add(this); } }
+        /// <summary>In MDI mode the view's documents are the parent's MDI children: the active document's form is its active MDI child.</summary>
+        internal static Form ActiveMdiChild(Control parent) { return (mdiManagers.LastOrDefault(m => m.ContainerControl == parent)?.View as WindowsUIView)?.ActiveDocument?.Control as Form; }
+        protected override void Dispose(bool disposing) { mdiManagers.Remove(this); base.Dispose(disposing); }
         public object MenuManager { get; set; }
         public BaseView View { get { return view; } set { view = value; if (view != null) view.Manager = this; } }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();

@@ -306,6 +306,8 @@ namespace DevExpress.XtraPrinting.Control
         {
             view = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, BackgroundColor = SystemColors.Window };
             Controls.Add(view);
+            // Its dock manager holds its side panel (the document map), hidden
+            DockManager.Register(new DevExpress.XtraBars.Docking.DockPanel { Name = "documentMap", Text = "Document Map", Visible = false });
         }
         public PrintingSystemBase PrintingSystem
         {
