@@ -193,7 +193,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 {
                     ScheduledReportSelected = obj;
                     AutomaticReportConfigurationControl.FromReportForm = GetType().Name;
-                    FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl", false);
+                    FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
                 }
                 else
                 {
@@ -398,7 +398,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                     {
                         ScheduledReportSelected = v;
                         AutomaticReportConfigurationControl.FromReportForm = GetType().Name;
-                        FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl", false);
+                        FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
                     }
                     else
                     {

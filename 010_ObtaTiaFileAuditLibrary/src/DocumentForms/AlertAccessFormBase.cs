@@ -935,7 +935,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
           FileAuditLibrary.Controls.AutomaticReportConfigurationControl.FromReportForm = _barManager.ActiveMdiChild.Name;
 
-          FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl", false);
+          FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
         }
         catch (Exception exception)
         {

@@ -89,7 +89,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				// Records which form opened the scheduling page, taken from the active MDI child,
 				// before the page is activated.
 				AutomaticReportConfigurationControl.FromReportForm = _BarManager.ActiveMdiChild.Name;
-				FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl", false);
+				FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
 			}
 			catch (Exception ex)
 			{

@@ -1667,7 +1667,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 this.ScheduledReportSelected = scheduledReport;
                 ObtaTia.FileAuditLibrary.Controls.AutomaticReportConfigurationControl.FromReportForm = barManagerDesigner.ActiveMdiChild.Name;
 
-                FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl", false);
+                FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
 
             }
             catch (Exception ex)
