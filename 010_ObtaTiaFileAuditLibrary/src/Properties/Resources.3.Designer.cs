@@ -1372,7 +1372,7 @@ namespace ObtaTia.FileAuditLibrary.Properties {
         }
 
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a {0} filters applied.
+        ///   Pesquisa uma cadeia de caracteres localizada semelhante a filters applied.
         /// </summary>
         internal static string FiltersApplied {
             get {
