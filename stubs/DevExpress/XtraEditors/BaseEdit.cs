@@ -889,7 +889,7 @@ namespace DevExpress.XtraEditors
         protected override void ValueToInner(object value)
         {
             if (inner is DateTimePicker p && value is DateTime d)
-                p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
+                p.Value = d < p.MinDate ? p.MinDate.Date + d.TimeOfDay : d > p.MaxDate ? p.MaxDate : d; // the time of day of a date before the picker's range
         }
         public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
     }
