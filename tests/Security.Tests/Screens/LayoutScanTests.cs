@@ -265,6 +265,46 @@ namespace Security.Tests.Screens
 							}));
 							((Button)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("metroButtonAddPath", true).Single()).PerformClick();
 						}));
+						// The report forms' export popups and print page, from their Action menu; the dashboard's export popups, from their buttons
+						Control Generated(string report)
+						{
+							FileAuditMetroHelper.ActivatePage(report);
+							Pump(1);
+							Control page = Global.MetroUIViewBase.ActiveDocument.Control;
+							((Button)page.Controls.Find("buttonGenerate", true).Single()).PerformClick();
+							Pump(1);
+							Descendants(form).OfType<Button>().Single(b => b.Text == "Action" && b.Visible).PerformClick();
+							Pump(0.3);
+							return page;
+						}
+						void WalkPopup(Action open)
+						{
+							open();
+							Pump(1);
+							if (typeof(MetroHelper).GetField("_CurrentPopup", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) is Control popup && popup.Parent is ToolStripDropDown shown && shown.Visible)
+								Walk(current, shown, shown);
+							MetroHelper.ClosePopupControlContainer();
+						}
+						foreach (string report in new[] { "FileAccessViewerForm", "AlertAccessHistoryForm" })
+							opens.Add(("export popup " + report, () => WalkPopup(MenuItem(Generated(report), "ExportData").PerformClick)));
+						opens.Add(("export popup DashboardControl", () =>
+						{
+							// the last accesses section, as its tile shows it once the first section has loaded
+							FileAuditMetroHelper.ActivatePage("DashboardControl");
+							Pump(2);
+							var dashboard = (ObtaTia.FileAuditLibrary.Controls.DashboardControl)Global.MetroUIViewBase.ActiveDocument.Control;
+							dashboard.DisplaySection("DashboardLastAccessesSection");
+							Pump(2);
+							Control export = dashboard.Controls.Find("metroButtonExportData", true).First(b => Shown(b, dashboard));
+							WalkPopup(Descendants(export).OfType<Button>().First().PerformClick);
+						}));
+						opens.Add(("print page", () =>
+						{
+							MenuItem(Generated("FileAccessViewerForm"), "Print").PerformClick();
+							Pump(1, current, Global.MetroUIViewBase.ActiveDocument?.Control);
+							Control shown = Global.MetroUIViewBase.ActiveDocument?.Control;
+							if (Global.MetroUIViewBase.ActiveDocument?.ControlName == "Print_FileAccessViewerForm" && shown.Visible) Walk(current, shown, shown);
+						}));
 						foreach (FlyoutAudit audit in new[] { FlyoutAudit.WindowsAudit, FlyoutAudit.CloudAudit, FlyoutAudit.FilterPath, FlyoutAudit.WindowsMonitoredPath, FlyoutAudit.CloudMonitoredPath })
 							opens.Add(("flyout AddPath " + audit, () => FileAuditMetroHelper.ShowFlyoutAddPath(form, engine, callBack, audit)));
 						foreach (DatabaseForm.MngType type in new[] { DatabaseForm.MngType.Edit, DatabaseForm.MngType.Archive, DatabaseForm.MngType.Transfer })
@@ -432,6 +472,16 @@ namespace Security.Tests.Screens
 						try { texts.Add(t.Module.ResolveString(BitConverter.ToInt32(il, i + 1))); } catch (ArgumentException) { }
 			}
 			return texts;
+		}
+
+		/// <summary>The item of that name in the page's popup menus.</summary>
+		static DevExpress.XtraBars.BarItem MenuItem(Control page, string name)
+		{
+			for (Type t = page.GetType(); t != typeof(Form); t = t.BaseType)
+				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).Where(f => typeof(DevExpress.XtraBars.PopupMenu).IsAssignableFrom(f.FieldType)))
+					foreach (DevExpress.XtraBars.BarItemLink link in ((DevExpress.XtraBars.PopupMenu)field.GetValue(page))?.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>() ?? Enumerable.Empty<DevExpress.XtraBars.BarItemLink>())
+						if (link.Item.Name == name) return link.Item;
+			throw new InvalidOperationException("no menu item " + name);
 		}
 
 		/// <summary>Clicks the dialog's button of that name once the scan's timer tick is over (the click may open a dialog of its own).</summary>

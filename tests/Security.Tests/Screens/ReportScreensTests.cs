@@ -1,0 +1,187 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using FileAuditMetro;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
+using ObtaTia.FileAuditAPI;
+using ObtaTia.FileAuditAPI.DatabaseHelper;
+using ObtaTia.FileAuditLibrary;
+using ObtaTia.FileAuditLibrary.Controls;
+using Security.Tests.Engine;
+using Xunit;
+
+namespace Security.Tests.Screens
+{
+	/// <summary>
+	/// The report screens as the main window opens them (the engine in process, its data folder and SQLite database
+	/// temporary, one Delete event in it): the Action menu's Print and "Schedule this report", and the maintenance page.
+	/// </summary>
+	[Collection("Service start")]
+	public class ReportScreensTests : EngineDataFolder
+	{
+		public ReportScreensTests() : base("screens")
+		{
+			Global.CommonReportsFolder = Path.Combine(dataFolder, "Reports");
+		}
+
+		[Fact]
+		public void PrintShowsThePrintoutOfTheReportAndBackReturnsToIt()
+		{
+			Run(form =>
+			{
+				Control report = Generated(form, "AccessesFilesDeletedForm");
+				MenuItem(report, "Print").PerformClick();
+				Pump(2);
+				Assert.Equal("Print_AccessesFilesDeletedForm", Global.MetroUIViewBase.ActiveDocument?.ControlName);
+				DataGridView rows = Descendants(Global.MetroUIViewBase.ActiveDocument.Control).OfType<DataGridView>().Single(g => g.Visible);
+				Assert.Contains(rows.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, @"D:\Shares\HR\salaries.xlsx")));
+				Global.MetroUIViewBase.Controller.Back();
+				Pump(1);
+				Assert.Same(report, Global.MetroUIViewBase.ActiveDocument?.Control);
+			});
+		}
+
+		[Fact]
+		public void ScheduleThisReportOpensTheEditorOnTheReportAlsoWhenItWasUsedBefore()
+		{
+			Run(form =>
+			{
+				FileAuditMetroHelper.ActivatePage("AutomaticReportConfigurationControl");
+				Pump(1);
+				var editor = (AutomaticReportConfigurationControl)Global.MetroUIViewBase.ActiveDocument.Control;
+				MenuItem(Generated(form, "AccessesFilesDeletedForm"), "ScheduleThisReport").PerformClick();
+				Pump(1);
+				Assert.Same(editor, Global.MetroUIViewBase.ActiveDocument?.Control);
+				Assert.Equal("AccessesFilesDeletedForm", ((ScheduledReportBase)editor.ScheduledReportSelected).ReportInternalType);
+			});
+		}
+
+		[Fact]
+		public void MaintenanceShowsTheStoredTimesAndStoresTheDurationTyped()
+		{
+			Run(form =>
+			{
+				form.FileAudit.ScheduledMaintenance = new ScheduledMaintenance { StartHour = 2, DurationTimeInMinutes = 60 };
+				FileAuditMetroHelper.ActivatePage("MaintenanceAuditControl");
+				Pump(1);
+				DateTimePicker[] times = Descendants(Global.MetroUIViewBase.ActiveDocument.Control).OfType<TimeEdit>().Select(t => Descendants(t).OfType<DateTimePicker>().Single()).ToArray();
+				DateTimePicker duration = Descendants(Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("timeEditDuration", true).Single()).OfType<DateTimePicker>().Single();
+				Assert.Equal(TimeSpan.FromHours(1), duration.Value.TimeOfDay);
+				Assert.Contains(times, t => t.Value.TimeOfDay == TimeSpan.FromHours(2));
+				duration.Value = duration.Value.Date.AddMinutes(90);
+				Pump(0.5);
+				Assert.Equal(90, form.FileAudit.ScheduledMaintenance.DurationTimeInMinutes);
+			});
+		}
+
+		/// <summary>Opens the main window on the engine in process and runs the steps on its thread.</summary>
+		void Run(Action<FileAuditMetroForm> steps)
+		{
+			Global.ApplicationName = "FileAudit";
+			Global.InitApplicationDataFolder();
+			string preferences = Path.Combine(Global.ApplicationDataFolder, "Default.xml");
+			string saved = File.Exists(preferences) ? File.ReadAllText(preferences) : null;
+			using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
+			{
+				var definition = new DatabaseDefinition();
+				definition.CreateTables(cnx);
+				DataTable events = definition.FA_Events.GetTable();
+				DataRow row = events.NewRow();
+				foreach (var (column, value) in new (string, object)[] { ("Computer", "FS01"), ("FileName", @"D:\Shares\HR\salaries.xlsx"), ("UserAccount", "alice"), ("DomainName", "CORP"),
+					("Process", "excel.exe"), ("Accepted", 1), ("AccessRights", 0x10000), ("AccessId", (int)AccessType.Delete), ("RecordNumber", 1L), ("EventTime", DateTime.Now.AddMinutes(-5)),
+					("ObjectType", (int)FileSystemObjectType.File) })
+					row[column] = value;
+				events.Rows.Add(row);
+				definition.FA_Events.UpdateTable(cnx, events);
+			}
+			Exception failure = null;
+			string dialog = null;
+			FieldInfo adManager = typeof(FileAudit).GetField("aDServicesManager", BindingFlags.Static | BindingFlags.NonPublic);
+			var thread = new Thread(() =>
+			{
+				// A dialog (an error) is noted and closed, so nothing waits on it
+				var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
+				dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { dialog = dialog ?? f.Text + " " + string.Join(" ", Descendants(f).Select(c => c.Text)); f.Close(); });
+				try
+				{
+					// The engine's Active Directory manager (the editor lists its groups), which its start makes once the licence lets it
+					adManager.SetValue(null, new ObtaTia.FileAuditAPI.ADServices.ADServicesManager(0, "", "", ""));
+					dialogs.Start();
+					File.WriteAllText(preferences, "<Configuration><FileAuditServiceSection><UseService>False</UseService><Saved>True</Saved></FileAuditServiceSection></Configuration>");
+					Global.InitDefaultConfigurationFile();
+					using (var form = new FileAuditMetroForm())
+					{
+						form.Show();
+						Pump(1);
+						steps(form);
+						form.Close();
+						Pump(0.5);
+					}
+				}
+				catch (Exception ex)
+				{
+					failure = ex;
+				}
+				finally
+				{
+					dialogs.Dispose();
+					adManager.SetValue(null, null);
+					Global.MainForm = null;
+					Global.MetroUIViewBase = null;
+				}
+			}) { IsBackground = true };
+			thread.SetApartmentState(ApartmentState.STA);
+			try
+			{
+				thread.Start();
+				Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the window did not close");
+			}
+			finally
+			{
+				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
+			}
+			if (failure != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+			Assert.Null(dialog);
+		}
+
+		/// <summary>The report page generated, its Action menu opened as the page's action button does.</summary>
+		static Control Generated(Form form, string report)
+		{
+			FileAuditMetroHelper.ActivatePage(report);
+			Pump(1);
+			Control page = Global.MetroUIViewBase.ActiveDocument.Control;
+			((Button)page.Controls.Find("buttonGenerate", true).Single()).PerformClick();
+			Pump(1);
+			Descendants(form).OfType<Button>().Single(b => b.Text == "Action" && b.Visible).PerformClick();
+			Pump(0.3);
+			return page;
+		}
+
+		/// <summary>The item of that name in the page's popup menus.</summary>
+		static BarItem MenuItem(Control page, string name)
+		{
+			for (Type t = page.GetType(); t != typeof(Form); t = t.BaseType)
+				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).Where(f => typeof(PopupMenu).IsAssignableFrom(f.FieldType)))
+					foreach (BarItemLink link in ((PopupMenu)field.GetValue(page))?.ItemLinks.Cast<BarItemLink>() ?? Enumerable.Empty<BarItemLink>())
+						if (link.Item.Name == name) return link.Item;
+			throw new InvalidOperationException("no menu item " + name);
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+		static void Pump(double seconds)
+		{
+			DateTime until = DateTime.Now.AddSeconds(seconds);
+			while (DateTime.Now < until)
+				Application.DoEvents();
+		}
+	}
+}
