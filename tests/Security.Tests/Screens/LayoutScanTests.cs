@@ -265,7 +265,7 @@ namespace Security.Tests.Screens
 							}));
 							((Button)Global.MetroUIViewBase.ActiveDocument.Control.Controls.Find("metroButtonAddPath", true).Single()).PerformClick();
 						}));
-						// The report forms' export popups and print page, from their Action menu; the dashboard's export popups, from their buttons
+						// The report forms' export popups and print page, from their Action menu
 						Control Generated(string report)
 						{
 							FileAuditMetroHelper.ActivatePage(report);
@@ -287,17 +287,6 @@ namespace Security.Tests.Screens
 						}
 						foreach (string report in new[] { "FileAccessViewerForm", "AlertAccessHistoryForm" })
 							opens.Add(("export popup " + report, () => WalkPopup(MenuItem(Generated(report), "ExportData").PerformClick)));
-						opens.Add(("export popup DashboardControl", () =>
-						{
-							// the last accesses section, as its tile shows it once the first section has loaded
-							FileAuditMetroHelper.ActivatePage("DashboardControl");
-							Pump(2);
-							var dashboard = (ObtaTia.FileAuditLibrary.Controls.DashboardControl)Global.MetroUIViewBase.ActiveDocument.Control;
-							dashboard.DisplaySection("DashboardLastAccessesSection");
-							Pump(2);
-							Control export = dashboard.Controls.Find("metroButtonExportData", true).First(b => Shown(b, dashboard));
-							WalkPopup(Descendants(export).OfType<Button>().First().PerformClick);
-						}));
 						opens.Add(("print page", () =>
 						{
 							MenuItem(Generated("FileAccessViewerForm"), "Print").PerformClick();

@@ -66,7 +66,10 @@ namespace Security.Tests.Screens
 		[Fact]
 		public void MaintenanceShowsTheStoredTimesAndStoresTheDurationTyped()
 		{
-			Run(form =>
+			// the maintenance task in a host store of its own, whatever tasks the host's store holds
+			string host = WindowsHost.HostStore.Folder;
+			WindowsHost.HostStore.Folder = Path.Combine(dataFolder, "Host");
+			try { Run(form =>
 			{
 				form.FileAudit.ScheduledMaintenance = new ScheduledMaintenance { StartHour = 2, DurationTimeInMinutes = 60 };
 				FileAuditMetroHelper.ActivatePage("MaintenanceAuditControl");
@@ -78,7 +81,8 @@ namespace Security.Tests.Screens
 				duration.Value = duration.Value.Date.AddMinutes(90);
 				Pump(0.5);
 				Assert.Equal(90, form.FileAudit.ScheduledMaintenance.DurationTimeInMinutes);
-			});
+			}); }
+			finally { WindowsHost.HostStore.Folder = host; }
 		}
 
 		/// <summary>Opens the main window on the engine in process and runs the steps on its thread.</summary>
