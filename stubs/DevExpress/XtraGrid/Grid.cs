@@ -357,13 +357,13 @@ namespace DevExpress.XtraGrid
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0) (MainView as GridView)?.RaiseRowCellClick(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn, MouseButtons.Left);
         }
 
-        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
-            base.OnCellDoubleClick(e);
-            MainView?.RaiseDoubleClick();
+            base.OnMouseDoubleClick(e);
+            MainView?.RaiseDoubleClick(e);
         }
 
-        protected override void OnClick(EventArgs e) { base.OnClick(e); MainView?.RaiseClick(); }
+        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); MainView?.RaiseClick(e); }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {

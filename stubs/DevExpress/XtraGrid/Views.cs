@@ -310,8 +310,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Print() { }
         public void ShowPrintPreview() { }
 
-        internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
+        // The grid raises them with the mouse's arguments, a DXMouseEventArgs (the handlers hit-test its point)
+        internal void RaiseClick(MouseEventArgs e) { Click?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e)); }
+        internal void RaiseDoubleClick(MouseEventArgs e) { DoubleClick?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e)); }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
 
         public event EventHandler Click;
