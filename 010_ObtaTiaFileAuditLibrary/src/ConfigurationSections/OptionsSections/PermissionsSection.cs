@@ -442,7 +442,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
         /// </summary>
         private void metroToggle_MetroToggledClick(object sender, EventArgs e)
         {
-            MetroToggleSwitch relatedImageRadio = FindRelatedImageRadio((sender as MetroToggleSwitch).Name, tableLayoutPanelPopupPermissions);
+            MetroToggleSwitch relatedImageRadio = FindRelatedImageRadio((sender as Control).Name, tableLayoutPanelPopupPermissions);
             if (relatedImageRadio == null)
             {
                 return;
