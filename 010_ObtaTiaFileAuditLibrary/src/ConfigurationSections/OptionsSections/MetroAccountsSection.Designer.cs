@@ -400,7 +400,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
     #endregion
 
     private System.Collections.Generic.Dictionary<string, NativeLibrary.Connection.Account> accounts; //settings
-    private ObtaTia.ConfigurationItems.MetroButton selectedButton;
+    private DocumentLibrary.Controls.MetroButton selectedButton;
 
     private DevExpress.XtraBars.PopupControlContainer popupControlAccount;
     private DevExpress.XtraEditors.LabelControl labelDomain;

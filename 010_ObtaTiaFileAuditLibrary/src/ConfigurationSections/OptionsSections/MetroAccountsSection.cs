@@ -8,7 +8,6 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.Controls;
-using MetroButton = ObtaTia.ConfigurationItems.MetroButton;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.Forms;
 using ObtaTia.FileAuditLibrary.DocumentForms;

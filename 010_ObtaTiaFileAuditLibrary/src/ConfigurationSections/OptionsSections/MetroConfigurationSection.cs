@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ObtaTia.ConfigurationItems;
+using MetroButton = ObtaTia.DocumentLibrary.Controls.MetroButton;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 
 namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
