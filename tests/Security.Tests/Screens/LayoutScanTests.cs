@@ -225,6 +225,23 @@ namespace Security.Tests.Screens
 								MetroHelper.ClosePopupControlContainer();
 							}),
 						};
+						foreach (var (section, name, text) in new[] { ("Permissions", "popupControlPermissions", "Add user"), ("Accounts", "popupControlAccount", "Add account") })
+							opens.Add(("popup " + section, () =>
+							{
+								// as the settings section's add button opens it, on a click (Click, then MouseClick, as the toolkit raises them)
+								FileAuditMetroHelper.ActivatePage("FileAuditPropertiesConfig");
+								Pump(1);
+								var settings = (SettingsConfigForm)Global.MetroUIViewBase.ActiveDocument.Control;
+								settings.DisplaySection(section);
+								Pump(1);
+								Control popup = settings.CurrentSection.Controls.Find(name, true).Single();
+								Button add = Descendants(settings.CurrentSection).OfType<Button>().Single(b => b.Text == text);
+								foreach (string raise in new[] { "OnClick", "OnMouseClick" })
+									typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+								Pump(0.5, current, popup);
+								if (popup.Visible && popup.Parent is ToolStripDropDown shown && shown.Visible) Walk(current, shown, shown);
+								MetroHelper.ClosePopupControlContainer();
+							}));
 						opens.Add(("snapshots after Generate", () =>
 						{
 							// as the page's "Generate new snapshot", focused by the click, opens the snapshot flyout, whose Generate closes it
