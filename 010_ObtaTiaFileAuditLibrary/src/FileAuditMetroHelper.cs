@@ -93,13 +93,14 @@ namespace ObtaTia.FileAuditLibrary
 
         /// <summary>
         /// Shows the page that holds the document, with the given caption and subtitle when they are
-        /// set (an empty caption or a null subtitle keeps the page's own).
+        /// set (an empty caption or a null subtitle keeps the page's own); a document in no page shows the caption as its own.
         /// </summary>
         private static void SetPageCaptions(Document document, string pageCaption, string pageSubtitle)
         {
             Page page = Global.MetroUIViewBase.ContentContainers.OfType<Page>().FirstOrDefault(p => p.Document == document);
             if (page == null)
             {
+                if (!string.IsNullOrEmpty(pageCaption)) document.Caption = pageCaption;
                 Global.MetroUIViewBase.Controller.Activate(document);
                 return;
             }

@@ -50,6 +50,7 @@ namespace Security.Tests.Manager
 				Click(grid, new Point(cell.X + 5, cell.Y + 5));
 				Pump();
 				Assert.Equal("DashboardControl_AccessesFilesWritingForm", Global.MetroUIViewBase.ActiveDocument.ControlName);
+				Assert.Equal("User alice", Global.MetroUIViewBase.ActiveDocument.Caption);
 				Assert.Equal("alice", ConfigurationViewSection.UserAccount);
 			});
 		}
