@@ -78,6 +78,23 @@ namespace Security.Tests.Manager
 		[Fact]
 		public void SettingsAccountsAddAccountListsTheAccount()
 		{
+			// the host's stored accounts, this test's own (none)
+			string host = WindowsHost.HostStore.Folder;
+			WindowsHost.HostStore.Folder = Path.Combine(dataFolder, "Host");
+			NativeLibrary.Connection.LoadPasswords();
+			try
+			{
+				AddAccount();
+			}
+			finally
+			{
+				WindowsHost.HostStore.Folder = host;
+				NativeLibrary.Connection.LoadPasswords();
+			}
+		}
+
+		void AddAccount()
+		{
 			OnMainForm(form =>
 			{
 				var section = Settings("Accounts");
