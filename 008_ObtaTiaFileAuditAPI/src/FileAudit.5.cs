@@ -626,8 +626,8 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("[MigrateAlerts] - Starting migration of FA_Alert DataTable");
 
-            DataTable dtSrcAlerts = new FillDataTable(srcCnx, "select * from FA_Alert");
-            DataTable dtDestAlerts = new FillDataTable(destCnx, "select * from FA_Alert");
+            DataTable dtSrcAlerts = new FillDataTable(srcCnx, "select * from fa_alert");
+            DataTable dtDestAlerts = new FillDataTable(destCnx, "select * from fa_alert");
             dtDestAlerts.Merge(dtSrcAlerts, true, MissingSchemaAction.Ignore);
 
             //Get rid of duplicate
@@ -661,7 +661,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The delete runs outside the insert transaction. If the insert then fails, the
                 // destination's earlier alerts are gone.
-                QueryHelper.ExecuteNonQuery(destCnx.DbConnection, "delete from FA_Alert");
+                QueryHelper.ExecuteNonQuery(destCnx.DbConnection, "delete from fa_alert");
             }
             catch (Exception deleteException)
             {
