@@ -78,38 +78,29 @@ namespace Security.Tests.FileAuditLibrary
                 Application.DoEvents();
         }
 
-        [Fact]
-        public void ThePageShowsTheDatabaseAndACleaningRunRemovesTheOlderEvents()
+        /// <summary>
+        /// The page made by the main window on the engine in process, with events of 100, 50 and 1 days ago, shown once
+        /// it counts them. A modal dialog that answer does not take (false) is noted, its texts in the list, and closed.
+        /// </summary>
+        private static void OnPage(Func<Form, List<string>, bool> answer, Action<DatabaseCleanerControl, IFileAudit, MainWindow, List<string>> act)
         {
             AddEvents(100, 50, 1);
             var callBack = new FileAuditCallBack();
             FileAuditClient client = null;
             IFileAudit fileAudit = FileAuditHelper.GetInProcessFileAudit(callBack, ref client);
             var main = new MainWindow { FileAudit = fileAudit };
-            typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, callBack);
+            typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, callBack);
             Global.MetroUIViewBase.Manager.ContainerControl = main;
             var dialogs = new List<string>();
             var watcher = new Timer { Interval = 200 };
             watcher.Tick += (s, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    // the one-shot cleaning dialog: the operation chosen shows the days' field, 30 days enable Run, which removes the older events
-                    if (dialog is CleaningOneShotForm cleaning)
-                    {
-                        cleaning.OneShotCleanOperation = EventCleanOperation.RemoveOlderThan;
-                        bool daysShown = RulesScreensTests.Field<Control>(cleaning, "textEditOneShotConfig").Visible;
-                        cleaning.OneShotDaysToKeep = 30;
-                        Control run = RulesScreensTests.Field<Control>(cleaning, "simpleButtonOk");
-                        if (daysShown && run.Enabled) RulesScreensTests.Click(run);
-                        else { dialogs.Add("Run disabled"); cleaning.Close(); }
-                    }
-                    else
+                    if (!answer(dialog, dialogs))
                     {
                         dialogs.Add(dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).Select(c => c.Text)));
                         dialog.Close();
                     }
-                }
             };
             try
             {
@@ -118,7 +109,34 @@ namespace Security.Tests.FileAuditLibrary
                 FileAuditMetroHelper.ActivatePage("DatabaseCleanerControl");
                 var page = (DatabaseCleanerControl)FileAuditMetroHelper.FindDocument("DatabaseCleanerControl").Control;
                 Wait(() => Text(page, "RecordCount") == "3");
+                act(page, fileAudit, main, dialogs);
+            }
+            finally
+            {
+                watcher.Dispose();
+                main.Dispose();
+                callBack.StopAsyncThread();
+                Global.MainForm = null;
+                Global.MetroUIViewBase = null;
+            }
+        }
 
+        [Fact]
+        public void ThePageShowsTheDatabaseAndACleaningRunRemovesTheOlderEvents()
+        {
+            OnPage((dialog, dialogs) =>
+            {
+                // the one-shot cleaning dialog: the operation chosen shows the days' field, 30 days enable Run, which removes the older events
+                if (!(dialog is CleaningOneShotForm cleaning)) return false;
+                cleaning.OneShotCleanOperation = EventCleanOperation.RemoveOlderThan;
+                bool daysShown = RulesScreensTests.Field<Control>(cleaning, "textEditOneShotConfig").Visible;
+                cleaning.OneShotDaysToKeep = 30;
+                Control run = RulesScreensTests.Field<Control>(cleaning, "simpleButtonOk");
+                if (daysShown && run.Enabled) RulesScreensTests.Click(run);
+                else { dialogs.Add("Run disabled"); cleaning.Close(); }
+                return true;
+            }, (page, fileAudit, main, dialogs) =>
+            {
                 Assert.Equal("System.Data.SQLite", Text(page, "DatabaseProvider"));
                 Assert.Contains(Global.DefaultDatabase, Text(page, "ConnectionString"));
                 Assert.Equal("3", Text(page, "RecordCount"));
@@ -139,15 +157,7 @@ namespace Security.Tests.FileAuditLibrary
                 // the page tells the run is done, once
                 Assert.Single(dialogs);
                 Assert.Contains("Cleaning operation has completed successfully.", dialogs[0]);
-            }
-            finally
-            {
-                watcher.Dispose();
-                main.Dispose();
-                callBack.StopAsyncThread();
-                Global.MainForm = null;
-                Global.MetroUIViewBase = null;
-            }
+            });
         }
 
         /// <summary>
@@ -158,54 +168,24 @@ namespace Security.Tests.FileAuditLibrary
         /// </summary>
         private (IFileAudit, string, string, List<string>) RunDialog(string button, string connectionString, Func<DatabaseCleanerControl, List<string>, bool> done)
         {
-            AddEvents(100, 50, 1);
-            var callBack = new FileAuditCallBack();
-            FileAuditClient client = null;
-            IFileAudit fileAudit = FileAuditHelper.GetInProcessFileAudit(callBack, ref client);
-            var main = new MainWindow { FileAudit = fileAudit };
-            typeof(FileAuditMetroForm).GetField("_fileAuditCallBack", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, callBack);
-            Global.MetroUIViewBase.Manager.ContainerControl = main;
-            var dialogs = new List<string>();
-            var watcher = new Timer { Interval = 200 };
-            watcher.Tick += (s, e) =>
+            (IFileAudit, string, string, List<string>) result = default;
+            OnPage((dialog, dialogs) =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (dialog is DatabaseForm form)
-                    {
-                        var section = RulesScreensTests.Field<Control>(form, "m_dbmngSection");
-                        RulesScreensTests.Field<ObtaTia.ConfigurationItems.CheckComboConfig>(section, "DatabaseProvider").SelectedText = "System.Data.SQLite";
-                        RulesScreensTests.Field<Control>(section, "TextConnectionString").Text = connectionString;
-                        foreach (Control next in new[] { "buttonNext", "buttonOk" }.Select(name => RulesScreensTests.Field<Control>(section, name)).Where(b => b.Visible).ToList())
-                            if (next.Enabled) RulesScreensTests.Click(next);
-                            else { dialogs.Add(next.Name + " disabled"); form.Close(); break; }
-                    }
-                    else
-                    {
-                        dialogs.Add(dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).Select(c => c.Text)));
-                        dialog.Close();
-                    }
-                }
-            };
-            try
+                if (!(dialog is DatabaseForm form)) return false;
+                var section = RulesScreensTests.Field<Control>(form, "m_dbmngSection");
+                RulesScreensTests.Field<ObtaTia.ConfigurationItems.CheckComboConfig>(section, "DatabaseProvider").SelectedText = "System.Data.SQLite";
+                RulesScreensTests.Field<Control>(section, "TextConnectionString").Text = connectionString;
+                foreach (Control next in new[] { "buttonNext", "buttonOk" }.Select(name => RulesScreensTests.Field<Control>(section, name)).Where(b => b.Visible).ToList())
+                    if (next.Enabled) RulesScreensTests.Click(next);
+                    else { dialogs.Add(next.Name + " disabled"); form.Close(); break; }
+                return true;
+            }, (page, fileAudit, main, dialogs) =>
             {
-                main.Show();
-                watcher.Start();
-                FileAuditMetroHelper.ActivatePage("DatabaseCleanerControl");
-                var page = (DatabaseCleanerControl)FileAuditMetroHelper.FindDocument("DatabaseCleanerControl").Control;
-                Wait(() => Text(page, "RecordCount") == "3");
                 RulesScreensTests.Click(RulesScreensTests.Field<Control>(page, button));
                 Wait(() => done(page, dialogs));
-                return (fileAudit, Text(page, "ConnectionString"), Text(page, "RecordCount"), dialogs);
-            }
-            finally
-            {
-                watcher.Dispose();
-                main.Dispose();
-                callBack.StopAsyncThread();
-                Global.MetroUIViewBase = null;
-                Global.MainForm = null;
-            }
+                result = (fileAudit, Text(page, "ConnectionString"), Text(page, "RecordCount"), dialogs);
+            });
+            return result;
         }
 
         private static int Events(string connectionString)

@@ -138,67 +138,14 @@ namespace Security.Tests.Manager
 		}
 
 		/// <summary>The main form on the engine in process, with one Write event of alice in its database, shown to the action.</summary>
-		void OnMainForm(Action<FileAuditMetroForm> act)
-		{
-			Global.ApplicationName = "FileAudit";
-			Global.InitApplicationDataFolder();
-			string preferences = Path.Combine(Global.ApplicationDataFolder, "Default.xml");
-			string saved = File.Exists(preferences) ? File.ReadAllText(preferences) : null;
-			using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
+		static void OnMainForm(Action<FileAuditMetroForm> act) =>
+			MainFormOnEngine.Run(AccessType.Write, @"D:\Shares\Finance\budget.xlsx", 2, act, after: () =>
 			{
-				var definition = new DatabaseDefinition();
-				definition.CreateTables(cnx);
-				DataTable events = definition.FA_Events.GetTable();
-				DataRow row = events.NewRow();
-				foreach (var (column, value) in new (string, object)[] { ("Computer", "FS01"), ("FileName", @"D:\Shares\Finance\budget.xlsx"), ("UserAccount", "alice"), ("DomainName", "CORP"),
-					("Process", "excel.exe"), ("Accepted", 1), ("AccessRights", 2), ("AccessId", (int)AccessType.Write), ("RecordNumber", 1L), ("EventTime", DateTime.Now.AddMinutes(-5)), ("ObjectType", (int)FileSystemObjectType.File) })
-					row[column] = value;
-				events.Rows.Add(row);
-				definition.FA_Events.UpdateTable(cnx, events);
-			}
-			Exception failure = null;
-			var thread = new Thread(() =>
-			{
-				try
-				{
-					File.WriteAllText(preferences, "<Configuration><FileAuditServiceSection><UseService>False</UseService><Saved>True</Saved></FileAuditServiceSection></Configuration>");
-					Global.InitDefaultConfigurationFile();
-					using (var form = new FileAuditMetroForm())
-					{
-						form.Show();
-						Pump();
-						act(form);
-						form.Close();
-					}
-				}
-				catch (Exception ex) { failure = ex; }
-				finally
-				{
-					MetroHelper.ClosePopupControlContainer();
-					ConfigurationViewSection.UserAccount = null;
-					ConfigurationViewSection.PathFilter = null;
-					Global.MainForm = null;
-					Global.MetroUIViewBase = null;
-				}
-			}) { IsBackground = true };
-			thread.SetApartmentState(ApartmentState.STA);
-			try
-			{
-				thread.Start();
-				Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the main form did not close");
-			}
-			finally
-			{
-				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
-			}
-			if (failure != null)
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
-		}
+				MetroHelper.ClosePopupControlContainer();
+				ConfigurationViewSection.UserAccount = null;
+				ConfigurationViewSection.PathFilter = null;
+			});
 
-		static void Pump()
-		{
-			for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; Thread.Sleep(10))
-				Application.DoEvents();
-		}
+		static void Pump() => MainFormOnEngine.Pump(1);
 	}
 }

@@ -15,6 +15,7 @@ using ObtaTia.FileAuditAPI.DatabaseHelper;
 using ObtaTia.FileAuditLibrary;
 using ObtaTia.FileAuditLibrary.Controls;
 using Security.Tests.Engine;
+using Security.Tests.Manager;
 using Xunit;
 
 namespace Security.Tests.Screens
@@ -86,73 +87,24 @@ namespace Security.Tests.Screens
 		}
 
 		/// <summary>Opens the main window on the engine in process and runs the steps on its thread.</summary>
-		void Run(Action<FileAuditMetroForm> steps)
+		static void Run(Action<FileAuditMetroForm> steps)
 		{
-			Global.ApplicationName = "FileAudit";
-			Global.InitApplicationDataFolder();
-			string preferences = Path.Combine(Global.ApplicationDataFolder, "Default.xml");
-			string saved = File.Exists(preferences) ? File.ReadAllText(preferences) : null;
-			using (var cnx = new DbConnectionEx("data source=" + Global.DefaultDatabase + ";version=3", "System.Data.SQLite"))
-			{
-				var definition = new DatabaseDefinition();
-				definition.CreateTables(cnx);
-				DataTable events = definition.FA_Events.GetTable();
-				DataRow row = events.NewRow();
-				foreach (var (column, value) in new (string, object)[] { ("Computer", "FS01"), ("FileName", @"D:\Shares\HR\salaries.xlsx"), ("UserAccount", "alice"), ("DomainName", "CORP"),
-					("Process", "excel.exe"), ("Accepted", 1), ("AccessRights", 0x10000), ("AccessId", (int)AccessType.Delete), ("RecordNumber", 1L), ("EventTime", DateTime.Now.AddMinutes(-5)),
-					("ObjectType", (int)FileSystemObjectType.File) })
-					row[column] = value;
-				events.Rows.Add(row);
-				definition.FA_Events.UpdateTable(cnx, events);
-			}
-			Exception failure = null;
 			string dialog = null;
+			System.Windows.Forms.Timer dialogs = null;
 			FieldInfo adManager = typeof(FileAudit).GetField("aDServicesManager", BindingFlags.Static | BindingFlags.NonPublic);
-			var thread = new Thread(() =>
+			MainFormOnEngine.Run(AccessType.Delete, @"D:\Shares\HR\salaries.xlsx", 0x10000, steps, () =>
 			{
 				// A dialog (an error) is noted and closed, so nothing waits on it
-				var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
+				dialogs = new System.Windows.Forms.Timer { Interval = 200 };
 				dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { dialog = dialog ?? f.Text + " " + string.Join(" ", Descendants(f).Select(c => c.Text)); f.Close(); });
-				try
-				{
-					// The engine's Active Directory manager (the editor lists its groups), which its start makes once the licence lets it
-					adManager.SetValue(null, new ObtaTia.FileAuditAPI.ADServices.ADServicesManager(0, "", "", ""));
-					dialogs.Start();
-					File.WriteAllText(preferences, "<Configuration><FileAuditServiceSection><UseService>False</UseService><Saved>True</Saved></FileAuditServiceSection></Configuration>");
-					Global.InitDefaultConfigurationFile();
-					using (var form = new FileAuditMetroForm())
-					{
-						form.Show();
-						Pump(1);
-						steps(form);
-						form.Close();
-						Pump(0.5);
-					}
-				}
-				catch (Exception ex)
-				{
-					failure = ex;
-				}
-				finally
-				{
-					dialogs.Dispose();
-					adManager.SetValue(null, null);
-					Global.MainForm = null;
-					Global.MetroUIViewBase = null;
-				}
-			}) { IsBackground = true };
-			thread.SetApartmentState(ApartmentState.STA);
-			try
+				// The engine's Active Directory manager (the editor lists its groups), which its start makes once the licence lets it
+				adManager.SetValue(null, new ObtaTia.FileAuditAPI.ADServices.ADServicesManager(0, "", "", ""));
+				dialogs.Start();
+			}, () =>
 			{
-				thread.Start();
-				Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the window did not close");
-			}
-			finally
-			{
-				if (saved != null) File.WriteAllText(preferences, saved); else File.Delete(preferences);
-			}
-			if (failure != null)
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+				dialogs?.Dispose();
+				adManager.SetValue(null, null);
+			});
 			Assert.Null(dialog);
 		}
 
@@ -181,11 +133,6 @@ namespace Security.Tests.Screens
 
 		static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-		static void Pump(double seconds)
-		{
-			DateTime until = DateTime.Now.AddSeconds(seconds);
-			while (DateTime.Now < until)
-				Application.DoEvents();
-		}
+		static void Pump(double seconds) => MainFormOnEngine.Pump(seconds);
 	}
 }
