@@ -1,5 +1,5 @@
 // Stands in for DevExpress (DevExpress.XtraCharts): a chart holds series of points and draws them as simple
-// bars (or an area) over their arguments.
+// bars, or an area under its points with its border line, over their arguments.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -286,6 +286,15 @@ namespace DevExpress.XtraCharts
             {
                 Series s = visible[si];
                 Color c = s.View?.Color.IsEmpty == false ? s.View.Color : ColorAt(si);
+                if (s.View is AreaSeriesView)
+                {
+                    // an area: its points in argument order joined by a line, the area under them filled, its border on top
+                    PointF[] line = s.Points.OrderBy(p => args.IndexOf(p.ArgumentValue)).Select(p => new PointF(area.Left + args.IndexOf(p.ArgumentValue) * slot + slot / 2, area.Bottom - (float)(area.Height * p.Value / max))).ToArray();
+                    if (line.Length == 0) continue;
+                    using (Brush b = new SolidBrush(c)) e.Graphics.FillPolygon(b, line.Concat(new[] { new PointF(line[line.Length - 1].X, area.Bottom), new PointF(line[0].X, area.Bottom) }).ToArray());
+                    if (s.View.Border.Visibility == DefaultBoolean.True && line.Length > 1) using (Pen p = new Pen(s.View.Border.Color, s.View.Border.Thickness)) e.Graphics.DrawLines(p, line);
+                    continue;
+                }
                 using (Brush b = new SolidBrush(c))
                     foreach (SeriesPoint p in s.Points)
                     {
