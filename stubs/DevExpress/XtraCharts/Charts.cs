@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraCharts): a chart holds series of points and draws them as simple
-// bars, or an area under its points with its border line, over their arguments.
+// bars, or an area under its points with its border line, over their arguments, in the plot area of the default
+// pane's colour.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -280,6 +281,8 @@ namespace DevExpress.XtraCharts
             var args = points.Select(p => p.ArgumentValue).Distinct().ToList();
             if (visible.Any(s => s.SeriesPointsSorting == SortingMode.Ascending)) args = args.OrderBy(a => a as IComparable).ToList();
             float slot = area.Width / (float)Math.Max(1, args.Count);
+            // the plot area in the default pane's colour, when one is set
+            if (Diagram is XYDiagram xy && !xy.DefaultPane.BackColor.IsEmpty) using (Brush pane = new SolidBrush(xy.DefaultPane.BackColor)) e.Graphics.FillRectangle(pane, area);
             using (Pen axis = new Pen(Color.Gray)) { e.Graphics.DrawLine(axis, area.Left, area.Bottom, area.Right, area.Bottom); e.Graphics.DrawLine(axis, area.Left, area.Top, area.Left, area.Bottom); }
             TextRenderer.DrawText(e.Graphics, max.ToString("0"), Font, new Point(2, area.Top), Color.Gray);
             for (int si = 0; si < visible.Count; si++)
