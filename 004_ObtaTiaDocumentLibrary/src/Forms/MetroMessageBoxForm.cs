@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ObtaTia.DocumentLibrary.Properties;
 
@@ -23,6 +24,8 @@ namespace ObtaTia.DocumentLibrary.Forms
             Icon icon = GetIcon(messageBoxIcon);
             if (icon != null)
                 layout.Controls.Add(new PictureBox { Image = icon.ToBitmap(), Size = icon.Size }, 0, 0);
+            // The callers write the markup of their HTML text (<br>, <b>...</b>): a line break for <br>, no other tag shown.
+            text = Regex.Replace(Regex.Replace(text ?? string.Empty, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), @"</?[a-z]+(=[^>]*)?>", string.Empty);
             layout.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(480, 0) }, 1, 0);
 
             var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Dock = DockStyle.Fill };
