@@ -283,6 +283,7 @@ namespace DevExpress.XtraGrid
                 else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
                 else if (c.ColumnEdit is RepositoryItemImageComboBox) dc = new DataGridViewImageColumn();
                 else dc = new DataGridViewTextBoxColumn();
+                dc.HeaderCell = new HeaderCell();
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = !c.OptionsColumn.ShowCaption ? "" : string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 if (view is GridView html && html.OptionsView.AllowHtmlDrawHeaders) dc.HeaderText = DevExpress.XtraEditors.XtraForm.WithoutTags(dc.HeaderText);
@@ -299,11 +300,90 @@ namespace DevExpress.XtraGrid
             else if (source is DataView dv) source = ApplyViewSort(view, dv);
             base.DataSource = source;
             view.OnDataRefreshed();
+            UpdatePanels();
+        }
+
+        // The view's group panel covers the column headers' top, the headers growing by its height (each drawn
+        // below it), and its filter panel lies above the bottom scroll bar, while the view shows them
+        private GroupPanel groupPanel;
+        private FilterPanel filterPanel;
+        private bool groupShown;
+        private int headersHeight;
+        private GridColumn dragged;
+
+        private class HeaderCell : DataGridViewColumnHeaderCell
+        {
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                GridControl grid = (GridControl)DataGridView;
+                int top = grid.groupShown ? grid.groupPanel.Height : 0;
+                base.Paint(graphics, clipBounds, new Rectangle(cellBounds.X, cellBounds.Y + top, cellBounds.Width, cellBounds.Height - top), rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            }
+        }
+
+        internal void UpdatePanels()
+        {
+            GridView view = GridView;
+            if (view == null || IsDisposed) return;
+            bool group = view.OptionsView.ShowGroupPanel && ColumnHeadersVisible;
+            if (group && groupPanel == null) { groupPanel = new GroupPanel(view); Controls.Add(groupPanel); PerformLayout(); }
+            if (group != groupShown)
+            {
+                groupShown = group;
+                if (group) headersHeight = ColumnHeadersHeight;
+                ColumnHeadersHeight = headersHeight + (group ? groupPanel.Height : 0);
+                groupPanel.Visible = group;
+            }
+            groupPanel?.Invalidate();
+            if (view.IsShowFilterPanel && filterPanel == null) { filterPanel = new FilterPanel(view); Controls.Add(filterPanel); Controls.SetChildIndex(filterPanel, 0); }
+            if (filterPanel == null) return;
+            filterPanel.Visible = view.IsShowFilterPanel;
+            filterPanel.Invalidate();
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            ScrollBar h = Controls.OfType<HScrollBar>().FirstOrDefault(), v = Controls.OfType<VScrollBar>().FirstOrDefault();
+            int width = ClientSize.Width - (v != null && v.Visible ? v.Width : 0), bottom = ClientSize.Height - (h != null && h.Visible ? h.Height : 0);
+            groupPanel?.SetBounds(0, 0, width, groupPanel.Height);
+            filterPanel?.SetBounds(0, bottom - filterPanel.Height, width, filterPanel.Height);
+        }
+
+        /// <summary>A column header pressed (not on its edge, which resizes it) may be dragged onto the group panel.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            dragged = groupShown && e.Button == MouseButtons.Left && Cursor != Cursors.VSplit && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0 ? Columns[hit.ColumnIndex].Tag as GridColumn : null;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (dragged != null) groupPanel.DropTarget = groupPanel.Bounds.Contains(e.Location);
+        }
+
+        /// <summary>Groups the rows by the column dragged, when let go on the group panel.</summary>
+        private bool DropOnGroupPanel(Point p)
+        {
+            GridColumn column = dragged;
+            dragged = null;
+            if (column == null) return false;
+            groupPanel.DropTarget = false;
+            if (!groupPanel.Bounds.Contains(p)) return false;
+            if (GridView.OptionsCustomization.AllowGroup && column.OptionsColumn.AllowGroup != DefaultBoolean.False) column.Group();
+            return true;
         }
 
         private static DataView ApplyViewSort(ColumnView view, DataView dv)
         {
-            var sorted = view.Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.UnboundType == UnboundColumnType.Bound && dv.Table.Columns.Contains(c.FieldName)).OrderBy(c => c.SortIndex)
+            // the columns grouped by value first, in their group order (a date or letter interval, which a DataView can't
+            // sort by, groups none: its column keeps its sort place)
+            Func<GridColumn, bool> groups = c => c.GroupIndex >= 0 && (c.GroupInterval == ColumnGroupInterval.Default || c.GroupInterval == ColumnGroupInterval.Value || c.GroupInterval == ColumnGroupInterval.DisplayText);
+            var sorted = view.Columns.Where(c => (c.SortOrder != ColumnSortOrder.None || groups(c)) && c.UnboundType == UnboundColumnType.Bound && dv.Table.Columns.Contains(c.FieldName))
+                .OrderBy(c => groups(c) ? c.GroupIndex : int.MaxValue).ThenBy(c => c.SortIndex)
                 .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray();
             try { dv.Sort = string.Join(", ", sorted); } catch (Exception) { }
             try { dv.RowFilter = view.RowFilterExpression ?? string.Empty; } catch (Exception) { }
@@ -363,10 +443,12 @@ namespace DevExpress.XtraGrid
             MainView?.RaiseDoubleClick(e);
         }
 
-        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); MainView?.RaiseClick(e); }
+        // a header dropped on the group panel is no header click (which sorts)
+        protected override void OnMouseClick(MouseEventArgs e) { if (DropOnGroupPanel(e.Location)) return; base.OnMouseClick(e); MainView?.RaiseClick(e); }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            DropOnGroupPanel(e.Location);
             base.OnMouseUp(e);
             if (e.Button == MouseButtons.Right) (MainView as GridView)?.RaisePopupMenuShowing(e.Location);
         }

@@ -120,7 +120,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowFocusedFrame { get; set; } = true;
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
-        public bool ShowGroupPanel { get; set; } = true;
+        private bool showGroupPanel = true;
+        internal Action Changed;
+        public bool ShowGroupPanel { get { return showGroupPanel; } set { showGroupPanel = value; Changed?.Invoke(); } }
         public GroupDrawMode GroupDrawMode { get; set; }
         public bool ShowFooter { get; set; } = false;
         public bool ShowGroupedColumns { get; set; } = false;

@@ -107,7 +107,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FilterInfo { get; set; }
         public ColumnFilterInfo FilterInfoObject { get; set; }
         public void BestFit() { }
-        public void Group() { if (GroupIndex < 0) GroupIndex = OwnerView == null ? 0 : OwnerView.Columns.Count(c => c.GroupIndex >= 0); Changed(); }
+        public void Group() { if (GroupIndex < 0) GroupIndex = OwnerView == null ? 0 : OwnerView.Columns.Max(c => c.GroupIndex) + 1; Changed(); }
         public void UnGroup() { GroupIndex = -1; Changed(); }
         public int GetBestWidth() { return width; }
         public void Resize(int newWidth) { Width = newWidth; }
@@ -574,9 +574,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal int RequestedGroupCount { get; private set; }
         public DataController DataController { get { return new DataController(this); } }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ColumnsCustomization() { }
 
         internal object GetUnboundValue(int rowHandle, GridColumn column)
         {
@@ -875,14 +872,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { }
+        public GridView() { OptionsView.Changed = () => GridControl?.UpdatePanels(); }
         /// <summary>The column that takes the width the other columns leave.</summary>
         public GridColumn AutoFillColumn { get; set; }
         public bool IsLoadingPanelVisible { get; private set; }
         public void ShowLoadingPanel() { IsLoadingPanelVisible = true; if (GridControl != null) GridControl.UseWaitCursor = true; }
         public void HideLoadingPanel() { IsLoadingPanelVisible = false; if (GridControl != null) GridControl.UseWaitCursor = false; }
         public void FocusInvalidRow() { var g = GridControl; if (g != null) { g.CurrentCell = null; g.ClearSelection(); } }
-        public GridView(GridControl grid) { SetGridControl(grid); }
+        public GridView(GridControl grid) : this() { SetGridControl(grid); }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -917,8 +914,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewInfo ViewInfo { get { return (GridViewInfo)GetViewInfo(); } }
         /// <summary>The tab strip of the detail views (none: details are not shown here).</summary>
         internal DevExpress.XtraGrid.Tab.ViewTab TabControl { get { return null; } }
-        /// <summary>The column chooser; ShowCustomization opens none here.</summary>
-        public Form CustomizationForm { get { return null; } }
+        private ColumnChooser customizationForm;
+        /// <summary>The column chooser while it is open.</summary>
+        public Form CustomizationForm { get { return customizationForm; } }
+        /// <summary>Opens the column chooser, owned by the grid's window, at the grid's bottom right (or brings it forward).</summary>
+        public void ShowCustomization()
+        {
+            if (customizationForm != null) { customizationForm.Activate(); return; }
+            customizationForm = new ColumnChooser(this);
+            customizationForm.FormClosed += (s, e) => customizationForm = null;
+            if (GridControl != null) customizationForm.Location = GridControl.PointToScreen(new Point(GridControl.Width - customizationForm.Width, GridControl.Height - customizationForm.Height));
+            customizationForm.Show(GridControl?.TopLevelControl as Form);
+        }
+        public void HideCustomization() { customizationForm?.Close(); }
+        public void ColumnsCustomization() { ShowCustomization(); }
         /// <summary>The filter panel shows while a column filter is set.</summary>
         public bool IsShowFilterPanel { get { return !string.IsNullOrEmpty(ActiveFilterString); } }
         public override object GetViewInfo() { return new GridViewInfo(this); }
@@ -977,7 +986,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
         public GridCell[] GetSelectedCells() { return GetSelectedRows().Select(r => new GridCell(r, FocusedColumn)).ToArray(); }
         public void ShowFilterPopup(GridColumn column) { }
-        public void ShowFilterEditor(GridColumn column) { }
+        /// <summary>Opens the filter editor on the visible columns, the one given first; OK sets the active filter.</summary>
+        public void ShowFilterEditor(GridColumn column)
+        {
+            var columns = new DevExpress.XtraEditors.Filtering.FilterColumnCollection();
+            columns.AddRange(VisibleColumns.Where(c => c.OptionsFilter.AllowFilter).Select(c => new DevExpress.XtraEditors.Filtering.FilterColumn { FieldName = c.FieldName, ColumnCaption = c.GetTextCaption() }));
+            using (Form dialog = CreateFilterBuilderDialog(columns, columns.FirstOrDefault(c => c.FieldName == column?.FieldName) ?? columns.FirstOrDefault()))
+                if (dialog.ShowDialog(GridControl?.TopLevelControl as Form) == DialogResult.OK && dialog is FilterEditorForm editor && editor.FilterString != null)
+                    ActiveFilterString = editor.FilterString;
+        }
 
         internal void RaiseRowCellClick(int rowHandle, GridColumn column, MouseButtons button)
         {
@@ -1007,7 +1024,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected virtual DevExpress.XtraGrid.Controls.FindControl CreateFindPanel(object findPanelProperties) { return new DevExpress.XtraGrid.Controls.FindControl(this, findPanelProperties); }
         protected virtual DateFilterPopup CreateDateFilterPopup(GridColumn column, Control ownerControl, object creator) { return new DateFilterPopup(this, column, ownerControl, creator); }
         protected virtual DevExpress.XtraGrid.Filter.FilterCustomDialog CreateCustomFilterDialog(GridColumn column) { return new DevExpress.XtraGrid.Filter.FilterCustomDialog(column); }
-        protected virtual Form CreateFilterBuilderDialog(DevExpress.XtraEditors.Filtering.FilterColumnCollection filterColumns, DevExpress.XtraEditors.Filtering.FilterColumn defaultFilterColumn) { return new Form { Text = "Filter" }; }
+        protected virtual Form CreateFilterBuilderDialog(DevExpress.XtraEditors.Filtering.FilterColumnCollection filterColumns, DevExpress.XtraEditors.Filtering.FilterColumn defaultFilterColumn) { return new FilterEditorForm(filterColumns, defaultFilterColumn); }
 
         public event RowCellClickEventHandler RowCellClick;
         public event RowCellStyleEventHandler RowCellStyle;
