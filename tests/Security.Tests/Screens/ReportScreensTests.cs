@@ -22,7 +22,8 @@ namespace Security.Tests.Screens
 {
 	/// <summary>
 	/// The report screens as the main window opens them (the engine in process, its data folder and SQLite database
-	/// temporary, one Delete event in it): the Action menu's Print and "Schedule this report", and the maintenance page.
+	/// temporary, one Delete event in it): the Action menu's Print, "Schedule this report", column chooser and filter editor,
+	/// and the maintenance page.
 	/// </summary>
 	[Collection("Service start")]
 	public class ReportScreensTests : EngineDataFolder
@@ -65,6 +66,49 @@ namespace Security.Tests.Screens
 		}
 
 		[Fact]
+		public void ColumnChooserOwnedByTheWindowHidesTheColumnUncheckedAndShowsItCheckedAgain()
+		{
+			Run(form =>
+			{
+				Control report = Generated(form, "FileAccessViewerForm");
+				DataGridView grid = Descendants(report).OfType<DataGridView>().Single();
+				MenuItem(report, "ColumnChooser").PerformClick();
+				Pump(0.5);
+				CheckedListBox columns = Descendants(Application.OpenForms.Cast<Form>().Single(f => f.Owner == form)).OfType<CheckedListBox>().Single();
+				int domain = columns.Items.Cast<object>().ToList().FindIndex(c => c.ToString() == "Domain");
+				columns.SetItemChecked(domain, false);
+				Pump(0.3);
+				Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "Domain");
+				columns.SetItemChecked(domain, true);
+				Pump(0.3);
+				Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "Domain");
+				Descendants(form).OfType<Button>().Single(b => b.Text == "Action" && b.Visible).PerformClick();
+				Pump(0.3);
+				Assert.Contains("hide column chooser", MenuItem(report, "ColumnChooser").Caption, StringComparison.OrdinalIgnoreCase);
+			});
+		}
+
+		[Fact]
+		public void FilterEditorLeavesTheRowsOfItsFilterAndTheFilterPanelShowsIt()
+		{
+			Run(form =>
+			{
+				Control report = Generated(form, "FileAccessViewerForm");
+				DataGridView grid = Descendants(report).OfType<DataGridView>().Single();
+				MenuItem(report, "FilterEditor").PerformClick();
+				Pump(0.5);
+				Assert.Equal(0, grid.Rows.Count);
+				Assert.Contains(grid.Controls.Cast<Control>(), c => c.Visible && c.Text == "[Access type] = 'Write'");
+			}, dialog =>
+			{
+				ComboBox column = dialog.Controls.OfType<ComboBox>().First();
+				column.SelectedIndex = column.Items.Cast<object>().ToList().FindIndex(c => column.GetItemText(c) == "Access type");
+				dialog.Controls.OfType<TextBox>().Single().Text = "Write";
+				dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			});
+		}
+
+		[Fact]
 		public void MaintenanceShowsTheStoredTimesAndStoresTheDurationTyped()
 		{
 			// the maintenance task in a host store of its own, whatever tasks the host's store holds
@@ -86,8 +130,8 @@ namespace Security.Tests.Screens
 			finally { WindowsHost.HostStore.Folder = host; }
 		}
 
-		/// <summary>Opens the main window on the engine in process and runs the steps on its thread.</summary>
-		static void Run(Action<FileAuditMetroForm> steps)
+		/// <summary>Opens the main window on the engine in process and runs the steps on its thread; the first dialog goes to answer, if given.</summary>
+		static void Run(Action<FileAuditMetroForm> steps, Action<Form> answer = null)
 		{
 			string dialog = null;
 			System.Windows.Forms.Timer dialogs = null;
@@ -96,7 +140,11 @@ namespace Security.Tests.Screens
 			{
 				// A dialog (an error) is noted and closed, so nothing waits on it
 				dialogs = new System.Windows.Forms.Timer { Interval = 200 };
-				dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { dialog = dialog ?? f.Text + " " + string.Join(" ", Descendants(f).Select(c => c.Text)); f.Close(); });
+				dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f =>
+				{
+					if (answer != null) { answer(f); answer = null; }
+					else { dialog = dialog ?? f.Text + " " + string.Join(" ", Descendants(f).Select(c => c.Text)); f.Close(); }
+				});
 				// The engine's Active Directory manager (the editor lists its groups), which its start makes once the licence lets it
 				adManager.SetValue(null, new ObtaTia.FileAuditAPI.ADServices.ADServicesManager(0, "", "", ""));
 				dialogs.Start();
