@@ -807,7 +807,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 			this.metroButtonCancel.Appearance.Options.UseFont = true;
 			this.metroButtonCancel.AutoSize = true;
 			this.metroButtonCancel.ButtonBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(52)))), ((int)(((byte)(51)))), ((int)(((byte)(81)))));
-			this.metroButtonCancel.ButtonText = "";
+			this.metroButtonCancel.ButtonText = resources.GetString("metroButtonCancel.Text");
 			this.metroButtonCancel.ColorDisabled = System.Drawing.Color.Empty;
 			this.metroButtonCancel.ColorHover = System.Drawing.Color.Empty;
 			this.metroButtonCancel.ColorNormal = System.Drawing.Color.Empty;

@@ -1493,7 +1493,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             this.metroButtonCancelExport.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("metroButtonCancelExport.Appearance.Font")));
             this.metroButtonCancelExport.Appearance.Options.UseFont = true;
             this.metroButtonCancelExport.ButtonBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(52)))), ((int)(((byte)(51)))), ((int)(((byte)(81)))));
-            this.metroButtonCancelExport.ButtonText = "";
+            this.metroButtonCancelExport.ButtonText = resources.GetString("metroButtonCancelExport.Text");
             this.metroButtonCancelExport.ColorDisabled = System.Drawing.Color.Empty;
             this.metroButtonCancelExport.ColorHover = System.Drawing.Color.Empty;
             this.metroButtonCancelExport.ColorNormal = System.Drawing.Color.Empty;

@@ -1894,7 +1894,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             metroButtonCancelExport.Appearance.Font = (System.Drawing.Font)resources.GetObject("metroButtonCancelExport.Appearance.Font");
             metroButtonCancelExport.Appearance.Options.UseFont = true;
             metroButtonCancelExport.ButtonBackColor = System.Drawing.Color.FromArgb(52, 51, 81);
-            metroButtonCancelExport.ButtonText = "";
+            metroButtonCancelExport.ButtonText = resources.GetString("metroButtonCancelExport.Text");
             metroButtonCancelExport.ColorDisabled = System.Drawing.Color.Empty;
             metroButtonCancelExport.ColorHover = System.Drawing.Color.Empty;
             metroButtonCancelExport.ColorNormal = System.Drawing.Color.Empty;

@@ -480,7 +480,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			this.metroButtonCancelExport.Appearance.Font = (Font)resources.GetObject("metroButtonCancelExport.Appearance.Font");
 			this.metroButtonCancelExport.Appearance.Options.UseFont = true;
 			this.metroButtonCancelExport.ButtonBackColor = ColorTranslator.FromHtml("#343351");
-			this.metroButtonCancelExport.ButtonText = "";
+			this.metroButtonCancelExport.ButtonText = resources.GetString("metroButtonCancelExport.Text");
 			this.metroButtonCancelExport.ColorDisabled = Color.Empty;
 			this.metroButtonCancelExport.ColorHover = Color.Empty;
 			this.metroButtonCancelExport.ColorNormal = Color.Empty;

@@ -367,7 +367,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             this.metroButtonBack.Appearance.Options.UseFont = true;
             this.metroButtonBack.AutoSize = true;
             this.metroButtonBack.ButtonBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(250)))), ((int)(((byte)(252)))));
-            this.metroButtonBack.ButtonText = "";
+            this.metroButtonBack.ButtonText = resources.GetString("metroButtonBack.Text");
             this.metroButtonBack.ColorDisabled = System.Drawing.Color.Empty;
             this.metroButtonBack.ColorHover = System.Drawing.Color.FromArgb(((int)(((byte)(123)))), ((int)(((byte)(171)))), ((int)(((byte)(19)))));
             this.metroButtonBack.ColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(53)))), ((int)(((byte)(56)))));
