@@ -416,7 +416,7 @@ namespace Security.Tests.Screens
 		/// it in z-order), up to the window; by more than a border's pixels. A control collapsed to no size is hidden (the
 		/// code hides some so, collapsing their row or column), as is one under a veil (MetroHelper's semi-transparent
 		/// panel) or a button under another of the same bounds (the code swaps such buttons in place, as the database
-		/// dialog's Next and OK).
+		/// dialog's Next and OK). So is an image-only button smaller than its image, or with an image smaller than an icon.
 		/// </summary>
 		void Scan(string screen, Control root, Control control)
 		{
@@ -428,6 +428,10 @@ namespace Security.Tests.Screens
 			foreach (Control child in control.Controls.Cast<Control>().ToList())
 			{
 				if (!child.Visible || child.Width <= 0 || child.Height <= 0) continue;
+				// an image-only button shows its image, its only face, whole and of an icon's size at least
+				if (child is ObtaTia.DocumentLibrary.Controls.MetroButton button && !button.ShowText && button.ImageNormal is Image image
+					&& (Math.Min(image.Width, image.Height) < 16 || child.Width < image.Width || child.Height < image.Height) && listed.Add(child))
+					offenders.Add((screen, Describe(child) + " " + Bounds(child.Bounds) + " in " + Describe(child.Parent) + ": an image-only button, its image " + image.Width + "x" + image.Height));
 				bool? data = TakesInputOrShowsData(child);
 				if (data == null) Scan(screen, root, child);
 				if (data != true || listed.Contains(child)) continue;
