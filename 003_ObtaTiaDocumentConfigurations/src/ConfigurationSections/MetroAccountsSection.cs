@@ -131,7 +131,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             this.metroButtonDown.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.metroButtonDown.AutoSize = true;
             this.metroButtonDown.ButtonFont = null;
-            this.metroButtonDown.ButtonText = resources.GetString("metroButtonDown.Text");
+            this.metroButtonDown.ButtonText = null;
             this.metroButtonDown.ColorHover = System.Drawing.Color.FromArgb(123, 171, 19);
             this.metroButtonDown.ColorNormal = System.Drawing.Color.FromArgb(48, 53, 56);
             this.metroButtonDown.ColorPressed = System.Drawing.Color.Empty;
@@ -151,7 +151,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             this.metroButtonUp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.metroButtonUp.AutoSize = true;
             this.metroButtonUp.ButtonFont = null;
-            this.metroButtonUp.ButtonText = resources.GetString("metroButtonUp.Text");
+            this.metroButtonUp.ButtonText = null;
             this.metroButtonUp.ColorHover = System.Drawing.Color.FromArgb(123, 171, 19);
             this.metroButtonUp.ColorNormal = System.Drawing.Color.FromArgb(48, 53, 56);
             this.metroButtonUp.ColorPressed = System.Drawing.Color.Empty;
