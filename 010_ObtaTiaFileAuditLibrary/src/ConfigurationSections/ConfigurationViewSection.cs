@@ -340,7 +340,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             FileAudit.FlushToDatabase();
             // Without a caller-set filter, a fresh 31-day filter is built on every call so changes
             // to UserAccount or PathFilter are picked up. A caller-set filter is used once:
-            // WithFilter is cleared so the next call falls back to the default.
+            // WithFilter is cleared so the next call falls back to the default (which the
+            // AccessEventFilter property also builds when no filter was set yet).
             if (!WithFilter)
             {
                 accessEventFilter = new AccessEventFilter
@@ -353,7 +354,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             else
                 WithFilter = false;
             // limitReached is set by the query and exposed read-only through LimitReached.
-            return FileAudit.GetFilteredAccessEvents(accessEventFilter,out limitReached);
+            return FileAudit.GetFilteredAccessEvents(AccessEventFilter,out limitReached);
         }
 
         public DataTable GetTopFiveSource(out Dictionary<string, string> argumentFields,out string labelTopFive)
