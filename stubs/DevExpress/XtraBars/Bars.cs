@@ -659,6 +659,7 @@ namespace DevExpress.XtraBars
     public class PopupControlContainer : DevExpress.XtraEditors.PanelControl
     {
         private ToolStripDropDown dropDown;
+        private Control window; // the window it opens in: it shows within its bounds, as Mono keeps a drop-down within the screen only
         public PopupControlContainer() { Visible = false; }
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public void BeginInit() { }
@@ -674,6 +675,9 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint)
         {
             HidePopup();
+            if (Parent != null && !(Parent is ToolStripDropDown)) window = TopLevelControl;
+            if (window != null && window.Visible)
+                screenPoint = new Point(Math.Max(window.Left, Math.Min(screenPoint.X, window.Right - Width)), Math.Max(window.Top, Math.Min(screenPoint.Y, window.Bottom - Height)));
             if (Parent != null) Parent.Controls.Remove(this);
             Location = Point.Empty; // not at its place in its form: Mono leaves a hosted control where it stands, out of the drop-down
             Visible = true;
