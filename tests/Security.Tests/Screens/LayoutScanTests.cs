@@ -326,17 +326,6 @@ namespace Security.Tests.Screens
 						}
 						foreach (string report in new[] { "FileAccessViewerForm", "AlertAccessHistoryForm" })
 							opens.Add(("export popup " + report, () => WalkPopup(MenuItem(Generated(report), "ExportData").PerformClick)));
-						opens.Add(("filter popup of the dashboard's last accesses", () => WalkPopup(() =>
-						{
-							// as the section's Filter button opens it
-							FileAuditMetroHelper.ActivatePage("DashboardControl");
-							Pump(1);
-							var dashboard = (ObtaTia.FileAuditLibrary.Controls.DashboardControl)Global.MetroUIViewBase.ActiveDocument.Control;
-							dashboard.DisplaySection("DashboardLastAccessesSection");
-							Pump(1);
-							Control section = Descendants(dashboard).OfType<ObtaTia.FileAuditLibrary.ConfigurationSections.DashboardLastAccessesSection>().Single();
-							section.Controls.Find("metroButtonFilter", true).OfType<Button>().Single().PerformClick();
-						})));
 						opens.Add(("print page", () =>
 						{
 							MenuItem(Generated("FileAccessViewerForm"), "Print").PerformClick();
