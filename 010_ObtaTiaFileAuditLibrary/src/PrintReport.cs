@@ -20,7 +20,8 @@ namespace ObtaTia.FileAuditLibrary
 	/// <summary>
 	/// Export of a report grid from the export popup of the report forms and the dashboard: the
 	/// format is the end of the clicked button's name (metroButtonPDF, btExportXlsx, ...; RAW writes
-	/// every column of the rows as CSV). With a modifier (Ctrl + click) the file is opened once
+	/// every column of the rows as CSV; a name that gives no format, as the popups' Cancel, exports
+	/// nothing). With a modifier (Ctrl + click) the file is opened once
 	/// written. ReportConfig is the printable report configuration of the same filter.
 	/// </summary>
 	public class PrintReport
@@ -32,6 +33,7 @@ namespace ObtaTia.FileAuditLibrary
 		private readonly object _filter;
 		private readonly bool _withModifier;
 		private DocumentConfiguration _reportConfig;
+		private static readonly string[] Formats = { "PDF", "XLS", "XLSX", "CSV", "HTML", "MHT", "RTF", "TXT", "RAW", "IMAGE" };
 
 		public PrintReport(IFileAudit fileAudit, object filter)
 		{
@@ -87,6 +89,9 @@ namespace ObtaTia.FileAuditLibrary
 		public void Print()
 		{
 			string format = Format;
+			// The popups' Cancel shares the format buttons' handler: a name that gives no format exports nothing.
+			if (Array.IndexOf(Formats, format) < 0)
+				return;
 			string extension = format == "RAW" ? "csv" : format == "IMAGE" ? "png" : format == "HTML" ? "htm" : format.ToLower();
 			string filePath;
 			using (var dialog = new SaveFileDialog())
