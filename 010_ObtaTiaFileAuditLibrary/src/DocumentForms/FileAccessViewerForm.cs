@@ -80,7 +80,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 		private GridColumn gridColumnFolder;
 		private GridColumn gridColumnStatus;
 		private GridColumn gridColumnTime;
-		private GridColumn gridColumnDate => gridColumnTime;
+		private GridColumn gridColumnDate = new GridColumn { Name = "gridColumnDate", Caption = "Date", FieldName = "EventLocalTime", SortOrder = ColumnSortOrder.Descending,
+			DisplayFormat = { FormatType = FormatType.DateTime, FormatString = "d" }, OptionsColumn = { ShowInCustomizationForm = false } };
 		private GridColumn gridColumnServer;
 		private ImageCollection imageCollectionMain;
 		private System.Windows.Forms.Timer timerRefresh;
@@ -228,6 +229,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             labelQueryTimeTitle.Text = $"<color={ColorHelper.TextTertiary600}><size=0><b>{Resources.QueryTime}</b></size></color>";
 
             //grid view Dates group setting
+            gridViewAccess.Columns.Add(gridColumnDate);
             gridColumnDate.Visible = false;
 			// Rows are grouped first by the hidden Date column's display text and then by the date
 			// part of DateTime. This gives the grid its by-date grouping.

@@ -471,14 +471,14 @@ namespace DevExpress.XtraGrid
         public void ShowRibbonPrintPreview() { }
         public void Print() { }
 
-        /// <summary>Writes the displayed rows: CSV-style text (tab-separated for .txt), in the asked file.</summary>
+        /// <summary>Writes the displayed rows: CSV-style text (tab-separated for .txt), in the asked file; an image cell writes an empty field.</summary>
         public void Export(string path, char separator)
         {
             StringBuilder sb = new StringBuilder();
             var cols = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             sb.AppendLine(string.Join(separator.ToString(), cols.Select(c => Quote(c.HeaderText, separator))));
             foreach (DataGridViewRow r in Rows)
-                sb.AppendLine(string.Join(separator.ToString(), cols.Select(c => Quote(Convert.ToString(r.Cells[c.Index].FormattedValue), separator))));
+                sb.AppendLine(string.Join(separator.ToString(), cols.Select(c => Quote(r.Cells[c.Index].FormattedValue is Image ? string.Empty : Convert.ToString(r.Cells[c.Index].FormattedValue), separator))));
             File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
         }
 

@@ -22,7 +22,7 @@ namespace Security.Tests.Screens
 {
 	/// <summary>
 	/// The report screens as the main window opens them (the engine in process, its data folder and SQLite database
-	/// temporary, one Delete event in it): the Action menu's Print, "Schedule this report", column chooser and filter editor,
+	/// temporary, one Delete event in it): the generated report's Date/Time, the Action menu's Print, "Schedule this report", column chooser and filter editor,
 	/// and the maintenance page.
 	/// </summary>
 	[Collection("Service start")]
@@ -62,6 +62,17 @@ namespace Security.Tests.Screens
 				Pump(1);
 				Assert.Same(editor, Global.MetroUIViewBase.ActiveDocument?.Control);
 				Assert.Equal("AccessesFilesDeletedForm", ((ScheduledReportBase)editor.ScheduledReportSelected).ReportInternalType);
+			});
+		}
+
+		[Fact]
+		public void ReportShowsEachAccessWithItsDateTimeToTheMillisecond()
+		{
+			Run(form =>
+			{
+				DataGridView grid = Descendants(Generated(form, "FileAccessViewerForm")).OfType<DataGridView>().Single();
+				DataGridViewColumn time = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.HeaderText == "Date/Time");
+				Assert.Matches(@":\d\d\.\d{3}", Convert.ToString(grid.Rows[0].Cells[time.Index].FormattedValue));
 			});
 		}
 
