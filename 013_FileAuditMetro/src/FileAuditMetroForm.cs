@@ -39,7 +39,7 @@ namespace FileAuditMetro
         /// </summary>
         private static readonly string[,] HubPages =
         {
-            { "DashboardControl", "Dashboard" },
+            { "StatisticsControl", "Dashboard" },
             { "ReportingControl", "Reports" },
             { "AuditedFoldersFilesControl", "Audited folders and files" },
             { "AuditedServersControl", "Audited servers" },
@@ -104,10 +104,6 @@ namespace FileAuditMetro
             this.tileContainerHub.Caption = Global.ApplicationName;
             this.windowsUIView.ContentContainers.Add(this.tileContainerHub);
 
-            for (int i = 0; i < HubPages.GetLength(0); i++)
-            {
-                this.tileContainerHub.Items.Add(AddDocument(HubPages[i, 0], HubPages[i, 1]));
-            }
             foreach (string controlName in OtherPages)
             {
                 AddDocument(controlName, string.Empty);
@@ -119,6 +115,11 @@ namespace FileAuditMetro
                 AddDocument("DashboardControl_" + report.ControlName, report.Title);
                 AddDocument("PrintDashboard_" + report.ControlName, report.Title);
                 AddDocument("Print_" + report.ControlName, report.Title);
+            }
+            // After the reports: a hub tile that names a report's page (Dashboard) opens that page, the first found
+            for (int i = 0; i < HubPages.GetLength(0); i++)
+            {
+                this.tileContainerHub.Items.Add(AddDocument(HubPages[i, 0], HubPages[i, 1]));
             }
 
             Global.MetroUIViewBase = this.windowsUIView;
@@ -162,7 +163,6 @@ namespace FileAuditMetro
         {
             switch (controlName)
             {
-                case "DashboardControl": return new DashboardConfig(FileAudit, FileAuditCallBack).GetControl();
                 case "ReportingControl": return new ReportingConfig(FileAudit, FileAuditCallBack).GetControl();
                 case "StatisticsControl": return new StatisticsConfig(FileAudit, FileAuditCallBack).GetControl();
                 case "AuditedFoldersFilesControl": return new AuditedFoldersFilesConfig(FileAudit, FileAuditCallBack).GetControl();

@@ -32,6 +32,8 @@ namespace FileAuditMetro
             Global.InitCulture();
             Global.InitLogFile();
 
+            // An error that escapes a handler is shown, and the manager goes on
+            Application.ThreadException += (sender, e) => Global.DisplayException(e.Exception);
             Splasher.Show(typeof(SplashScreen));
             Application.Run(new FileAuditMetroForm());
         }

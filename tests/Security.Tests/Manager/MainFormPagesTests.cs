@@ -26,7 +26,7 @@ namespace Security.Tests.Manager
 		// The pages of the hub and the editors they open; the report forms come from ReportList
 		static readonly string[] Pages =
 		{
-			"DashboardControl", "ReportingControl", "AuditedFoldersFilesControl", "AuditedServersControl", "AlertRulesControl",
+			"StatisticsControl", "ReportingControl", "AuditedFoldersFilesControl", "AuditedServersControl", "AlertRulesControl",
 			"AlertConfigurationControl", "AutomaticReportsControl", "AutomaticReportConfigurationControl", "PermissionSnapshotConfigControl",
 			"NotificationsControl", "DatabaseCleanerControl", "FileAuditPropertiesConfig", "HelpControl"
 		};

@@ -44,7 +44,7 @@ namespace Security.Tests.Screens
 		// The hub's pages; the editors are opened from their pages' add tiles, the settings' sections one by one
 		static readonly string[] Pages =
 		{
-			"DashboardControl", "ReportingControl", "AuditedFoldersFilesControl", "AuditedServersControl", "AlertRulesControl",
+			"StatisticsControl", "ReportingControl", "AuditedFoldersFilesControl", "AuditedServersControl", "AlertRulesControl",
 			"AutomaticReportsControl", "PermissionSnapshotConfigControl", "NotificationsControl", "DatabaseCleanerControl", "HelpControl"
 		};
 
