@@ -110,14 +110,12 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                 {
                     case DbImplementation.MsAccess:
                     case DbImplementation.SqlServer:
+                    case DbImplementation.SQLite:
+                    case DbImplementation.SQLiteDriver:
                         parts[i] = "[" + parts[i] + "]";
                         break;
                     case DbImplementation.MySql:
                         parts[i] = "`" + parts[i] + "`";
-                        break;
-                    case DbImplementation.SQLite:
-                    case DbImplementation.SQLiteDriver:
-                        parts[i] = "\"" + parts[i] + "\"";
                         break;
                 }
             }

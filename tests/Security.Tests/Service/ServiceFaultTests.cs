@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Diagnostics;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using ObtaTia.FileAuditAPI;
@@ -52,6 +54,32 @@ namespace Security.Tests.Service
 					Assert.False(more, "the stream did not end");
 					Thread.Sleep(2000);
 					Assert.Equal(service.Port, remote.TcpPort);
+				}
+				finally
+				{
+					channel?.Abort();
+				}
+			}
+		});
+
+		[Fact]
+		public void AfterADirectReadFailedTheReportReadsTheEventsThatTheServiceStreams() => ServiceProcess.AsAClient(() =>
+		{
+			using (var service = new ServiceProcess())
+			{
+				IClientChannel channel = null;
+				try
+				{
+					FileAuditClient client = null;
+					FileAuditHelper.GetRemoteFileAudit(service.Host, service.Port, new FileAuditCallBack(), out channel, ref client);
+					var filter = new AccessEventFilter { FromDaysFromToday = 2 };
+					// Each step on a thread of its own, which no client call has left a transaction on (the direct read would enlist in it)
+					void Apart(ThreadStart step) { var thread = new Thread(step); thread.Start(); thread.Join(); }
+					// Without a licence the engine made no tables: the direct read fails, and the reads go to the service from then on
+					Apart(() => client.GetFilteredAccessEvents(filter, out bool _));
+					Apart(service.AddEvent);
+					DataTable rows = client.GetFilteredAccessEvents(filter, out bool limitReached);
+					Assert.Equal(ServiceProcess.EventFile, rows.Rows.Cast<DataRow>().Single()["FileName"]);
 				}
 				finally
 				{
