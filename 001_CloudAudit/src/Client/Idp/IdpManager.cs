@@ -315,6 +315,7 @@ namespace Cloud.Audit.Client.Idp
             // trigger register account event
             if (JwtToken != null)
             {
+                _doNeedRegistration = false;
                 OnRegisterAccount?.Invoke(this, new RegisterAccountArgs
                 {
                     Email = _accountEmail,
@@ -348,7 +349,8 @@ namespace Cloud.Audit.Client.Idp
                     await RefreshToken().ConfigureAwait(false);
 
                 // Registration runs on every call that reaches this point while the flag is set,
-                // even right after a refresh. The flag is only changed by InitInstance.
+                // even right after a refresh. The flag is set by InitInstance and cleared once a
+                // registration returns a token.
                 if (_doNeedRegistration)
                     await Register().ConfigureAwait(false);
 
