@@ -520,9 +520,8 @@ namespace ObtaTia.ConfigurationItems
                     }
                     else
                     {
-                        // This cast needs SelectedValue to be an int, which holds only when the
-                        // current text maps through IdValue.
-                        this.InternalSelectedValue = XmlDataHelper.ReadInt(myNode, "SelectedText", (int)this.SelectedValue);
+                        // A stored number is a position in IdValue; any other text is kept as it is.
+                        this.LoadIdValueText(XmlDataHelper.ReadString(myNode, "SelectedText", this.SelectedText));
                     }
                 }
             }
@@ -549,8 +548,21 @@ namespace ObtaTia.ConfigurationItems
                 }
                 else
                 {
-                    this.InternalSelectedValue = XmlDataHelper.ReadInt(xmlRptCfg, this.Name, (int)this.SelectedValue);
+                    this.LoadIdValueText(XmlDataHelper.ReadString(xmlRptCfg, this.Name, this.SelectedText));
                 }
+            }
+        }
+
+        private void LoadIdValueText(string text)
+        {
+            int id;
+            if (int.TryParse(text, out id))
+            {
+                this.InternalSelectedValue = id;
+            }
+            else
+            {
+                this.SelectedText = text;
             }
         }
 
@@ -743,68 +755,79 @@ namespace ObtaTia.ConfigurationItems
                 // after the reload.
                 string text = this.ComboBoxValue.Text;
                 int selectedIndex = this.ComboBoxValue.SelectedIndex;
-                DataTable dataTable = new QueryDataTable(DatabaseConfiguration, Query);
-                if (this.PostProcessData != null)
-                {
-                    this.PostProcessData(dataTable);
-                }
                 this.ComboBoxValue.Properties.BeginUpdate();
-                this.ComboBoxValue.Properties.Items.Clear();
-                // With internal values and exactly two columns, column 0 is shown and column 1 is
-                // remembered as its internal value. Duplicate display texts keep one item, and the
-                // last row's value wins.
-                if (UseInternalValue && dataTable.Columns.Count == 2)
+                try
                 {
-                    foreach (DataRow row in dataTable.Rows)
+                    DataTable dataTable = new QueryDataTable(DatabaseConfiguration, Query);
+                    if (this.PostProcessData != null)
                     {
-                        string k = (string)row[0];
-                        m_useInternalValueList[k] = (string)row[1];
-                        if (!ComboBoxValue.Properties.Items.Contains(k))
-                        {
-                            ComboBoxValue.Properties.Items.Add(k);
-                        }
+                        this.PostProcessData(dataTable);
                     }
-                }
-                else
-                {
-                    foreach (DataRow row in dataTable.Rows)
+                    this.ComboBoxValue.Properties.Items.Clear();
+                    // With internal values and exactly two columns, column 0 is shown and column 1 is
+                    // remembered as its internal value. Duplicate display texts keep one item, and the
+                    // last row's value wins.
+                    if (UseInternalValue && dataTable.Columns.Count == 2)
                     {
-                        // Without id mapping, items are the display column, optionally cut by the
-                        // substring rule, with duplicates dropped.
-                        if (this.m_idValue == null)
+                        foreach (DataRow row in dataTable.Rows)
                         {
-                            object obj = this.ComboBoxSubstringItems ? GetComboBoxSubstringItem(row[this.DisplayMember]) : row[this.DisplayMember];
-                            if (!this.ComboBoxValue.Properties.Items.Contains(obj))
+                            string k = (string)row[0];
+                            m_useInternalValueList[k] = (string)row[1];
+                            if (!ComboBoxValue.Properties.Items.Contains(k))
                             {
-                                this.ComboBoxValue.Properties.Items.Add(obj);
-                            }
-                        }
-                        else
-                        {
-                            object obj2 = row[this.DisplayMember];
-                            // With id mapping, the column holds an index into m_idValue. A string
-                            // that doesn't parse, or an index out of range, drops the row
-                            // silently. Other types add nothing.
-                            if (obj2 is string)
-                            {
-                                try
-                                {
-                                    this.ComboBoxValue.Properties.Items.Add(this.m_idValue[Convert.ToInt32(obj2)]);
-                                    continue;
-                                }
-                                catch
-                                {
-                                    continue;
-                                }
-                            }
-                            if (obj2 is int)
-                            {
-                                this.ComboBoxValue.Properties.Items.Add(this.m_idValue[(int)obj2]);
+                                ComboBoxValue.Properties.Items.Add(k);
                             }
                         }
                     }
+                    else
+                    {
+                        foreach (DataRow row in dataTable.Rows)
+                        {
+                            // Without id mapping, items are the display column, optionally cut by the
+                            // substring rule, with duplicates dropped.
+                            if (this.m_idValue == null)
+                            {
+                                object obj = this.ComboBoxSubstringItems ? GetComboBoxSubstringItem(row[this.DisplayMember]) : row[this.DisplayMember];
+                                if (!this.ComboBoxValue.Properties.Items.Contains(obj))
+                                {
+                                    this.ComboBoxValue.Properties.Items.Add(obj);
+                                }
+                            }
+                            else
+                            {
+                                object obj2 = row[this.DisplayMember];
+                                // With id mapping, the column holds an index into m_idValue. A string
+                                // that doesn't parse, or an index out of range, drops the row
+                                // silently. Other types add nothing.
+                                if (obj2 is string)
+                                {
+                                    try
+                                    {
+                                        this.ComboBoxValue.Properties.Items.Add(this.m_idValue[Convert.ToInt32(obj2)]);
+                                        continue;
+                                    }
+                                    catch
+                                    {
+                                        continue;
+                                    }
+                                }
+                                if (obj2 is int)
+                                {
+                                    this.ComboBoxValue.Properties.Items.Add(this.m_idValue[(int)obj2]);
+                                }
+                            }
+                        }
+                    }
                 }
-                this.ComboBoxValue.Properties.EndUpdate();
+                catch
+                {
+                    m_programChangeValue = false;
+                    throw;
+                }
+                finally
+                {
+                    this.ComboBoxValue.Properties.EndUpdate();
+                }
                 // The cache is only updated after a successful fill, so a failed query is retried
                 // on the next call.
                 m_databaseProvider = DatabaseConfiguration.DatabaseProvider;
