@@ -52,7 +52,7 @@ namespace ObtaTia.ConfigurationItems {
                     if (item.CheckState == CheckState.Checked) {
                         // Checked values are joined in list order, which is ascending because the
                         // list sorts itself.
-                        SqlGenerator.MergeWithSeparator(ref items, (string)item.Value, Separator.ToString());
+                        SqlGenerator.MergeWithSeparator(ref items, Convert.ToString(item.Value), Separator.ToString());
                     }
                 }
                 
