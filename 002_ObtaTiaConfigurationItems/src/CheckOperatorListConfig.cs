@@ -144,6 +144,37 @@ namespace ObtaTia.ConfigurationItems
 			set { m_ValueType = value; }
 		}
 
+		private bool SelectedTextParses()
+		{
+			try
+			{
+				switch (m_ValueType)
+				{
+					case TypeCode.Int32:
+						Convert.ToInt32(SelectedText);
+						break;
+					case TypeCode.Double:
+						Convert.ToDouble(SelectedText);
+						break;
+					case TypeCode.DateTime:
+						Convert.ToDateTime(SelectedText);
+						break;
+					case TypeCode.Int64:
+						Convert.ToInt64(SelectedText);
+						break;
+				}
+				return true;
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (OverflowException)
+			{
+				return false;
+			}
+		}
+
 		public override void LoadConfig(System.Xml.XmlNode xmlRptCfg)
 		{
 			base.LoadConfig(xmlRptCfg);
@@ -154,23 +185,28 @@ namespace ObtaTia.ConfigurationItems
 				return;
 			}
 
+			// Current text not valid for ValueType cannot serve as a typed default: it is kept when
+			// no value is stored, and a stored value is read in its stored format.
+			bool currentParses = SelectedTextParses();
+			if (!currentParses && string.IsNullOrEmpty(DocumentLibrary.XmlDataHelper.ReadString(myNode, "SelectedText", null)))
+				return;
+
 			switch (m_ValueType)
 			{
 				case TypeCode.Int32:
 					// The current value is passed as the default for a missing attribute.
-					// SelectedValue parses the current text first, so LoadConfig throws a
-					// FormatException if that text is not yet valid for ValueType, e.g. empty text
-					// with Int32.
-					SelectedText = DocumentLibrary.XmlDataHelper.ReadInt(myNode, "SelectedText", (int)SelectedValue).ToString();
+					// SelectedValue parses the current text first; text not yet valid for
+					// ValueType, e.g. empty text with Int32, is handled above.
+					SelectedText = DocumentLibrary.XmlDataHelper.ReadInt(myNode, "SelectedText", currentParses ? (int)SelectedValue : 0).ToString();
 					break;
 				case TypeCode.Double:
-					SelectedText = DocumentLibrary.XmlDataHelper.ReadDouble(myNode, "SelectedText", (double)SelectedValue).ToString();
+					SelectedText = DocumentLibrary.XmlDataHelper.ReadDouble(myNode, "SelectedText", currentParses ? (double)SelectedValue : 0).ToString();
 					break;
 				case TypeCode.DateTime:
-					SelectedText = DocumentLibrary.XmlDataHelper.ReadDateTime(myNode, "SelectedText", (DateTime)SelectedValue).ToString();
+					SelectedText = DocumentLibrary.XmlDataHelper.ReadDateTime(myNode, "SelectedText", currentParses ? (DateTime)SelectedValue : DateTime.MinValue).ToString();
 					break;
 				case TypeCode.Int64:
-					SelectedText = DocumentLibrary.XmlDataHelper.ReadLong(myNode, "SelectedText", (long)SelectedValue).ToString();
+					SelectedText = DocumentLibrary.XmlDataHelper.ReadLong(myNode, "SelectedText", currentParses ? (long)SelectedValue : 0).ToString();
 					break;
 				default:
 					SelectedText = DocumentLibrary.XmlDataHelper.ReadString(myNode, "SelectedText", SelectedText);
