@@ -43,6 +43,15 @@ namespace ObtaTia.ConfigurationItems
         ItemTimeEdit.Width = labelUnit.Left - ItemTimeEdit.Left - 10;
     }
 
+    /// <summary>
+    /// Returns the numeric time part at the index, or zero when it is missing or not numeric.
+    /// </summary>
+    private static int ParseTimePart(string[] split, int index)
+    {
+      int part;
+      return index < split.Length && int.TryParse(split[index], out part) ? part : 0;
+    }
+
     #region [Properties]
 
     /// <summary>
@@ -114,11 +123,11 @@ namespace ObtaTia.ConfigurationItems
     {
       get
       {
-        // Expects exactly three colon-separated numeric parts; text with fewer parts throws
-        // IndexOutOfRangeException and non-numeric parts throw FormatException.
+        // Reads up to three colon-separated numeric parts; missing or non-numeric parts count
+        // as zero.
         string[] split = this.ItemTimeEdit.Text.Split(':');
         // Hours may exceed 23 here, so 30:15:00 becomes 1 day, 6 hours, 15 minutes.
-        return new TimeSpan(Convert.ToInt32(split[0]), Convert.ToInt32(split[1]), Convert.ToInt32(split[2]));
+        return new TimeSpan(ParseTimePart(split, 0), ParseTimePart(split, 1), ParseTimePart(split, 2));
       }
       set
       {
