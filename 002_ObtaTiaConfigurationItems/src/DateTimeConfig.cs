@@ -87,7 +87,7 @@ namespace ObtaTia.ConfigurationItems
             var sec = XmlDataHelper.GetSection(xmlRptCfg, sectionName);
             int relativeDate = sec.ReadInt("RelativeDate", 0);
             this.RelativeDate = relativeDate;
-            Time = DateTime.Today + new TimeSpan(sec.ReadLong("/Time", 0));
+            Time = DateTime.Today + new TimeSpan(sec.ReadLong("Time", 0));
         }
 
         public override void LoadConfig(DocumentConfiguration configuration)
@@ -240,10 +240,10 @@ namespace ObtaTia.ConfigurationItems
                 _useForeColor = value;
                 if (value)
                 {
-                    // The text colour is taken from BorderColor, not ForeColor.
-                    dateEdit1.Properties.Appearance.ForeColor = BorderColor;
+                    // The text colour is taken from ForeColor.
+                    dateEdit1.Properties.Appearance.ForeColor = ForeColor;
                     dateEdit1.Properties.Appearance.Options.UseForeColor = true;
-                    timeEdit1.Properties.Appearance.ForeColor = BorderColor;
+                    timeEdit1.Properties.Appearance.ForeColor = ForeColor;
                     timeEdit1.Properties.Appearance.Options.UseForeColor = true;
                 }
                 else
