@@ -149,7 +149,7 @@ namespace ObtaTia.ConfigurationItems
         {
             // Overwrites the list in place, so the list object held by the configuration is
             // replaced by the current items. t must not be null. SaveConfig passes the stored
-            // value, so a missing or non-list property makes Clear throw.
+            // value, or a new list when the property is missing or not a list.
             t.Clear();
             // Each entry must be a ListBoxItem, or the cast throws. Only its Value is saved.
             foreach (DevExpress.XtraEditors.Controls.ListBoxItem item in Items)
@@ -160,6 +160,8 @@ namespace ObtaTia.ConfigurationItems
         public void SaveConfig(DocumentConfiguration configuration)
         {
             var propertyValue = configuration.GetPropertyValue(Name) as System.Collections.IList;
+            if (propertyValue == null)
+                propertyValue = new ArrayList();
             SaveItems(ref propertyValue);
             configuration.SetPropertyValue(Name, propertyValue);
         }
