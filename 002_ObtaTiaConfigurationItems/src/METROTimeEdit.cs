@@ -136,9 +136,8 @@ namespace ObtaTia.ConfigurationItems
             if (borderStyle == BorderStyles.Simple)
             {
                 var p = new Pen(BorderColor, 2);
-                // Draws over the clip rectangle, which may be only part of the control during a
-                // partial repaint.
-                e.Graphics.DrawRectangle(p, e.ClipRectangle);
+                // Draws around the edges of the editor, whatever part of it is being repainted.
+                e.Graphics.DrawRectangle(p, timeEdit.ClientRectangle);
             }
         }
 
