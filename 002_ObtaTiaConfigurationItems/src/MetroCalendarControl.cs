@@ -260,10 +260,10 @@ namespace ObtaTia.ConfigurationItems
         }
         DateTime StartOfLastWeek(DateTime date)
         {
-            // This goes back DayOfWeek + 6 days. For example, on a Wednesday (3) it goes back 9
-            // days, to the Monday of the previous week. The caller passes a date that is already
-            // at midnight.
-            return date.AddDays(-(int)date.DayOfWeek - 6);
+            // This goes back to the Monday of the previous week. For example, on a Wednesday (3)
+            // it goes back 9 days, and on a Sunday (0) it goes back 13 days. The caller passes a
+            // date that is already at midnight.
+            return date.AddDays(-(((int)date.DayOfWeek + 6) % 7 + 7));
         }
         void okButton_Click(object sender, EventArgs e)
         {
@@ -363,6 +363,7 @@ namespace ObtaTia.ConfigurationItems
             {
                 case PredefinedPeriod.Today:
                 case PredefinedPeriod.LastHour:
+                case PredefinedPeriod.Last24Hours:
                 case PredefinedPeriod.Last7Days:
                 case PredefinedPeriod.Last30Days:
                 case PredefinedPeriod.Week:
@@ -383,8 +384,7 @@ namespace ObtaTia.ConfigurationItems
                     endModeConfig.SelectedIndex = 1;
                     break;
 
-                // Last24Hours and CustomRange keep whatever modes are currently set.
-                case PredefinedPeriod.Last24Hours:
+                // CustomRange keeps whatever modes are currently set.
                 case PredefinedPeriod.CustomRange:
                 default:
                     break;
