@@ -246,6 +246,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             // 1 and the former node at 1 moves to 2.
             int idx = AccountsList.GetNodeIndex(node.PrevNode);
             AccountsList.SetNodeIndex(node, idx);
+            IsModified = true;
         }
 
         protected void DownAccount()
@@ -258,6 +259,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             }
             int idx = AccountsList.GetNodeIndex(selection.NextNode);
             AccountsList.SetNodeIndex(selection, idx);
+            IsModified = true;
         }
 
         protected override void Dispose(bool disposing)
