@@ -119,9 +119,9 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
     {
       get
       {
-        // Only index 1 (explicit "to" date) yields a value; every computed end mode returns null
-        // even though dateTimeEnd holds a computed date.
-        if (EndMode.SelectedIndex != 1)
+        // Index 0 means "to the last event", so no end date applies; every other end mode
+        // returns the shown end date.
+        if (EndMode.SelectedIndex == 0)
           return null;
         return dateTimeEnd.DateTime;
       }
