@@ -161,6 +161,8 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
             try
             {
                 long rows = 0;
+                if (cSQLDelete.Length == 0)
+                    return;
                 rows = QueryHelper.ExecuteNonQuery(connection, cSQLDelete);
                 TraceLog.TraceInformation(string.Format("{0} alerts have been deleted", rows));
             }
@@ -168,6 +170,10 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
             {
                 TraceLog.TraceError(string.Format("Delete alerts have failed. Exception: {0}", exc.ToString()));
                 throw exc;
+            }
+            finally
+            {
+                connection.Dispose();
             }
         }
         public void ProcessDeleteRows(IProgress eventCleanerFormBase)
