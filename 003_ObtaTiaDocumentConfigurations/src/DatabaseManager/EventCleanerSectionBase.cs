@@ -29,6 +29,7 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
         private String _timeInterval;
 
         private BackgroundWorker _worker;
+        private bool _readAgain;
 
         private System.ComponentModel.IContainer components;
         private CheckComboConfig cComboConfigurationType;
@@ -168,10 +169,18 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
                     // overwrites them.
                     ResetInformation();
                     // The handlers are attached for this run and detached again in
-                    // DisplayDatabaseInformation, so each run fires them once.
-                    _worker.DoWork += new DoWorkEventHandler(DoWork);
-                    _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DisplayDatabaseInformation);
-                    _worker.RunWorkerAsync();
+                    // DisplayDatabaseInformation, so each run fires them once. Settings that come
+                    // while a read runs are read once it completes.
+                    if (_worker.IsBusy)
+                    {
+                        _readAgain = true;
+                    }
+                    else
+                    {
+                        _worker.DoWork += new DoWorkEventHandler(DoWork);
+                        _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DisplayDatabaseInformation);
+                        _worker.RunWorkerAsync();
+                    }
                 }
             }
 
@@ -241,6 +250,15 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
             // handler.
             _worker.DoWork -= DoWork;
             _worker.RunWorkerCompleted -= DisplayDatabaseInformation;
+
+            if (_readAgain)
+            {
+                _readAgain = false;
+                _worker.DoWork += new DoWorkEventHandler(DoWork);
+                _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DisplayDatabaseInformation);
+                _worker.RunWorkerAsync();
+                return;
+            }
 
             PopulateInformation();
         }
