@@ -315,7 +315,10 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			if (valueBool.Enabled) {
 				// Here the value is argument {1}, because {0} carries the operator text, so only
 				// quoted spans holding {1} are encoded inline.
-				EncodeStringTemplate(ref template, valueBool.InternalValue, "{1}");
+				string inlineValue = valueBool.InternalValue;
+				if (inlineValue != null)
+					inlineValue = inlineValue.Replace("{", "{{").Replace("}", "}}");
+				EncodeStringTemplate(ref template, inlineValue, "{1}");
 				return String.Format(_Convert.NeutralProvider, template,
 					valueBool.TextOperator, EncodeString(valueBool.InternalValue), (!String.IsNullOrEmpty(param)) ? param.Replace("'", "''") : null);
 			}
