@@ -449,9 +449,9 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
             {
                 if (BeginLimit == 1)
                 {
-                 // Both bounds are strict, so an event exactly at the boundary instant is
-                 // excluded.
-                 return LowerTimeField + " > " + GetSqlTime(DateTimeBegin);   
+                 // The lower bound is inclusive and the upper bound strict, so an event exactly
+                 // at the boundary instant belongs to the later period.
+                 return LowerTimeField + " >= " + GetSqlTime(DateTimeBegin);   
                 }
                 return string.Empty;
             }
