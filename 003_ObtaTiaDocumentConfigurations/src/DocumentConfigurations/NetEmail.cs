@@ -26,13 +26,14 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 		{
 			get { return _to; }
 
-			// Each set appends to the message's To list and never clears it, so setting the
-			// property twice sends to both sets of recipients. A null value throws before anything
+			// Each set clears the message's To list before adding, so only the latest recipients
+			// receive the mail. A null value throws before anything
 			// is added.
 			set
 			{
 				_to = Array.Empty<EmailAddress>();
 				_to = value.ToArray();
+				_smtpMessage.To.Clear();
 
 				foreach (var item in _to)
 				{
@@ -49,6 +50,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			{
 				_cc = Array.Empty<EmailAddress>();
 				_cc = value.ToArray();
+				_smtpMessage.CC.Clear();
 
 				foreach (var item in _cc)
 				{
@@ -65,6 +67,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			{
 				_bcc = Array.Empty<EmailAddress>();
 				_bcc = value.ToArray();
+				_smtpMessage.Bcc.Clear();
 
 				foreach (var item in _bcc)
 				{
