@@ -252,6 +252,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 		private string _smtpServer;
 		private string _redirectUri;
 		private string _scope;
+		private string _state;
 		/// <summary>
 		/// Instance flag that keeps the failure event from firing again until the token recovers.
 		/// Unlike IsRefreshTokenFail, it is not cleared by SetToken.
@@ -287,6 +288,9 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			var scope = (HttpUtility.ParseQueryString((new Uri(authUrl)).Query)).Get("scope");
 			Scope = scope != null ? scope : string.Empty;
 
+			var state = (HttpUtility.ParseQueryString((new Uri(authUrl)).Query)).Get("state");
+			_state = state != null ? state : string.Empty;
+
 			return authUrl;
 		}
 
@@ -314,6 +318,13 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 				string errorDescriptionParam = string.IsNullOrWhiteSpace(errorDescription) ? string.Empty : ", " + errorDescription;
 				TraceLog.TraceError("Invalid redirect uri: " + error + errorDescriptionParam);
 				throw new HttpException(Resources.OAuth2_InvalidRedirectUri + ": " + error + errorDescriptionParam);
+			}
+
+			var returnedState = (HttpUtility.ParseQueryString(redirectUri.Query)).Get("state");
+			if (!string.IsNullOrEmpty(_state) && returnedState != _state)
+			{
+				TraceLog.TraceError("Invalid redirect uri: state does not match");
+				throw new HttpException(Resources.OAuth2_InvalidRedirectUri + ": state");
 			}
 
 			var authorizationCode = (HttpUtility.ParseQueryString(redirectUri.Query)).Get("code");
@@ -394,8 +405,8 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 		/// </summary>
 		private void SetDefaultOAuth2Info()
 		{
-			// A fresh random state is made on every call, but it is neither stored nor checked
-			// against the redirect.
+			// A fresh random state is made on every call; GetAuthorizationUrl keeps the one sent
+			// and the redirect is checked against it.
 			var state = CreateState();
 
 			if (string.IsNullOrWhiteSpace(AuthorizationEndpoint))
