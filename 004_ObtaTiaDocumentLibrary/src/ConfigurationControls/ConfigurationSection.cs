@@ -441,8 +441,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
 		protected bool _Loading;
 
 		/// <summary>
-		/// Like IsReady, greyed forces true; a change raises the ready notice rather than the
-		/// modified notice.
+		/// Like IsReady, greyed forces true; a change raises the modified notice.
 		/// </summary>
 		public bool IsModified
 			{
@@ -457,7 +456,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
 					_IsModified = value;
 					if (!m_Grayed)
 						{
-						SendReadyNotification();
+						SendModifiedNotification();
 						}
 					}
 				}
