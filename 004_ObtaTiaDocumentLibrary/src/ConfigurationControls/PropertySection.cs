@@ -186,7 +186,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
                     {
                         case "TextEdit":
                             // "?" means mixed, and each object keeps its own value.
-                            if (((TextEdit)component1).Text.Equals("?"))
+                            if (((TextEdit)component1).Text.Equals("?") || !((TextEdit)component1).Enabled)
                             {
                                 continue;
                             }
@@ -209,6 +209,11 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
                             propertyInfo.SetValue(propertyObject, ((CheckEdit)component1).Checked, null);
                             break;
                         case "ComboBoxEdit":
+                            if (!((ComboBoxEdit)component1).Enabled)
+                            {
+                                continue;
+                            }
+
                             if (propertyInfo.PropertyType == typeof(bool)) 
                             {
                                 propertyInfo.SetValue(propertyObject, Convert.ToBoolean(((ComboBoxEdit)component1).SelectedIndex), null);
