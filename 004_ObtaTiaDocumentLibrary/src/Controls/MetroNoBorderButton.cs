@@ -174,9 +174,8 @@ namespace ObtaTia.DocumentLibrary.Controls
         }
 
         /// <summary>
-        /// The view info is created with the border flag as it stands at that moment; SetColors
-        /// runs on every WithBorder change but only recolours, so switching the painter relies on
-        /// the base control rebuilding its view info.
+        /// The view info is created with the border flag as it stands at that moment; the painter
+        /// is chosen from the owner's current WithBorder value, so a later change also switches it.
         /// </summary>
         protected override BaseStyleControlViewInfo CreateViewInfo()
         {
@@ -207,6 +206,7 @@ namespace ObtaTia.DocumentLibrary.Controls
     public class MetroNoBorderButtonViewInfo : SimpleButtonViewInfo
     {
         private bool fWithBorder;
+        private MetroNoBorderButton fOwner;
 
         /// <summary>
         /// A button's ViewInfo class used to determine different functionalities of a button.
@@ -214,14 +214,14 @@ namespace ObtaTia.DocumentLibrary.Controls
         public MetroNoBorderButtonViewInfo(MetroNoBorderButton owner, bool withBorder) : base(owner)
         {
             fWithBorder = withBorder;
+            fOwner = owner;
         }
 
         protected override EditorButtonPainter GetButtonPainter()
         {
-            // The painter is chosen from the flag captured in the constructor, so a view info
-            // built while WithBorder was true keeps drawing the bordered look until a new view
-            // info is created.
-            if (fWithBorder)
+            // The painter is chosen from the owner's current flag, falling back to the flag
+            // captured in the constructor when there is no owner.
+            if (fOwner != null ? fOwner.WithBorder : fWithBorder)
             {
                 return new MetroNoBorderEditorButtonPainter(new MetroBorderButtonObjectPainter());
             }
