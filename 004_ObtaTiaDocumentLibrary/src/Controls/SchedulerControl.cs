@@ -204,11 +204,12 @@ namespace ObtaTia.DocumentLibrary.Controls
 			ScheduledTask scheduledTask = CreateConfiguration(taskName);
 
 			//Add new row to the list
-			treeListScheduledtasks.AppendNode(new object[] { taskName,
+			TreeListNode node = treeListScheduledtasks.AppendNode(new object[] { taskName,
 				FormatDateTime(scheduledTask.NextRunTime),
 				FormatDateTime(scheduledTask.MostRecentRunTime),
 				scheduledTask.Status,
 				scheduledTask.ExitCode }, -1);
+			node.Tag = taskName;
 		}
 
 		//--------------------------------------------------------------------------------
