@@ -177,7 +177,7 @@ namespace ObtaTia.DocumentLibrary.Controls
 
         private void _FindAttachedTreeviewNodeAndSetFocus()
         {
-            if (treeListActions.Selection.Count == 0)
+            if (treeListActions.Selection.Count == 0 || TreeviewNode == null)
                 return;
             string nodeKey = treeListActions.Selection[0].GetDisplayText("Key");
             TreeviewNode.TreeList.SetFocusedNode(TreeviewNode.TreeList.FindNodeByFieldValue("Key", _GetTreeKey(nodeKey)));
@@ -314,6 +314,7 @@ namespace ObtaTia.DocumentLibrary.Controls
             string disp = Properties.Resources.Notification;
             XmlDataHelper.WriteString(existingxml1, "DisplayName", disp);
             _Scheduler.SetTaskConfig(_TaskName, xmlDocument.OuterXml);
+            _ActionSequence = new ActionSequence(_Scheduler, _TaskName);
 
             TreeListNode parentTreeNode = null;
             if (_TreeViewNode != null)
@@ -341,6 +342,7 @@ namespace ObtaTia.DocumentLibrary.Controls
         private void _RenameAction(string configKey, string name)
         {
             _Scheduler.SetTaskActionDisplayName(_TaskCaption, configKey, name);
+            _ActionSequence = new ActionSequence(_Scheduler, _TaskName);
             DocumentTreeHelper.RenameNode(_GetTreeKey(configKey), name);
         }
 
@@ -377,11 +379,13 @@ namespace ObtaTia.DocumentLibrary.Controls
         }
 
         /// <summary>
-        /// Expects at least one selected row. It is reached from the Rename action, which is
+        /// Acts on the first selected row and does nothing when none is selected. It is reached from the Rename action, which is
         /// offered only when exactly one row is selected.
         /// </summary>
         private void _OpenEditor()
         {
+            if (treeListActions.Selection.Count == 0)
+                return;
             TreeListNode node = treeListActions.Selection[0];
             _OpenEditor(node);
         }
