@@ -98,9 +98,13 @@ namespace ObtaTia.DocumentLibrary {
 		/// Compare two database connectionsettings and return whether they are equal
 		/// </summary>
 		public override bool Equals(object obj) {
-		    // The cast throws for null or for objects of another type, and a null connectionString
-		    // or databaseProvider throws as well.
-		    bool result = connectionString.Equals(((DatabaseConnectionSettings)obj).ConnectionString) && databaseProvider.Equals(((DatabaseConnectionSettings)obj).DatabaseProvider);
+		    // Null or objects of another type are never equal; null connectionString or
+		    // databaseProvider values are compared as values.
+		    var other = obj as DatabaseConnectionSettings;
+		    if (other == null) {
+		        return false;
+		    }
+		    bool result = string.Equals(connectionString, other.ConnectionString) && string.Equals(databaseProvider, other.DatabaseProvider);
 		    // Passwords are compared only when both sides have one, so a blank password matches
 		    // any password.
 		    if (!string.IsNullOrWhiteSpace(this.Password) && !string.IsNullOrWhiteSpace(((DatabaseConnectionSettings)obj).Password)) {
@@ -111,9 +115,11 @@ namespace ObtaTia.DocumentLibrary {
 		}
 
 		public override int GetHashCode() {
-			// Uses the reference-based hash, so two settings that Equals treats as equal can still
-			// have different hash codes in hashed collections.
-			return base.GetHashCode();
+			// Based on the connection string and provider only, since Equals may treat differing
+			// passwords as equal.
+			unchecked {
+				return ((connectionString ?? string.Empty).GetHashCode() * 397) ^ (databaseProvider ?? string.Empty).GetHashCode();
+			}
 		}
         /// <summary>
         /// Return the databaseconnectionEx using the connectionstring,provider and password
@@ -131,9 +137,8 @@ namespace ObtaTia.DocumentLibrary {
 		/// Return an instance of the database provider
 		/// </summary>
 		public System.Data.Common.DbConnection GetConnection() {
-			// Trim throws if either field is null; empty or whitespace-only values raise the
-			// user-facing error instead.
-			if (string.IsNullOrEmpty(this.databaseProvider.Trim()) || string.IsNullOrEmpty(this.connectionString.Trim())) {
+			// Null, empty or whitespace-only values raise the user-facing error.
+			if (string.IsNullOrWhiteSpace(this.databaseProvider) || string.IsNullOrWhiteSpace(this.connectionString)) {
 				throw new UserException(Properties.Resources.DatabaseNotDefined);
 			}
 
