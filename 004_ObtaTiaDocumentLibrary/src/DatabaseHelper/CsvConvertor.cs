@@ -55,9 +55,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
 							{
 								dataText = dataValue.ToString();
 							}
-							if (dataText.Contains(listSeparator))
+							if (dataText.Contains(listSeparator) || dataText.Contains("\"") || dataText.Contains("\n") || dataText.Contains("\r"))
 							{
-								dataText = $"\"{dataText}\"";
+								dataText = $"\"{dataText.Replace("\"", "\"\"")}\"";
 							}
 						}
 						stringBuilder.Append(dataText + listSeparator);
