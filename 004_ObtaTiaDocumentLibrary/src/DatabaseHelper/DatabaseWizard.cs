@@ -143,7 +143,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                                     ConnectionString = dbSQLServerForm.ConnectionString;
                                 }
                                 Password = dbSQLServerForm.Password;
-                                ProviderType = ProviderTypeEnumeration.SqlClient;
+                                ProviderType = personalizedSql;
                             }
                             break;
                         }
