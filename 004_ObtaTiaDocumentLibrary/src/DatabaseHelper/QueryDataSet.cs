@@ -426,7 +426,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                 string s = string.Format("[{0}, {1}[", i * barSize + min, (i + 1) * barSize + min);
                 // Every interval goes into QueryStats2, including empty ones. QueryStats only gets
                 // the intervals that contain rows.
-                object[] row = new object[] { domain, s, counters[i], (double)counters[i] / (to - from + 1) };
+                object[] row = _bStatGroupWithDomain
+                    ? new object[] { domain, DBNull.Value, s, counters[i], (double)counters[i] / (to - from + 1) }
+                    : new object[] { domain, s, counters[i], (double)counters[i] / (to - from + 1) };
                 _StatsTable2.Rows.Add(row);
                 if (counters[i] > 0)
                 {
@@ -444,6 +446,18 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
             if (o is int)
             {
                 return (int)o;
+            }
+            if (o is long)
+            {
+                return (long)o;
+            }
+            if (o is decimal)
+            {
+                return (double)(decimal)o;
+            }
+            if (o is float)
+            {
+                return (float)o;
             }
             return 0;
         }
@@ -648,6 +662,12 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                             // Create an empty query result table when the fill fails
                             adapter.FillError += Adapter_FillError;
 
+                            // Drop the tables of a previous run before filling again
+                            if (_QueryTable != null)
+                            {
+                                Tables.Clear();
+                            }
+
                             // Fill the query result table
                             adapter.Fill(this, "QueryResult");
 
@@ -724,14 +744,14 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                         dt.TableName = "QueryStats3";
                         break;
                 }
-                // In stats-only mode the raw result is dropped after the stats are computed. The
-                // column layout below then reads from the table it still holds a reference to.
+                // In stats-only mode the raw result is dropped after the stats are computed, so no
+                // column layout is built below.
                 if (_bStatOnly)
                 {
                     Tables.Remove("QueryResult");
                 }
             }
-            if (_Columns > 1 && !string.IsNullOrEmpty(_ColumnField) && _QueryTable.Rows.Count != 0)
+            if (_Columns > 1 && !string.IsNullOrEmpty(_ColumnField) && _QueryTable.Rows.Count != 0 && Tables.Contains("QueryResult"))
             {
                 BuildColumnsTable();
             }
