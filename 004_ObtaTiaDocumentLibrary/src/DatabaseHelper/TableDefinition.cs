@@ -119,13 +119,13 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
 			MergeableString partialPK = new MergeableString();
 			foreach (FieldDefinition fieldDef in _Fields)
       {
-				// Fields newer than the requested version are left out of the column list, but
-				// they still count toward the composite key.
+				// Fields newer than the requested version are left out of the column list and
+				// the composite key.
 				if (fieldDef.Version <= version)
 				{
 					definition.MergeWithSeparator(fieldDef.GetCreateTableItem(dbImplementation), ",\n");
 				}
-        if (fieldDef.Constraint == FieldConstraint.PartialPrimaryKey)
+        if (fieldDef.Version <= version && fieldDef.Constraint == FieldConstraint.PartialPrimaryKey)
           partialPK.MergeWithComa(fieldDef.FieldName);
 			}
       // Multiple key columns become one composite PRIMARY KEY constraint. The constraint is named
@@ -456,7 +456,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
       {
         if (version == 0 || fieldDef.Version <= version)
         {
-          if (fieldDef.Constraint != FieldConstraint.AutoNumber)
+          if (fieldDef.Constraint != FieldConstraint.AutoNumber && typeCommand != TypeCommand.Delete)
           {
             command.Parameters.Add(fieldDef.CreateParameter(command));
           }
@@ -473,9 +473,9 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
           dataAdapter.DeleteCommand = command;
           break;
         case TypeCommand.Update:
-          // The update WHERE uses key columns only, but every non-nullable column gets an "Old"
-          // parameter. Positional providers therefore receive extra parameters.
-          DeletePrepareWhere(ref command);
+          // The update WHERE uses key columns only, and only those columns get an "Old"
+          // parameter.
+          UpdatePrepareWhere(ref command);
           dataAdapter.UpdateCommand = command;
           break;
       }
@@ -491,10 +491,24 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
     {
       foreach (FieldDefinition fieldDef in _Fields)
       {
-        if (fieldDef.Constraint != FieldConstraint.Nullable)
+        if (fieldDef.Constraint != FieldConstraint.Nullable && fieldDef.Constraint != FieldConstraint.AutoNumber)
         {
           // The "Old" parameter is bound to the original row value, so a key changed in memory
           // still finds its stored row.
+          FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", FieldType.VarChar);
+          int paramIndex = command.Parameters.Add(paramOld.CreateParameter(command));
+          command.Parameters[paramIndex].SourceColumn = fieldDef.FieldName;
+          command.Parameters[paramIndex].SourceVersion = DataRowVersion.Original;
+        }
+      }
+    }
+
+    private void UpdatePrepareWhere(ref DbCommand command)
+    {
+      foreach (FieldDefinition fieldDef in _Fields)
+      {
+        if (fieldDef.Constraint == FieldConstraint.PrimaryKey || fieldDef.Constraint == FieldConstraint.PartialPrimaryKey)
+        {
           FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", FieldType.VarChar);
           int paramIndex = command.Parameters.Add(paramOld.CreateParameter(command));
           command.Parameters[paramIndex].SourceColumn = fieldDef.FieldName;
