@@ -50,7 +50,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
             {
                 // Description is likewise a resource key. The short constructor passes null for
                 // it, which ResourceManager.GetString rejects.
-                return resources.GetString(base.Description);
+                return base.Description == null ? null : resources.GetString(base.Description);
             }
             set
             {
