@@ -485,9 +485,9 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
             // sees the reduced layout.
             HideSections();            
             int iPage = 0;
-            // The search is keyed on PropertyForm and the internal name, so an already open sheet
-            // is brought forward instead of a second copy being opened.
-            DocumentForm docForm = MdiHelper.SearchEquivalentDocument(typeof(PropertyForm), InternalName, ref iPage);
+            // The search is keyed on the configuration's own form type and the internal name, so
+            // an already open sheet is brought forward instead of a second copy being opened.
+            DocumentForm docForm = MdiHelper.SearchEquivalentDocument(GetDocumentFormType(), InternalName, ref iPage);
             if (docForm == null)
             {
                 // GetDocumentForm may return null when no form type is given, and this path does
