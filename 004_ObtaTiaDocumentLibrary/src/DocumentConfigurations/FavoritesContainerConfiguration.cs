@@ -200,6 +200,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
 			{
 				Global.UserApplicationKey.CreateSubKey("Favorites").SetValue(favoriteApplicationKey, dialog.FolderPath);
 				favoritesFolder = dialog.FolderPath;
+				favorites.Clear();
 				TreeListNode treeList = this.TreeViewNode;
 				if (treeList != null)
 				{
