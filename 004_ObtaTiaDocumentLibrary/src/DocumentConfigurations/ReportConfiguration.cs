@@ -85,13 +85,16 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
 		}
 
 		/// <summary>
-		/// Unlike the report overload, this one keeps any existing file and has no .CSV case, so a
-		/// .csv target in raw-data mode produces no file.
+		/// Unlike the report overload, this one keeps any existing file.
 		/// </summary>
 		private static void SaveToFile(GridControl e, string f)
 		{
 			switch (Path.GetExtension(f).ToUpper())
 			{
+				case ".CSV":
+					e.ExportToCsv(f);
+					break;
+
 				case ".PDF":
 					e.ExportToPdf(f);
 					break;
