@@ -201,6 +201,8 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         {
             // A DataSet result must contain a table named "QueryResult". Any other result object
             // is kept for BindingListItems to wrap.
+            _tableToEdit = null;
+            _GenericDataSource = null;
             var docResult = m_DocConfig.GetGenericDocument();
 
             if (docResult != null)
@@ -408,6 +410,11 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         /// </summary>
         private void OnRefresh()
         {
+            if (_tableToEdit != null)
+            {
+                PreAfterShow();
+                return;
+            }
             _BindingList = BindingListItems(true);
             DataGridEditControl.DataSource = _BindingList;
             gridViewEdit.RefreshData();
@@ -793,7 +800,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
                     SqlGenerator.MergeWithSeparator(ref macAddressRegEx, string.Format("{0:X2}", value), "-");
                 }
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 macAddressRegEx = macAddress;
                 return false;
