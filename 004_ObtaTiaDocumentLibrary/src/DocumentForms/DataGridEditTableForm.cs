@@ -187,13 +187,14 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
             // This runs on the worker thread started by Start, so it only fills fields and never
             // touches controls. OnCompleted does all grid work afterwards.
             var result = m_DocConfig.GetGenericDocument();
+            _QueryTable = null;
             if (result != null)
             {
                 _DataSet = result as DataSet;
                 if (_DataSet != null)
                 {
                     // Only the table named "QueryResult" is bound. If the result is not a DataSet,
-                    // or the table is missing, _QueryTable stays as it was, which can be null.
+                    // or the table is missing, _QueryTable stays null.
                     _QueryTable = _DataSet.Tables["QueryResult"];
                 }
             }
@@ -448,12 +449,11 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
                         DeleteSelectedRow(sender);
                         v.DeleteSelectedRows();
                         _IsModified = true;
-                        e.Handled = true;
                     }
-                    // CloseEditor runs whether or not the user confirmed the delete. Without
-                    // e.Handled set, a declined delete leaves the navigator's own Remove handling
-                    // to run.
+                    // CloseEditor runs whether or not the user confirmed the delete. The event is
+                    // always marked handled, so the navigator's own Remove handling never runs.
                     v.CloseEditor();
+                    e.Handled = true;
                     break;
                 case NavigatorButtonType.Edit:
                     v.ShowEditor();
@@ -590,6 +590,8 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
                 // Add the new rows
                 foreach (DataRow dr in _QueryTable.Select(null, null, DataViewRowState.Added))
                     _TableDefinition.InsertRow(dbCon, dr.ItemArray);
+
+                _QueryTable.AcceptChanges();
             }
         }
 
