@@ -217,6 +217,9 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
             // Nothing was produced, so the grid keeps the empty data source set in QueryDataStart.
             if (resultTable == null && result == null)
             {
+                Text = FormTitle;
+                barButtonItemRefresh.Enabled = true;
+                barButtonMenuItemRefresh.Enabled = true;
                 return;
             }
 
@@ -846,19 +849,20 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         private bool SearchValueDataRow(int rowHandle, int columnHandle, DataRow row)
         {
             bool foundValue = false;
+            string cellText = Convert.ToString(gridView1.GetRowCellValue(rowHandle, gridView1.Columns[columnHandle]));
 
             // Match Case requires the whole cell text to equal the search text. Otherwise any
             // case-insensitive substring matches, using upper-casing in the current culture.
             if (checkMatchCase.Checked)
             {
-                if (row.ItemArray[columnHandle].ToString().Equals(Find.Text))
+                if (cellText.Equals(Find.Text))
                 {
                     foundValue = true;
                 }
             }
             else
             {
-                if (row.ItemArray[columnHandle].ToString().ToUpper().Contains(Find.Text.ToUpper()))
+                if (cellText.ToUpper().Contains(Find.Text.ToUpper()))
                 {
                     foundValue = true;
                 }
