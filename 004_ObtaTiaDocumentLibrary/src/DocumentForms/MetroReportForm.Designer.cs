@@ -262,7 +262,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 			this.metroButtonZoomOut.ColorPressed = System.Drawing.Color.Empty;
 			this.metroButtonZoomOut.ImageDisabled = global::ObtaTia.DocumentLibrary.Properties.Resources.Buttons_MinusDisabled;
 			this.metroButtonZoomOut.ImageHover = global::ObtaTia.DocumentLibrary.Properties.Resources.Buttons_MinusHover;
-			this.metroButtonZoomOut.ImageNormal = global::ObtaTia.DocumentLibrary.Properties.Resources.Buttons_SkipNormal;
+			this.metroButtonZoomOut.ImageNormal = global::ObtaTia.DocumentLibrary.Properties.Resources.Buttons_MinusNormal;
 			this.metroButtonZoomOut.ImagePressed = global::ObtaTia.DocumentLibrary.Properties.Resources.Buttons_MinusPressed;
 			this.metroButtonZoomOut.Location = new System.Drawing.Point(352, 5);
 			this.metroButtonZoomOut.Margin = new System.Windows.Forms.Padding(0, 5, 0, 0);
