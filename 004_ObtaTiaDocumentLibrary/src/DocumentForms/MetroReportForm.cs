@@ -519,10 +519,12 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 		private void comboBoxEditZoom_EditValueChanged(object sender, EventArgs e)
 		{
 			string newValue = comboBoxEditZoom.EditValue.ToString();
-			// The '%' becomes a space and Convert.ToInt32 accepts the surrounding whitespace, so
-			// "150 %" gives 150 / 100F = 1.5. A typed value that is not a whole number makes the
-			// conversion throw.
-			Zoom = Convert.ToInt32(newValue.Replace('%', ' ')) / 100F;
+			// The '%' becomes a space and int.TryParse accepts the surrounding whitespace, so
+			// "150 %" gives 150 / 100F = 1.5. A typed value that is not a whole number is
+			// ignored.
+			int zoomPercent;
+			if (int.TryParse(newValue.Replace('%', ' '), out zoomPercent))
+				Zoom = zoomPercent / 100F;
 		}
 
 		private void metroButtonState(object sender, EventArgs e)
