@@ -279,7 +279,7 @@ namespace ObtaTia.DocumentLibrary.Forms
 
         private void treeListComputers_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Space)
+            if (e.KeyData == Keys.Space && this.treeListComputers.FocusedNode != null)
             {
                 ChangeNodeChecking(this.treeListComputers.FocusedNode);
             }
