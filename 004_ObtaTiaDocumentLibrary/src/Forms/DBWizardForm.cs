@@ -55,7 +55,7 @@ namespace ObtaTia.DocumentLibrary.Forms
 
         public int InitialWizardProvider { get => _initialWizardProvider; set => _initialWizardProvider = value; }
 
-        public int WizardProvider => checkedListBoxControlSelect.SelectedIndex;
+        public int WizardProvider => GetCheckedIndex();
 
         public PersonalizedModeEnum PersonalizedMode
         {
@@ -114,6 +114,16 @@ namespace ObtaTia.DocumentLibrary.Forms
             return true;
         }
 
+        private int GetCheckedIndex()
+        {
+            for (int i = 0; i < checkedListBoxControlSelect.Items.Count; i++)
+            {
+                if (checkedListBoxControlSelect.Items[i].CheckState == CheckState.Checked)
+                    return i;
+            }
+            return checkedListBoxControlSelect.SelectedIndex;
+        }
+
         private bool IsMySqlDriverInstalled()
         {
             var factory = DbProviderFactories.GetFactoryClasses();
@@ -153,9 +163,9 @@ namespace ObtaTia.DocumentLibrary.Forms
         {
             base.SaveConfig(nodeConfiguration);
 
-            // Saves the selected index, not the checked one; LoadConfig sets both to the same
-            // item.
-            XmlDataHelper.WriteInt(GetCreateMyNode(nodeConfiguration), "GroupBase", checkedListBoxControlSelect.SelectedIndex);
+            // Saves the checked index (the selected one when nothing is checked); LoadConfig
+            // selects and checks the same item.
+            XmlDataHelper.WriteInt(GetCreateMyNode(nodeConfiguration), "GroupBase", GetCheckedIndex());
         }
 
         #endregion
