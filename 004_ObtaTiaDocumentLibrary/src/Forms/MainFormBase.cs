@@ -933,8 +933,12 @@ namespace ObtaTia.DocumentLibrary.Forms
         {
             var configDocument = new XmlDocument();
             configDocument.Load(fileName);
-            // A file without a "Configuration" root makes SelectSingleNode return null here.
-            var ConfigKey = configDocument.SelectSingleNode("Configuration").ReadString("SelectedDocument", null);
+            // A file without a "Configuration" root makes SelectSingleNode return null here, and
+            // such a file is ignored.
+            var configNode = configDocument.SelectSingleNode("Configuration");
+            if (configNode == null)
+                return;
+            var ConfigKey = configNode.ReadString("SelectedDocument", null);
             DocumentTreeHelper.SelectListNode(ConfigurationTree, ConfigKey);
             _ConfigForm.LoadSections(configDocument, true);
         }
