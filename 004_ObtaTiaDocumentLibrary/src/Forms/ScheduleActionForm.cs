@@ -58,6 +58,7 @@ namespace ObtaTia.DocumentLibrary.Forms
       if ( existingTasks.Count == 0 )
       {
         checkEditExisting.Checked = false;
+        checkEditAddNew.Checked = true;
         checkEditExisting.Enabled = false;
         checkEditAddNew.Enabled = false;
         comboBoxEditExistingTask.Enabled = false;
@@ -65,6 +66,7 @@ namespace ObtaTia.DocumentLibrary.Forms
       else
       {
         checkEditExisting.Checked = true;
+        SetActionButtonsEnabledStatus();
       }
     }
 
