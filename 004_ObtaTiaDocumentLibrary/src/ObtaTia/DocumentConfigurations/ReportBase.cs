@@ -612,7 +612,7 @@ namespace ObtaTia.DocumentConfigurations
         /// </summary>
         public virtual void GetBookmarkTree(XRTableCell xrTableCell, String columnName, XRControl bookmarkParentControl, String columnNameParent)
         {
-            var columnValue = (String)GetCurrentColumnValue(columnName);
+            var columnValue = GetCurrentColumnString(columnName);
             // Rows with no value in the column get no bookmark change.
             if (String.IsNullOrEmpty(columnValue))
                 return;
@@ -625,7 +625,7 @@ namespace ObtaTia.DocumentConfigurations
                     bookmarkParentControl.DataBindings[0].DataMember.LastIndexOf('.') + 1);
             }
 
-            var parentColumnValue = (string)GetCurrentColumnValue(columnNameParent);
+            var parentColumnValue = GetCurrentColumnString(columnNameParent);
             // The key joins parent and child values, so the same child value under different
             // parents is bookmarked once under each parent.
             var columnKey = parentColumnValue + "\\" + columnValue;
