@@ -159,7 +159,7 @@ namespace ObtaTia.DocumentLibrary
                     GetLanguageHeaderByArrayStringHeader(strHeaderText);
                 }
                 newDocumentConfiguration =
-                        new CustomConfiguration(gridControls, chartControls, documentConfiguration, IsWithIdeographic: isWithIdeographic);
+                        new CustomConfiguration(gridControls, chartControls, documentConfiguration, landscape: printConfigForm.Landscape, margins: printConfigForm.Margins, IsWithIdeographic: isWithIdeographic);
                 // A missing target form is created once and reused by later calls.
                 if (!showInDocumentForm)
                 {
