@@ -65,7 +65,8 @@ namespace ObtaTia.DocumentLibrary.Reports
                     AddReportChart(kvp.Key, kvp.Value);
                     // Each chart stream is closed right after its chart is loaded, so the caller
                     // must not reuse these streams once the constructor returns.
-                    kvp.Value.Close();
+                    if (kvp.Value != null)
+                        kvp.Value.Close();
                 }
             }
 
@@ -242,16 +243,21 @@ namespace ObtaTia.DocumentLibrary.Reports
 
             if (view.OptionsView.ShowColumnHeaders)
             {
-                // GroupH3 returns null when the view has no visible columns, and a null is then
+                // GroupH3 returns null when the view has no visible columns, and a null is not
                 // added to the band collection.
-                bnd.Bands.Add(GroupH3(parent, view, iPosition));
+                ReportHeaderBand hBnd = GroupH3(parent, view, iPosition);
+                if (hBnd != null)
+                    bnd.Bands.Add(hBnd);
             }
             // MainDetail also returns null when there are no visible columns.
             DetailBand dtl = MainDetail(parent, view, fieldName, iPosition);
 
-            dtl.BackColor = ColorTranslator.FromHtml(ColorHelper.TextPrimaryOnBrand);
+            if (dtl != null)
+            {
+                dtl.BackColor = ColorTranslator.FromHtml(ColorHelper.TextPrimaryOnBrand);
 
-            bnd.Bands.Add(dtl);
+                bnd.Bands.Add(dtl);
+            }
             bnd.Bands.Add(ReportFooter1(iPosition));
 
             return bnd;
@@ -627,6 +633,8 @@ namespace ObtaTia.DocumentLibrary.Reports
                 // The check box is made 2 less than the cell height so it stays within the cell
                 // border.
                 xRCheckBox.HeightF = cell.HeightF - 2;
+                xRCheckBox.DataBindings.Clear();
+                xRCheckBox.DataBindings.AddRange(new XRBinding[] { new XRBinding("Checked", parent.DataSource, fieldName + "." + col.FieldName) });
                 cell.Controls.Add(xRCheckBox);
             }
 
@@ -653,11 +661,13 @@ namespace ObtaTia.DocumentLibrary.Reports
             xrBox.Sizing = ImageSizeMode.Squeeze;
             xrBox.Location = new System.Drawing.Point(0, 0);
             xrBox.Name = "xrPictureBox" + col.Name;
+            if (imageComboBoxes.ContainsKey(xrBox.Name))
+                xrBox.Name += "_" + imageComboBoxes.Count;
             xrBox.DataBindings.AddRange(new XRBinding[] { new XRBinding("Tag", null, "QueryResult." + col.FieldName) });
             xrBox.BeforePrint += xrBox_BeforePrint;
 
             // The repository item is keyed by picture box name, which is "xrPictureBox"+column
-            // name. A second image column with the same Name makes Add throw.
+            // name, with a count suffix when that name is already taken.
             imageComboBoxes.Add(xrBox.Name, (RepositoryItemImageComboBox)col.ColumnEdit);
             if (imageComboBoxes[xrBox.Name] != null && col.ImageIndex != -1)
             {
@@ -687,6 +697,7 @@ namespace ObtaTia.DocumentLibrary.Reports
                 }
                 else
                 {
+                    ((XRPictureBox)sender).Image = null;
                     ((XRPictureBox)sender).Text = item.Description;
                 }
             }
@@ -702,8 +713,8 @@ namespace ObtaTia.DocumentLibrary.Reports
             xrBox.AnchorHorizontal = DevExpress.XtraReports.UI.HorizontalAnchorStyles.Left;
             xrBox.GlyphAlignment = HorzAlignment.Center;
             xrBox.Name = "xrPictureBox" + col.Name;
-            // This binding uses the QueryResult table, not the relation path, unlike the cell's
-            // text binding.
+            // This binding uses the QueryResult table; the caller replaces it with the relation
+            // path of the cell's text binding.
             xrBox.DataBindings.AddRange(new XRBinding[] { new XRBinding("Checked", null, "QueryResult." + col.FieldName) });
 
             return xrBox;
