@@ -356,6 +356,7 @@ namespace ObtaTia.DocumentLibrary.Scheduler
 
                     _scheduledTasksConfigurations[taskConfigurationIndex] = ScheduledTaskFromMsTask(microsoftTask);
                     _scheduledTasksConfigurations[taskConfigurationIndex].XmlConfig = documentConfigurationXml;
+                    _scheduledTasksConfigurations[taskConfigurationIndex].Sequence = new ActionSequence(this, taskName);
                 }
             }
         }
@@ -669,12 +670,14 @@ namespace ObtaTia.DocumentLibrary.Scheduler
             if (config != null)
             {
                 config.Name = newName;
+                config.Sequence = new ActionSequence(this, newName);
             }
 
             using (TaskScheduler.Task microsoftTask = _scheduledTasks.OpenTask(oldName))
             {
                 // Throws if the old task does not exist, because OpenTask then returns null.
                 microsoftTask.SetAccountInformation(string.Empty, (string)null);
+                microsoftTask.Parameters = $"/EXECUTETASK \"{newName}\"";
                 microsoftTask.Save(newName);
             }
 
