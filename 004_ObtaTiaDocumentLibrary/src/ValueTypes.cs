@@ -194,7 +194,7 @@ namespace ObtaTia.DocumentLibrary
                 }
 
                 commandLine = commandLine.Replace(pattern, string.Format("{0}", SqlGenerator.EncodeString(parsedLine, SqlGenerator.DbImplementation.Other)));
-                template = template.Replace(arrPlaceHolder, string.Format(_Convert.NeutralProvider, "{0}", SqlGenerator.EncodeString(parsedLine, SqlGenerator.DbImplementation.Other)));
+                template = template.Replace(arrPlaceHolder, string.Format(_Convert.NeutralProvider, "{0}", SqlGenerator.EncodeString(parsedLine, SqlGenerator.DbImplementation.Other)).Replace("{", "{{").Replace("}", "}}"));
                 success = false;
             }
         }
@@ -385,14 +385,14 @@ namespace ObtaTia.DocumentLibrary
 
         public string AddConditionDescription(string valueName, string[] units)
         {
-            return AddConditionDescription(string.Empty, valueName, units);
+            return AddConditionDescription(@"\pard\li57\sl276\slmult1\cf2\b\f0\fs20 {2}  \b0{0}\i {1} {3} \i0\par\pard", valueName, units);
         }
 
 		public string AddConditionDescription(string template, string valueName, string[] units)
 		{
 			if (Enabled)
 			{
-                return string.Format(template, TextOperator, Value, valueName, units[Unit]);
+                return string.Format(template, TextOperator, Value, valueName, Unit >= 0 ? units[Unit] : string.Empty);
 			}
 
 			return string.Empty;
