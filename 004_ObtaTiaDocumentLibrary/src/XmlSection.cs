@@ -338,11 +338,10 @@ namespace ObtaTia.DocumentLibrary
 
 		public void WriteLongBool( string valueName, TypeBool<long> value )
 		{
-			// This path form depends on GetCreateNode finding an existing SelectedText child; on a
-			// first write it creates one element literally named "name/SelectedText", which is not
-			// a valid XML name and throws.
-			WriteLong( valueName + "/SelectedText", value.Value );
-			value.WriteEnabled( this, valueName );
+			// The value is written to a SelectedText child of the element named valueName.
+			XmlNode node = GetCreateNode( valueName );
+			XmlDataHelper.WriteLong( node, "SelectedText", value.Value );
+			value.WriteEnabled( node );
 		}
 
 		public TypeBoolOp<long> ReadLongBoolOp( string valueName, long defaultValue )
