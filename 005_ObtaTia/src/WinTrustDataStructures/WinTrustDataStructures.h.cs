@@ -57,7 +57,7 @@ namespace WinTrustDataStructures
             if (unionChoice == UnionChoice.File)
             {
                 WinTrustFileInfo file = new WinTrustFileInfo();
-                Marshal.PtrToStructure(fileInfoPointer, file);
+                file = (WinTrustFileInfo)Marshal.PtrToStructure(fileInfoPointer, typeof(WinTrustFileInfo));
                 file.Dispose();
                 Marshal.DestroyStructure(fileInfoPointer, typeof(WinTrustFileInfo));
             }
