@@ -66,10 +66,12 @@ namespace ObtaTia.FileAccessLibrary
         {
             set
             {
-                // Null or empty input returns early and leaves the previous cleaned value in
-                // place, so the caller then splits stale text.
+                // Null or empty input clears the cleaned value and returns early.
                 if (string.IsNullOrEmpty(value))
+                {
+                    filterValue = string.Empty;
                     return;
+                }
                 
                 var filter = value.Replace("\r\n", " ").Replace("\t", " ");
                 // Each pass removes from the first "(" to the first ")" inclusive. A "(" at index
