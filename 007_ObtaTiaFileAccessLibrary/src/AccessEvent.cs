@@ -299,8 +299,8 @@ namespace ObtaTia.FileAccessLibrary
 				OldFileName = row["OldFileName"] is string ? (string)row["OldFileName"] : null,
 				FileUniqueId = row["FileUniqueId"] is string ? (string)row["FileUniqueId"] : null,
 				NewFileName = row["NewFileName"] is string ? (string)row["NewFileName"] : null,
-				OldSd = row["OldSd"] is string ? (string)row["OldSd"] : null,
-				NewSd = row["NewSd"] is string ? (string)row["NewSd"] : null
+				OldSd = row.Table.Columns.Contains("OldSd") && row["OldSd"] is string ? (string)row["OldSd"] : null,
+				NewSd = row.Table.Columns.Contains("NewSd") && row["NewSd"] is string ? (string)row["NewSd"] : null
 			};
 
 			return result;
