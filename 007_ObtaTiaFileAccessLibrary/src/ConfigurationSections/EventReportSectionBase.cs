@@ -356,6 +356,10 @@ namespace ObtaTia.FileAccessLibrary.ConfigurationSections
                 // If nothing matches, resultTemp stays empty.
                 selectedValue = resultTemp;
             }
+            else if (isNumeric)
+            {
+                selectedValue = selectedValue.ToString().Replace(';', ',');
+            }
 
             if (string.IsNullOrEmpty(conditionComplexe))
             {
