@@ -121,8 +121,8 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper
                 }
             });
 
-            // The image column is added only when both codes are present; the direct int casts
-            // require both columns to hold non-null Int32 values.
+            // The image column is added only when both codes are present; the conversions
+            // require both columns to hold non-null integer values.
             int accessIdIndex = QueryResult.Columns.IndexOf("AccessId");
             int acceptedIndex = QueryResult.Columns.IndexOf("Accepted");
 
@@ -132,8 +132,8 @@ namespace ObtaTia.FileAccessLibrary.DatabaseHelper
 
                 foreach(System.Data.DataRow row in QueryResult.Rows)
                 {
-                    int accessId = (int)row[accessIdIndex];
-                    int accepted = (int)row[acceptedIndex];
+                    int accessId = Convert.ToInt32(row[accessIdIndex]);
+                    int accepted = Convert.ToInt32(row[acceptedIndex]);
 
                     row[imageIndex] = AccessEvent.GetImageIndex((AccessType)accessId, accepted == 1);
                 }
