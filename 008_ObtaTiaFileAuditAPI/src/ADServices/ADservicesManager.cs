@@ -314,7 +314,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
                     List<string> removed = new List<string>();
                     foreach (KeyValuePair<string, ADGroup> kvpA in _groups)
                     {
-                        if (groupQueryResult.ContainsKey(kvpA.Key))
+                        if (_groups[kvpA.Key] != null && groupQueryResult.ContainsKey(kvpA.Key))
                         {
                             // Only a successful query replaces a group's members. A failed one
                             // keeps the previous members and records just the new result code.
@@ -340,8 +340,8 @@ namespace ObtaTia.FileAuditAPI.ADServices
                         }
                         else
                         {
-                            // Cached groups missing from this query result are dropped from the
-                            // cache.
+                            // Cached groups missing from this query result, and null entries, are
+                            // dropped from the cache. A null entry found again is re-added below.
                             removed.Add(kvpA.Key);
                         }
 
@@ -775,7 +775,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
         {
             using (Domain domain = Domain.GetDomain(GetDirectoryContext()))
             {
-                using (PrincipalContext context = new PrincipalContext(ContextType.Domain))
+                using (PrincipalContext context = CreatePrincipalContext(domain.Name, DomainController))
                 {
                     using (UserPrincipal up = QueryUserSID(context, sid, ContextType.Domain))
                     {
