@@ -89,6 +89,9 @@ namespace ObtaTia.FileAuditAPI.ADServices
 
 			OnStartBegin();
 
+			_canRun = true;
+			_exitEvent.Reset();
+
 			_thread = new Thread(this.StartProcess);
 			_thread.Priority = this.Priority;
 			_thread.Start();
