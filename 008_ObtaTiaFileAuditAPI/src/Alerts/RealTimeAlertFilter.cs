@@ -275,6 +275,9 @@ namespace ObtaTia.FileAuditAPI.Alerts
                 }
             }
 
+            if (!string.IsNullOrEmpty(AlertConditions.PathFilters))
+                AlertConditions.PathFilters = "(" + AlertConditions.PathFilters + ")";
+
             // None and All both mean no restriction. Any other value is a bit mask, and the column
             // expression is nonzero when any bit is shared.
             if ((AlertType != AlertType.None) && (AlertType != AlertType.All))
