@@ -44,6 +44,7 @@ namespace ObtaTia.FileAuditAPI
       catch (Exception ex)
       {
         TraceLog.TraceException(ex);
+        _ClientCallback?.NotifyAsyncCompletion(_OperationId, ex.Message);
       }
     }
   }
@@ -217,7 +218,7 @@ namespace ObtaTia.FileAuditAPI
     }
 
     /// <summary>
-    /// Exceptions are not caught here, so ExecuteOperation traces them and no completion is sent.
+    /// Exceptions are not caught here, so ExecuteOperation traces them and sends their message as the completion.
     /// </summary>
     protected override object Execute()
     {
@@ -304,7 +305,7 @@ namespace ObtaTia.FileAuditAPI
     }
 
     /// <summary>
-    /// No exception handling: a failing scan sends no completion to the client.
+    /// No exception handling here: ExecuteOperation sends the message of a failing scan to the client.
     /// </summary>
     protected override object Execute()
     {
