@@ -263,7 +263,7 @@ namespace ObtaTia.FileAuditAPI
                 if (FileSystem.IsCloudProvider(parts[0]))
                 {
                     Server = new ComputerItem(parts[0], parts[0]);
-                    _localPath = path.Replace(parts[0], string.Empty);
+                    _localPath = path.Substring(parts[0].Length);
                 }
                 else
                 {
@@ -406,7 +406,7 @@ namespace ObtaTia.FileAuditAPI
             AuditedPathType type = GetPathTypeFromEffecivePath(effectivePath);
             // Only unresolved local or UNC paths are checked on disk, so masks, shares, computers
             // and cloud paths need no access.
-            if (type == AuditedPathType.FileOrFolder && !FileSystem.IsCloudPath(effectivePath))
+            if (type == AuditedPathType.FileOrFolder && !string.IsNullOrEmpty(effectivePath) && !FileSystem.IsCloudPath(effectivePath))
             {
                 var fa = GetAttributes(effectivePath, out bool fileExists);
                 // Existence is checked first, because a missing path returns Normal attributes
