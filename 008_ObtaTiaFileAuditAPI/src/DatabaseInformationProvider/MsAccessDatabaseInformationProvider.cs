@@ -51,7 +51,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
             if (databaseProvider == "System.Data.Odbc")
             {
                 OdbcConnectionStringBuilder connBuilder = new OdbcConnectionStringBuilder(connectionString);
-                result = connBuilder["DBQ"] as string;
+                object dbq;
+                result = connBuilder.TryGetValue("DBQ", out dbq) ? dbq as string : string.Empty;
             }
             else if (databaseProvider == "System.Data.OleDb")
             {
