@@ -340,9 +340,9 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
                 // Only Accepted and Denied have a status name; any other value, such as All, shows
                 // a single space.
                 string report = Accepted.AddConditionDescription(String.Format("{0}", FileAccessLibrary.Properties.Resources.Access), Accepted.Value == (int)FileAccessLibrary.DatabaseHelper.FileAccessFieldTranslator.AccessStatus.Accepted || Accepted.Value == (int)FileAccessLibrary.DatabaseHelper.FileAccessFieldTranslator.AccessStatus.Denied ? FileAccessLibrary.DatabaseHelper.FileAccessFieldTranslator.AccessStatusIds[Accepted.Value] : " ");
-                // Enum.Parse throws if AccessTypeList.Value is empty or not a valid
-                // AccessTypeFilter name.
-                report += RtfHelper.GetBoolSectionDescription(FileAccessLibrary.Properties.Resources.AccessType, GetAccessTypeList((AccessTypeFilter)Enum.Parse(typeof(AccessTypeFilter), AccessTypeList.Value)), true);
+                // An empty access type value is treated as "All"; Enum.Parse still throws if the
+                // value is not a valid AccessTypeFilter name.
+                report += RtfHelper.GetBoolSectionDescription(FileAccessLibrary.Properties.Resources.AccessType, GetAccessTypeList((AccessTypeFilter)Enum.Parse(typeof(AccessTypeFilter), !String.IsNullOrEmpty(AccessTypeList.Value) ? AccessTypeList.Value : "All")), true);
                 report += UserName.AddConditionDescription(String.Format("{0}", FileAccessLibrary.Properties.Resources.UserName));
                 report += DomainName.AddConditionDescription(String.Format("{0}", FileAccessLibrary.Properties.Resources.DomainName));
                 report += Process.AddConditionDescription(String.Format("{0}", FileAccessLibrary.Properties.Resources.Process));
