@@ -400,6 +400,7 @@ namespace ObtaTia.FileAuditAPI
                                 }
                                 else continue;
                             }
+                            i = 0;
                             if (!dr.Read())
                                 break;
                             lineProcessed++;                           
@@ -922,10 +923,10 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public double ServiceMemoryThreshold
         {
-            // The option is scaled by 1024^3 on every read and write; for example, a stored 2
-            // reads as 2 * 1,073,741,824 = 2,147,483,648.
+            // The option is scaled up by 1024^3 on read and down by 1024^3 on write; for example,
+            // a stored 2 reads as 2 * 1,073,741,824 = 2,147,483,648.
             get => Options.ServiceMemoryThreshold * Math.Pow(1024, 3);
-            set => Options.ServiceMemoryThreshold = value * Math.Pow(1024, 3);
+            set => Options.ServiceMemoryThreshold = value / Math.Pow(1024, 3);
         }
 
         /// <summary>
@@ -935,7 +936,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // Same 1024^3 scaling as the service memory threshold.
             get => Options.SystemRemainingMemoryThreshold * Math.Pow(1024, 3);
-            set => Options.SystemRemainingMemoryThreshold = value * Math.Pow(1024, 3);
+            set => Options.SystemRemainingMemoryThreshold = value / Math.Pow(1024, 3);
         }
 
         /// <summary>
