@@ -438,10 +438,10 @@ namespace ObtaTia.FileAuditAPI
 
 		    if (configuredPath != null)
             {
-                // The stored state follows the live result. An Enabled result marks the path as
-                // configured. A Disabled result only downgrades a path that was marked Configured,
+                // The stored state follows the live result. An Enabled result marks a non-manual
+                // path as configured. A Disabled result only downgrades a path that was marked Configured,
                 // so the Manual, Configuring and Removing states are kept.
-                if (result == NtfsAuditStatus.Enabled)
+                if (result == NtfsAuditStatus.Enabled && configuredPath.NtfsAudit != NtfsAudit.Manual)
                 {
                     configuredPath.NtfsAudit = NtfsAudit.Configured;
                 }
@@ -451,8 +451,8 @@ namespace ObtaTia.FileAuditAPI
                 }
             }
             
-            // A manual path reports Enabled whatever the live check found. The stored state was
-            // still updated above.
+            // A manual path reports Enabled whatever the live check found, and keeps its Manual
+            // state.
             return ntfsAudit? NtfsAuditStatus.Enabled : result;
 		}
 
@@ -608,10 +608,11 @@ namespace ObtaTia.FileAuditAPI
         {
             var now = DateTime.Now;
             // The expiry time is today at the maintenance window's end time. If the end hour is
-            // before the start hour, the window crosses midnight and the expiry moves to tomorrow.
+            // before the start hour, the window crosses midnight and the expiry moves to tomorrow
+            // when today's end time has already passed.
             // For example, 22:00 to 04:00 started at 23:00 expires at 04:00 the next day.
             var expireTime = new DateTime(now.Year, now.Month, now.Day, (int)scheduledMaintenance.EndHour, (int)scheduledMaintenance.EndMinute, 0);
-            if (scheduledMaintenance.EndHour < scheduledMaintenance.StartHour) expireTime = expireTime.AddDays(1);
+            if (scheduledMaintenance.EndHour < scheduledMaintenance.StartHour && expireTime < now) expireTime = expireTime.AddDays(1);
 
             // The last checked path is passed in so the background walk can go on from there. The
             // returned string comes straight from the native call.
