@@ -771,16 +771,22 @@ namespace ObtaTia.FileAuditAPI
                 ScanAuditEngine scanEngine = new ScanAuditEngine(scanAuditConfig, new ScanTrace(), new AccessEventDispatcher(this));
                 this.AllowDatabaseModificationConnection(false);
 
-                TraceLog.TraceInformation("Scan - Start Client Scan");
-                scanEngine.StartScan();
-                TraceLog.TraceInformation("Scan - Wait for Client Scan to finish");
-                scanEngine.WaitScan();
-                TraceLog.TraceInformation("Scan - Client Scan Finished");
-                this.AllowDatabaseModificationConnection(true);
-                if (computerList != null)
+                try
                 {
-                    TraceLog.TraceInformation("Scan - Restarting background monitoring");
-                    this.StartMonitor(computerList);
+                    TraceLog.TraceInformation("Scan - Start Client Scan");
+                    scanEngine.StartScan();
+                    TraceLog.TraceInformation("Scan - Wait for Client Scan to finish");
+                    scanEngine.WaitScan();
+                    TraceLog.TraceInformation("Scan - Client Scan Finished");
+                }
+                finally
+                {
+                    this.AllowDatabaseModificationConnection(true);
+                    if (computerList != null)
+                    {
+                        TraceLog.TraceInformation("Scan - Restarting background monitoring");
+                        this.StartMonitor(computerList);
+                    }
                 }
             }
             TraceLog.TraceInformation("Scan - ScanEngine Lock Released.");
