@@ -172,7 +172,8 @@ namespace ObtaTia.FileAuditAPI
             ScanFolderAsync(files, folders, getPermissions, operationId);
             // ScanFolderAsync registers this event as config.ScanCompleted, and ScanFolder sets it
             // on every path that returns normally, including the aborted and unknown-id paths, and
-            // on the licence refusal. If the scan itself throws, this call blocks with no timeout.
+            // on the licence refusal; ScanFolderAsync sets it when there is no path to scan, and
+            // ScanFolder when the scan itself throws.
             Vd3ueipVpR[operationId].WaitOne();
             Vd3ueipVpR[operationId].Dispose();
             Vd3ueipVpR.Remove(operationId);
@@ -218,12 +219,15 @@ namespace ObtaTia.FileAuditAPI
             }
 
             // When every configured path is a cloud provider or there are no paths, no scan is
-            // queued and ScanCompleted is never set, so a ScanFolderSync caller keeps waiting on
-            // its event.
+            // queued and the registered event is set here, so a ScanFolderSync caller is released.
             if (folderRestrictions.Count == 0)
             {
                 TraceLog.TraceWarning("Scan - no audited paths to scan.");
 
+                if (Vd3ueipVpR.ContainsKey(operationId))
+                {
+                    Vd3ueipVpR[operationId].Set();
+                }
                 return;
             }
 
@@ -309,50 +313,64 @@ namespace ObtaTia.FileAuditAPI
                 // We need a separate trace object from this wcf service.
                 Co9yXlsUFj = new ScanScanEngine(config, new ScanTrace());
 
-                // Database modification is switched off for the whole scan and back on only after
-                // WaitScan returns. If StartScan or WaitScan throws, it stays off.
+                // Database modification is switched off for the whole scan and back on after
+                // WaitScan returns, or when StartScan or WaitScan throws.
                 AllowDatabaseModificationConnection(false);
 
                 TraceLog.TraceInformation("ScanFolder - Start Client Scan");
-                lock (kSAy3mn2cZ)
+                try
                 {
-                    //incase is syncronous scan dosent have an id so it will be 0 and will not exist in the dictionary so we can just startscan without needing to remove
-                    if (id != 0)
+                    lock (kSAy3mn2cZ)
                     {
-                        // The check is repeated under the lock because the entry can be removed
-                        // between the first check and taking the scan lock. Removing it here
-                        // claims the scan, so a later cancellation no longer finds it.
-                        if (kSAy3mn2cZ.ContainsKey(id))
+                        //incase is syncronous scan dosent have an id so it will be 0 and will not exist in the dictionary so we can just startscan without needing to remove
+                        if (id != 0)
                         {
-                            kSAy3mn2cZ.Remove(id);
-                        }
-                        else
-                        {
-                            TraceLog.TraceInformation("ScanFolder - Aborted");
-                            Co9yXlsUFj = null;
-                            if (config.ScanCompleted != null)
+                            // The check is repeated under the lock because the entry can be removed
+                            // between the first check and taking the scan lock. Removing it here
+                            // claims the scan, so a later cancellation no longer finds it.
+                            if (kSAy3mn2cZ.ContainsKey(id))
                             {
-                                config.ScanCompleted.Set();
+                                kSAy3mn2cZ.Remove(id);
                             }
+                            else
+                            {
+                                TraceLog.TraceInformation("ScanFolder - Aborted");
+                                Co9yXlsUFj = null;
+                                if (config.ScanCompleted != null)
+                                {
+                                    config.ScanCompleted.Set();
+                                }
 
-                            return;
+                                return;
+                            }
                         }
+
+                        Co9yXlsUFj.StartScan();
+                        CurrentSnapshot = new SnapshotInfo()
+                        {
+                            ScanDate = DateTime.Now,
+                            Id = Co9yXlsUFj.CurrentSnapshot,
+                            ScanFiles = config._Elements["files"],
+                            ScanFolders = config._Elements["folders"],
+                            ScanPermissions = config._Elements["FilesPermissions"],
+                            Status = SnapshotStatus.Running
+                        };
                     }
 
-                    Co9yXlsUFj.StartScan();
-                    CurrentSnapshot = new SnapshotInfo()
-                    {
-                        ScanDate = DateTime.Now,
-                        Id = Co9yXlsUFj.CurrentSnapshot,
-                        ScanFiles = config._Elements["files"],
-                        ScanFolders = config._Elements["folders"],
-                        ScanPermissions = config._Elements["FilesPermissions"],
-                        Status = SnapshotStatus.Running
-                    };
+                    TraceLog.TraceInformation("ScanFolder - Wait for Client Scan to finish");
+                    Co9yXlsUFj.WaitScan();
                 }
-
-                TraceLog.TraceInformation("ScanFolder - Wait for Client Scan to finish");
-                Co9yXlsUFj.WaitScan();
+                catch
+                {
+                    CurrentSnapshot = null;
+                    Co9yXlsUFj = null;
+                    AllowDatabaseModificationConnection(true);
+                    if (config.ScanCompleted != null)
+                    {
+                        config.ScanCompleted.Set();
+                    }
+                    throw;
+                }
                 TraceLog.TraceInformation("ScanFolder - Client Scan Finished");
 
                 // CompactDatabase skips the compact while Co9yXlsUFj is non-null, so it must be
