@@ -197,8 +197,8 @@ namespace ObtaTia.FileAuditAPI
 
                             TraceLog.TraceInformation("Starting database " + (isArchiving ? "archiving" : "migration") + " operation...");
                             // All FA_Events blocks go into one destination transaction. Source
-                            // deletions while archiving happen right away outside it, so a
-                            // rollback here does not restore the deleted source rows.
+                            // rows copied while archiving are deleted only after it commits.
+                            DateTime archivedFrom = DateTime.MaxValue, archivedTo = DateTime.MinValue;
                             using (DbTransaction transaction = destCnx.DbConnection.BeginTransaction())
                             {
                                 srcTableDefinition.PrepareAdapter(destAdapter, destCnx.DbConnection, destCnx.DbImplementation);
@@ -236,12 +236,25 @@ namespace ObtaTia.FileAuditAPI
                                     //we round precisely to the second by removing the milliseconds.
                                     startTime = startTime.AddTicks(- (startTime.Ticks % TimeSpan.TicksPerSecond));
 
+                                    if (srcFaEvents.Rows.Count > 0)
+                                    {
+                                        int eventTimeCol = srcFaEvents.Columns.IndexOf("EventTime");
+                                        if (archivedFrom == DateTime.MaxValue)
+                                            archivedFrom = Convert.ToDateTime(srcFaEvents.Rows[0][eventTimeCol]);
+                                        archivedTo = Convert.ToDateTime(srcFaEvents.Rows[srcFaEvents.Rows.Count - 1][eventTimeCol]).AddSeconds(1);
+                                    }
+
                                     // update destination database with source database rows retrieved
-                                    if (!fillAndAddRange(srcFaEvents, srcCnx, destCnx, destAdapter, transaction, isArchiving))
-                                        break;
+                                    if (!fillAndAddRange(srcFaEvents, srcCnx, destCnx, destAdapter, transaction, false))
+                                        throw new Exception("Failed to transfer FA_Events data block");
                                 }
 
                                 transaction.Commit();
+                            }
+
+                            if (isArchiving && archivedTo != DateTime.MinValue)
+                            {
+                                agGu8xc8aZ += QueryHelper.ExecuteNonQuery(srcCnx.DbConnection, "DELETE FROM FA_Events WHERE EventTime >= " + SqlGenerator.GetSqlTime(archivedFrom, srcCnx.DbImplementation) + " AND EventTime < " + SqlGenerator.GetSqlTime(archivedTo, srcCnx.DbImplementation));
                             }
 
                             TraceLog.TraceInformation("FA_Events table " + (isArchiving ? "archiving" : "migration") + " operation ended successfully");
@@ -656,19 +669,6 @@ namespace ObtaTia.FileAuditAPI
                 dtDestAlerts.Rows.Remove(dRow);
             }
 
-            // delete all the rows in the destination database (since they are all held in dtDestAlerts)
-            try
-            {
-                // The delete runs outside the insert transaction. If the insert then fails, the
-                // destination's earlier alerts are gone.
-                QueryHelper.ExecuteNonQuery(destCnx.DbConnection, "delete from fa_alert");
-            }
-            catch (Exception deleteException)
-            {
-                TraceLog.TraceError(string.Format("Source database removal have failed. Exception: {0}", deleteException.ToString()));
-                throw deleteException;
-            }
-
             TableDefinition faAlertTableDefinition = new FA_Alert();
             //Add the new rows
             try
@@ -678,6 +678,13 @@ namespace ObtaTia.FileAuditAPI
                     faAlertTableDefinition.PrepareAdapter(adapter, destCnx.DbConnection, destCnx.DbImplementation);
                     using (DbTransaction transaction = destCnx.DbConnection.BeginTransaction())
                     {
+                        // delete all the rows in the destination database (since they are all held in dtDestAlerts)
+                        using (DbCommand deleteCommand = destCnx.DbConnection.CreateCommand())
+                        {
+                            deleteCommand.Transaction = transaction;
+                            deleteCommand.CommandText = "delete from fa_alert";
+                            deleteCommand.ExecuteNonQuery();
+                        }
                         adapter.InsertCommand.Transaction = transaction;
                         adapter.UpdateCommand.Transaction = transaction;
                         adapter.Update(dtDestAlerts);
@@ -770,15 +777,16 @@ namespace ObtaTia.FileAuditAPI
 
 
 
-            // ScanErrors is read from the destination connection. The id_scan values are changed
-            // through the old-to-new map of the scans that were migrated.
-            DataTable dtScanErrorsSrc = new FillDataTable(destCnx, "select * from ScanErrors");
+            // ScanErrors is read from the source connection. Errors of the scans that were
+            // migrated are added with id_scan changed through the old-to-new map.
+            DataTable dtScanErrorsSrc = new FillDataTable(srcCnx, "select * from ScanErrors");
 
             foreach (DataRow lDtScanError in dtScanErrorsSrc.Rows)
             {
                 int former_id_Scan_attributed = Convert.ToInt32(lDtScanError["id_scan"]);
                 if (dict_ScanID.ContainsKey(former_id_Scan_attributed))
                 {
+                    lDtScanError.SetAdded();
                     lDtScanError["id_scan"] = dict_ScanID[former_id_Scan_attributed];
                 }
             }
