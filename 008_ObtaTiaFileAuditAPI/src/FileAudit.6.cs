@@ -711,7 +711,7 @@ namespace ObtaTia.FileAuditAPI
         #region Users
         public string ExecutingAccount
         {
-            get { return System.Security.Principal.WindowsIdentity.GetCurrent(true).Name; }
+            get { return System.Security.Principal.WindowsIdentity.GetCurrent().Name; }
         }
 
         public FileAuditRights GetMyRights()
