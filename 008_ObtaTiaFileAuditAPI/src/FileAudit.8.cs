@@ -376,17 +376,23 @@ namespace ObtaTia.FileAuditAPI
             if ((currentScheduledReport!=null) && (currentScheduledReport.NotificationName != scheduledReport.NotificationName))
             {
                 DeleteTaskAction(currentScheduledReport.ScheduleName, scheduledReport.InternalName);
+                bool notificationFound = false;
                 for (int i = 0; i < seq.DocumentConfigurations.Count; i++)
                 {
                     if (seq.DocumentConfigurations[i].InternalName == scheduledReport.NotificationName)
                     {
                         ((FileAuditNotificationConfig)seq.DocumentConfigurations[i]).To = scheduledReport.To;
+                        notificationFound = true;
                     }
-                    else
-                    {
-                        seq.AddAction(scheduledReport.GetFileAccessFilterConfig(this));
-                        seq.AddAction(scheduledReport.GetNotificationConfig());
-                    }
+                }
+                if (!notificationFound)
+                {
+                    seq.AddAction(scheduledReport.GetFileAccessFilterConfig(this));
+                    seq.AddAction(scheduledReport.GetNotificationConfig());
+                }
+                else
+                {
+                    seq.InsertAction(scheduledReport.GetFileAccessFilterConfig(this), scheduledReport.NotificationName);
                 }
             } else
             {
