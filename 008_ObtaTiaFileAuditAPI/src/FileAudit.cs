@@ -580,6 +580,7 @@ namespace ObtaTia.FileAuditAPI
                 // Any existing entry with the same name, compared without case, is replaced.
                 TriggeredProcess.RemoveAll(p => p.ProcessName.ToUpper() == process.ProcessName.ToUpper());
                 TriggeredProcess.Add(process);
+                triggeredProcesses[process.ProcessName.ToUpper()] = process;
             }
             // The process is removed from every rule, so rules that used it no longer trigger it.
             // This runs outside both locks.
