@@ -36,24 +36,34 @@ namespace ObtaTia.FileAuditAPI
     public int RegisterClientView(IDisplayEventForm displayEventView)
     {
       SortedList<int, IDisplayEventForm> realTimeClientViews = this._realTimeClientViews;
-      FileAuditCallBack fileAuditCallBack = this;
-      // View ids start at 0 and increase by one per registration; ids of removed views are never
-      // reused.
-      int viewId1 = fileAuditCallBack._viewId + 1;
-      fileAuditCallBack._viewId = viewId1;
-      int key = viewId1;
-      IDisplayEventForm displayEventForm = displayEventView;
-      realTimeClientViews.Add(key, displayEventForm);
-      return this._viewId;
+      lock (realTimeClientViews)
+      {
+        FileAuditCallBack fileAuditCallBack = this;
+        // View ids start at 0 and increase by one per registration; ids of removed views are never
+        // reused.
+        int viewId1 = fileAuditCallBack._viewId + 1;
+        fileAuditCallBack._viewId = viewId1;
+        int key = viewId1;
+        IDisplayEventForm displayEventForm = displayEventView;
+        realTimeClientViews.Add(key, displayEventForm);
+        return key;
+      }
     }
 
-    public void UnregisterClientView(int viewId) => this._realTimeClientViews.Remove(viewId);
+    public void UnregisterClientView(int viewId)
+    {
+      lock (this._realTimeClientViews)
+        this._realTimeClientViews.Remove(viewId);
+    }
 
     public void UpdateClientView(int viewId, AccessEvent[] accessEvents)
     {
       IDisplayEventForm clientView;
       // Events for an unknown or unregistered view id are dropped silently.
-      if (!this._realTimeClientViews.TryGetValue(viewId, out clientView))
+      bool found;
+      lock (this._realTimeClientViews)
+        found = this._realTimeClientViews.TryGetValue(viewId, out clientView);
+      if (!found)
         return;
       // These events are shown on the calling thread, unlike completions and service events, which
       // go through the pool.
@@ -64,7 +74,10 @@ namespace ObtaTia.FileAuditAPI
     public void UpdateClientView(int viewId, AccessEvent accessEvent)
     {
       IDisplayEventForm clientView;
-      if (!this._realTimeClientViews.TryGetValue(viewId, out clientView))
+      bool found;
+      lock (this._realTimeClientViews)
+        found = this._realTimeClientViews.TryGetValue(viewId, out clientView);
+      if (!found)
         return;
       clientView.Display(accessEvent);
     }
@@ -74,22 +87,32 @@ namespace ObtaTia.FileAuditAPI
       Guid guid = Guid.NewGuid();
       // Each operation gets a fresh Guid, so the same operation object can be registered more than
       // once.
-      this._pendingAsyncOperations.Add(guid, asyncOperation);
+      lock (this._pendingAsyncOperations)
+        this._pendingAsyncOperations.Add(guid, asyncOperation);
       return guid;
     }
 
     /// <summary>
     /// The indexer adds the entry when the id is not yet registered.
     /// </summary>
-    public void UpdateRegisterOperation(Guid operationId, IAsyncOperation newAsyncOperation) => this._pendingAsyncOperations[operationId] = newAsyncOperation;
+    public void UpdateRegisterOperation(Guid operationId, IAsyncOperation newAsyncOperation)
+    {
+      lock (this._pendingAsyncOperations)
+        this._pendingAsyncOperations[operationId] = newAsyncOperation;
+    }
 
-    public void UnregisterOperation(Guid operationId) => this._pendingAsyncOperations.Remove(operationId);
+    public void UnregisterOperation(Guid operationId)
+    {
+      lock (this._pendingAsyncOperations)
+        this._pendingAsyncOperations.Remove(operationId);
+    }
 
     public void NotifyAsyncCompletion(Guid operationId, object result)
     {
       IAsyncOperation asyncOperation;
       // Completions for unknown or already unregistered operations are ignored.
-      this._pendingAsyncOperations.TryGetValue(operationId, out asyncOperation);
+      lock (this._pendingAsyncOperations)
+        this._pendingAsyncOperations.TryGetValue(operationId, out asyncOperation);
       if (asyncOperation == null)
         return;
       // The operation stays registered after completion; the caller must unregister it.
