@@ -1954,11 +1954,11 @@ namespace ObtaTia.FileAuditAPI
             return fileAudit.GetAccessEventStreamDataChunk(out state);
         }
         /// <summary>
-        /// Forwards to the service's access-event chunk call.
+        /// Forwards to the service's file-system chunk call.
         /// </summary>
         public MemoryStream GetFileSystemStreamDataChunk(out bool state)
         {
-            return fileAudit.GetAccessEventStreamDataChunk(out state);
+            return fileAudit.GetFileSystemStreamDataChunk(out state);
         }
         #endregion
         #region MoveToArchive
