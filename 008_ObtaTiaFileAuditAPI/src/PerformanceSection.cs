@@ -43,7 +43,7 @@ namespace ObtaTia.FileAuditAPI
                         var drivePath = Path.GetPathRoot(path);
                         DriveInfo driveInfo = null;
                         foreach (var drive in DriveInfo.GetDrives())
-                            if (drive.IsReady && drive.Name.Contains(drivePath)) { driveInfo = drive; break; }
+                            if (drive.IsReady && drive.Name.IndexOf(drivePath, StringComparison.OrdinalIgnoreCase) >= 0) { driveInfo = drive; break; }
                         if (driveInfo != null)
                             return driveInfo.AvailableFreeSpace / Math.Pow(1024, 3);
                     }
