@@ -652,7 +652,7 @@ namespace ObtaTia.FileAuditAPI
                 MergeableString nokCond = new MergeableString();
                 foreach (TimeFrame timeFrame in TimeFrames)
                 {
-                    nokCond.MergeWithOr(string.Format("NOT {0}", timeFrame.GetSqlCondition(cnx)));
+                    nokCond.MergeWithAnd(string.Format("NOT {0}", timeFrame.GetSqlCondition(cnx)));
                 }
                 conditions.MergeWithAnd(string.Format("({0})", nokCond));
             }
@@ -920,7 +920,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 datePart = "DATEVALUE(EventTime)";
             }
-            else if (cnx.DbImplementation == DbImplementation.SQLite)
+            else if (cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver)
             {
                 datePart = "DATE(EventTime)";
             }
@@ -1108,7 +1108,7 @@ namespace ObtaTia.FileAuditAPI
 
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                string key = dataRow[1] as string;
+                string key = dataRow[1] as string ?? string.Empty;
                 int count = dataRow[0] is long ? (int)((long)dataRow[0]) : (int)dataRow[0];
 
                 //I hope the key is not null.. it should be...
