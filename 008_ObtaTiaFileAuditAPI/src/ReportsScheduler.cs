@@ -331,10 +331,11 @@ namespace ObtaTia.FileAuditAPI
         }
 
         /// <summary>
-        /// This constructor does not chain to the parameterless one, so none of the weekly 9:00
-        /// defaults are set. The given filter is stored by reference, not cloned.
+        /// This constructor chains to the parameterless one, so the weekly 9:00 defaults are
+        /// set. The given filter is stored by reference, not cloned.
         /// </summary>
         public ScheduledAlertReport(AlertFilter alertFilter)
+            : this()
         {
             AlertFilter = alertFilter;
         }
