@@ -180,8 +180,8 @@ namespace ObtaTia.FileAuditAPI.Scanner
                         TableName, ComputerName, Environment.NewLine, error.RowError, fileInfo);
 
                     // Computers whose names start with '@' are logged but not reported; an empty
-                    // name would throw here.
-                    if (error["Computer"] != null && error["Computer"].ToString()[0] != '@')
+                    // name is reported.
+                    if (error["Computer"] != null && !error["Computer"].ToString().StartsWith("@", StringComparison.Ordinal))
                     {
                         errorMessages.Add(error.RowError);
                     }
