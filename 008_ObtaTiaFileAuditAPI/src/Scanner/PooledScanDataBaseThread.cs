@@ -165,6 +165,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
                         row[4] = drow["Param8"];
                         row[5] = drow[win2012n ? "Param15" : "Param14"];
                         row[6] = drow[win2012n ? "Param12" : "Param11"];
+                        row[7] = "-";
                         row[8] = drow[win2012n ? "Param16" : "Param15"];
                         row[9] = drow["Param2"];
                         row[10] = drow["Param3"];
@@ -502,14 +503,14 @@ namespace ObtaTia.FileAuditAPI.Scanner
         };
         public void SetLastId(DbConnection cnx, int snapshot)
         {
-            // Raises lastId to the largest id already stored for this snapshot across these
+            // Raises lastId to one past the largest id already stored for this snapshot across these
             // tables, so resumed scans continue numbering from there. A query that returns null or
             // a non-int result leaves lastId unchanged.
             foreach (string sql in QUERIES)
             {
                 object ret = QueryHelper.GetScalar(cnx, string.Format(sql, snapshot));
-                if (ret is int && (int)ret > lastId)
-                    lastId = (int)ret;
+                if (ret is int && (int)ret >= lastId)
+                    lastId = (int)ret + 1;
             }
         }
         public void Dispose()
