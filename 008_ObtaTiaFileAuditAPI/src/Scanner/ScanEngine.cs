@@ -171,9 +171,9 @@ namespace ObtaTia.FileAuditAPI.Scanner
 		public SortedList<string, bool> _Elements = new SortedList<string, bool>();
 		#endregion
 
-		public string[] _FilePatterns;
+		public string[] _FilePatterns = new string[0];
 		public string[] _FolderRestrictions;
-		public string[] _FileRestrictions;
+		public string[] _FileRestrictions = new string[0];
 
 		public System.Threading.AutoResetEvent ScanCompleted;
 		
@@ -225,8 +225,8 @@ namespace ObtaTia.FileAuditAPI.Scanner
 				}
 			}
 
-			// _FilePatterns and _FileRestrictions are not set in Load, so they must be assigned
-			// before this runs or the loop throws.
+			// _FilePatterns and _FileRestrictions are not set in Load; they start out empty
+			// unless assigned before this runs.
 			foreach (string filePattern in _FilePatterns)
 			{
 				configuration += string.Format("PATTERN={0}\r\n", filePattern);
@@ -398,11 +398,17 @@ namespace ObtaTia.FileAuditAPI.Scanner
 				// early cannot end the scan before every computer has been submitted.
 				PrepareComputerList();
 
-				_Prepared = true;
+				bool finish;
+				lock (this)
+				{
+					_Prepared = true;
+					finish = _StartedItems == 0;
+				}
 
 				// When no computer was submitted, no notification will ever bring _StartedItems to
 				// zero, so the scan is aborted here.
 				if (_ScanThreadPool.SubmitedItems == 0) AbortScan();
+				else if (finish) StopScan();
 			}
 			catch (ThreadAbortException)
 			{
