@@ -171,12 +171,15 @@ namespace ObtaTia.FileAuditAPI.Scanner
             bool stopScan = false;
             lock (this)
             {
-                // A Completed level is counted as an error. A Finished2 state is counted as
-                // avoided.
+                // A Completed level ends a running scan unless its state already did. A Finished2
+                // state is counted as avoided.
                 if (level == ObtaTia.DocumentLibrary.PooledWorkerThread.NotifyLevel.Completed)
                 {
-                    started--;
-                    errors++;
+                    if (c.State != ObtaTia.DocumentLibrary.PooledConnectionThread.State.Finished &&
+                        c.State != ObtaTia.DocumentLibrary.PooledConnectionThread.State.Finished2)
+                    {
+                        started--;
+                    }
                 }
                 else if (level == ObtaTia.DocumentLibrary.PooledWorkerThread.NotifyLevel.Cancelled)
                 {
@@ -435,12 +438,21 @@ namespace ObtaTia.FileAuditAPI.Scanner
                 ths.Notifications += new ObtaTia.DocumentLibrary.PooledConnectionThread.Notification(this.Notify);
 
                 PopulateComputers();
-                scanStarted = true;
+                bool allDone;
+                lock (this)
+                {
+                    scanStarted = true;
+                    allDone = (started == 0);
+                }
                 // If nothing was submitted, for example because every machine was already done, no
                 // notification will ever stop the scan, so it is aborted here.
                 if (ths.SubmitedItems == 0)
                 {
                     AbortScan();
+                }
+                else if (allDone)
+                {
+                    StopScan();
                 }
             }
             catch (System.Threading.ThreadAbortException)
