@@ -71,7 +71,7 @@ namespace ObtaTia.FileAuditAPI
         {
             accessEventFilter.CloneTo(this);
             // Recipients starts empty here; through the parameterless constructor it stays null,
-            // and To would throw on a null list.
+            // and To treats a null list as having no recipients.
             this.Recipients = new List<ObtaTia.FileAuditAPI.MonitorRules.MailRecipient>();
         }
 
@@ -207,8 +207,9 @@ namespace ObtaTia.FileAuditAPI
             get
             {
                 StringMerger to = new StringMerger();
-                foreach(MailRecipient recipient in Recipients)
-                    to.MergeWithSeparator(recipient.ToString(), ";");
+                if (Recipients != null)
+                    foreach(MailRecipient recipient in Recipients)
+                        to.MergeWithSeparator(recipient.ToString(), ";");
                 return to.String;
             }
         }
