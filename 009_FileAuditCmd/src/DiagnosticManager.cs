@@ -69,13 +69,13 @@ namespace FileAuditCmd
           DisplayServiceEvents displayServiceEvents = new DisplayServiceEvents();
           displayServiceEvents.Run(_FileAudit, _FileAuditCallBack);
         }
-        else if ((args.Length > 1) && (args[0] == "/TEST"))
+        else if ((args.Length > 1) && (args[1] == "/TEST"))
         {
           // The cast yields null when the proxy is not disposable, and the using block then skips
           // disposal.
           using (_FileAudit as IDisposable)
           {
-            string scriptFileName = args.Length >= 2 ? args[1] : string.Empty;
+            string scriptFileName = args.Length >= 3 ? args[2] : string.Empty;
             // Arguments from index 3 onward are passed as includes; with 3 or fewer arguments the
             // list is empty.
             string[] includes = args.Length > 3 ? args.Skip(3).ToArray() : new string[] {};
