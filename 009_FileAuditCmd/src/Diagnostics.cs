@@ -518,15 +518,14 @@ namespace FileAuditCmd
                     drivesCount++;
                     char driveLetter = (obj["DeviceId"] as string)[0];
                     // GetSSDInformation returns null when no partition or disk matches, or on any
-                    // error. Reading Item1 then throws, and the whole disk report falls back to
-                    // the exception text.
+                    // error. The drive is then reported as not SSD with an empty model and speed.
                     Tuple<string, uint> SSDInformation = GetSSDInformation(driveLetter);
-                    bool isSSD = IsSSD(SSDInformation.Item1, SSDInformation.Item2);
+                    bool isSSD = SSDInformation != null && IsSSD(SSDInformation.Item1, SSDInformation.Item2);
 
                     // Size is divided by 2^30 as integers and truncated, for example 500107862016
                     // bytes gives 465 GB.
                     int gb = (int)((ulong)obj["Size"] / 1073741824);
-                    text += string.Format("Drive {0} - Size: {1} GB - FileSystem: {2} - SSD: {3} (Model:{4} - Speed: {5}){6}", (obj["DeviceId"] as string), gb.ToString(), (obj["FileSystem"] as string), isSSD, SSDInformation.Item1, SSDInformation.Item2, Environment.NewLine);
+                    text += string.Format("Drive {0} - Size: {1} GB - FileSystem: {2} - SSD: {3} (Model:{4} - Speed: {5}){6}", (obj["DeviceId"] as string), gb.ToString(), (obj["FileSystem"] as string), isSSD, SSDInformation?.Item1, SSDInformation?.Item2, Environment.NewLine);
                 }
 
                 return string.Format("{1} local disks found:{0}{2}{0}", Environment.NewLine, drivesCount, text);
