@@ -220,12 +220,15 @@ namespace ObtaTia.FileAuditLibrary
             _localPath = localPath;
             updateLocalPathUpper();
 
+            if (Environment.MachineName != ServerName && LocalPath != null && LocalPath.Length >= 2 && LocalPath[1] == ':')
+                EffectivePath = string.Format(@"\\{0}\{1}${2}", ServerAddress, LocalPath[0], LocalPath.Substring(2));
+
             // Must run after the local path is set, because it reads LocalPath and, through
             // EffectivePathEx, the server name.
             updateAdminPath();
 
             EffectivePath = AdminPath;
-            PathType = getPathType(LocalPath);
+            PathType = string.IsNullOrEmpty(LocalPath) ? AuditedPathType.Computer : getPathType(LocalPath);
         }
 
 
@@ -239,7 +242,7 @@ namespace ObtaTia.FileAuditLibrary
 
             if (string.IsNullOrEmpty(path) || path.Contains("*") || path.Contains("?"))
             {
-                if (PathEx.IsUnc(path))
+                if (path != null && PathEx.IsUnc(path))
                 {
                     // "\\srv\share\x" splits into "", "", "srv", "share", "x", so index 2 is the
                     // server and index 3 is the share.
@@ -301,7 +304,7 @@ namespace ObtaTia.FileAuditLibrary
 
             // Uses the local form when the server is this machine, so the attribute lookup can
             // reach the path.
-            PathType = getPathTypeEx(EffectivePathEx);
+            PathType = string.IsNullOrEmpty(EffectivePathEx) ? AuditedPathType.Computer : getPathTypeEx(EffectivePathEx);
 
             updateLocalPathUpper();
             updateAdminPath();
