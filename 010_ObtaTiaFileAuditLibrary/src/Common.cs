@@ -196,17 +196,19 @@ namespace ObtaTia.FileAuditLibrary
             if (!bmp1.Size.Equals(bmp2.Size) || !bmp1.PixelFormat.Equals(bmp2.PixelFormat))
                 return false;
 
-            // Expected buffer size is width times height times bytes per pixel. Example: 10x4 at
-            // 32 bpp gives 10*4*4 = 160 bytes. Formats below 8 bpp give 0 bytes, so the loop below
-            // never runs and the result is true.
-            int bytes = bmp1.Width * bmp1.Height * (Image.GetPixelFormatSize(bmp1.PixelFormat) / 8);
+            // Expected buffer size is the 4-byte aligned row stride times height. Example: 10x4 at
+            // 32 bpp gives 40*4 = 160 bytes. Only the pixel bytes of each row are compared, so row
+            // padding is skipped.
+            int rowBytes = (bmp1.Width * Image.GetPixelFormatSize(bmp1.PixelFormat) + 7) / 8;
+            int stride = ((bmp1.Width * Image.GetPixelFormatSize(bmp1.PixelFormat) + 31) / 32) * 4;
+            int bytes = stride * bmp1.Height;
 
             bool result = true;
             byte[] b1bytes = new byte[bytes];
             byte[] b2bytes = new byte[bytes];
 
-            BitmapData bitmapData1 = bmp1.LockBits(new Rectangle(0, 0, bmp1.Width - 1, bmp1.Height - 1), ImageLockMode.ReadOnly, bmp1.PixelFormat);
-            BitmapData bitmapData2 = bmp2.LockBits(new Rectangle(0, 0, bmp2.Width - 1, bmp2.Height - 1), ImageLockMode.ReadOnly, bmp2.PixelFormat);
+            BitmapData bitmapData1 = bmp1.LockBits(new Rectangle(0, 0, bmp1.Width, bmp1.Height), ImageLockMode.ReadOnly, bmp1.PixelFormat);
+            BitmapData bitmapData2 = bmp2.LockBits(new Rectangle(0, 0, bmp2.Width, bmp2.Height), ImageLockMode.ReadOnly, bmp2.PixelFormat);
 
             // Both buffers are filled from the start of each locked block, and their bytes are
             // compared in order.
@@ -215,7 +217,7 @@ namespace ObtaTia.FileAuditLibrary
 
             for (int n = 0; n <= bytes - 1; n++)
             {
-                if (b1bytes[n] != b2bytes[n])
+                if (n % stride < rowBytes && b1bytes[n] != b2bytes[n])
                 {
                     result = false;
                     break;
