@@ -484,7 +484,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                     {
                         // The account is already in the recently used list, so it is not added
                         // again.
-                        combo.SelectedText = s;
+                        combo.EditValue = s;
                     }
                 }
 
