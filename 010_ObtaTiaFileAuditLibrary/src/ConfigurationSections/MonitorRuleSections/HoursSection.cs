@@ -193,7 +193,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
             if (edit == null) return;
 
             IsDayValid(edit);
-            if (checkEditSynchronizeWeekDays.Checked)
+            if (checkEditSynchronizeWeekDays.Checked && !_LoadingProperties && !edit.Name.Contains("Saturday") && !edit.Name.Contains("Sunday"))
             {
                 var isFrom = edit.Name.Contains("From");
                 var synchronizationDay = edit.Name.Replace($"metroTimeEdit{(isFrom ? "From" : "To")}", "");
@@ -261,10 +261,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
             var controls = MetroHelper.GetAllControls(this, typeof(LabelControl), typeof(MetroTimeEdit));
             List<Control> controlListToChange = null;
 
-            // A weekday change spreads to every weekday combo, label and time edit when
-            // synchronizing. A weekend change, or any change with synchronizing off, affects only
-            // that day.
-            if (checkEditSynchronizeWeekDays.Checked && !clickedDay.Equals("Saturday") && !clickedDay.Equals("Sunday"))
+            // A weekday change made outside loading spreads to every weekday combo, label and time
+            // edit when synchronizing. A weekend change, a change during loading, or any change
+            // with synchronizing off, affects only that day.
+            if (checkEditSynchronizeWeekDays.Checked && !_LoadingProperties && !clickedDay.Equals("Saturday") && !clickedDay.Equals("Sunday"))
             {
                 controlListToChange = controls.FindAll(f => (f.Name.Contains("Monday") || f.Name.Contains("Tuesday") || f.Name.Contains("Wednesday") || f.Name.Contains("Thursday") || f.Name.Contains("Friday")));
                 // Setting the other combos raises this handler again for each one. Each call
