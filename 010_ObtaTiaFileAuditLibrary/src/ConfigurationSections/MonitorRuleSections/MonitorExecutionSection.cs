@@ -87,13 +87,13 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections {
         }
 
         /// <summary>
-        /// Replaces the rule's process list with the current selection. When None is selected, the
-        /// list is left empty.
+        /// Replaces the rule's process list with the current selection. When None is selected, or
+        /// nothing is selected, the list is left empty.
         /// </summary>
         public override void ApplyProperties(object propertyObject) {
             ObtaTia.FileAuditAPI.MonitorRules.MonitorRule monitorRule = (ObtaTia.FileAuditAPI.MonitorRules.MonitorRule)propertyObject;
             monitorRule.ProcessList.Clear();
-            if (this.comboBoxEditProcessList.SelectedIndex != this._NoneIndex) {
+            if (this.comboBoxEditProcessList.SelectedIndex > 0 && this.comboBoxEditProcessList.SelectedIndex != this._NoneIndex) {
                 monitorRule.ProcessList.Add(this._ComboItemLookup[this.comboBoxEditProcessList.SelectedIndex]);
             }
         }
@@ -119,9 +119,9 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections {
 
         private void comboBoxEditProcessList_SelectedIndexChanged(object sender, EventArgs e) {
             // The list is laid out as: index 0 is the "add new script" entry, indexes 1 to n map
-            // to the processes in _ComboItemLookup, and the last entry is None. Index 0 and
-            // anything past the lookup count (the None entry) give no process here.
-            var processResult = this.comboBoxEditProcessList.SelectedIndex == 0 || this.comboBoxEditProcessList.SelectedIndex > this._ComboItemLookup.Count
+            // to the processes in _ComboItemLookup, and the last entry is None. No selection (-1),
+            // index 0 and anything past the lookup count (the None entry) give no process here.
+            var processResult = this.comboBoxEditProcessList.SelectedIndex <= 0 || this.comboBoxEditProcessList.SelectedIndex > this._ComboItemLookup.Count
                 ? null
                 : this._ComboItemLookup[this.comboBoxEditProcessList.SelectedIndex];
             var rule = this._MonitorRule;
@@ -190,10 +190,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections {
 
         /// <summary>
         /// Shows the details of the process at index. The detail labels and the Edit button are
-        /// disabled or hidden for None and for "add new script".
+        /// disabled or hidden for None, for "add new script" and when nothing is selected.
         /// </summary>
         private void BindProcessData(Int32 index) {
-            Boolean enableScript = this.comboBoxEditProcessList.SelectedIndex != this._NoneIndex && this.comboBoxEditProcessList.SelectedIndex != 0;
+            Boolean enableScript = this.comboBoxEditProcessList.SelectedIndex != this._NoneIndex && this.comboBoxEditProcessList.SelectedIndex > 0;
 
             if (enableScript) {
                 var process = this._ComboItemLookup[index];
