@@ -387,7 +387,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
 
         /// <summary>
         /// The zero check covers the count limit and the time period, not the latency period. Both
-        /// share errorLatencyPeriod, so the flag reflects whichever of the two changed last.
+        /// share errorLatencyPeriod, which stays set while either of the two is zero.
         /// </summary>
         private void spinEdit_EditValueChanged(object sender, EventArgs e)
         {
@@ -410,6 +410,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.MonitorRuleSections
                 // Otherwise the default appearance is used.
                 se.Properties.Appearance.Options.UseBorderColor = errorLatencyPeriod;
                 se.Properties.Appearance.Options.UseForeColor = errorLatencyPeriod;
+                errorLatencyPeriod = spinEditCountLimit.Value == 0 || spinEditTimePeriod.Value == 0;
             }
             CheckState();
         }
