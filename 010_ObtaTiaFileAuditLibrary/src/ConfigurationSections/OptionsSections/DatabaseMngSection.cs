@@ -45,7 +45,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             labelDbCurrent.Text = Properties.Resources.Db_Transfer_FromDb;
             labelDbNew.Text = Properties.Resources.Db_Transfer_ToDb;
 
-            buttonOk.Visible = true;
+            buttonOk.Visible = false;
 
             buttonNext.Visible = true;
 
