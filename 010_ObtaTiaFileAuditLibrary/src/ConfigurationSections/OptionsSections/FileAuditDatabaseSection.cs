@@ -364,9 +364,8 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             _fileAudit.ArchiveConnections = _archiveDbCnx;
             SaveConfig(_config);
             _config.SaveProperties();
-            // This only runs if every step above succeeded. If any step throws, the loading panel
-            // stays up and the three buttons stay disabled, because the completion handler only
-            // shows the error.
+            // This only runs if every step above succeeded. If any step throws, the completion
+            // handler clears the loading state and shows the error.
             Invoke(new Action(UpdateRefreshingStats));
         }
         void backGroundRefreshStats_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -374,6 +373,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             _refreshing = false;
             if (e.Error != null)
             {
+                UpdateRefreshingStats();
                 DocumentLibrary.Global.DisplayException(this, e.Error);
             }
         }
