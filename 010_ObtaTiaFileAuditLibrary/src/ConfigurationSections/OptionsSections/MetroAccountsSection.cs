@@ -254,6 +254,11 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
       {
         // The dictionary is rebuilt rather than updated in place so the edited account keeps its
         // position while its key changes to the new ToString() value.
+        if (account.ToString() != selectedButton.Text && accounts.ContainsKey(account.ToString()))
+        {
+          MetroMessageBox.Show(string.Format(Resources.AccountAlreadyInList, account.ToString()), MetroMessageBoxButtons.OK, MetroMessageBoxIcon.Warning);
+          return;
+        }
         Dictionary<string, NativeLibrary.Connection.Account> updated = new Dictionary<string, NativeLibrary.Connection.Account>();
         foreach (KeyValuePair<string, NativeLibrary.Connection.Account> pair in accounts)
         {
