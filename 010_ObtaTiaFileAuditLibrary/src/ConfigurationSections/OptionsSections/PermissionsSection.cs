@@ -158,6 +158,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
             else
             {
                 _actionButton = button;
+                _permissionToAdd = null;
 
                 EditPermissionAccount(_permissions[_actionButton.Text]);
             }
@@ -214,6 +215,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
         private void SelectAccount(EnumSelectAccount selectAccount)
         {
             string account = string.Empty;
+            _permissionToAdd = null;
 
             switch (selectAccount)
             {
@@ -228,7 +230,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
                     break;
             }
 
-            // An empty result means the picker was cancelled. _permissionToAdd is left unchanged.
+            // An empty result means the picker was cancelled. _permissionToAdd stays null.
             if (string.IsNullOrEmpty(account))
             {
                 return;
