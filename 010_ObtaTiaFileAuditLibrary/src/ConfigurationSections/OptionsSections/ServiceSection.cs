@@ -201,6 +201,11 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
                 return Resources.ToolTip_TcpPort;
             }
 
+            if (fileAudit == null)
+            {
+                return Resources.ErrorReconnectService;
+            }
+
             string processName = fileAudit.GetProcessOnPort(int.Parse(TcpPort.TextValue));
             if (!string.IsNullOrEmpty(processName) && !processName.ToLower().Contains("fileauditservice"))
             {
@@ -261,6 +266,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
 
                     // Saves first, so declining the restart still keeps the new settings.
                     saveRestartEnabled = false;
+                    SetButtonsEnabled();
                     if (DialogResult.Yes == MetroMessageBox.Show(ParentForm
                         , Resources.RestartNow
                         , MetroMessageBoxButtons.YesNo
@@ -274,8 +280,6 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.OptionsSections
                         // service can be restarted later.
                         SetButtonsEnabled(true);
                     }
-
-                    SetButtonsEnabled();
                 }
             }
             catch (Exception ex)
