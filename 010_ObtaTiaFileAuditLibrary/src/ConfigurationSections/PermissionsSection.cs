@@ -511,6 +511,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
             else
             {
                 _selectedMetroButton = metroButton;
+                _currentPermissions = null;
                 // This throws KeyNotFoundException if the button text is not a key in
                 // _fileauditpermissions.
                 OpenPermissionsForAccount(_fileauditpermissions[_selectedMetroButton.Text]);
