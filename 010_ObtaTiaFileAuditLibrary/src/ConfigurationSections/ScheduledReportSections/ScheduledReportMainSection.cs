@@ -426,9 +426,10 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     ModifyTableLayoutReportTypes(permissionBaseControl1);
                     permissionBaseControl1._FileAudit = _FileAudit;         
                     permissionBaseControl1.LoadXmlRecentValues(Name);
-                    // A file-system report object is reused when switching between permission and
-                    // file-list types, so its filter class may not match the new type.
-                    if(a == null && !(mainForm.ScheduledReportSelected is ScheduledFileSystemReport))
+                    // A file-system report object is reused here only when it already carries a
+                    // permissions filter.
+                    if(a == null && !(mainForm.ScheduledReportSelected is ScheduledFileSystemReport
+                                      && ((ScheduledFileSystemReport)mainForm.ScheduledReportSelected).FileSystemFilter is PermissionsFilter))
                         mainForm.ScheduledReportSelected = new ScheduledFileSystemReport(new PermissionsFilter());
                     break;
                 case ReportType.Properties:
@@ -632,7 +633,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
                     tableLayoutPanelFilters.Controls.Add(c1, 1, 0);
                 }                
             }
-            else if (!tableLayoutPanelFilters.Controls.Contains(c2))
+            else if (c2 != null && !tableLayoutPanelFilters.Controls.Contains(c2))
             {
                 // Here c1 is already in the table, so index 1 is assumed to hold the previous
                 // right-hand control. This branch needs c2 to be non-null.
