@@ -109,7 +109,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections.ScheduledReportSections
             {
                 return;
             }
-            ScheduledSnapshot item = (ScheduledSnapshot)customGridViewScheduledSnapshots.GetRow(e.ListSourceRow);
+            ScheduledSnapshot item = _ScheduledSnapshots[e.ListSourceRow];
             if (item == null)
             {
                 return;
