@@ -209,7 +209,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
 
 
-                if (DialogResult.OK == result)
+                if (DialogResult.Yes == result)
                 {
 
                     using (new HourGlass())
