@@ -419,7 +419,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 result = MetroMessageBox.Show("Are you sure to want to disconnect ?", MetroMessageBoxButtons.YesNo, MetroMessageBoxIcon.Question);
             }
 
-            if(result == DialogResult.OK)
+            if(result == DialogResult.OK || result == DialogResult.Yes)
             {
                 var connect = new UnsubscribeProvider();
                 // Tag carries the login status as it was at click time. UnloginProvider signs out
@@ -441,7 +441,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 return;
             busy = true;
             var worker = new BackgroundWorker();
-            worker.DoWork += async (s, e) =>
+            worker.DoWork += (s, e) =>
             {
                 var unlogin = (UnsubscribeProvider)e.Argument;
                 // DoWork runs on a worker thread, so the progress panel is shown through Invoke on
@@ -453,11 +453,11 @@ namespace ObtaTia.FileAuditLibrary.Controls
                     switch (unlogin.Tag)
                     {
                         case "Connected":
-                            await FileAudit.CloudSignoutAsync();
+                            FileAudit.CloudSignoutAsync().GetAwaiter().GetResult();
                             break;
                         case "Disconnected":
                             var identity = WindowsIdentity.GetCurrent();
-                            this.isLoggedIn = await FileAudit.CloudConnectAsync(identity.User.ToString());
+                            this.isLoggedIn = FileAudit.CloudConnectAsync(identity.User.ToString()).GetAwaiter().GetResult();
                             break;
                     }
 
@@ -490,7 +490,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 return;
             busy = true;
             var worker = new BackgroundWorker();
-            worker.DoWork += async (s, e) =>
+            worker.DoWork += (s, e) =>
             {
                 var unsubscribe = (UnsubscribeProvider)e.Argument;
                 // The unsubscribe call returns the new login state, and that state decides whether
@@ -498,7 +498,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 this.Invoke(new Action(ActivateProgressDefaultPanel));
                 try
                 {
-                    this.isLoggedIn = await FileAudit.CloudUnsubscribeAsync(unsubscribe.Provider);
+                    this.isLoggedIn = FileAudit.CloudUnsubscribeAsync(unsubscribe.Provider).GetAwaiter().GetResult();
                 }
                 finally
                 {
