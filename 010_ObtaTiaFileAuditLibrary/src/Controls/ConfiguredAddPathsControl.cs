@@ -199,7 +199,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
                             // The splitter position is saved before the tiles panel is collapsed
                             // so AddAnotherPath can restore it. It stays 0 until a wizard first
                             // ends with OK.
-                            TilesHeight = splitContainerBase.SplitterDistance;
+                            if (splitContainerBase.SplitterDistance != 0)
+                                TilesHeight = splitContainerBase.SplitterDistance;
                             textEditServer.Text = auditedPath.ServerName;
                             textEditLocalPath.Text = auditedPath.EffectivePath;
                             // The list is kept 5 pixels narrower than the result panel's client
