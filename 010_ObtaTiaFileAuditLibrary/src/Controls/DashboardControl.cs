@@ -233,6 +233,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             if (e.Error != null)
             {
+                MetroHelper.ActivateProgressPanel(this, false, "", false);
                 ObtaTia.DocumentLibrary.Global.DisplayException(this, e.Error);
             }
         }
