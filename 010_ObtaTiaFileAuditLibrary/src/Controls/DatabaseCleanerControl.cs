@@ -514,7 +514,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
         private void RemoveScheduledTaskItem()
         {
-            if (MetroMessageBox.Show(Properties.Resources.RemoveCurrentScheduledTask, MetroMessageBoxButtons.YesNo, MetroMessageBoxIcon.Question) == DialogResult.OK)
+            if (MetroMessageBox.Show(Properties.Resources.RemoveCurrentScheduledTask, MetroMessageBoxButtons.YesNo, MetroMessageBoxIcon.Question) == DialogResult.Yes)
             {
                 panelControlScheduleSection.Visible = false;
 
