@@ -230,12 +230,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
                     // parent folder of a file. Folder events use the whole path. If there is no
                     // backslash, LastIndexOf gives -1, Remove(0) returns an empty string, and
                     // AddAlertClick then falls back to the full path.
-                    routePath = objectType == FileSystemObjectTypeFilter.Folder ? labelRowFileName.Text : labelRowFileName.Text.Remove(labelRowFileName.Text.LastIndexOf("\\") + 1);
+                    routePath = objectType == FileSystemObjectTypeFilter.Folder ? labelRowFileName.ToolTip : labelRowFileName.ToolTip.Remove(labelRowFileName.ToolTip.LastIndexOf("\\") + 1);
                     AddAlertClick(false, routePath);
                     break;
                 case "MassAccess_File": AddAlertClick(true); break;
                 case "MassAccess_Folder":
-                    routePath = objectType == FileSystemObjectTypeFilter.Folder ? labelRowFileName.Text : labelRowFileName.Text.Remove(labelRowFileName.Text.LastIndexOf("\\") + 1);
+                    routePath = objectType == FileSystemObjectTypeFilter.Folder ? labelRowFileName.ToolTip : labelRowFileName.ToolTip.Remove(labelRowFileName.ToolTip.LastIndexOf("\\") + 1);
                     AddAlertClick(true, routePath);
                     break;
             }
@@ -284,7 +284,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
                 AlertConfigurationControl.FromEventDetailControl = true;
                 ConfiguredAddPathsControl.IsFrequencyMonitorRule = frequencyMonitorRule;
                 // An empty routePath means the alert targets the event's own path.
-                ConfiguredAddPathsControl.CurrentAuditedPath = new AuditedPath(labelRowComputer.Text, string.IsNullOrWhiteSpace(routePath) ? labelRowFileName.Text : routePath, null);
+                ConfiguredAddPathsControl.CurrentAuditedPath = new AuditedPath(labelRowComputer.ToolTip, string.IsNullOrWhiteSpace(routePath) ? labelRowFileName.ToolTip : routePath, null);
                 FileAuditMetroHelper.ActivatePage(nameof(AlertConfigurationControl), false);
             }
             else
