@@ -175,7 +175,8 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
                 isModified = combo.Properties.GetItems().GetCheckedValues().Count == 0;
                 
-                IsModifiedError += isModified ? 1 : IsModifiedError == 0 ? 0 : -1;
+                if (isModified ? _emptyCombos.Add(combo) : _emptyCombos.Remove(combo))
+                    IsModifiedError += isModified ? 1 : -1;
                 
                 if (combo != null)
                     FileAuditMetroHelper.BorderColorError(combo, isModified);
@@ -413,6 +414,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
         private const string STATS_KEY_OWNER = "Owners";
 
         private readonly SortedList<String, StatValue> _liststats;
+        private readonly HashSet<CheckedComboBoxEdit> _emptyCombos = new HashSet<CheckedComboBoxEdit>();
         private bool _IsModifiedCancel;
         public int IsModifiedError;
 
