@@ -390,10 +390,12 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
                 else
                 {
                     // An attribute combo is in error when none of its values are checked.
-                    // IsModifiedError goes up by one on each error and down by one on each valid
-                    // change, but this code never takes it below zero.
+                    // IsModifiedError is recounted on each change as the number of attribute combos
+                    // in error.
                     isModifiedError = checkedCombo.Properties.GetItems().GetCheckedValues().Count == 0;
-                    IsModifiedError += isModifiedError ? 1 : (IsModifiedError == 0 ? 0 : -1);
+                    IsModifiedError = 0;
+                    foreach (CheckedComboBoxEdit attributeCombo in new[] { checkedComboReadOnly, checkedComboHidden, checkedComboCompressed, checkedComboEncrypted, checkedComboArchived })
+                        if (attributeCombo.Properties.GetItems().GetCheckedValues().Count == 0) IsModifiedError++;
                 }
                 // Paints or clears the error border on the combo that raised the event.
                 if (checkedCombo != null) FileAuditMetroHelper.BorderColorError(checkedCombo, isModifiedError);
