@@ -185,7 +185,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 		{
 			// The controls are copied into the filters before the archive of the selected database
 			// is checked in the background.
-			PopupMenuHide();
+			popupMenuBrowse.HidePopup();
 			ResolveFilters();
 			CheckDatabase();
 		}
@@ -553,6 +553,9 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			checkedComboAccessStatus.EditValueChanged += comboBox_EditValueChanged;
 			checkedComboAccessType.EditValueChanged += comboBox_EditValueChanged;
 			checkedComboObjectType.EditValueChanged += comboBox_EditValueChanged;
+			comboBox_EditValueChanged(checkedComboAccessStatus, EventArgs.Empty);
+			comboBox_EditValueChanged(checkedComboAccessType, EventArgs.Empty);
+			comboBox_EditValueChanged(checkedComboObjectType, EventArgs.Empty);
 		}
 
 		private void InitBrowseMenu()
@@ -696,6 +699,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 				// FiltersUpdated is set and the dialog closes with OK only after the archive was
 				// found.
 				this.FiltersUpdated = currentFilters;
+				PopupMenuHide();
 				((DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog)this.Parent).DialogResult = DialogResult.OK;
 				((DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog)this.Parent).Close();
 			})
@@ -709,6 +713,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			_LaunchingThread = false;
 			if (e.Error != null)
 			{
+				MetroHelper.ActivateProgressPanel(this, false, "");
 				Global.DisplayException(this, e.Error);
 			}
 		}
