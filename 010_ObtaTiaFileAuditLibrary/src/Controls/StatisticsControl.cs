@@ -301,8 +301,14 @@ namespace ObtaTia.FileAuditLibrary.Controls
                     // The worker cannot touch controls directly. Inputs are disabled around the
                     // chart rebuild so that the period or mode cannot change underneath it.
                     Invoke(new Action(DisplayStartProcess));
-                    UpdateChartEvolutionOfAccess();
-                    Invoke(new Action(DisplayEndProcess));
+                    try
+                    {
+                        Invoke(new Action(UpdateChartEvolutionOfAccess));
+                    }
+                    finally
+                    {
+                        Invoke(new Action(DisplayEndProcess));
+                    }
                 });
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((o, workerCompletedArgs) =>
                 {
@@ -501,13 +507,19 @@ namespace ObtaTia.FileAuditLibrary.Controls
             // update because it fills _accessEvolution, _fromDate and _toDate. Each UI change is
             // marshalled through Invoke.
             Invoke(new Action(BeginUpdateProcess));
-            LoadAccessEvolution();
-            UpdateChartEvolutionOfAccess();
-            // UpdateHeadCountText changes _filter temporarily and restores it. The top-five
-            // queries after it rely on that restored state.
-            UpdateHeadCountText();
-            UpdateTopFiveElements();
-            Invoke(new Action(EndUpdateProcess));
+            try
+            {
+                LoadAccessEvolution();
+                Invoke(new Action(UpdateChartEvolutionOfAccess));
+                // UpdateHeadCountText changes _filter temporarily and restores it. The top-five
+                // queries after it rely on that restored state.
+                UpdateHeadCountText();
+                UpdateTopFiveElements();
+            }
+            finally
+            {
+                Invoke(new Action(EndUpdateProcess));
+            }
         }
 
         private void BeginUpdateProcess()
