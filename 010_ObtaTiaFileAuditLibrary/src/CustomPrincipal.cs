@@ -106,6 +106,12 @@ namespace ObtaTia.FileAuditLibrary
         /// <returns>TRUE if the principal has these access rights</returns>
         private bool HasAccessRight(FileAuditRights rightsType)
         {
+            // an identity without a user (guest or anonymous) has no rights
+            if (identity.User == null)
+            {
+                return false;
+            }
+
             // local system has full rights
             if (identity.User.IsWellKnown(WellKnownSidType.LocalSystemSid) && (rightsType == FileAuditRights.ServerAdmin))
             {
