@@ -112,9 +112,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             FileAccessViewerForm.LoadRecentValues(xmlsection, alertFilter.DomainsStatList, null, "Domains");
             FileAccessViewerForm.LoadRecentValues(xmlsection, alertFilter.UsersStatList, null, "Accounts");
             
-            // LoadConfigDate is passed null here and dereferences its section argument, so this
-            // line throws whenever a saved "AlertAccessFormBase" section exists.
-            LoadConfigDate(null);
+            // LoadConfigDate reads the saved date range and modes from the "AlertAccessFormBase"
+            // section.
+            LoadConfigDate(xmlsection);
             alertFilter.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1;
             alertFilter.EndModeSelected = metroCalendarViewer.EndModeSelected ? 0 : 1;
             alertFilter.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
