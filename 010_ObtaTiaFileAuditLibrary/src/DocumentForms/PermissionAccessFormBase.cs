@@ -603,10 +603,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                         }
                         else if (!string.IsNullOrWhiteSpace(filters.Server))
                         {
-                            // When a server is set, each loop pass adds the whole filter path
-                            // rather than the single path of that pass, so n split paths give n
-                            // identical entries.
-                            path = new AuditedPath(filters.Server, filters.AuditedPath, (string)null);
+                            // When a server is set, each loop pass adds the single decoded path
+                            // of that pass for that server.
+                            path = new AuditedPath(filters.Server, FileAccessViewerForm.DecodePath(auditedPath), (string)null);
                             m_paths.Add(path);
                             m_computerItems[path.ServerName] = path.Server;
                         }
