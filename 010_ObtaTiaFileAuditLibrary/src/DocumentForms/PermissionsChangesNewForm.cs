@@ -252,7 +252,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         /// <summary>
         /// Appends one detail row per ACE to the shared detail table and returns a view filtered to
         /// this master's key. Rows stay in the table until the master row collapses (see
-        /// RemoveSignalRows). Expanding again without collapsing would add the rows a second time.
+        /// RemoveSignalRows) or until this master's detail is requested again, which replaces them.
         /// </summary>
         private DataView CreatePermissionsChangesView(SecurityDescriptorChangesTranslator sdTranslator, bool isBasic, int childRelationKey)
         {
@@ -315,6 +315,10 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 row["Sd_Color"] = (num % 2) == 0 ? this.titleBackColorHtml : this.lineBackColorHtml;
                 list.Add(row);
                 num++;
+            }
+            foreach (DataRow oldRow in table.Select($"RelationKey = {childRelationKey}"))
+            {
+                table.Rows.Remove(oldRow);
             }
             for (int i = 0; i < list.Count; i++)
             {
