@@ -50,7 +50,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 
         /// <summary>
         /// Each check returns true as soon as one version part clears its threshold, so a later
-        /// part is reached only when every earlier part fell short.
+        /// part is reached only when every earlier part equals its threshold.
         /// </summary>
         private static bool CheckBrowserVersion()
         {
@@ -60,11 +60,17 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             if ( 12 <= webBrowser1.Version.Major )
                 return true;
 
+            if ( webBrowser1.Version.Major < 11 )
+                return false;
+
             if ( 0 < webBrowser1.Version.Minor )
                 return true;
 
             if ( 9600 < webBrowser1.Version.Build )
                 return true;
+
+            if ( webBrowser1.Version.Build < 9600 )
+                return false;
 
             if ( 16385 <= webBrowser1.Version.Revision )
                 return true;
