@@ -211,6 +211,8 @@ ORDER BY EventTime DESC
         #region Filters
         bool FilteredByPath(AccessEvent e)
         {
+            if (PathFilters.Count == 0)
+                return true;
             foreach (AuditedPath ap in PathFilters)
                 if (ap.Filter(e))
                     return true;
@@ -447,7 +449,7 @@ ORDER BY EventTime DESC
                 MergeableString hoursStr = new MergeableString();
                 foreach (TimeFrame timeFrame in TimeFrames)
                 {
-                    hoursStr.MergeWithOr(
+                    hoursStr.MergeWithAnd(
                         string.Format(
                             "NOT {0}",
                             timeFrame.GetSqlCondition(cnx)));
