@@ -483,6 +483,7 @@ namespace ObtaTia.FileAuditLibrary.Wizard
 					_ntfsOperationId = fileAuditCallBack.RegisterOperation(NtfsConfigurationOperation ?? this);
 					FileAudit.EnforceNtfsAuditInheritAsync(PathFilter, _ntfsOperationId);
 					_ntfsResultItem = new ImageListBoxItem(Properties.Resources.ConfiguringNtfsAudit, 2);
+					_actionsResult.Add(_ntfsResultItem);
 				}
 
 				// The enforce entry is listed in every branch where enforcement was requested.
