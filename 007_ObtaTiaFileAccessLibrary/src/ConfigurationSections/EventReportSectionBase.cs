@@ -175,9 +175,9 @@ namespace ObtaTia.FileAccessLibrary.ConfigurationSections
             this.Where = string.Empty;
             if (this.m_BeginDate.HasValue)
             {
-                // Both bounds are strict. An event exactly at the begin or end time is excluded. A
-                // missing bound leaves that side open.
-                SqlGenerator.MergeWithAnd(ref this.Where, "EventTime > " + SqlGenerator.GetSqlTime(this.m_BeginDate.Value, this.m_DatabaseImplementation));
+                // The begin bound is inclusive and the end bound strict, so an event exactly at
+                // the boundary belongs to the later period. A missing bound leaves that side open.
+                SqlGenerator.MergeWithAnd(ref this.Where, "EventTime >= " + SqlGenerator.GetSqlTime(this.m_BeginDate.Value, this.m_DatabaseImplementation));
             }
 
             if (this.m_EndDate.HasValue)
