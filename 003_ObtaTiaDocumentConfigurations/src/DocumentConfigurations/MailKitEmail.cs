@@ -43,9 +43,10 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			set
 			{
 				mEmailAddressesTo = (Array.Empty<EmailAddress>());
-				// Throws on null. Every assignment appends to the message's recipient list, so
-				// setting To twice keeps the earlier addresses.
+				// Throws on null. Each assignment replaces the message's recipient list, so only
+				// the latest addresses receive the mail.
 				mEmailAddressesTo = value.ToArray();
+				mMimeMessage.To.Clear();
 				foreach (var item in mEmailAddressesTo)
 				{
 					mMimeMessage.To.Add(new MailboxAddress(item.Name, item.Address));
@@ -61,6 +62,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			{
 				mEmailAddressesCc = Array.Empty<EmailAddress>();
 				mEmailAddressesCc = value.ToArray();
+				mMimeMessage.Cc.Clear();
 				foreach (var item in mEmailAddressesCc)
 				{
 					mMimeMessage.Cc.Add(new MailboxAddress(item.Name, item.Address));
@@ -76,6 +78,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 			{
 				mEmailAddressesBcc = Array.Empty<EmailAddress>();
 				mEmailAddressesBcc = value.ToArray();
+				mMimeMessage.Bcc.Clear();
 				foreach (var item in mEmailAddressesBcc)
 				{
 					mMimeMessage.Bcc.Add(new MailboxAddress(item.Name, item.Address));
