@@ -280,10 +280,10 @@ namespace ObtaTia.FileAccessLibrary
 				UserName = (string)row["UserAccount"],
 				DomainName = row["DomainName"] is string ? (string)row["DomainName"] : null,
 				Process = row["Process"] is string ? (string)row["Process"] : null,
-				Accepted = (int)row["Accepted"] == 1,
+				Accepted = Convert.ToInt32(row["Accepted"]) == 1,
 				AccessMask = (AccessMask)(row["AccessRights"] is int ? (int)row["AccessRights"] : 0),
 				Privileges = row["Privileges"] is int ? (uint)((int)row["Privileges"]) : 0,
-				AccessType = (AccessType)(int)row["AccessId"],
+				AccessType = (AccessType)Convert.ToInt32(row["AccessId"]),
 
 				// hack people!
 				RecNumber =
