@@ -278,22 +278,22 @@ namespace ObtaTia.ConfigurationItems
 
         private void dateEdit1_Paint(object sender, PaintEventArgs e)
         {
-            DrawOuterBorder(dateEdit1.Properties.BorderStyle, e);
+            DrawOuterBorder(dateEdit1.Properties.BorderStyle, dateEdit1.ClientRectangle, e);
 
         }
 
         private void timeEdit1_Paint(object sender, PaintEventArgs e)
         {
-            DrawOuterBorder(timeEdit1.Properties.BorderStyle, e);
+            DrawOuterBorder(timeEdit1.Properties.BorderStyle, timeEdit1.ClientRectangle, e);
         }
-        private void DrawOuterBorder(DevExpress.XtraEditors.Controls.BorderStyles style, PaintEventArgs e)
+        private void DrawOuterBorder(DevExpress.XtraEditors.Controls.BorderStyles style, Rectangle bounds, PaintEventArgs e)
         {
             if (style == DevExpress.XtraEditors.Controls.BorderStyles.Simple)
             {
-                // A 2-pixel pen over the clip rectangle. Only Simple borders, which UseBorderColor
-                // sets, get this extra outline.
+                // A 2-pixel pen around the editor's edges, whatever part of it is repainted. Only
+                // Simple borders, which UseBorderColor sets, get this extra outline.
                 var pen = new Pen(BorderColor, 2);
-                e.Graphics.DrawRectangle(pen, e.ClipRectangle);
+                e.Graphics.DrawRectangle(pen, bounds);
             }
         }
         [Category("Configuration"), Description("")]
