@@ -11,7 +11,7 @@ using ObtaTia.DocumentLibrary;
 namespace ObtaTia.ConfigurationItems
 {
     /// <summary>
-    /// Time editor with an optional simple border and text colour drawn in BorderColor.
+    /// Time editor with an optional simple border drawn in BorderColor and text colour in ForeColor.
     /// </summary>
     [ToolboxItem(true)]
     public class MetroTimeEdit : UserControl
@@ -103,9 +103,8 @@ namespace ObtaTia.ConfigurationItems
                     timeEdit.Properties.Appearance.Options.UseForeColor = false;
                     return;
                 }
-                // The text uses BorderColor, not the ForeColor property, so text and border share
-                // one colour.
-                timeEdit.Properties.Appearance.ForeColor = BorderColor;
+                // The text uses the ForeColor property.
+                timeEdit.Properties.Appearance.ForeColor = ForeColor;
                 timeEdit.Properties.Appearance.Options.UseForeColor = value;
             }
         }
