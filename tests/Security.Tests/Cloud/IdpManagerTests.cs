@@ -66,5 +66,26 @@ namespace Security.Tests.Cloud
                 cloud.Dispose();
             }
         }
+
+        [Fact]
+        public async Task RegisteredAccountSignsInWithItsPasswordOnceItsTokenExpires()
+        {
+            var cloud = new LocalCloud();
+            try
+            {
+                CloudServicesManagerTests.InitIdp(cloud);
+                var idp = IdpManager.GetInstance();
+                Assert.NotNull(await idp.GetJwtTokenAsync());
+                idp.JwtToken = new JwtToken { access_token = idp.JwtToken.access_token, expires_in = -1 };
+
+                Assert.NotNull(await idp.GetJwtTokenAsync());
+                Assert.Equal(new[] { "/api/auth/registerclient", "/api/auth/authenticate" }, cloud.Calls);
+            }
+            finally
+            {
+                IdpManager.ResetInstance();
+                cloud.Dispose();
+            }
+        }
     }
 }
