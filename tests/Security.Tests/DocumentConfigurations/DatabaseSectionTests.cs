@@ -1,4 +1,6 @@
+using System;
 using System.Xml;
+using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
@@ -62,6 +64,22 @@ namespace Security.Tests.DocumentConfigurations
 
                 Assert.Equal("Data Source=reports.db", saved.SelectSingleNode("Configuration/DatabaseSection/ConnectionString").InnerText);
                 Assert.Equal("System.Data.SQLite", saved.SelectSingleNode("Configuration/DatabaseSection/DatabaseProvider").InnerText);
+            }
+        }
+
+        [Fact]
+        public void TimeSavedUnderANamedNodeIsReadBack()
+        {
+            using (var saved = new DateTimeConfig { Time = DateTime.Today.AddHours(14.5) })
+            using (var loaded = new DateTimeConfig())
+            {
+                var xml = new XmlDocument();
+                xml.AppendChild(xml.CreateElement("Configuration"));
+                saved.SaveConfig(xml.DocumentElement, "dateTimeConfigFrom");
+
+                loaded.LoadConfig(xml.DocumentElement, "dateTimeConfigFrom");
+
+                Assert.Equal(new TimeSpan(14, 30, 0), loaded.Time.TimeOfDay);
             }
         }
     }
