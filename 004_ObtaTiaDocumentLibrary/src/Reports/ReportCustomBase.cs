@@ -598,7 +598,10 @@ namespace ObtaTia.DocumentLibrary.Reports
                 // xrBox_BeforePrint.
                 if (col.ColumnEdit.EditorTypeName.Equals("ImageComboBoxEdit") || col.ColumnEdit.EditorTypeName.Equals("CustomRepositoryItemImageComboBox"))
                 {
-                    cell.Controls.Add(renderReportImageBind(col, parent));
+                    XRPictureBox xrBox = renderReportImageBind(col, parent);
+                    xrBox.DataBindings.Clear();
+                    xrBox.DataBindings.AddRange(new XRBinding[] { new XRBinding("Tag", parent.DataSource, fieldName + "." + col.FieldName) });
+                    cell.Controls.Add(xrBox);
                 }
             }
 
