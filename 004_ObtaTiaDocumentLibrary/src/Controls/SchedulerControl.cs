@@ -544,8 +544,12 @@ namespace ObtaTia.DocumentLibrary.Controls
 		//--------------------------------------------------------------------------------
 		private void renameTaskBarButtonItem_Click(object sender, EventArgs e)
 		{
-			// Selection[0] assumes at least one row is selected. The action panel offers Rename
-			// only when exactly one task is selected.
+			// Acts on the first selected row and does nothing when none is selected. The action
+			// panel offers Rename only when exactly one task is selected.
+			if (treeListScheduledtasks.Selection.Count == 0)
+			{
+				return;
+			}
 			DevExpress.XtraTreeList.Nodes.TreeListNode row = treeListScheduledtasks.Selection[0];
 			EditRenameNode(row);
 		}
