@@ -43,5 +43,34 @@ namespace Security.Tests.DocumentLibrary
                     scheduler.DeleteTask(name);
             }
         }
+
+        [Fact]
+        public void RenamedTaskRunsUnderItsNewName()
+        {
+            Directory.CreateDirectory(TaskSchedulerHelper.GetFolder());
+            string name = "Test " + Guid.NewGuid().ToString("N");
+            string newName = name + " renamed";
+            try
+            {
+                using (var scheduler = new ProductScheduler(Executable))
+                {
+                    scheduler.SetTask(new ScheduledTask(name));
+                    scheduler.SetTaskConfig(name, "<Configuration />");
+                    scheduler.RenameTask(name, newName);
+                    scheduler.SetTaskConfig(newName, "<Configuration />");
+                    scheduler.ExecuteTask(newName);
+                }
+                using (var task = new TaskScheduler.ScheduledTasks().OpenTask(newName))
+                    Assert.Equal("/EXECUTETASK \"" + newName + "\"", task.Parameters);
+            }
+            finally
+            {
+                using (var scheduler = new ProductScheduler(Executable))
+                {
+                    scheduler.DeleteTask(name);
+                    scheduler.DeleteTask(newName);
+                }
+            }
+        }
     }
 }
