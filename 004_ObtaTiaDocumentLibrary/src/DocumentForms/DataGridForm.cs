@@ -190,6 +190,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
             // The result is read into the fields here and bound to the grid in OnCompleted. A
             // DataSet contributes only its "QueryResult" table.
             object result = m_DocConfig.GetGenericDocument();
+            this.result = null;
 
             resultTable = result as DataTable;
             if (resultTable == null)
@@ -202,8 +203,8 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
                 }
                 else
                 {
-                    // The field is set only in this branch, so a result from an earlier run stays
-                    // in it and is rebound if a later query yields no table.
+                    // The field is set only in this branch; it is cleared above, so a result from
+                    // an earlier run is not rebound when a later query yields no table.
                     this.result = result;
                 }
             }
