@@ -740,9 +740,11 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
         private void barEditItemZoom_EditValueChanged(object sender, System.EventArgs e)
         {
             string zoom = this.comboZoom.EditValue.ToString();
-            // "75 %" becomes "75  ", which Convert.ToInt32 accepts because surrounding white space
-            // is allowed, giving 0.75. Text that is not an integer throws FormatException.
-            this.Zoom = Convert.ToInt32(zoom.Replace('%', ' ')) / 100f;
+            // "75 %" becomes "75  ", which int.TryParse accepts because surrounding white space
+            // is allowed, giving 0.75. Text that is not an integer is ignored.
+            int zoomPercent;
+            if (int.TryParse(zoom.Replace('%', ' '), out zoomPercent))
+                this.Zoom = zoomPercent / 100f;
         }
 
         private void barButtonItemHand_ItemClick(object sender, ItemClickEventArgs e)
