@@ -112,7 +112,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         {
             if (MetroMessageBox.Show(Resources.RemovePaths,
                 MetroMessageBoxButtons.YesNo,
-                MetroMessageBoxIcon.Error) == DialogResult.OK)
+                MetroMessageBoxIcon.Error) == DialogResult.Yes)
             {
                 // Acts on the focused row only, not on the whole multi-row selection.
                 AuditedPath auditedPath = this.customGridViewConfig.GetFocusedRow() as AuditedPath;
@@ -179,7 +179,7 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
         {
             if (MetroMessageBox.Show(Resources.RemovePaths,
                                    MetroMessageBoxButtons.YesNo,
-                                   MetroMessageBoxIcon.Error) == DialogResult.OK)
+                                   MetroMessageBoxIcon.Error) == DialogResult.Yes)
             {
                 // Rows are deleted from the highest list index down so each removal leaves the
                 // lower indices still to be removed unchanged. For example, with rows 1 and 3
