@@ -405,7 +405,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
                 }
                 else
                 {
-                    comboBox.SelectedText = bsString;
+                    comboBox.EditValue = bsString;
                 }
             }
         }
