@@ -443,7 +443,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
             {
                 // A snapshot whose status is Pending shows the "new snapshot" label in place of
                 // its date.
-                if ((customGridViewSnapshot.GetRow(e.ListSourceRowIndex) as SnapshotInfo).Status == SnapshotStatus.Pending)
+                if ((customGridViewSnapshot.GetRow(customGridViewSnapshot.GetRowHandle(e.ListSourceRowIndex)) as SnapshotInfo).Status == SnapshotStatus.Pending)
                 {
                     e.DisplayText = Properties.Resources.SnapshotNew;
                 }
