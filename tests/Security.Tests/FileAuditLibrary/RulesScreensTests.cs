@@ -328,6 +328,32 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void ANewReportSwitchedFromTheFilesReportToBothPermissionsReportsGetsAPermissionsFilter()
+        {
+            using (var window = new MainWindow(fileAudit))
+            {
+                var reports = window.Open<AutomaticReportsControl>("AutomaticReportsControl");
+                ((TileControl)reports.Controls.Find("tileControlConfig", true).Single()).Groups[0].Items[0].PerformItemClick();
+                Application.DoEvents();
+                var editor = (AutomaticReportConfigurationControl)window.Page("AutomaticReportConfigurationControl");
+                var main = Tab<ScheduledReportMainSection>(new Dictionary<string, ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection>(editor.ConfigurationSections), "Main");
+                var picker = (ComboBox)Field<GridLookUpEdit>(Field<Control>(main, "reportListControl1"), "gridLookUpEdit1").InnerControl;
+                // The user picks the files and folders report, then the advanced and the simple permissions reports.
+                foreach (string form in new[] { "PermissionFilesFoldersPropertiesForm", "PermissionsAdvancedForm", "PermissionsSimplifiedForm" })
+                {
+                    picker.SelectedIndex = picker.Items.IndexOf(new ReportList().Single(r => r.ControlName == form).Title);
+                    Application.DoEvents();
+                }
+                window.NoDialog();
+
+                var report = (ScheduledFileSystemReport)editor.ScheduledReportSelected;
+                Assert.IsType<PermissionsFilter>(report.FileSystemFilter);
+                Assert.Equal("PermissionsSimplifiedForm", report.ReportInternalType);
+                Assert.True(Field<Control>(main, "permissionBaseControl1").Visible);
+            }
+        }
+
+        [Fact]
         public void TheNotificationsPageListsTheServiceEventsAndTheAdminAddress()
         {
             fileAudit.AdminEmailAddress = "admin@corp.local;";
