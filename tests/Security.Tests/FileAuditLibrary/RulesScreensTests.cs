@@ -374,6 +374,29 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void APathOfARuleIsRemovedWhenTheUserAnswersYesToTheConfirmation()
+        {
+            var rule = new MonitorRule { Name = "Finance deletions" };
+            rule.AddPath(new AuditedPath("FS01", @"D:\Shares\Finance"));
+            fileAudit.SetMonitorRule(rule);
+            using (var window = new MainWindow(fileAudit))
+            using (var yes = new Timer { Interval = 50 })
+            {
+                Tile(window.Open<AlertRulesControl>("AlertRulesControl"), "tileControlAlerts", "Finance deletions").PerformItemClick();
+                Application.DoEvents();
+                var editor = (AlertConfigurationControl)window.Page("AlertConfigurationControl");
+                var paths = Tab<MonitoredPathsSection>(new Dictionary<string, ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection>(editor.ConfigurationSections), "MonitoredPaths");
+                // The user selects the path, clicks Delete and answers Yes (the window's closing of dialogs waits meanwhile).
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(paths, "customGridViewConfig").SelectRow(0);
+                Field<Timer>(window, "watcher").Stop();
+                yes.Tick += (s, e) => { foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.DialogResult = dialog.AcceptButton.DialogResult; };
+                yes.Start();
+                Click(Field<Control>(paths, "metroButtonDeletePath"));
+                Assert.Empty(paths._NewAuditedPathList);
+            }
+        }
+
+        [Fact]
         public void ARuleOpenedFromItsTileKeepsItsFiltersAndIsSavedUnderItsNewName()
         {
             fileAudit.Options.SmtpServer = "mail.corp.local";
