@@ -448,7 +448,10 @@ namespace ObtaTia.FileAuditLibrary.Controls
 		{
 			m_isChecking = false;
 			if (e.Error != null)
+			{
+				MetroHelper.ActivateProgressPanel(this, false, "", false);
 				Global.DisplayException(this, e.Error);
+			}
 		}
 		public new void Invoke(Action action)
 		{
