@@ -72,7 +72,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                         }
                         else if (!string.IsNullOrWhiteSpace(_accessFilters.Server))
                         {
-                            auditedPath  = new AuditedPath(_accessFilters.Server, _accessFilters.AuditedPath, null);
+                            auditedPath  = new AuditedPath(_accessFilters.Server, DecodePath(pathCommaValidated), null);
                             _auditedPathList.Add(auditedPath);
                             NamesCacheTable[auditedPath.ServerName] = auditedPath.Server;
                         }
