@@ -310,9 +310,9 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 }
                 else if (!string.IsNullOrWhiteSpace(filters.Server)) // no check for server
                 {
-                  // With an explicit server the whole comma-separated path string is added once
-                  // per selected path, without any check against the service.
-                  auditedPath = new AuditedPath(filters.Server, filters.AuditedPath, null);
+                  // With an explicit server each selected path is added, decoded, for that
+                  // server, without any check against the service.
+                  auditedPath = new AuditedPath(filters.Server, FileAccessViewerForm.DecodePath(path), null);
                   _auditedPaths.Add(auditedPath);
                   _computers[auditedPath.ServerName] = auditedPath.Server;
                 }
