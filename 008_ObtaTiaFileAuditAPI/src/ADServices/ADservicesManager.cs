@@ -789,7 +789,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
         {
             using (Domain domain = Domain.GetDomain(GetDirectoryContext()))
             {
-                using (PrincipalContext context = new PrincipalContext(ContextType.Domain))
+                using (PrincipalContext context = CreatePrincipalContext(domain.Name, DomainController))
                 {
                     using (UserPrincipal up = QueryUserEmail(context, emailAddress))
                     {
