@@ -738,7 +738,7 @@ namespace ObtaTia.FileAuditAPI
                     {
                         userOnEventsFormat = "(DomainName & '\\' & UserAccount)";
                     }
-                    else if (cnx.DbImplementation == DbImplementation.SQLite)
+                    else if (cnx.DbImplementation == DbImplementation.SQLite || cnx.DbImplementation == DbImplementation.SQLiteDriver)
                     {
                         userOnEventsFormat = "UPPER(DomainName || '\\' || UserAccount)";
                     }
