@@ -120,6 +120,14 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void WithNoAuditedPathScanFolderSyncReturns() => EngineTests.AsInTheService(() =>
+        {
+            var fileAudit = new FileAudit();
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => fileAudit.ScanFolderSync(true, true, true)).Wait(30000));
+        });
+
+        [Fact]
         public void AnAuditedPathThatIsGoneIsAScanErrorOfTheSnapshot() => EngineTests.AsInTheService(() =>
         {
             string gone = Path.Combine(dataFolder, "Gone");
