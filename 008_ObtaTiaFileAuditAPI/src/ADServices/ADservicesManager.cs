@@ -663,7 +663,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
 
         private void AddUserToGroup(Dictionary<string, ADGroup> d, string groupname, ADUser user, string sid)
         {
-            if (!d.Keys.Contains(groupname))
+            if (!d.Keys.Contains(groupname) || d[groupname] == null)
             {
                 d[groupname] = new ADGroup(sid);
             }
@@ -672,7 +672,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
 
         private void AddResultCodeToGroup(Dictionary<string, ADGroup> d, string groupname, int resultCode, string sid)
         {
-            if (!d.Keys.Contains(groupname))
+            if (!d.Keys.Contains(groupname) || d[groupname] == null)
             {
                 d[groupname] = new ADGroup(sid);
             }
