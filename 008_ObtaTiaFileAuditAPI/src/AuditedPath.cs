@@ -173,6 +173,9 @@ namespace ObtaTia.FileAuditAPI
             _localPath = localPath;
             ConvertLocalPathToUpper();
 
+            if (Environment.MachineName != ServerName && LocalPath != null && LocalPath.Length >= 2 && LocalPath[1] == ':')
+                EffectivePath = string.Format(@"\\{0}\{1}${2}", ServerAddress, LocalPath[0], LocalPath.Substring(2));
+
             // Runs while PathType is still the default value, so the Share branch of
             // CalculateAdminPath is not taken here.
             CalculateAdminPath();
@@ -199,7 +202,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // The path contains any of the elements available for filtering: *, *\c$, c$, etc
 
-                if (PathEx.IsUnc(path))
+                if (path != null && PathEx.IsUnc(path))
                 {
                     // For "\\server\share\dir", the split gives ["", "", "server", "share",
                     // "dir"], so index 2 is the computer and index 3 the share.
