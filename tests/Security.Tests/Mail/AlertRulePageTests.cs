@@ -23,7 +23,7 @@ using Xunit;
 namespace Security.Tests.Mail
 {
     /// <summary>
-    /// The manager's try of issue 11: an alert rule made on the alert rules page mails when a file
+    /// An alert rule made on the alert rules page mails when a file
     /// in its path changes. The licence stays in force, so the engine never monitors here: its
     /// pieces below the licence check run, fed by the Security-log stand-in on a temporary folder,
     /// and mail a local receiver.
