@@ -13,9 +13,9 @@ namespace NativeLibrary
         {
             if (!IsBrowsingFinished)
                 return null;
-            lock (Module1.BrowsedComputers)
+            lock (NativeModule.BrowsedComputers)
             {
-                return new SortedList<string, NetComputerItem>(Module1.BrowsedComputers);
+                return new SortedList<string, NetComputerItem>(NativeModule.BrowsedComputers);
             }
         }
 

@@ -11,11 +11,11 @@ namespace NativeLibrary
             {
                 // Stores the window handle as a native pointer in the native module's global
                 // state.
-                Module1.hBrowserWindow = (HWND__*)((IntPtr)value).ToPointer();
+                NativeModule.hBrowserWindow = (HWND__*)((IntPtr)value).ToPointer();
             }
             get
             {
-                return (IntPtr)(void*)Module1.hBrowserWindow;
+                return (IntPtr)(void*)NativeModule.hBrowserWindow;
             }
         }
 
@@ -25,12 +25,12 @@ namespace NativeLibrary
             set
             {
                 // Kept natively as an int flag, 1 or 0, and read back as nonzero means true.
-                Module1.bIsBrowsingFinished = value ? 1 : 0;
+                NativeModule.bIsBrowsingFinished = value ? 1 : 0;
             }
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = (Module1.bIsBrowsingFinished != 0);
+                bool result = (NativeModule.bIsBrowsingFinished != 0);
                 return result;
             }
         }
@@ -43,14 +43,14 @@ namespace NativeLibrary
 
         public static void Init()
         {
-            Module1.InitComputerBrowser();
+            NativeModule.InitComputerBrowser();
             isInit = true;
         }
 
         public static void Uninit()
         {
             if (isInit)
-                Module1.UninitComputerBrowser();
+                NativeModule.UninitComputerBrowser();
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace NativeLibrary
         {
             get
             {
-                return Module1.AdSearchLevel;
+                return NativeModule.AdSearchLevel;
             }
             set
             {
-                Module1.AdSearchLevel = value;
+                NativeModule.AdSearchLevel = value;
             }
         }
     }

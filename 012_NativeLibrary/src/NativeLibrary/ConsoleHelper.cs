@@ -16,7 +16,7 @@ namespace NativeLibrary
         {
             // Passes the raw handle value; the SafeFileHandle must stay open for as long as the
             // redirect uses it.
-            return Module1.RedirectStdIn(hStdInPipe.DangerousGetHandle().ToPointer());
+            return NativeModule.RedirectStdIn(hStdInPipe.DangerousGetHandle().ToPointer());
         }
 
         /// <summary>
@@ -24,8 +24,8 @@ namespace NativeLibrary
         /// </summary>
         public unsafe static void UninitStdInOut()
         {
-            Module1.CloseHandle(Module1.hLocalStdIn);
-            Module1.hLocalStdIn = 0;
+            NativeModule.CloseHandle(NativeModule.hLocalStdIn);
+            NativeModule.hLocalStdIn = 0;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -19,7 +19,7 @@ namespace NativeLibrary
     /// Global state of the native module: the computer browser that lists the network in the
     /// background, and the console input redirection.
     /// </summary>
-    internal static unsafe class Module1
+    internal static unsafe class NativeModule
     {
         internal static HWND__* hBrowserWindow;
         internal static int bIsBrowsingFinished;
