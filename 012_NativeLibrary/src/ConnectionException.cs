@@ -138,10 +138,10 @@ public partial class ConnectionException : Exception
             // Reached only for reasons without their own resource text; a nonzero code adds the
             // name, code and description.
             if (HResult != 0)
-                return String.Format(resources.GetString("Reason_Generic"), ((Reason)this.m_Reason).ToString(), ErrorCode, ErrorDescription);
+                return String.Format(resources.GetString("Reason_Generic"), this.m_Reason.ToString(), ErrorCode, ErrorDescription);
 
             // With no code, the text is just the enum name, for example "LauncherStart".
-            return ((Reason)this.m_Reason).ToString();
+            return this.m_Reason.ToString();
         }
     }
 

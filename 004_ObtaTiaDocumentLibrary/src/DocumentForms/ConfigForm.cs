@@ -75,7 +75,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 					// The history marks the current entry with image index 8, which is what
 					// imageIndex holds. When no entry carries it, index 0, the newest entry, is
 					// taken as current.
-					if ((int)popupMenuNavigationReport.ItemLinks[i].ImageIndex == this.imageIndex)
+					if (popupMenuNavigationReport.ItemLinks[i].ImageIndex == this.imageIndex)
 					{
 						return i;
 					}
@@ -94,7 +94,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 				{
 					popupMenuNavigationReport.ClearLinks();
 				}
-				if ((int)popupMenuNavigationReport.ItemLinks.Count == 0)
+				if (popupMenuNavigationReport.ItemLinks.Count == 0)
 				{
 					popupMenuNavigationReport.AddItem(GetMenuItemNavigation(imageIndex));
 				}
@@ -117,7 +117,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 			}
 			// The history runs from newest at index 0 to oldest at the end. Previous stays
 			// disabled on the last entry and Next stays disabled on the first.
-			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == (int)popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) : (true);
+			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) : (true);
 			barButtonItemNext.Enabled = (GetSelectedMenuItemIndex != 0) ? (true) : (false);
 			barStaticItemReport.Caption = DocumentConfig.Title;
 		}
@@ -149,7 +149,7 @@ ObtaTia.DocumentLibrary.DocumentConfigurations.DocumentConfiguration;
 			navigating = true;
 			DocumentTreeHelper.ChangeDocument(dc);
 			navigating = false;
-			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == (int)popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) : (true);
+			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) : (true);
 			barButtonItemNext.Enabled = (GetSelectedMenuItemIndex != 0) ? (true) : (false);
 		}
 		private
@@ -170,7 +170,7 @@ void barButtonItemPrevious_ItemClick(object sender, ItemClickEventArgs e)
 			navigating = true;
 			DocumentTreeHelper.SelectNode(e.Item.Tag.ToString());
 			navigating = false;
-			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == (int)popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) :
+			barButtonItemPrevious.Enabled = (GetSelectedMenuItemIndex == popupMenuNavigationReport.ItemLinks.Count - 1) ? (false) :
 (true);
 			barButtonItemNext.Enabled = (GetSelectedMenuItemIndex != 0) ? (true) : (false);
 		}

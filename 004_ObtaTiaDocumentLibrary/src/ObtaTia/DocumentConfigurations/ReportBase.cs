@@ -222,7 +222,7 @@ namespace ObtaTia.DocumentConfigurations
                 {
                     // The report is centred on the sheet. For example, paper 1100 wide and report
                     // 900 wide give margins of 100 each.
-                    int margen = (int)((_PaperWidth - _ReportWidth) / 2);
+                    int margen = (_PaperWidth - _ReportWidth) / 2;
                     Margins.Left = margen;
                     Margins.Right = margen;
                     // If the printer's unprintable strip at PrintableArea.Bottom is wider than the
