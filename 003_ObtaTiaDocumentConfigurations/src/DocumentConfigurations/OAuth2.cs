@@ -299,8 +299,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 		/// </summary>
 		public string GetAuthorizationUrl(EmailSmtpSettings emailSmtpSettings)
 		{
-			var authUrl = GetAuthorizationUrl(emailSmtpSettings.SmtpServer, emailSmtpSettings.UserName, emailSmtpSettings.Password);
-			return authUrl;
+			return GetAuthorizationUrl(emailSmtpSettings.SmtpServer, emailSmtpSettings.UserName, emailSmtpSettings.Password);
 		}
 
 		/// <summary>

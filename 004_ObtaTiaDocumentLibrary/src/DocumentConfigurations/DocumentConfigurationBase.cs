@@ -234,8 +234,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
 
 				var doc = new XmlDocument();
 				doc.Load(ConfigurationFile);
-				var parentNode = doc.SelectSingleNode(string.Format("{0}/{1}", ParentPath, ActionName));
-				return parentNode;
+				return doc.SelectSingleNode(string.Format("{0}/{1}", ParentPath, ActionName));
 			}
 		}
 

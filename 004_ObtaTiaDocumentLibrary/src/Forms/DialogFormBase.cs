@@ -203,9 +203,7 @@ namespace ObtaTia.DocumentLibrary.Forms
         {
             // Returns null when no child named after the form exists. Name is used as an XPath
             // expression.
-            var node = parentNode.SelectSingleNode(Name);
-
-            return node;
+            return parentNode.SelectSingleNode(Name);
         }
 
         #region Event handlers

@@ -647,9 +647,7 @@ namespace ObtaTia.DocumentLibrary.Reports
         private XRTableCell RenderTableCellCaption(int iPosition, int iHeight)
         {
             // This is a blank spacer cell whose width sets the indent of a nested level.
-            XRTableCell cell = new XRTableCell { Borders = BorderSide.None, Text = "", Padding = new PaddingInfo(2, 2, 0, 0, 100), StyleName = "", SizeF = new System.Drawing.SizeF(iPosition, iHeight) };
-
-            return cell;
+            return new XRTableCell { Borders = BorderSide.None, Text = "", Padding = new PaddingInfo(2, 2, 0, 0, 100), StyleName = "", SizeF = new System.Drawing.SizeF(iPosition, iHeight) };
         }
 
         private XRPictureBox renderReportImageBind(GridColumn col, XtraReport parent)

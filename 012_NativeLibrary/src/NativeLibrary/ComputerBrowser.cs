@@ -30,8 +30,7 @@ namespace NativeLibrary
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = (NativeModule.bIsBrowsingFinished != 0);
-                return result;
+                return NativeModule.bIsBrowsingFinished != 0;
             }
         }
 

@@ -282,9 +282,7 @@ namespace Cloud.Audit.Client.Idp
 
                     // A missing "domain" property makes ToString throw. That, like any WMI
                     // failure, is caught below.
-                    var windowsDomainName = cs["domain"].ToString();
-
-                    return windowsDomainName;
+                    return cs["domain"].ToString();
                 }
             }
             catch (Exception)

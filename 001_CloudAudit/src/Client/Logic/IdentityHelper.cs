@@ -13,9 +13,7 @@ namespace Cloud.Audit.Client.Logic
         {
             var handler = new JwtSecurityTokenHandler();
             var jwt = handler.ReadToken(token.access_token);
-            var userClaim = ((JwtSecurityToken)jwt).Subject;
-
-            return userClaim;
+            return ((JwtSecurityToken)jwt).Subject;
         }
     }
 }

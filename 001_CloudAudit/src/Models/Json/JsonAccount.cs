@@ -28,8 +28,7 @@ namespace Cloud.Audit.Models.Json
 
         public static JsonAccount CreateFromJsonData(string data)
         {
-            var jsonAccount = JObject.Parse(data).ToObject<JsonAccount>();
-            return jsonAccount;
+            return JObject.Parse(data).ToObject<JsonAccount>();
         }
 
         public static JsonAccount CreateFromAccountInfo(Account account, string computerId, string chargeBeeId, string latestSerial)
