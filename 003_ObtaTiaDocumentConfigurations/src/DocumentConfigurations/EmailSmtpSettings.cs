@@ -67,7 +67,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 				new XmlSection(configuration.SelectSingleNode("Configuration/EmailSettingsSection"));
 			SmtpServer = section.ReadString("SmtpServer", string.Empty);
 			From = section.ReadString("From", string.Empty);
-			SmtpPort = section.ReadInt("SmtpPort", 25);
+			SmtpPort = section.ReadInt("SmtpPort", DefaultSmtpPort);
 			EnableSsl = section.ReadBool("EnableSsl", false);
 			Authentication = (SmtpAuthentication) section.ReadInt("Authentication", 0);
 			if (Authentication == SmtpAuthentication.ProvideCredentials)
