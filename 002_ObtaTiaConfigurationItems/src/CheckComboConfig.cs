@@ -618,15 +618,15 @@ namespace ObtaTia.ConfigurationItems
                 return;
             }
 
-            var value2 = configuration.GetPropertyValue(this.Name);
+            var value = configuration.GetPropertyValue(this.Name);
 
             if (this.TextEditDisabled)
             {
-                SelectedIndex = (int)value2;
+                SelectedIndex = (int)value;
             }
             else
             {
-                SelectedText = value2 != null ? value2.ToString() : string.Empty;
+                SelectedText = value != null ? value.ToString() : string.Empty;
             }
         }
 
@@ -787,23 +787,23 @@ namespace ObtaTia.ConfigurationItems
                             // substring rule, with duplicates dropped.
                             if (this.m_idValue == null)
                             {
-                                object obj = this.ComboBoxSubstringItems ? GetComboBoxSubstringItem(row[this.DisplayMember]) : row[this.DisplayMember];
-                                if (!this.ComboBoxValue.Properties.Items.Contains(obj))
+                                object item = this.ComboBoxSubstringItems ? GetComboBoxSubstringItem(row[this.DisplayMember]) : row[this.DisplayMember];
+                                if (!this.ComboBoxValue.Properties.Items.Contains(item))
                                 {
-                                    this.ComboBoxValue.Properties.Items.Add(obj);
+                                    this.ComboBoxValue.Properties.Items.Add(item);
                                 }
                             }
                             else
                             {
-                                object obj2 = row[this.DisplayMember];
+                                object idIndex = row[this.DisplayMember];
                                 // With id mapping, the column holds an index into m_idValue. A string
                                 // that doesn't parse, or an index out of range, drops the row
                                 // silently. Other types add nothing.
-                                if (obj2 is string)
+                                if (idIndex is string)
                                 {
                                     try
                                     {
-                                        this.ComboBoxValue.Properties.Items.Add(this.m_idValue[Convert.ToInt32(obj2)]);
+                                        this.ComboBoxValue.Properties.Items.Add(this.m_idValue[Convert.ToInt32(idIndex)]);
                                         continue;
                                     }
                                     catch
@@ -811,9 +811,9 @@ namespace ObtaTia.ConfigurationItems
                                         continue;
                                     }
                                 }
-                                if (obj2 is int)
+                                if (idIndex is int)
                                 {
-                                    this.ComboBoxValue.Properties.Items.Add(this.m_idValue[(int)obj2]);
+                                    this.ComboBoxValue.Properties.Items.Add(this.m_idValue[(int)idIndex]);
                                 }
                             }
                         }

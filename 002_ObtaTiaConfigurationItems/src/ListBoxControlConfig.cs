@@ -282,21 +282,21 @@ namespace ObtaTia.ConfigurationItems
         }
         /// <summary>
         /// Treats a click that lands on no item's rectangle as a click on empty space and clears
-        /// the selection; the flag is true when the point is inside an item, despite its name.
+        /// the selection.
         /// </summary>
         void ListBoxControlConfig_MouseClick(object sender, MouseEventArgs e)
         {
-            bool blankSpace = false;
+            bool onItem = false;
 
             for (int i = 0; i < Items.Count; i++)
             {
                 if (GetItemRectangle(i).Contains(e.Location))
                 {
-                    blankSpace = true;
+                    onItem = true;
                 }
             }
 
-            if (!blankSpace)
+            if (!onItem)
             {
                 UnSelectAll();
             }
