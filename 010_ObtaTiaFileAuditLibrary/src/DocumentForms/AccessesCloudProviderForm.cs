@@ -111,8 +111,8 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             filters.AuditedPathsListEnable = false;
 
             // The calendar mode flags are inverted before they go into the filters.
-            filters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1; // refs #66670
-            filters.EndModeSelected = metroCalendarViewer.EndModeSelected ? 0 : 1; // refs #66670
+            filters.BeginModeSelected = metroCalendarViewer.BeginModeSelected ? 0 : 1;
+            filters.EndModeSelected = metroCalendarViewer.EndModeSelected ? 0 : 1;
             filters.BeginDateTimeConfig = metroCalendarViewer.BeginDateTimeConfig;
             filters.EndDateTimeConfig = metroCalendarViewer.EndDateTimeConfig;
             base.InitializeReport(filters);
