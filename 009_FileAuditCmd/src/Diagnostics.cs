@@ -688,7 +688,7 @@ namespace FileAuditCmd
             OptionsConfig options = _FileAudit.Options;
             // The latency option is in seconds and is converted to whole milliseconds, for example
             // 1.5 gives 1500.
-            ADServicesManager adManager = new ADServicesManager(((int)(options.ActiveDirectoryQueriesLatency * 1000)), options.ActiveDirectoryDomain, options.ActiveDirectoryUser, options.ActiveDirectoryUserPassword);
+            ADServicesManager adManager = new ADServicesManager(options.ActiveDirectoryQueriesLatency * 1000, options.ActiveDirectoryDomain, options.ActiveDirectoryUser, options.ActiveDirectoryUserPassword);
             adManager.OnStartQuery += new EventHandler(OnStartADQuery);
             adManager.OnEndQuery += new EventHandler(OnEndADQuery);
             TraceLog.TraceInformation("Starting AD Services Diagnostics{0}", Environment.NewLine);

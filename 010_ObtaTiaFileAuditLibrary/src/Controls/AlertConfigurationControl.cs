@@ -255,8 +255,8 @@ namespace ObtaTia.FileAuditLibrary.Controls
 			AlertRulesControl control = FileAuditMetroHelper.FindDocument("AlertRulesControl").Control as AlertRulesControl;
 			if (control != null)
 			{
-				_FrequencyMonitor = ((AlertRulesControl)control).IsNewFrequencyMonitorRule;
-				_MonitorRuleSelected = ((AlertRulesControl)control).MonitorRuleSelected;
+				_FrequencyMonitor = control.IsNewFrequencyMonitorRule;
+				_MonitorRuleSelected = control.MonitorRuleSelected;
 			}
 
 			FromConfiguredAddPathControl = false;

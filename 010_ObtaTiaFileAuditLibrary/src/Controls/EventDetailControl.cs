@@ -176,12 +176,12 @@ namespace ObtaTia.FileAuditLibrary.Controls
         /// </summary>
         private void DropDownButtonAddAlert_ContextMenu_Popup(object sender, EventArgs e)
         {
-            ((PopupControl)dropDownButtonAddAlert_ContextMenu).IPopup.CustomControl.MouseLeave += CustomControl_MouseLeave;
+            dropDownButtonAddAlert_ContextMenu.IPopup.CustomControl.MouseLeave += CustomControl_MouseLeave;
         }
 
         private void CustomControl_MouseLeave(object sender, EventArgs e)
         {
-            ((PopupControl)dropDownButtonAddAlert_ContextMenu).IPopup.CustomControl.MouseLeave -= CustomControl_MouseLeave;
+            dropDownButtonAddAlert_ContextMenu.IPopup.CustomControl.MouseLeave -= CustomControl_MouseLeave;
             // Hides the menu as soon as the pointer leaves it.
             dropDownButtonAddAlert_ContextMenu.HidePopup();
         }

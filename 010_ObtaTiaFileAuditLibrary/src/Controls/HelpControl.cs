@@ -511,7 +511,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 			int itemSize = height;
 			if (tileItem.ItemSize == TileItemSize.Wide)
 			{
-				itemSize = (int)Math.Truncate((double)((double)height * 2.0625));
+				itemSize = (int)Math.Truncate((double)height * 2.0625);
 			}
 
 			MemoryStream ms = new MemoryStream();

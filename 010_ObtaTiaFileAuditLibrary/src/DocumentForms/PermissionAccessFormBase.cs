@@ -597,7 +597,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                         // are.
                         if (FileSystem.IsCloudProvider(cloudProvider))
                         {
-                            path = new AuditedPath(cloudProvider, FileAccessViewerForm.GetCloudPath(auditedPath), (string)null);
+                            path = new AuditedPath(cloudProvider, FileAccessViewerForm.GetCloudPath(auditedPath), null);
                             m_paths.Add(path);
                             m_computerItems[path.ServerName] = path.Server;
                         }
@@ -605,7 +605,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                         {
                             // When a server is set, each loop pass adds the single decoded path
                             // of that pass for that server.
-                            path = new AuditedPath(filters.Server, FileAccessViewerForm.DecodePath(auditedPath), (string)null);
+                            path = new AuditedPath(filters.Server, FileAccessViewerForm.DecodePath(auditedPath), null);
                             m_paths.Add(path);
                             m_computerItems[path.ServerName] = path.Server;
                         }
@@ -650,7 +650,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 }
                 else if (string.IsNullOrEmpty(filters.AuditedPath) && !string.IsNullOrEmpty(filters.Server))
                 {
-                    m_paths.Add(new AuditedPath(filters.Server, "*", (string)null));
+                    m_paths.Add(new AuditedPath(filters.Server, "*", null));
                 }
                 else
                 {

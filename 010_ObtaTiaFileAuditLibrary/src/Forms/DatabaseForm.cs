@@ -135,14 +135,14 @@ namespace ObtaTia.FileAuditLibrary.Forms
         /// </summary>
         public DatabaseConnectionSettings OldConnectionString
         {
-            get { return ((DatabaseMngSection)m_dbmngSection).OldConnectionString; }
+            get { return m_dbmngSection.OldConnectionString; }
         }
         /// <summary>
         /// New connection string (for transfering)
         /// </summary>
         public DatabaseConnectionSettings NewConnectionString
         {
-            get { return ((DatabaseMngSection)m_dbmngSection).NewConnectionString; }
+            get { return m_dbmngSection.NewConnectionString; }
         }
         /// <summary>
         /// The lifetime of the information in the database

@@ -177,7 +177,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         public string CheckedComboAccessStatus
         {
-            get { return (string)(object)checkedComboAccessStatus.EditValue; }
+            get { return (string)checkedComboAccessStatus.EditValue; }
             set
             {
                 checkedComboAccessStatus.EditValue = value;
@@ -192,7 +192,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         public string CheckedComboAccessType
         {
-            get { return (string)(object)checkedComboAccessType.EditValue; }
+            get { return (string)checkedComboAccessType.EditValue; }
             set
             {
                 checkedComboAccessType.EditValue = value;
@@ -207,7 +207,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         public string CheckedComboObjectType
         {
-            get { return (string)(object)checkedComboObjectType.EditValue; }
+            get { return (string)checkedComboObjectType.EditValue; }
             set
             {
                 checkedComboObjectType.EditValue = value;
@@ -232,7 +232,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         private void checkedComboStatus_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            if (AccessStatusConverter.StringToAccessStatus((string)(object)e.Value).Equals(AccessStatus.None))
+            if (AccessStatusConverter.StringToAccessStatus((string)e.Value).Equals(AccessStatus.None))
             {
                 e.DisplayText = DocumentLibrary.Properties.Resources.None;
             }
@@ -240,7 +240,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         private void checkedComboAccessType_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            AccessTypeFilter accessTypes = AccessTypeConverter.StringToAccessTypes((string)(object)e.Value);
+            AccessTypeFilter accessTypes = AccessTypeConverter.StringToAccessTypes((string)e.Value);
             // The value of every access-type bit together; when all are checked the text reads All
             // instead of the long list.
             if ((int)accessTypes == 0x00FFFFFF)
@@ -255,7 +255,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
 
         private void checkedComboObjectType_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            FileSystemObjectTypeFilter objTypes = ObjectTypeConverter.StringToObjectTypes((string)(object)e.Value);
+            FileSystemObjectTypeFilter objTypes = ObjectTypeConverter.StringToObjectTypes((string)e.Value);
             if (objTypes.Equals(FileSystemObjectTypeFilter.All))
             {
                 e.DisplayText = DocumentLibrary.Properties.Resources.All;
@@ -279,18 +279,18 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             {
                 // For object type, a result of Unknown is treated like None and marks the combo as
                 // an error.
-                isNone = ObjectTypeConverter.StringToObjectTypes((string)(object)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None ||
-                         ObjectTypeConverter.StringToObjectTypes((string)(object)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Unknown;
+                isNone = ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.None ||
+                         ObjectTypeConverter.StringToObjectTypes((string)checkedComboObjectType.EditValue) == FileSystemObjectTypeFilter.Unknown;
             }
 
             if (obj == checkedComboAccessType)
             {
-                isNone = AccessTypeConverter.StringToAccessTypes((string)(object)checkedComboAccessType.EditValue) == AccessTypeFilter.None;
+                isNone = AccessTypeConverter.StringToAccessTypes((string)checkedComboAccessType.EditValue) == AccessTypeFilter.None;
             }
 
             if (obj == checkedComboAccessStatus)
             {
-                isNone = AccessStatusConverter.StringToAccessStatus((string)(object)checkedComboAccessStatus.EditValue) == AccessStatus.None;
+                isNone = AccessStatusConverter.StringToAccessStatus((string)checkedComboAccessStatus.EditValue) == AccessStatus.None;
             }
 
             // Only the checked combos get a border update here; text combos arrive as null from

@@ -432,13 +432,13 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
 			// Each status once: the enum also names them under other names.
 			foreach (var accessStatusEnum in Enum.GetValues(typeof(AccessStatus)).Cast<AccessStatus>().Distinct())
 			{
-				if ((AccessStatus)accessStatusEnum != AccessStatus.All
-					&& (AccessStatus)accessStatusEnum != AccessStatus.None)
+				if (accessStatusEnum != AccessStatus.All
+					&& accessStatusEnum != AccessStatus.None)
 				{
 					// Items are keyed by bool, matching the designer's true/false items. All and
 					// None are left out because they are not single choices.
-					checkedComboAccessStatus.Properties.Items.Add(AccessStatusConverter.AccessStatusToBool((AccessStatus)accessStatusEnum),
-						EnumTranslater.Translate((AccessStatus)accessStatusEnum),
+					checkedComboAccessStatus.Properties.Items.Add(AccessStatusConverter.AccessStatusToBool(accessStatusEnum),
+						EnumTranslater.Translate(accessStatusEnum),
 						CheckState.Checked, true);
 				}
 
