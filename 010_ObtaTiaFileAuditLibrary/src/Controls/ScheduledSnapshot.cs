@@ -72,8 +72,7 @@ namespace ObtaTia.FileAuditLibrary.Controls
 
             // A flags value prints as a comma-separated list of names, so seven parts means all
             // seven days are set; then "every day" replaces the list.
-            string weekDays = ScheduledScan.WeekDays.ToString().Split(',').Length != 7 ? predecessor + days : Resources.ScheduledScanInfoEveryDay;
-            return weekDays;
+            return ScheduledScan.WeekDays.ToString().Split(',').Length != 7 ? predecessor + days : Resources.ScheduledScanInfoEveryDay;
         }
 
         private string Months()
