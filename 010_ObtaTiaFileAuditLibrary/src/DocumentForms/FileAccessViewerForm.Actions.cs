@@ -107,7 +107,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 			if (_accessFilters.BeginModeSelected == 1
 				|| _accessFilters.EndModeSelected == 1
 				|| _accessFilters.AccessStatus != AccessStatus.All
-				|| (int)AccessTypeConverter.StringToAccessTypes(_accessFilters.AccessTypesEdit.ToString()) != 16777215
+				|| AccessTypeConverter.StringToAccessTypes(_accessFilters.AccessTypesEdit.ToString()) != AccessTypeFilter.All
 				|| ObjectTypeConverter.StringToObjectTypes(_accessFilters.ObjectTypesEdit.ToString()) != FileSystemObjectTypeFilter.All
 				|| !string.IsNullOrEmpty(_accessFilters.Domain)
 				|| !string.IsNullOrEmpty(_accessFilters.Group)
@@ -130,7 +130,7 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
 				{
 					summary.MergeWithSeparator(ResxResources.Status + " " + _accessFilters.AccessStatusText, " -- ");
 				}
-				if ((int)_accessFilters.AccessTypes != 16777215)
+				if (_accessFilters.AccessTypes != AccessTypeFilter.All)
 				{
 					summary.MergeWithSeparator(ResxResources.AccessType + " " + _accessFilters.AccessTypesText, " -- ");
 				}

@@ -243,7 +243,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FiltersControls
             AccessTypeFilter accessTypes = AccessTypeConverter.StringToAccessTypes((string)e.Value);
             // The value of every access-type bit together; when all are checked the text reads All
             // instead of the long list.
-            if ((int)accessTypes == 0x00FFFFFF)
+            if (accessTypes == AccessTypeFilter.All)
             {
                 e.DisplayText = DocumentLibrary.Properties.Resources.All;
             }
