@@ -137,47 +137,47 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
             table.Columns.Add("Sd_Color", typeof(string));
             // Rows to drop are collected and removed after the loop, because removing from
             // table.Rows while enumerating it would throw.
-            List<DataRow> list = new List<DataRow>();
-            bool flag = true;
-            int num = 0;
+            List<DataRow> rowsToRemove = new List<DataRow>();
+            bool basicColor = true;
+            int relationKey = 0;
             foreach (DataRow row in table.Rows)
             {
-                AccessEvent event2 = AccessEvent.FromRow(row);
-                if (string.IsNullOrWhiteSpace(event2.OldSd) && string.IsNullOrWhiteSpace(event2.NewSd))
+                AccessEvent accessEvent = AccessEvent.FromRow(row);
+                if (string.IsNullOrWhiteSpace(accessEvent.OldSd) && string.IsNullOrWhiteSpace(accessEvent.NewSd))
                 {
-                    list.Add(row);
+                    rowsToRemove.Add(row);
                     continue;
                 }
-                // RelationKey is a running number over kept rows only. num is not advanced for
+                // RelationKey is a running number over kept rows only. relationKey is not advanced for
                 // rows dropped below, so kept keys run 0, 1, 2, ... with no gaps. Example: five
                 // kept events get keys 0 through 4.
-                row["RelationKey"] = num;
-                row["Sd_Color"] = flag ? this.BasicBackColorHtml : this.AdvanceBackColorHtml;
-                SecurityDescriptorChangesTranslator translator = new SecurityDescriptorChangesTranslator(event2);
-                // The row already holds a key and a colour, but flag and num stay unchanged, so
+                row["RelationKey"] = relationKey;
+                row["Sd_Color"] = basicColor ? this.BasicBackColorHtml : this.AdvanceBackColorHtml;
+                SecurityDescriptorChangesTranslator translator = new SecurityDescriptorChangesTranslator(accessEvent);
+                // The row already holds a key and a colour, but basicColor and relationKey stay unchanged, so
                 // the next kept row reuses both.
                 if (translator.Aces.Count == 0)
                 {
-                    list.Add(row);
+                    rowsToRemove.Add(row);
                 }
                 else
                 {
-                    foreach (AceChangesTranslator translator2 in translator.Aces)
+                    foreach (AceChangesTranslator aceTranslator in translator.Aces)
                     {
                         // Each ACE adds one line, so the Principal and Change cells of a row line
                         // up line by line. Sd_ModifType carries an <image=...> tag for HTML
                         // drawing. _Sd_ModifType holds the same text without markup.
-                        row["Sd_Principal"] = row["Sd_Principal"]?.ToString() + translator2.Principal + Environment.NewLine;
-                        row["Sd_ModifType"] = row["Sd_ModifType"]?.ToString() + $"<image={translator2.ModificationType}> {EnumTranslater.Translate(translator2.ModificationType)}{Environment.NewLine}";
-                        row["_Sd_ModifType"] = row["_Sd_ModifType"]?.ToString() + EnumTranslater.Translate(translator2.ModificationType) + Environment.NewLine;
+                        row["Sd_Principal"] = row["Sd_Principal"]?.ToString() + aceTranslator.Principal + Environment.NewLine;
+                        row["Sd_ModifType"] = row["Sd_ModifType"]?.ToString() + $"<image={aceTranslator.ModificationType}> {EnumTranslater.Translate(aceTranslator.ModificationType)}{Environment.NewLine}";
+                        row["_Sd_ModifType"] = row["_Sd_ModifType"]?.ToString() + EnumTranslater.Translate(aceTranslator.ModificationType) + Environment.NewLine;
                     }
-                    flag = !flag;
-                    num++;
+                    basicColor = !basicColor;
+                    relationKey++;
                 }
             }
-            foreach (DataRow row2 in list)
+            foreach (DataRow rowToRemove in rowsToRemove)
             {
-                table.Rows.Remove(row2);
+                table.Rows.Remove(rowToRemove);
                 table.AcceptChanges();
             }
             // tempdataset is kept because the detail views, the collapse handler and
@@ -213,38 +213,38 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         {
             // Used only when the table is empty: then the key is index itself and odd indexes take
             // the basic colour.
-            bool flag = index % 2 == 1;
-            int num = index;
+            bool basicColor = index % 2 == 1;
+            int relationKey = index;
             row = this.tempdataset.Tables[0].NewRow();
             row.ItemArray = newRow.ItemArray.Clone() as object[];
-            AccessEvent event2 = AccessEvent.FromRow(newRow);
-            if (string.IsNullOrWhiteSpace(event2.OldSd) && string.IsNullOrWhiteSpace(event2.NewSd))
+            AccessEvent accessEvent = AccessEvent.FromRow(newRow);
+            if (string.IsNullOrWhiteSpace(accessEvent.OldSd) && string.IsNullOrWhiteSpace(accessEvent.NewSd))
             {
                 return false;
             }
-            DataRow row2 = this.DataSetSource.Tables[0].AsEnumerable().LastOrDefault<DataRow>();
-            if (row2 != null)
+            DataRow lastRow = this.DataSetSource.Tables[0].AsEnumerable().LastOrDefault<DataRow>();
+            if (lastRow != null)
             {
                 // index starts at 1 in DisplayAvailableNewRows, so the first new row gets last key
                 // + 1, the second last key + 2, and so on. Example: last key 7 gives new rows keys
                 // 8 and 9.
-                num = Convert.ToInt32(row2["RelationKey"]) + index;
-                flag = (row2["Sd_Color"].ToString() == this.AdvanceBackColorHtml) && ((index % 2) == 1);
+                relationKey = Convert.ToInt32(lastRow["RelationKey"]) + index;
+                basicColor = (lastRow["Sd_Color"].ToString() == this.AdvanceBackColorHtml) && ((index % 2) == 1);
             }
-            row["RelationKey"] = num;
-            row["Sd_Color"] = flag ? this.BasicBackColorHtml : this.AdvanceBackColorHtml;
-            SecurityDescriptorChangesTranslator translator = new SecurityDescriptorChangesTranslator(event2);
+            row["RelationKey"] = relationKey;
+            row["Sd_Color"] = basicColor ? this.BasicBackColorHtml : this.AdvanceBackColorHtml;
+            SecurityDescriptorChangesTranslator translator = new SecurityDescriptorChangesTranslator(accessEvent);
             if (translator.Aces.Count == 0)
             {
                 // RelationKey and Sd_Color are already set on the clone, but it is discarded along
                 // with them.
                 return false;
             }
-            foreach (AceChangesTranslator translator2 in translator.Aces)
+            foreach (AceChangesTranslator aceTranslator in translator.Aces)
             {
-                row["Sd_Principal"] = row["Sd_Principal"]?.ToString() + translator2.Principal + Environment.NewLine;
-                row["Sd_ModifType"] = row["Sd_ModifType"]?.ToString() + $"<image={translator2.ModificationType}> {EnumTranslater.Translate(translator2.ModificationType)}{Environment.NewLine}";
-                row["_Sd_ModifType"] = row["_Sd_ModifType"]?.ToString() + EnumTranslater.Translate(translator2.ModificationType) + Environment.NewLine;
+                row["Sd_Principal"] = row["Sd_Principal"]?.ToString() + aceTranslator.Principal + Environment.NewLine;
+                row["Sd_ModifType"] = row["Sd_ModifType"]?.ToString() + $"<image={aceTranslator.ModificationType}> {EnumTranslater.Translate(aceTranslator.ModificationType)}{Environment.NewLine}";
+                row["_Sd_ModifType"] = row["_Sd_ModifType"]?.ToString() + EnumTranslater.Translate(aceTranslator.ModificationType) + Environment.NewLine;
             }
             return true;
         }
@@ -257,14 +257,14 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
         private DataView CreatePermissionsChangesView(SecurityDescriptorChangesTranslator sdTranslator, bool isBasic, int childRelationKey)
         {
             DataTable table = this.tempdataset.Tables[isBasic ? "ResultDetailBasic" : "ResultDetailAdvanced"];
-            int num = 0;
-            List<DataRow> list = new List<DataRow>();
+            int aceIndex = 0;
+            List<DataRow> newRows = new List<DataRow>();
             foreach (AceChangesTranslator translator in sdTranslator.Aces)
             {
                 DataRow row = table.NewRow();
                 row["RelationKey"] = childRelationKey;
                 // RelationChild is the ACE's position within this event, starting at 0.
-                row["RelationChild"] = num;
+                row["RelationChild"] = aceIndex;
                 row["Sd_Principal"] = translator.Principal ?? "";
                 row["Sd_ModifType"] = $"<image={translator.ModificationType}> {EnumTranslater.Translate(translator.ModificationType)}";
                 row["_Sd_ModifType"] = EnumTranslater.Translate(translator.ModificationType) ?? "";
@@ -306,23 +306,23 @@ namespace ObtaTia.FileAuditLibrary.DocumentForms
                 // DBNull and the cells are blank.
                 if (translator.AccessRights.IsModified)
                 {
-                    TranslateAccessRightList list2 = new TranslateAccessRightList(translator.AccessRights);
-                    row["Sd_New"] = isBasic ? list2.NewBasic : list2.NewAdvanced;
-                    row["Sd_Old"] = isBasic ? list2.OldBasic : list2.OldAdvanced;
+                    TranslateAccessRightList accessRightList = new TranslateAccessRightList(translator.AccessRights);
+                    row["Sd_New"] = isBasic ? accessRightList.NewBasic : accessRightList.NewAdvanced;
+                    row["Sd_Old"] = isBasic ? accessRightList.OldBasic : accessRightList.OldAdvanced;
                 }
                 // Even positions take the title colour and odd positions the line colour. Example:
                 // three ACEs give title, line, title.
-                row["Sd_Color"] = (num % 2) == 0 ? this.titleBackColorHtml : this.lineBackColorHtml;
-                list.Add(row);
-                num++;
+                row["Sd_Color"] = (aceIndex % 2) == 0 ? this.titleBackColorHtml : this.lineBackColorHtml;
+                newRows.Add(row);
+                aceIndex++;
             }
             foreach (DataRow oldRow in table.Select($"RelationKey = {childRelationKey}"))
             {
                 table.Rows.Remove(oldRow);
             }
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < newRows.Count; i++)
             {
-                table.Rows.Add(list[i]);
+                table.Rows.Add(newRows[i]);
             }
             DataView view = table.AsDataView();
             // The key is written unquoted into the filter expression. It is an int, so the
