@@ -85,7 +85,7 @@ namespace ObtaTia.FileAuditAPI
                     FlagNewDatabaseConnectionRequest(true);
 
                     TraceLog.TraceInformation("MoveDatabase - Acquiring _DBLock.");
-                    lock (SA5yJgkofR)
+                    lock (dbLock)
                     {
                         TraceLog.TraceInformation("Options validation - _DBLock Acquired.");
                         options.ConnectionString = dbCnxStrKeep;

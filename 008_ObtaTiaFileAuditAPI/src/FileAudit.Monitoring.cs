@@ -438,9 +438,9 @@ namespace ObtaTia.FileAuditAPI
             this.StopAsyncOperationThreadPool();
             this.StopAsyncDatabaseOperationThreadPool();
             this.StopAsyncScanFolderThreadPool();
-            if (qrDy0c2kkT != null)
-                qrDy0c2kkT.Dispose();
-            qrDy0c2kkT = null;
+            if (databaseConnection != null)
+                databaseConnection.Dispose();
+            databaseConnection = null;
         }
 
         #endregion StartStop

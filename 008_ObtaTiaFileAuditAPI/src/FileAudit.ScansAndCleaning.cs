@@ -525,13 +525,13 @@ namespace ObtaTia.FileAuditAPI
                         lock (ScanScanEngineLock)
                         {
                             TraceLog.TraceInformation("CompactDatabase - ScanScanEngineLock Lock Acquired.");
-                            if (qrDy0c2kkT != null)
+                            if (databaseConnection != null)
                             {
                                 // The shared connection is released so the file is not held open
                                 // while it is compacted or replaced.
-                                qrDy0c2kkT.Dispose();
+                                databaseConnection.Dispose();
                             }
-                            qrDy0c2kkT = null;
+                            databaseConnection = null;
 
                             try
                             {

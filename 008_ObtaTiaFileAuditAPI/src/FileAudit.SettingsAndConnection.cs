@@ -465,7 +465,7 @@ namespace ObtaTia.FileAuditAPI
                 TraceLog.TraceInformation("Options validation - Acquiring _DBLock.");
                 // The options are swapped and pushed under the database lock, so readers that hold
                 // it see either the old or the new options, never a mix.
-                lock (SA5yJgkofR)
+                lock (dbLock)
                 {
                     TraceLog.TraceInformation("Options validation - _DBLock Acquired.");
                     options = value;
@@ -662,7 +662,7 @@ namespace ObtaTia.FileAuditAPI
 
                 // This takes the same lock used when options are replaced, so no option swap
                 // happens while the information is read.
-                lock (SA5yJgkofR)
+                lock (dbLock)
                 {
                     TraceLog.TraceInformation("GetDatabaseInformation - DBLock Acquired.");
 
@@ -781,7 +781,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 // Recording the failure time starts the five-minute back-off checked in
                 // EstablishDatabaseConnection.
-                eZFyhDIIGj = DateTime.Now;
+                lastDatabaseConnectionFailure = DateTime.Now;
 
                 // The error event is written only on the transition from valid to invalid, so
                 // repeated failures do not flood the service event log.
@@ -806,25 +806,25 @@ namespace ObtaTia.FileAuditAPI
 
         private DbConnectionEx GetDatabaseConnection()
         {
-            lock (CUoyFdVV7T)
+            lock (databaseConnectionLock)
             {
                 // The connection is rebuilt if none exists, if it is no longer valid, or if a
                 // renewal was requested and renewals are currently allowed. A pending request
                 // alone is held back while AllowDatabaseModificationConnection(false) is in force.
-                if (qrDy0c2kkT == null || IsDatabaseConnectionOpen() == false || (IsNewDatabaseConnectionRequested() && CanRenewDatabaseModificationConnection()))
+                if (databaseConnection == null || IsDatabaseConnectionOpen() == false || (IsNewDatabaseConnectionRequested() && CanRenewDatabaseModificationConnection()))
                 {
                     this.EstablishDatabaseConnection(false);
                 }
 
-                return this.qrDy0c2kkT;
+                return this.databaseConnection;
             }
         }
 
         private bool IsDatabaseConnectionOpen()
         {
-            lock (CUoyFdVV7T)
+            lock (databaseConnectionLock)
             {
-                return qrDy0c2kkT != null && qrDy0c2kkT.DbConnection.State == System.Data.ConnectionState.Open;
+                return databaseConnection != null && databaseConnection.DbConnection.State == System.Data.ConnectionState.Open;
             }
         }
 
@@ -833,22 +833,22 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public DbConnectionEx EstablishDatabaseConnection(bool doForceConnection)
         {
-            lock (CUoyFdVV7T)
+            lock (databaseConnectionLock)
             {
                 TraceLog.TraceInformation("New database connection requested.");
 
                 // close the connection if exists
-                if (qrDy0c2kkT != null)
-                    qrDy0c2kkT.Dispose();
+                if (databaseConnection != null)
+                    databaseConnection.Dispose();
 
-                qrDy0c2kkT = null;
+                databaseConnection = null;
 
                 // check for connection errors
-                if (this.IsNewDatabaseConnectionRequested() || this.mXoyfMfqew || doForceConnection || (DateTime.Now - this.eZFyhDIIGj) >= new TimeSpan(0, 5, 0))
+                if (this.IsNewDatabaseConnectionRequested() || this.isDatabaseConnectionValid || doForceConnection || (DateTime.Now - this.lastDatabaseConnectionFailure) >= new TimeSpan(0, 5, 0))
                 {
                     // establish a new connection
                     this.FlagNewDatabaseConnectionRequest(false);
-                    qrDy0c2kkT = this.EstablishDatabaseConnectionWithoutLock();
+                    databaseConnection = this.EstablishDatabaseConnectionWithoutLock();
                 }
                 else
                 {
@@ -857,7 +857,7 @@ namespace ObtaTia.FileAuditAPI
 
                 TraceLog.TraceInformation("Database connection established.");
                 
-                return qrDy0c2kkT;
+                return databaseConnection;
             }
         }
 
@@ -865,11 +865,11 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("AskForNewDatabaseConnection - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-            lock (mNxyccrbNJ)
+            lock (updateDatabaseConnectionPropertiesLock)
             {
                 TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Write - ask = {0}.", ask);
 
-                this.hqyyZ5UE8F = ask;
+                this.newDatabaseRequest = ask;
             }
 
             TraceLog.TraceInformation("AskForNewDatabaseConnection - _updateDatabaseConnectionPropertiesLock Released.");
@@ -881,11 +881,11 @@ namespace ObtaTia.FileAuditAPI
             {
                 TraceLog.TraceInformation("IsNewDatabaseConnectionRequested - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-                lock (mNxyccrbNJ)
+                lock (updateDatabaseConnectionPropertiesLock)
                 {
-                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _newDatabaseRequest is {0}.", hqyyZ5UE8F);
+                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _newDatabaseRequest is {0}.", newDatabaseRequest);
 
-                    return hqyyZ5UE8F;
+                    return newDatabaseRequest;
                 }
             }
             finally
@@ -898,11 +898,11 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("AllowDatabaseModificationConnection - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-            lock (mNxyccrbNJ)
+            lock (updateDatabaseConnectionPropertiesLock)
             {
                 TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Write.");
 
-                this.f3Kyss5Yfh = allow;
+                this.canRenewDatabaseConnection = allow;
             }
 
             TraceLog.TraceInformation("AllowDatabaseModificationConnection - _updateDatabaseConnectionPropertiesLock Released.");
@@ -914,11 +914,11 @@ namespace ObtaTia.FileAuditAPI
             {
                 TraceLog.TraceInformation("CanRenewDatabaseModificationConnection - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-                lock (mNxyccrbNJ)
+                lock (updateDatabaseConnectionPropertiesLock)
                 {
-                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _canRenewDatabaseConnection is {0}.", f3Kyss5Yfh);
+                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _canRenewDatabaseConnection is {0}.", canRenewDatabaseConnection);
 
-                    return f3Kyss5Yfh;
+                    return canRenewDatabaseConnection;
                 }
             }
             finally
@@ -931,11 +931,11 @@ namespace ObtaTia.FileAuditAPI
         {
             TraceLog.TraceInformation("SetDatabaseConnectionValid - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-            lock (mNxyccrbNJ)
+            lock (updateDatabaseConnectionPropertiesLock)
             {
                 TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Write - isValid = {0}.", isValid);
 
-                this.mXoyfMfqew = isValid;
+                this.isDatabaseConnectionValid = isValid;
             }
 
             TraceLog.TraceInformation("SetDatabaseConnectionValid - _updateDatabaseConnectionPropertiesLock Released.");
@@ -947,11 +947,11 @@ namespace ObtaTia.FileAuditAPI
             {
                 TraceLog.TraceInformation("IsDatabaseConnectionValid - Acquiring _updateDatabaseConnectionPropertiesLock.");
 
-                lock (mNxyccrbNJ)
+                lock (updateDatabaseConnectionPropertiesLock)
                 {
-                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _isDatabaseConnectionValid is {0}.", mXoyfMfqew);
+                    TraceLog.TraceInformation("Acquired _updateDatabaseConnectionPropertiesLock for Read - _isDatabaseConnectionValid is {0}.", isDatabaseConnectionValid);
 
-                    return mXoyfMfqew;
+                    return isDatabaseConnectionValid;
                 }
             }
             finally

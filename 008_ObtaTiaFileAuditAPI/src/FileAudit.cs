@@ -82,9 +82,9 @@ namespace ObtaTia.FileAuditAPI
         private static FileAudit aoYyBeuC9X;
         private readonly object ScanEngineLock = new object();
         private readonly object ScanScanEngineLock = new object();
-        private readonly object CUoyFdVV7T = new object();
-        private readonly object SA5yJgkofR = new object();
-        private readonly object mNxyccrbNJ = new object();
+        private readonly object databaseConnectionLock = new object();
+        private readonly object dbLock = new object();
+        private readonly object updateDatabaseConnectionPropertiesLock = new object();
         private readonly object mCUyGNG9Qo = new object();
         private readonly object wb5ykLr9s4 = new object();
         private readonly object xn3uTeEhcs = new object();
@@ -93,7 +93,7 @@ namespace ObtaTia.FileAuditAPI
         private EventWaitHandle FlushingUpdatesAreFinished = new EventWaitHandle(false, EventResetMode.ManualReset);
         private ScanAuditEngine deou7bcL9o;
         private ScanScanEngine Co9yXlsUFj;
-        private DbConnectionEx qrDy0c2kkT;
+        private DbConnectionEx databaseConnection;
         private AsyncThreadPool Ixlu53yqNM;
         private AsyncThreadPool hmLuPlIN4J;
         private AsyncThreadPool EraunlxMZy;
@@ -146,12 +146,12 @@ namespace ObtaTia.FileAuditAPI
         private bool iNEyoYwkjX;
         private bool vHMybDxBPI;
         private bool whdyrsvHo6;
-        private bool f3Kyss5Yfh;
-        private bool hqyyZ5UE8F;
-        private bool mXoyfMfqew;
+        private bool canRenewDatabaseConnection;
+        private bool newDatabaseRequest;
+        private bool isDatabaseConnectionValid;
         private DateTime CjWynmoJ2J;
         private DateTime MEDuzLgmEG;
-        private DateTime eZFyhDIIGj;
+        private DateTime lastDatabaseConnectionFailure;
 
         #endregion
 
