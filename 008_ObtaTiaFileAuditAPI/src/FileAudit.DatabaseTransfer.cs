@@ -52,7 +52,7 @@ namespace ObtaTia.FileAuditAPI
                     TraceLog.TraceInformation("MoveDatabase - ScanScanEngineLock Lock Acquired.");
                     // A scan that is running would write to the production database while it is
                     // being copied, so the move is refused.
-                    if (Co9yXlsUFj != null)
+                    if (scanScanEngine != null)
                     {
                         string error = Resources.DatabaseOperation_NoMoveScanRun;
                         Trace.TraceWarning(error);

@@ -821,8 +821,8 @@ namespace ObtaTia.FileAuditAPI
                 scanAuditConfig.RealTime = true;
 
                 this.AllowDatabaseModificationConnection(false);
-                deou7bcL9o = new ScanAuditEngine(scanAuditConfig, new ScanTrace(), new AccessEventDispatcher(this));
-                deou7bcL9o.StartScan();
+                scanAuditEngine = new ScanAuditEngine(scanAuditConfig, new ScanTrace(), new AccessEventDispatcher(this));
+                scanAuditEngine.StartScan();
                 TraceLog.TraceInformation("StartMonitor - Security logs monitoring has started");
 
                 try

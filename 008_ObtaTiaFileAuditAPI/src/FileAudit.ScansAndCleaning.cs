@@ -35,12 +35,12 @@ namespace ObtaTia.FileAuditAPI
             lock (ScanEngineLock)
             {
                 TraceLog.TraceInformation("StopMonitor - ScanEngine Lock Acquired.");
-                if (deou7bcL9o != null && deou7bcL9o.ScanConfig.RealTime)
+                if (scanAuditEngine != null && scanAuditEngine.ScanConfig.RealTime)
                 {
                     var startStopTime = DateTime.Now;
                     TraceLog.TraceInformation("StopMonitor - Security logs monitoring is stopping");
 
-                    deou7bcL9o.StopRealTime(isShutdown);
+                    scanAuditEngine.StopRealTime(isShutdown);
 
                     if (cloudAccessEventsMonitor != null)
                     {
@@ -81,12 +81,12 @@ namespace ObtaTia.FileAuditAPI
                     TraceLog.TraceInformation("StopMonitor - Security logs monitoring stop initiated");
 
                     //wait until it really stops
-                    deou7bcL9o.WaitScan();
+                    scanAuditEngine.WaitScan();
 
                     AllowDatabaseModificationConnection(true);
 
                     //making sure the core is referenced already
-                    GC.KeepAlive(deou7bcL9o._StopRealTime);
+                    GC.KeepAlive(scanAuditEngine._StopRealTime);
 
                     var totalTime = DateTime.Now - startStopTime;
                     TraceLog.TraceInformation(string.Format("StopMonitor - Security logs monitoring has finished ({0})", totalTime));
@@ -99,7 +99,7 @@ namespace ObtaTia.FileAuditAPI
                     var resultList = new List<string>();
                     // Only computer targets are returned. The caller gets the addresses that were
                     // being monitored, for example so it can restart monitoring on them.
-                    foreach (NetworkItem anItem in deou7bcL9o.ScanConfig.TargetItems)
+                    foreach (NetworkItem anItem in scanAuditEngine.ScanConfig.TargetItems)
                     {
                         if (anItem is NetComputerItem item)
                             resultList.Add(item.NetAddress);
@@ -107,11 +107,11 @@ namespace ObtaTia.FileAuditAPI
 
                     if (isShutdown)
                     {
-                        deou7bcL9o.Terminate();
+                        scanAuditEngine.Terminate();
                     }
                     
                     // The engine is dropped in both cases, but it is terminated only on shutdown.
-                    deou7bcL9o = null;
+                    scanAuditEngine = null;
                     return resultList;
                 }
             }
@@ -167,16 +167,16 @@ namespace ObtaTia.FileAuditAPI
             // The event is registered before ScanFolderAsync runs because ScanFolderAsync only
             // attaches ScanCompleted when the id is already in this dictionary. The dictionary is
             // used here without a lock.
-            Vd3ueipVpR.Add(operationId, wait);
+            scanFolderCompletedEvents.Add(operationId, wait);
 
             ScanFolderAsync(files, folders, getPermissions, operationId);
             // ScanFolderAsync registers this event as config.ScanCompleted, and ScanFolder sets it
             // on every path that returns normally, including the aborted and unknown-id paths, and
             // on the licence refusal; ScanFolderAsync sets it when there is no path to scan, and
             // ScanFolder when the scan itself throws.
-            Vd3ueipVpR[operationId].WaitOne();
-            Vd3ueipVpR[operationId].Dispose();
-            Vd3ueipVpR.Remove(operationId);
+            scanFolderCompletedEvents[operationId].WaitOne();
+            scanFolderCompletedEvents[operationId].Dispose();
+            scanFolderCompletedEvents.Remove(operationId);
         }
 
         public void ScanFolderAsync(bool files, bool folders, bool getPermissions, Guid operationId)
@@ -224,9 +224,9 @@ namespace ObtaTia.FileAuditAPI
             {
                 TraceLog.TraceWarning("Scan - no audited paths to scan.");
 
-                if (Vd3ueipVpR.ContainsKey(operationId))
+                if (scanFolderCompletedEvents.ContainsKey(operationId))
                 {
-                    Vd3ueipVpR[operationId].Set();
+                    scanFolderCompletedEvents[operationId].Set();
                 }
                 return;
             }
@@ -246,24 +246,24 @@ namespace ObtaTia.FileAuditAPI
 
             config._SnapshotDescription = new TypeBool<string>();
 
-            if(Vd3ueipVpR.ContainsKey(operationId))
+            if(scanFolderCompletedEvents.ContainsKey(operationId))
             {
-                config.ScanCompleted = Vd3ueipVpR[operationId];
+                config.ScanCompleted = scanFolderCompletedEvents[operationId];
             }
 
             // Queued scans get negative ids counting down from -1 below the current minimum, for
             // example -1, then -2, then -3. Id 0 stays free for the synchronous direct call, which
             // ScanFolder treats as having no pending entry.
             int configId = -1;
-            lock (kSAy3mn2cZ)
+            lock (pendingScanFolderConfigs)
             {
-                if (kSAy3mn2cZ.Keys.Count != 0)
+                if (pendingScanFolderConfigs.Keys.Count != 0)
                 {
-                    configId = kSAy3mn2cZ.Keys.Min();
+                    configId = pendingScanFolderConfigs.Keys.Min();
                     configId--;
                 }
 
-                kSAy3mn2cZ.Add(configId, config);
+                pendingScanFolderConfigs.Add(configId, config);
                 // Queuing happens under the same lock as the Add, so the operation cannot look up
                 // its id before the entry exists.
                 QueueAsyncScanFolderOperation(new AsyncScanFolder(this, operationId, fileAuditCallBack, configId, config));
@@ -277,11 +277,11 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public void ScanFolder(int id, ScanFolderConfig config)
         {
-            lock(kSAy3mn2cZ)
+            lock(pendingScanFolderConfigs)
             {
                 // A missing id means the pending scan was removed before it started. The waiter is
                 // still released so ScanFolderSync does not hang.
-                if((id != 0) && kSAy3mn2cZ.ContainsKey(id) == false)
+                if((id != 0) && pendingScanFolderConfigs.ContainsKey(id) == false)
                 {
                     if(config.ScanCompleted != null)
                     {
@@ -311,7 +311,7 @@ namespace ObtaTia.FileAuditAPI
                 TraceLog.TraceInformation("ScanFolder - ScanScanEngine Lock Acquired");
 
                 // We need a separate trace object from this wcf service.
-                Co9yXlsUFj = new ScanScanEngine(config, new ScanTrace());
+                scanScanEngine = new ScanScanEngine(config, new ScanTrace());
 
                 // Database modification is switched off for the whole scan and back on after
                 // WaitScan returns, or when StartScan or WaitScan throws.
@@ -320,7 +320,7 @@ namespace ObtaTia.FileAuditAPI
                 TraceLog.TraceInformation("ScanFolder - Start Client Scan");
                 try
                 {
-                    lock (kSAy3mn2cZ)
+                    lock (pendingScanFolderConfigs)
                     {
                         //incase is syncronous scan dosent have an id so it will be 0 and will not exist in the dictionary so we can just startscan without needing to remove
                         if (id != 0)
@@ -328,14 +328,14 @@ namespace ObtaTia.FileAuditAPI
                             // The check is repeated under the lock because the entry can be removed
                             // between the first check and taking the scan lock. Removing it here
                             // claims the scan, so a later cancellation no longer finds it.
-                            if (kSAy3mn2cZ.ContainsKey(id))
+                            if (pendingScanFolderConfigs.ContainsKey(id))
                             {
-                                kSAy3mn2cZ.Remove(id);
+                                pendingScanFolderConfigs.Remove(id);
                             }
                             else
                             {
                                 TraceLog.TraceInformation("ScanFolder - Aborted");
-                                Co9yXlsUFj = null;
+                                scanScanEngine = null;
                                 if (config.ScanCompleted != null)
                                 {
                                     config.ScanCompleted.Set();
@@ -345,11 +345,11 @@ namespace ObtaTia.FileAuditAPI
                             }
                         }
 
-                        Co9yXlsUFj.StartScan();
+                        scanScanEngine.StartScan();
                         CurrentSnapshot = new SnapshotInfo()
                         {
                             ScanDate = DateTime.Now,
-                            Id = Co9yXlsUFj.CurrentSnapshot,
+                            Id = scanScanEngine.CurrentSnapshot,
                             ScanFiles = config._Elements["files"],
                             ScanFolders = config._Elements["folders"],
                             ScanPermissions = config._Elements["FilesPermissions"],
@@ -358,12 +358,12 @@ namespace ObtaTia.FileAuditAPI
                     }
 
                     TraceLog.TraceInformation("ScanFolder - Wait for Client Scan to finish");
-                    Co9yXlsUFj.WaitScan();
+                    scanScanEngine.WaitScan();
                 }
                 catch
                 {
                     CurrentSnapshot = null;
-                    Co9yXlsUFj = null;
+                    scanScanEngine = null;
                     AllowDatabaseModificationConnection(true);
                     if (config.ScanCompleted != null)
                     {
@@ -373,10 +373,10 @@ namespace ObtaTia.FileAuditAPI
                 }
                 TraceLog.TraceInformation("ScanFolder - Client Scan Finished");
 
-                // CompactDatabase skips the compact while Co9yXlsUFj is non-null, so it must be
+                // CompactDatabase skips the compact while scanScanEngine is non-null, so it must be
                 // cleared as soon as the scan ends.
                 CurrentSnapshot = null;
-                Co9yXlsUFj = null;
+                scanScanEngine = null;
 
                 AllowDatabaseModificationConnection(true);
                 if(config.ScanCompleted != null)
@@ -506,7 +506,7 @@ namespace ObtaTia.FileAuditAPI
                 case SqlGenerator.DbImplementation.SQLite:
                     // Checked before taking any lock. A scan that starts after this check is held
                     // back by the scan-engine lock taken below.
-                    if (Co9yXlsUFj != null)
+                    if (scanScanEngine != null)
                     {
                         Trace.TraceWarning("No compact database because a scan folder is running");
                         return;

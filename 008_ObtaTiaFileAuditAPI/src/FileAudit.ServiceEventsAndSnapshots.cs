@@ -375,8 +375,8 @@ namespace ObtaTia.FileAuditAPI
 
         public SnapshotInfo CurrentSnapshot
         {
-            get { return pUcyQ3IpXE; }
-            private set { pUcyQ3IpXE = value; }
+            get { return currentSnapshot; }
+            private set { currentSnapshot = value; }
         }
 
 		public IList<SnapshotInfo> Snapshots
@@ -431,16 +431,16 @@ namespace ObtaTia.FileAuditAPI
 				}
 
 				// Add Pending and Running scans
-				lock(kSAy3mn2cZ)
+				lock(pendingScanFolderConfigs)
 				{
 					// Add Running scan if any
 					if (CurrentSnapshot != null && configurations.SingleOrDefault(s => s.Id == CurrentSnapshot.Id) == null)
 						configurations.Add(CurrentSnapshot);
 
-					if (kSAy3mn2cZ.Count > 0)
+					if (pendingScanFolderConfigs.Count > 0)
 					{
-						var lastPendingSnapshotId = kSAy3mn2cZ.Keys.Max();
-						foreach (var kvp in kSAy3mn2cZ)
+						var lastPendingSnapshotId = pendingScanFolderConfigs.Keys.Max();
+						foreach (var kvp in pendingScanFolderConfigs)
 						{
 							var config = new SnapshotInfo
 							{
@@ -475,23 +475,23 @@ namespace ObtaTia.FileAuditAPI
 		public void RemoveSnapshots(IEnumerable<int> ids)
 		{
 			var errors = new List<int>();
-			lock (kSAy3mn2cZ)
+			lock (pendingScanFolderConfigs)
 			{
 				foreach (int id in ids)
 				{
 					// A pending snapshot is only dropped from the queue. Every other id is marked
 					// as being removed and deleted from the database. The running one also has its
 					// scan aborted.
-					if ((kSAy3mn2cZ.Count > 0) && kSAy3mn2cZ.ContainsKey(id))
+					if ((pendingScanFolderConfigs.Count > 0) && pendingScanFolderConfigs.ContainsKey(id))
 					{
-						kSAy3mn2cZ.Remove(id);
+						pendingScanFolderConfigs.Remove(id);
 						continue;
 					}
 					errors.Add(id);
 
-					if ((CurrentSnapshot != null) && (id == CurrentSnapshot.Id) && (Co9yXlsUFj != null))
+					if ((CurrentSnapshot != null) && (id == CurrentSnapshot.Id) && (scanScanEngine != null))
 					{
-						Co9yXlsUFj.AbortScan();
+						scanScanEngine.AbortScan();
 						CurrentSnapshot = null;
 					}
 				}
@@ -529,28 +529,28 @@ namespace ObtaTia.FileAuditAPI
 
 		private void AddToRemovingSnapshots(IEnumerable<int> ids)
 		{
-			lock (hkEyLSHJ0n)
+			lock (removingSnapshots)
 			{
 				foreach (int id in ids)
-					hkEyLSHJ0n.Add(id);
+					removingSnapshots.Add(id);
 			}
 		}
 
 		private void FreeResourcesForSnapshots(IEnumerable<int> ids)
 		{
-			lock (hkEyLSHJ0n)
+			lock (removingSnapshots)
 			{
 				foreach (int id in ids)
-					hkEyLSHJ0n.Remove(id);
+					removingSnapshots.Remove(id);
 			}
 		}
 
 		private bool IsInRemoving(int id)
 		{
 			bool res;
-			lock (hkEyLSHJ0n)
+			lock (removingSnapshots)
 			{
-				res = hkEyLSHJ0n.Contains(id);
+				res = removingSnapshots.Contains(id);
 			}
 			return res;
 		}

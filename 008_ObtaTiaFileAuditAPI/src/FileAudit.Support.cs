@@ -166,7 +166,7 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         private bool IsScanEngineEmpty()
         {
-            return Co9yXlsUFj == null;
+            return scanScanEngine == null;
         }
 
         private ConfiguredServer CreateConfiguredServer(ComputerItem computer)

@@ -53,7 +53,7 @@ namespace Security.Tests.Engine
             // Not started, the engine runs the queued scan at once: ScanFolder sets the database
             // and refuses at the licence, leaving the configuration queued.
             fileAudit.ScanFolderAsync(true, true, true, Guid.NewGuid());
-            var queued = (SortedList<int, ScanFolderConfig>)typeof(FileAudit).GetField("kSAy3mn2cZ", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileAudit);
+            var queued = (SortedList<int, ScanFolderConfig>)typeof(FileAudit).GetField("pendingScanFolderConfigs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileAudit);
             ScanFolderConfig config = queued.Values.Single();
             // As ScanFolder claims the queued scan once past the licence.
             queued.Clear();
