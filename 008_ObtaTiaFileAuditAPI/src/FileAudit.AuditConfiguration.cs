@@ -849,9 +849,9 @@ namespace ObtaTia.FileAuditAPI
 		{
             // When there is a mail pool, sending is queued on it so the caller is not blocked by
             // SMTP. Without a pool, the email is sent on the calling thread.
-            if (oM7ulVlHAJ != null)
+            if (mailThreadPool != null)
             {
-                oM7ulVlHAJ.Produce(email);
+                mailThreadPool.Produce(email);
             }
             else
             {

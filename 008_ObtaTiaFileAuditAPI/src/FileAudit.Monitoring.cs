@@ -201,24 +201,24 @@ namespace ObtaTia.FileAuditAPI
 
         public void SubmitManageAlert(AccessEvent accessEvent)
         {
-            if (sxZuN8qOoK == null)
+            if (manageAlertThreadPool == null)
             {
                 TraceLog.TraceError("Unable to manage alert: Thread pool not started");
                 return;
             }
 
-            sxZuN8qOoK.Produce(accessEvent);
+            manageAlertThreadPool.Produce(accessEvent);
         }
 
         private void StartManageAlertThreadPool()
         {
-            this.StartThreadPool(out sxZuN8qOoK, "Manage Alert");
+            this.StartThreadPool(out manageAlertThreadPool, "Manage Alert");
         }
 
 
         private void StopManageAlertThreadPool()
         {
-            this.StopThreadPool(sxZuN8qOoK, "Manage Alert");
+            this.StopThreadPool(manageAlertThreadPool, "Manage Alert");
         }
 
         #endregion
@@ -230,13 +230,13 @@ namespace ObtaTia.FileAuditAPI
             OAuth2.OAuth2RefreshTokenFail += NotifyOAuth2RefreshTokenFail;
             OAuth2.OAuth2Restablished += NotifyOAuth2TokenRestablishment;
             TraceLog.TraceInformation("Starting the mail thread pool");
-            oM7ulVlHAJ = new FileAuditMailThreadPool(this);
-            oM7ulVlHAJ.Start();
+            mailThreadPool = new FileAuditMailThreadPool(this);
+            mailThreadPool.Start();
         }
 
         private void StopMailThreadPool()
         {
-            if(oM7ulVlHAJ == null)
+            if(mailThreadPool == null)
             {
                 return; // No need to destroy if not created.
             }
@@ -248,9 +248,9 @@ namespace ObtaTia.FileAuditAPI
             OAuth2.OAuth2RefreshTokenFail -= NotifyOAuth2RefreshTokenFail;
             OAuth2.OAuth2Restablished -= NotifyOAuth2TokenRestablishment;
             TraceLog.TraceInformation("Stopping the mail thread pool");
-            oM7ulVlHAJ.Stop();
-            oM7ulVlHAJ.WaitStopped(10000);
-            oM7ulVlHAJ = null;
+            mailThreadPool.Stop();
+            mailThreadPool.WaitStopped(10000);
+            mailThreadPool = null;
 
         }
 
@@ -261,8 +261,8 @@ namespace ObtaTia.FileAuditAPI
         {
             try
             {
-                if (WPtupRlr1a != null)
-                    WPtupRlr1a.Produce(accessEvent);
+                if (realTimeDisplayThreadPool != null)
+                    realTimeDisplayThreadPool.Produce(accessEvent);
                 else DisplayInRealTime(accessEvent);
             }
             catch (Exception ex)
@@ -312,12 +312,12 @@ namespace ObtaTia.FileAuditAPI
 
         private void StartRealTimeDisplayThreadPool()
         {
-            this.StartThreadPool(out WPtupRlr1a, "real time display");
+            this.StartThreadPool(out realTimeDisplayThreadPool, "real time display");
         }
 
         private void StopRealTimeDisplayThreadPool()
         {
-            this.StopThreadPool(WPtupRlr1a, "real time display");
+            this.StopThreadPool(realTimeDisplayThreadPool, "real time display");
         }
 
         #endregion RealTimeMonitorRecord
@@ -357,47 +357,47 @@ namespace ObtaTia.FileAuditAPI
 
         private void QueueAsyncOperation(AsyncOperation operation)
         {
-            ProduceAsyncOperation(Ixlu53yqNM, operation);
+            ProduceAsyncOperation(asyncOperationThreadPool, operation);
         }
 
         private void StartAsyncOperationThreadPool()
         {
-            this.StartThreadPool(out Ixlu53yqNM, string.Empty);
+            this.StartThreadPool(out asyncOperationThreadPool, string.Empty);
         }
 
         private void StopAsyncOperationThreadPool()
         {
-            this.StopThreadPool(Ixlu53yqNM, string.Empty);
+            this.StopThreadPool(asyncOperationThreadPool, string.Empty);
         }
 
         private void QueueAsyncDatabaseOperation(AsyncOperation operation)
         {
-            ProduceAsyncOperation(hmLuPlIN4J, operation);
+            ProduceAsyncOperation(asyncDatabaseOperationThreadPool, operation);
         }
 
         private void StartAsyncDatabaseOperationThreadPool()
         {
-            this.StartThreadPool(out hmLuPlIN4J, "database operations");
+            this.StartThreadPool(out asyncDatabaseOperationThreadPool, "database operations");
         }
 
         private void StopAsyncDatabaseOperationThreadPool()
         {
-            this.StopThreadPool(hmLuPlIN4J, "database operations");
+            this.StopThreadPool(asyncDatabaseOperationThreadPool, "database operations");
         }
 
         private void QueueAsyncScanFolderOperation(AsyncOperation operation)
         {
-            ProduceAsyncOperation(EraunlxMZy, operation);
+            ProduceAsyncOperation(asyncScanFolderThreadPool, operation);
         }
 
         private void StartAsyncScanFolderThreadPool()
         {
-            this.StartThreadPool(out EraunlxMZy, "scan folder");
+            this.StartThreadPool(out asyncScanFolderThreadPool, "scan folder");
         }
 
         private void StopAsyncScanFolderThreadPool()
         {
-            this.StopThreadPool(EraunlxMZy, "scan folder");
+            this.StopThreadPool(asyncScanFolderThreadPool, "scan folder");
         }
         #endregion Asynchronous Operations
 

@@ -123,8 +123,8 @@ namespace ObtaTia.FileAuditAPI
 			{
 				// When the producer exists, notification is queued. Otherwise it runs
 				// synchronously on the caller's thread, including the e-mail send.
-				if (WPtupRlr1a != null)
-					WPtupRlr1a.Produce(serviceEvent);
+				if (realTimeDisplayThreadPool != null)
+					realTimeDisplayThreadPool.Produce(serviceEvent);
 				else
 					NotifyServiceEvent(serviceEvent);
 			}

@@ -137,11 +137,11 @@ namespace ObtaTia.FileAuditAPI
         {
             // The worker thread is named once so it can be identified in diagnostics. Without the
             // pool (a task run, or the engine stopping) ProduceAsyncOperation runs the operation here.
-            if (kEJyjtm49D != null && kEJyjtm49D.GetWorkerThread(0).Thread.Name == null)
+            if (maintenanceThreadPool != null && maintenanceThreadPool.GetWorkerThread(0).Thread.Name == null)
             {
-                kEJyjtm49D.GetWorkerThread(0).Thread.Name = "fileaudit maintenance";
+                maintenanceThreadPool.GetWorkerThread(0).Thread.Name = "fileaudit maintenance";
             }
-            ProduceAsyncOperation(kEJyjtm49D, operation);
+            ProduceAsyncOperation(maintenanceThreadPool, operation);
         }
 
         /// <summary>
@@ -181,14 +181,14 @@ namespace ObtaTia.FileAuditAPI
                 this.ScheduledMaintenance = null;
                 TraceLog.TraceWarning("Exception creating the scheduled maintenance. Exception: {0}", ex.Message);
             }
-            this.StartThreadPool<AsyncThreadPool>(out kEJyjtm49D, "fileaudit maintenance");
+            this.StartThreadPool<AsyncThreadPool>(out maintenanceThreadPool, "fileaudit maintenance");
         }
         /// <summary>
         /// Stops the monitoring maintenance.
         /// </summary>
         private void StopMonitoringMaintenance()
         {
-            StopThreadPool(kEJyjtm49D, "fileaudit maintenance");
+            StopThreadPool(maintenanceThreadPool, "fileaudit maintenance");
         }
 
         /// <summary>
@@ -883,7 +883,7 @@ namespace ObtaTia.FileAuditAPI
             //start the monitoring if requested
             if (iNEyoYwkjX)
             {
-                QJQylKdLMw = new PerformanceMonitor();
+                performanceMonitor = new PerformanceMonitor();
                 StartMonitoringServicePerformance();
                 StartMonitoringDiskSpace();
             }
@@ -901,11 +901,11 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public void StopMonitoringPerformance()
         {
-            if (QJQylKdLMw != null)
+            if (performanceMonitor != null)
             {
                 StopMonitoringServicePerformance();
                 StopMonitoringDiskSpace();
-                QJQylKdLMw.Close();
+                performanceMonitor.Close();
             }
         }
 
@@ -983,11 +983,11 @@ namespace ObtaTia.FileAuditAPI
             if (IsPerformanceMonitoringActivated)
             {
                 // Both thresholds are compared in bytes against the monitor's values.
-                if (QJQylKdLMw.Service.Memory >= ServiceMemoryThreshold)
+                if (performanceMonitor.Service.Memory >= ServiceMemoryThreshold)
                 {
                     // Low system memory while the service is over its own limit restarts at once
                     // through the event, without waiting for the restart timer.
-                    if (QJQylKdLMw.System.RemainingMemory <= SystemRemainingMemoryThreshold)
+                    if (performanceMonitor.System.RemainingMemory <= SystemRemainingMemoryThreshold)
                     {
                         TraceLog.TraceWarning($"System remaining memory threshold of {SystemRemainingMemoryThreshold / Math.Pow(1024, 3)} GBytes triggered: a service restart is about to be performed");
                         nVcyCAD4Rl?.Invoke();
@@ -998,11 +998,11 @@ namespace ObtaTia.FileAuditAPI
                         TraceLog.TraceWarning($"Service memory threshold of {ServiceMemoryThreshold / Math.Pow(1024, 3)} GBytes triggered");
                         YGwyNvCXxp?.Start();
                     }
-                    else TraceLog.TraceWarning($"Service consuming {QJQylKdLMw.Service.Memory / Math.Pow(1024, 3)} GBytes of memory");
+                    else TraceLog.TraceWarning($"Service consuming {performanceMonitor.Service.Memory / Math.Pow(1024, 3)} GBytes of memory");
                 }
                 else if (YGwyNvCXxp.Enabled)
                 {
-                    TraceLog.TraceInformation($"Service memory back to safe value (< {QJQylKdLMw.Service.Memory / Math.Pow(1024, 3)} GBytes");
+                    TraceLog.TraceInformation($"Service memory back to safe value (< {performanceMonitor.Service.Memory / Math.Pow(1024, 3)} GBytes");
                     YGwyNvCXxp?.Stop();
                 }
             }

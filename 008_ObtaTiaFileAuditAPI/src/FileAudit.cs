@@ -94,14 +94,14 @@ namespace ObtaTia.FileAuditAPI
         private ScanAuditEngine scanAuditEngine;
         private ScanScanEngine scanScanEngine;
         private DbConnectionEx databaseConnection;
-        private AsyncThreadPool Ixlu53yqNM;
-        private AsyncThreadPool hmLuPlIN4J;
-        private AsyncThreadPool EraunlxMZy;
-        private AsyncThreadPool kEJyjtm49D;
-        private ManageAlertThreadPool sxZuN8qOoK;
-        private RealTimeDisplayThreadPool WPtupRlr1a;
-        private FileAuditMailThreadPool oM7ulVlHAJ;
-        private PerformanceMonitor QJQylKdLMw;
+        private AsyncThreadPool asyncOperationThreadPool;
+        private AsyncThreadPool asyncDatabaseOperationThreadPool;
+        private AsyncThreadPool asyncScanFolderThreadPool;
+        private AsyncThreadPool maintenanceThreadPool;
+        private ManageAlertThreadPool manageAlertThreadPool;
+        private RealTimeDisplayThreadPool realTimeDisplayThreadPool;
+        private FileAuditMailThreadPool mailThreadPool;
+        private PerformanceMonitor performanceMonitor;
         // Performance and disk space checks each minute; a restart after five minutes over the memory limit.
         private System.Timers.Timer IUeyOCQqYx = new System.Timers.Timer(60000);
         private System.Timers.Timer YGwyNvCXxp = new System.Timers.Timer(300000);
