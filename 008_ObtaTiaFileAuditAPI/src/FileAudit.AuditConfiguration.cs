@@ -219,16 +219,16 @@ namespace ObtaTia.FileAuditAPI
             {
                 // A server that already has a last activity timestamp keeps it, so enabling twice
                 // does not reset its activity time.
-                lock (wb5ykLr9s4)
+                lock (serverActivitiesLock)
                 {
-                    var ie = qZkuqIaJag.Keys.Contains(configured.UniqueId);
+                    var ie = serverActivities.Keys.Contains(configured.UniqueId);
                     if (ie) return result;
 
                     TraceLog.TraceInformation("Adding {0} server to LastActivities dictionary with value: {1}", server, DateTime.UtcNow);
 
                     // This only runs for an existing configured server that had no timestamp yet.
                     // A new server already got its timestamp in GetConfiguredServer.
-                    qZkuqIaJag.Add(configured.UniqueId, DateTime.UtcNow);
+                    serverActivities.Add(configured.UniqueId, DateTime.UtcNow);
                 }
             }
 
@@ -257,13 +257,13 @@ namespace ObtaTia.FileAuditAPI
 
                 // The activity lock is taken while the servers lock is held. Code that needs both
                 // must take them in this same order to avoid a deadlock.
-                lock (wb5ykLr9s4)
+                lock (serverActivitiesLock)
                 {
                     TraceLog.TraceInformation("Adding {0} server to LastActivities dictionary with value: {1}", computer, DateTime.UtcNow);
 
                     // Dictionary.Add throws if the key already exists. This relies on a server
                     // that was not in the configured list also having no activity entry.
-                    qZkuqIaJag.Add(configured.UniqueId, DateTime.UtcNow);
+                    serverActivities.Add(configured.UniqueId, DateTime.UtcNow);
                 }
 
                 return configured;
@@ -290,14 +290,14 @@ namespace ObtaTia.FileAuditAPI
                 configured.ObjectAuditEnabled = false;
                 configured.IsScheduled = false;
 
-                lock (wb5ykLr9s4)
+                lock (serverActivitiesLock)
                 {
-                    var ie = qZkuqIaJag.Keys.Contains(configured.UniqueId);
+                    var ie = serverActivities.Keys.Contains(configured.UniqueId);
                     if (!ie) return;
 
                     TraceLog.TraceInformation("Removing {0} server from LastActivities dictionary", configured.UniqueId);
 
-                    qZkuqIaJag.Remove(configured.UniqueId);
+                    serverActivities.Remove(configured.UniqueId);
                 }
 			}
 			catch (BaseException ex)
@@ -328,13 +328,13 @@ namespace ObtaTia.FileAuditAPI
 
 			if (serverts != null)
 			{
-				lock (wb5ykLr9s4)
+				lock (serverActivitiesLock)
 				{
-					if (qZkuqIaJag.Keys.Contains(serverts.UniqueId))
+					if (serverActivities.Keys.Contains(serverts.UniqueId))
 					{
                         TraceLog.TraceInformation("Removing {0} server from LastActivities dictionary", serverts.UniqueId);
 
-                        qZkuqIaJag.Remove(serverts.UniqueId);
+                        serverActivities.Remove(serverts.UniqueId);
                     }
 				}
 			}

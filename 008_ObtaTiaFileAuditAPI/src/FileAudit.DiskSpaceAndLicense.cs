@@ -68,15 +68,15 @@ namespace ObtaTia.FileAuditAPI
             TraceLog.TraceInformation("Starting monitoring disk space");
             // Each call adds the handler again, so calling Start twice without Stop makes every
             // tick run the check twice.
-            jA2y5i315S.Elapsed += TimerMonitorDiskSpace_Elapsed;
-            jA2y5i315S.Start();
+            diskSpaceTimer.Elapsed += TimerMonitorDiskSpace_Elapsed;
+            diskSpaceTimer.Start();
         }
 
         public void StopMonitoringDiskSpace()
         {
             TraceLog.TraceInformation("Stopping monitoring disk space");
-            jA2y5i315S?.Stop();
-            jA2y5i315S?.Close();
+            diskSpaceTimer?.Stop();
+            diskSpaceTimer?.Close();
         }
 
         private string GetPathToProductionDatabase()

@@ -276,9 +276,9 @@ namespace ObtaTia.FileAuditAPI
             try
             {
                 List<RealTimeView> views = new List<RealTimeView>();
-                lock (EAmuvWJnRy)
+                lock (realTimeViews)
                 {
-                    foreach (var item in EAmuvWJnRy)
+                    foreach (var item in realTimeViews)
                     {
                         if (item.Value.AccessEventFilter.Validate(accessEvent))
                         {
@@ -297,9 +297,9 @@ namespace ObtaTia.FileAuditAPI
                         // This is the standard approach according to MSDN Documentation, when the client closes the connection, 
                         // the incoming exception depends on the transport, the incoming exception may vary
                         System.Diagnostics.Trace.TraceWarning("Dirty client, call back instances will ne cleaned: {0}", ex);
-                        lock (EAmuvWJnRy)
+                        lock (realTimeViews)
                         {
-                            EAmuvWJnRy.Remove(view.UniqueId);
+                            realTimeViews.Remove(view.UniqueId);
                         }
                     }
                 }

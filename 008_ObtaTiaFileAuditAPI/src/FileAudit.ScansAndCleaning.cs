@@ -138,19 +138,19 @@ namespace ObtaTia.FileAuditAPI
                 ClientId = clientId,
                 ViewId = viewId
             };
-            lock (EAmuvWJnRy)
+            lock (realTimeViews)
             {
                 // Dictionary.Add throws if the same client already has a view with this view id.
-                EAmuvWJnRy.Add(item.UniqueId, item);
+                realTimeViews.Add(item.UniqueId, item);
             }
         }
 
         public void StopRealTimeView(Guid clientId, int viewId)
         {
-            lock (EAmuvWJnRy)
+            lock (realTimeViews)
             {
                 // Removing an unknown view does nothing.
-                EAmuvWJnRy.Remove(RealTimeView.GetUniqueId(clientId, viewId));
+                realTimeViews.Remove(RealTimeView.GetUniqueId(clientId, viewId));
             }
         }
         #endregion

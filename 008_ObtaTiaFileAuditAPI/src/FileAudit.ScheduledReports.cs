@@ -757,11 +757,11 @@ namespace ObtaTia.FileAuditAPI
         {
             // The client map is locked because real-time clients can start and stop at the same
             // time as other callers.
-            lock (skOytmvfai)
+            lock (realTimeServiceEventClients)
             {
                 // One entry per client id: calling start again replaces the callback, and stop
                 // removes the entry for that client id.
-                skOytmvfai[clientId.ToString()] = new RealTimeServiceEvent()
+                realTimeServiceEventClients[clientId.ToString()] = new RealTimeServiceEvent()
                 {
                     ClientId = clientId,
                     ClientCallBack = fileAuditCallBack
@@ -771,9 +771,9 @@ namespace ObtaTia.FileAuditAPI
 
         public void StopRealTimeServiceEvents(Guid clientId)
         {
-            lock (skOytmvfai)
+            lock (realTimeServiceEventClients)
             {
-                skOytmvfai.Remove(clientId.ToString());
+                realTimeServiceEventClients.Remove(clientId.ToString());
             }
         }
         

@@ -95,7 +95,7 @@ namespace ObtaTia.FileAuditAPI
 			// E-mail and every client callback run under the clients lock, so the client set
 			// cannot change during the loop. A failing e-mail is logged and clients are still
 			// notified.
-			lock (skOytmvfai)
+			lock (realTimeServiceEventClients)
 			{
 				try
 				{
@@ -106,7 +106,7 @@ namespace ObtaTia.FileAuditAPI
 					TraceLog.TraceError($"Unable to send service event: {ex}");
 				}
 
-				foreach (var client in skOytmvfai.Values)
+				foreach (var client in realTimeServiceEventClients.Values)
 				{
 					client.ClientCallBack.UpdateServiceEvents(new[] { serviceEvent });
 				}
@@ -210,15 +210,15 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="ex">The error.</param>
 		internal void NotifyServerError(string computer, Exception ex)
 		{
-			lock (gwAyI3yrEm)
+			lock (serverErrors)
 			{
 				Exception savedEx;
-				gwAyI3yrEm.TryGetValue(computer, out savedEx);
+				serverErrors.TryGetValue(computer, out savedEx);
 				// A server error is raised only when it differs by message from the last one
 				// stored for that computer, so a repeating failure produces one event.
 				if (savedEx == null || ex.Message != savedEx.Message)
 				{
-					gwAyI3yrEm[computer] = ex;
+					serverErrors[computer] = ex;
 					InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.AuditedServerConnection, $"{computer} - {ex.Message}", ex);
 				}
 			}
@@ -226,13 +226,13 @@ namespace ObtaTia.FileAuditAPI
 
 		internal void NotifyServerSuccess(string computer)
 		{
-			lock (gwAyI3yrEm)
+			lock (serverErrors)
 			{
 				// "Connection restored" is reported only for a computer that has a stored error,
 				// and that error is cleared.
-				if (gwAyI3yrEm.ContainsKey(computer))
+				if (serverErrors.ContainsKey(computer))
 				{
-					gwAyI3yrEm.Remove(computer);
+					serverErrors.Remove(computer);
 					InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.AuditedServerConnection, $"{computer} - {Properties.Resources.ConnectionRestored}");
 				}
 			}

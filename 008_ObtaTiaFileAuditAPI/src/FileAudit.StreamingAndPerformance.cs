@@ -312,7 +312,7 @@ namespace ObtaTia.FileAuditAPI
                 // any thread waiting on this lock object.
                 try
                 {
-                    StreamData(filter, p3jywWmM9Q, selectAll);
+                    StreamData(filter, accessEventStreamData, selectAll);
                 }
                 catch (Exception ex)
                 {
@@ -337,7 +337,7 @@ namespace ObtaTia.FileAuditAPI
                 // affects AccessEventFilter queries.
                 try
                 {
-                    StreamData(filter, FgmyKLbTJ5, true);
+                    StreamData(filter, fileSystemStreamData, true);
                 }
                 catch (Exception ex)
                 {
@@ -522,11 +522,11 @@ namespace ObtaTia.FileAuditAPI
                     // The buffered data is copied out and the shared stream is truncated to zero
                     // under the lock, so each byte is handed to the client once and the producer's
                     // length check sees the freed space.
-                    if (p3jywWmM9Q.Length > 0)
+                    if (accessEventStreamData.Length > 0)
                     {
-                        p3jywWmM9Q.WriteTo(memoryStream);
-                        p3jywWmM9Q.Position = 0;
-                        p3jywWmM9Q.SetLength(0);
+                        accessEventStreamData.WriteTo(memoryStream);
+                        accessEventStreamData.Position = 0;
+                        accessEventStreamData.SetLength(0);
                     };
                 }
                 // state false means no data in this chunk and streaming has finished; state true
@@ -569,11 +569,11 @@ namespace ObtaTia.FileAuditAPI
                 {
                     // Same hand-off as the access event chunk, but for the file-system buffer and
                     // its own in-progress flag.
-                    if (FgmyKLbTJ5.Length > 0)
+                    if (fileSystemStreamData.Length > 0)
                     {
-                        FgmyKLbTJ5.WriteTo(memoryStream);
-                        FgmyKLbTJ5.Position = 0;
-                        FgmyKLbTJ5.SetLength(0);
+                        fileSystemStreamData.WriteTo(memoryStream);
+                        fileSystemStreamData.Position = 0;
+                        fileSystemStreamData.SetLength(0);
                     }
                 };
                 // An empty chunk with the file-system flag still set returns state true so the
@@ -957,10 +957,10 @@ namespace ObtaTia.FileAuditAPI
             OnSystemRemainingMemoryThresholdReached += RestartOnSystemRemainingMemoryThresholdReached;
             // The restart timer fires once per Start because AutoReset is false; it restarts the
             // service if memory stays high for its whole interval.
-            YGwyNvCXxp.Elapsed += RestartTimerElapsed;
-            YGwyNvCXxp.AutoReset = false;
-            IUeyOCQqYx.Elapsed += PerformanceTimerElapsed;
-            IUeyOCQqYx.Start();
+            restartTimer.Elapsed += RestartTimerElapsed;
+            restartTimer.AutoReset = false;
+            performanceTimer.Elapsed += PerformanceTimerElapsed;
+            performanceTimer.Start();
         }
 
         /// <summary>
@@ -969,10 +969,10 @@ namespace ObtaTia.FileAuditAPI
         public void StopMonitoringServicePerformance()
         {
             TraceLog.TraceInformation("Stopping monitoring service performances");
-            YGwyNvCXxp?.Stop();
-            IUeyOCQqYx?.Stop();
-            YGwyNvCXxp?.Close();
-            IUeyOCQqYx?.Close();
+            restartTimer?.Stop();
+            performanceTimer?.Stop();
+            restartTimer?.Close();
+            performanceTimer?.Close();
         }
 
         /// <summary>
@@ -993,22 +993,22 @@ namespace ObtaTia.FileAuditAPI
                         nVcyCAD4Rl?.Invoke();
                     }
                     //start the RestartTimer if it is not running
-                    if (!YGwyNvCXxp.Enabled)
+                    if (!restartTimer.Enabled)
                     {
                         TraceLog.TraceWarning($"Service memory threshold of {ServiceMemoryThreshold / Math.Pow(1024, 3)} GBytes triggered");
-                        YGwyNvCXxp?.Start();
+                        restartTimer?.Start();
                     }
                     else TraceLog.TraceWarning($"Service consuming {performanceMonitor.Service.Memory / Math.Pow(1024, 3)} GBytes of memory");
                 }
-                else if (YGwyNvCXxp.Enabled)
+                else if (restartTimer.Enabled)
                 {
                     TraceLog.TraceInformation($"Service memory back to safe value (< {performanceMonitor.Service.Memory / Math.Pow(1024, 3)} GBytes");
-                    YGwyNvCXxp?.Stop();
+                    restartTimer?.Stop();
                 }
             }
-            else if (YGwyNvCXxp.Enabled)
+            else if (restartTimer.Enabled)
             {
-                YGwyNvCXxp?.Stop();
+                restartTimer?.Stop();
             }
         }
 
@@ -1019,10 +1019,10 @@ namespace ObtaTia.FileAuditAPI
         {
             // Both timers are stopped and closed before the restart so neither fires again during
             // shutdown.
-            IUeyOCQqYx?.Stop();
-            YGwyNvCXxp?.Stop();
-            IUeyOCQqYx?.Close();
-            YGwyNvCXxp?.Close();
+            performanceTimer?.Stop();
+            restartTimer?.Stop();
+            performanceTimer?.Close();
+            restartTimer?.Close();
             RestartService();
         }
 
@@ -1033,7 +1033,7 @@ namespace ObtaTia.FileAuditAPI
         {
             // Interval is in milliseconds; dividing by 1000 gives seconds, for example 300000 ms
             // is 300 seconds.
-            TraceLog.TraceWarning($"Service memory above {ServiceMemoryThreshold / Math.Pow(1024, 3)} GBytes for more than {YGwyNvCXxp.Interval / 1000} seconds: a service restart is about to be performed");
+            TraceLog.TraceWarning($"Service memory above {ServiceMemoryThreshold / Math.Pow(1024, 3)} GBytes for more than {restartTimer.Interval / 1000} seconds: a service restart is about to be performed");
             RestartOnSystemRemainingMemoryThresholdReached();
         }
         #endregion

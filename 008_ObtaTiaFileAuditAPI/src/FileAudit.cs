@@ -86,7 +86,7 @@ namespace ObtaTia.FileAuditAPI
         private readonly object dbLock = new object();
         private readonly object updateDatabaseConnectionPropertiesLock = new object();
         private readonly object mCUyGNG9Qo = new object();
-        private readonly object wb5ykLr9s4 = new object();
+        private readonly object serverActivitiesLock = new object();
         private readonly object xn3uTeEhcs = new object();
         private readonly object Lruy6p21q5 = new object();
         private readonly object V3byxPlgF2 = new object();
@@ -103,15 +103,15 @@ namespace ObtaTia.FileAuditAPI
         private FileAuditMailThreadPool mailThreadPool;
         private PerformanceMonitor performanceMonitor;
         // Performance and disk space checks each minute; a restart after five minutes over the memory limit.
-        private System.Timers.Timer IUeyOCQqYx = new System.Timers.Timer(60000);
-        private System.Timers.Timer YGwyNvCXxp = new System.Timers.Timer(300000);
-        private System.Timers.Timer jA2y5i315S = new System.Timers.Timer(60000);
-        private MemoryStream FgmyKLbTJ5 = new MemoryStream();
-        private MemoryStream p3jywWmM9Q = new MemoryStream();
-        private Dictionary<string, RealTimeView> EAmuvWJnRy = new Dictionary<string, RealTimeView>();
-        private Dictionary<string, RealTimeServiceEvent> skOytmvfai = new Dictionary<string, RealTimeServiceEvent>();
-        private Dictionary<string, Exception> gwAyI3yrEm = new Dictionary<string, Exception>();
-        private Dictionary<string, DateTime> qZkuqIaJag = new Dictionary<string, DateTime>();
+        private System.Timers.Timer performanceTimer = new System.Timers.Timer(60000);
+        private System.Timers.Timer restartTimer = new System.Timers.Timer(300000);
+        private System.Timers.Timer diskSpaceTimer = new System.Timers.Timer(60000);
+        private MemoryStream fileSystemStreamData = new MemoryStream();
+        private MemoryStream accessEventStreamData = new MemoryStream();
+        private Dictionary<string, RealTimeView> realTimeViews = new Dictionary<string, RealTimeView>();
+        private Dictionary<string, RealTimeServiceEvent> realTimeServiceEventClients = new Dictionary<string, RealTimeServiceEvent>();
+        private Dictionary<string, Exception> serverErrors = new Dictionary<string, Exception>();
+        private Dictionary<string, DateTime> serverActivities = new Dictionary<string, DateTime>();
         private Dictionary<Guid, AutoResetEvent> scanFolderCompletedEvents = new Dictionary<Guid, AutoResetEvent>();
         private SortedList<int, ScanFolderConfig> pendingScanFolderConfigs = new SortedList<int, ScanFolderConfig>();
         private List<int> removingSnapshots = new List<int>();
