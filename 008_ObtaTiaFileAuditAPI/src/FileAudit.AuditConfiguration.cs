@@ -1126,14 +1126,14 @@ namespace ObtaTia.FileAuditAPI
 
                 // The same list instance is cleared and refilled on every get, so a list returned
                 // earlier changes when the property is read again.
-                hAwuOklAqr.Clear();
+                alerts.Clear();
 
                 foreach (DataRow da in query.Rows)
                 {
-                    hAwuOklAqr.Add(new Alert().FromRow(da));
+                    alerts.Add(new Alert().FromRow(da));
                 }
 
-                return hAwuOklAqr;
+                return alerts;
             }
         }
 

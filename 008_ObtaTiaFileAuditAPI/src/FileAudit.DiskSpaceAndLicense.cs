@@ -34,14 +34,14 @@ namespace ObtaTia.FileAuditAPI
                 // Lock-free subscribe: the handler list is rebuilt and swapped in with
                 // CompareExchange. The loop retries whenever another thread changed the field in
                 // the meantime, so no concurrent add or remove is lost.
-                SystemPerformanceEventHandler systemPerformanceEventHandler = xi5ypYdprJ;
+                SystemPerformanceEventHandler systemPerformanceEventHandler = remainingDiskSpaceThresholdReached;
                 SystemPerformanceEventHandler systemPerformanceEventHandler2;
                 do
                 {
                     systemPerformanceEventHandler2 = systemPerformanceEventHandler;
                     SystemPerformanceEventHandler value2 = (SystemPerformanceEventHandler)System.Delegate.Combine(systemPerformanceEventHandler2, value);
                     systemPerformanceEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref xi5ypYdprJ, value2, systemPerformanceEventHandler2);
+                        ref remainingDiskSpaceThresholdReached, value2, systemPerformanceEventHandler2);
                 }
                 while ((object)systemPerformanceEventHandler != systemPerformanceEventHandler2);
             }
@@ -49,14 +49,14 @@ namespace ObtaTia.FileAuditAPI
             remove
             {
                 // Same lock-free retry loop as add, using Delegate.Remove.
-                SystemPerformanceEventHandler systemPerformanceEventHandler = xi5ypYdprJ;
+                SystemPerformanceEventHandler systemPerformanceEventHandler = remainingDiskSpaceThresholdReached;
                 SystemPerformanceEventHandler systemPerformanceEventHandler2;
                 do
                 {
                     systemPerformanceEventHandler2 = systemPerformanceEventHandler;
                     SystemPerformanceEventHandler value2 = (SystemPerformanceEventHandler) System.Delegate.Remove(systemPerformanceEventHandler2, value);
                     systemPerformanceEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref xi5ypYdprJ, value2, systemPerformanceEventHandler2);
+                        ref remainingDiskSpaceThresholdReached, value2, systemPerformanceEventHandler2);
                 }
                 while ((object)systemPerformanceEventHandler != systemPerformanceEventHandler2);
             }
@@ -248,11 +248,11 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                return BJtyPbVZwF;
+                return templateScripts;
             }
             private set
             {
-                this.BJtyPbVZwF = value;
+                this.templateScripts = value;
             }
         }
 

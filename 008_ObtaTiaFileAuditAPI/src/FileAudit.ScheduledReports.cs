@@ -726,8 +726,8 @@ namespace ObtaTia.FileAuditAPI
         [SerializeProperty]
         public List<ServiceEvent> ServiceEvents
         {
-            get { return hmPy4YaxOA; }
-            private set { hmPy4YaxOA = value; }
+            get { return serviceEvents; }
+            private set { serviceEvents = value; }
         }
         public ServiceEvent[] GetServiceEvents()
         {
@@ -741,7 +741,7 @@ namespace ObtaTia.FileAuditAPI
             // numbered at or above it.
             if (startingEventNumber >= 0)
             {
-                foreach (var item in hmPy4YaxOA)
+                foreach (var item in serviceEvents)
                 {
                     if (item.EventNumber >= startingEventNumber)
                     {
@@ -750,7 +750,7 @@ namespace ObtaTia.FileAuditAPI
                 }
                 return result.ToArray();
             }
-            return hmPy4YaxOA.ToArray();
+            return serviceEvents.ToArray();
         }
 
         public void StartRealTimeServiceEvents(Guid clientId)

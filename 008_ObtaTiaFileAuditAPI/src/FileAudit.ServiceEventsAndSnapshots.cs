@@ -146,13 +146,13 @@ namespace ObtaTia.FileAuditAPI
 			// EventNumber comes from an incrementing counter and is the key RemoveServiceEvent
 			// matches on. DateTime.Now records local time.
 			var ev = new ServiceEvent { Level = level, Id = id, Message = message, EventTime = DateTime.Now, EventNumber = ++D0dyi3YNs2 };
-			lock(hmPy4YaxOA)
+			lock(serviceEvents)
 			{
-				hmPy4YaxOA.Add(ev);
+				serviceEvents.Add(ev);
 				// Only the 10 most recent events are kept. The oldest is dropped once an eleventh
 				// is added.
-				if (hmPy4YaxOA.Count > 10)
-					hmPy4YaxOA.RemoveAt(0);
+				if (serviceEvents.Count > 10)
+					serviceEvents.RemoveAt(0);
 			}
 			
             try
@@ -192,10 +192,10 @@ namespace ObtaTia.FileAuditAPI
 		/// <param name="idServiceEvent">The ID of the service event.</param>
 		public void RemoveServiceEvent(long idServiceEvent)
 		{
-			lock (hmPy4YaxOA)
+			lock (serviceEvents)
 			{
-				if (hmPy4YaxOA != null && hmPy4YaxOA.Count > 0)
-					hmPy4YaxOA.RemoveAll(p => p.EventNumber == idServiceEvent);
+				if (serviceEvents != null && serviceEvents.Count > 0)
+					serviceEvents.RemoveAll(p => p.EventNumber == idServiceEvent);
 			}
 		}
 
@@ -248,30 +248,30 @@ namespace ObtaTia.FileAuditAPI
 			// The same pattern is used for scheduled task, mail and database errors. An event is
 			// raised only for a new message, and a success event follows only after a recorded
 			// error.
-			if ((ToQyAVHEeu == null) || (ToQyAVHEeu.Message != ex.Message))
+			if ((scheduledTaskError == null) || (scheduledTaskError.Message != ex.Message))
 				InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.ScheduledTask, ex.Message);
-			ToQyAVHEeu = ex;
+			scheduledTaskError = ex;
 		}
 
 		internal void NotifyScheduledTaskSuccess()
 		{
-			if (ToQyAVHEeu != null)
+			if (scheduledTaskError != null)
 				InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.ScheduledTask, Properties.Resources.ScheduledTaskWorking);
-			ToQyAVHEeu = null;
+			scheduledTaskError = null;
 		}
 
 		internal void NotifyMailError(Exception ex)
 		{
-			if ((x7nyUVHGHH == null) || (x7nyUVHGHH.Message != ex.Message))
+			if ((mailError == null) || (mailError.Message != ex.Message))
 				InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.EMail, ex.Message);
-			x7nyUVHGHH = ex;
+			mailError = ex;
 		}
 
 		internal void NotifyMailSuccess()
 		{
-			if (x7nyUVHGHH != null)
+			if (mailError != null)
 				InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.EMail, Properties.Resources.EMailIsWorking);
-			x7nyUVHGHH = null;
+			mailError = null;
 		}
 
 		internal void NotifyDatabaseInsertionError(Exception ex)
@@ -283,16 +283,16 @@ namespace ObtaTia.FileAuditAPI
 				InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.DatabaseInsertion, ex.Message);
 				return;
 			}
-			if ((SH8yWHF7qG == null) || (SH8yWHF7qG.Message != ex.Message))
+			if ((databaseInsertionError == null) || (databaseInsertionError.Message != ex.Message))
 				InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.DatabaseInsertion, ex.Message);
-			SH8yWHF7qG = ex;
+			databaseInsertionError = ex;
 		}
 
 		internal void NotifyDatabaseInsertionSuccess()
 		{
-			if (SH8yWHF7qG != null)
+			if (databaseInsertionError != null)
 				InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.DatabaseInsertion, Properties.Resources.DatabaseInsertionOk);
-			SH8yWHF7qG = null;
+			databaseInsertionError = null;
 		}
 
 		internal void NotifyOAuth2RefreshTokenFail()

@@ -583,8 +583,8 @@ namespace ObtaTia.FileAuditAPI
 
         public SyncDatabaseConnectionSettings SyncDatabaseConnectionSettings
         {
-            get { return OBsy9Wul9g; }
-            set { OBsy9Wul9g = value; }
+            get { return syncDatabaseConnectionSettings; }
+            set { syncDatabaseConnectionSettings = value; }
         }
 
         public DbImplementation DatabaseImplementation
@@ -619,17 +619,17 @@ namespace ObtaTia.FileAuditAPI
                 {
                     // An event is written only when the state changes, so repeated size checks at
                     // the same level add no further service events.
-                    if (this.wMKy2TEuPm != MsAccessDatabaseSizeEvent.Error)
+                    if (this.msAccessDatabaseSizeEvent != MsAccessDatabaseSizeEvent.Error)
                     {
-                        this.wMKy2TEuPm = MsAccessDatabaseSizeEvent.Error;
+                        this.msAccessDatabaseSizeEvent = MsAccessDatabaseSizeEvent.Error;
                         InsertServiceEvent(ServiceEventLevel.Error, ServiceEventId.DatabaseSize, Properties.Resources.MSAccessDatabaseSizeError);
                     }
                 }
                 else if (databaseSize > 1610612736)
                 {
-                    if (this.wMKy2TEuPm != MsAccessDatabaseSizeEvent.Warning)
+                    if (this.msAccessDatabaseSizeEvent != MsAccessDatabaseSizeEvent.Warning)
                     {
-                        this.wMKy2TEuPm = MsAccessDatabaseSizeEvent.Warning;
+                        this.msAccessDatabaseSizeEvent = MsAccessDatabaseSizeEvent.Warning;
                         InsertServiceEvent(ServiceEventLevel.Warning, ServiceEventId.DatabaseSize, Properties.Resources.MSAccessDatabaseSizeWarning);
                     }
                 }
@@ -637,9 +637,9 @@ namespace ObtaTia.FileAuditAPI
                 {
                     // Returning to OK is reported only after a warning or error was raised; a
                     // database that starts small stays in Initial and logs nothing.
-                    if ((this.wMKy2TEuPm != MsAccessDatabaseSizeEvent.OK) && (this.wMKy2TEuPm != MsAccessDatabaseSizeEvent.Initial))
+                    if ((this.msAccessDatabaseSizeEvent != MsAccessDatabaseSizeEvent.OK) && (this.msAccessDatabaseSizeEvent != MsAccessDatabaseSizeEvent.Initial))
                     {
-                        this.wMKy2TEuPm = MsAccessDatabaseSizeEvent.OK;
+                        this.msAccessDatabaseSizeEvent = MsAccessDatabaseSizeEvent.OK;
                         InsertServiceEvent(ServiceEventLevel.Information, ServiceEventId.DatabaseSize, Properties.Resources.MSAccessDatabaseSizeOK);
                     }
                 }

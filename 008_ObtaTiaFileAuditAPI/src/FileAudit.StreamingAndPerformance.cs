@@ -615,7 +615,7 @@ namespace ObtaTia.FileAuditAPI
         /// <value>
         /// The archive connections.
         /// </value>
-        public List<ArchiveDatabaseConnectionSettings> ArchiveConnections { get => ixyyTxfTEY; set => ixyyTxfTEY = value; }
+        public List<ArchiveDatabaseConnectionSettings> ArchiveConnections { get => archiveConnections; set => archiveConnections = value; }
 
         /// <summary>
         /// Adds the archive database connection.
@@ -914,8 +914,8 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public event SystemPerformanceEventHandler OnSystemRemainingMemoryThresholdReached
         {
-            add => nVcyCAD4Rl += value;
-            remove => nVcyCAD4Rl -= value;
+            add => systemRemainingMemoryThresholdReached += value;
+            remove => systemRemainingMemoryThresholdReached -= value;
         }
 
         /// <summary>
@@ -990,7 +990,7 @@ namespace ObtaTia.FileAuditAPI
                     if (performanceMonitor.System.RemainingMemory <= SystemRemainingMemoryThreshold)
                     {
                         TraceLog.TraceWarning($"System remaining memory threshold of {SystemRemainingMemoryThreshold / Math.Pow(1024, 3)} GBytes triggered: a service restart is about to be performed");
-                        nVcyCAD4Rl?.Invoke();
+                        systemRemainingMemoryThresholdReached?.Invoke();
                     }
                     //start the RestartTimer if it is not running
                     if (!restartTimer.Enabled)
