@@ -47,8 +47,8 @@ namespace ObtaTia.FileAuditAPI
         [SerializeProperty(typeof(ServiceSection))]
         public bool AllowRemoteConnections
         {
-            get { return fWau6hZXiB; }
-            set { fWau6hZXiB = value; }
+            get { return allowRemoteConnections; }
+            set { allowRemoteConnections = value; }
         }
 
         /// <summary>
@@ -58,14 +58,14 @@ namespace ObtaTia.FileAuditAPI
         [DefaultValue(2000)]
         public int TcpPort
         {
-            get { return NXxurvxfk0; }
+            get { return tcpPort; }
             set 
             {
                 // Rejects ports below 1024 and above 65535, so the service port is never a
                 // privileged port. An out-of-range value throws and leaves the stored port
                 // unchanged.
                 if (value < 1024 || value > 65535) throw new ArgumentOutOfRangeException();
-                NXxurvxfk0 = value; 
+                tcpPort = value; 
             }
         }
 
@@ -76,13 +76,13 @@ namespace ObtaTia.FileAuditAPI
         [DefaultValue(64000)]
         public int TcpPortStreaming
         {
-            get { return msWubPR1e2; }
+            get { return tcpPortStreaming; }
             set
             {
                 // The streaming port must lie in 49152..65535. A value such as 50000 is accepted
                 // and 2000 throws, with the previous port kept.
                 if (value < 49152 || value > 65535) throw new ArgumentOutOfRangeException();
-                msWubPR1e2 = value;
+                tcpPortStreaming = value;
             }
         }
 
@@ -93,8 +93,8 @@ namespace ObtaTia.FileAuditAPI
         [DefaultValue("")]
         public string AdminEmailAddress
         {
-            get { return eUPuwqDxx9; }
-            set { eUPuwqDxx9 = value; }
+            get { return adminEmailAddress; }
+            set { adminEmailAddress = value; }
         }
 
 
@@ -106,8 +106,8 @@ namespace ObtaTia.FileAuditAPI
         [DefaultValue("")]
         public string ServiceEmailNotificationLevels
         {
-            get { return NUquKu6YJ2; }
-            set { NUquKu6YJ2 = value; }
+            get { return serviceEmailNotificationLevels; }
+            set { serviceEmailNotificationLevels = value; }
         }
         #endregion
 

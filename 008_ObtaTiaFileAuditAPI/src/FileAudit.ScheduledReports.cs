@@ -780,8 +780,8 @@ namespace ObtaTia.FileAuditAPI
         [SerializeProperty]
         public long LastEventNumber
         {
-            get { return D0dyi3YNs2; }
-            set { D0dyi3YNs2 = value; }
+            get { return lastEventNumber; }
+            set { lastEventNumber = value; }
         }
         #endregion
     }

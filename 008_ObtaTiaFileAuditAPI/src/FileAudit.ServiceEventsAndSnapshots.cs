@@ -145,7 +145,7 @@ namespace ObtaTia.FileAuditAPI
 		{
 			// EventNumber comes from an incrementing counter and is the key RemoveServiceEvent
 			// matches on. DateTime.Now records local time.
-			var ev = new ServiceEvent { Level = level, Id = id, Message = message, EventTime = DateTime.Now, EventNumber = ++D0dyi3YNs2 };
+			var ev = new ServiceEvent { Level = level, Id = id, Message = message, EventTime = DateTime.Now, EventNumber = ++lastEventNumber };
 			lock(serviceEvents)
 			{
 				serviceEvents.Add(ev);

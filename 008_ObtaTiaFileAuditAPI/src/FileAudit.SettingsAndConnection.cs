@@ -326,7 +326,7 @@ namespace ObtaTia.FileAuditAPI
                 TraceLog.TraceInformation("Configuration saved");
 
                 // The save timestamp is updated only after base.Save returns without throwing.
-                this.MEDuzLgmEG = DateTime.Now;
+                this.lastSaveTime = DateTime.Now;
             }
             catch (Exception x)
             {
@@ -533,8 +533,8 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public bool ExceptionMode
         {
-            get { return w7VyR2D4o2; }
-            set { w7VyR2D4o2 = value; }
+            get { return exceptionMode; }
+            set { exceptionMode = value; }
         }
 
         /// <summary>
@@ -542,8 +542,8 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         public string LastError
         {
-            get { return hhayVoQ4MX; }
-            private set { hhayVoQ4MX = value; }
+            get { return lastError; }
+            private set { lastError = value; }
         }
 
         /// <summary>
@@ -569,13 +569,13 @@ namespace ObtaTia.FileAuditAPI
         {
             get
             {
-                if (aoYyBeuC9X == null)
-                    aoYyBeuC9X = new FileAudit();
-                return aoYyBeuC9X;
+                if (defaultInstance == null)
+                    defaultInstance = new FileAudit();
+                return defaultInstance;
             }
             // The setter only takes effect while no instance exists. Once the getter has created
             // an instance, setting this property does nothing.
-            set { if (aoYyBeuC9X == null) { aoYyBeuC9X = value; } }
+            set { if (defaultInstance == null) { defaultInstance = value; } }
         }
         #endregion
 
@@ -721,8 +721,8 @@ namespace ObtaTia.FileAuditAPI
 
         public bool InitFileAuditRights
         {
-            get { return xg3yuWSFiM; }
-            set { xg3yuWSFiM = value; }
+            get { return initFileAuditRights; }
+            set { initFileAuditRights = value; }
         }
         #endregion
         #region Service

@@ -79,7 +79,7 @@ namespace ObtaTia.FileAuditAPI
         private static readonly object AgTuYTIlwk = new object();
         private static readonly object vNHyv2RM48 = new object();
         private static readonly object GT6yMQPjW7 = new object();
-        private static FileAudit aoYyBeuC9X;
+        private static FileAudit defaultInstance;
         private readonly object ScanEngineLock = new object();
         private readonly object ScanScanEngineLock = new object();
         private readonly object databaseConnectionLock = new object();
@@ -127,21 +127,21 @@ namespace ObtaTia.FileAuditAPI
         private Exception databaseInsertionError;
         private Exception scheduledTaskError;
         private Exception mailError;
-        private string NUquKu6YJ2;
-        private string eUPuwqDxx9;
-        private string hhayVoQ4MX;
-        private int NXxurvxfk0;
-        private int msWubPR1e2;
+        private string serviceEmailNotificationLevels;
+        private string adminEmailAddress;
+        private string lastError;
+        private int tcpPort;
+        private int tcpPortStreaming;
         private int raTyH6jUDo;
         private int FBkyeyxFSX;
-        private long D0dyi3YNs2;
+        private long lastEventNumber;
         private long NSfugX70pw;
         private long agGu8xc8aZ;
         private const int bVDud7BGNf = 10000;
         private bool Ujmyd30u9m;
-        private bool fWau6hZXiB;
-        private bool w7VyR2D4o2;
-        private bool xg3yuWSFiM;
+        private bool allowRemoteConnections;
+        private bool exceptionMode;
+        private bool initFileAuditRights;
         private bool OrAy7g7aGy;
         private bool iNEyoYwkjX;
         private bool vHMybDxBPI;
@@ -150,7 +150,7 @@ namespace ObtaTia.FileAuditAPI
         private bool newDatabaseRequest;
         private bool isDatabaseConnectionValid;
         private DateTime CjWynmoJ2J;
-        private DateTime MEDuzLgmEG;
+        private DateTime lastSaveTime;
         private DateTime lastDatabaseConnectionFailure;
 
         #endregion
