@@ -192,8 +192,8 @@ namespace ObtaTia.FileAuditAPI
                             // These counters are reset for each run and added to by
                             // fillAndAddRange. They feed the transfer and deletion totals logged
                             // at the end.
-                            NSfugX70pw = 0;
-                            agGu8xc8aZ = 0;
+                            transferredRowsCount = 0;
+                            deletedRowsCount = 0;
 
                             TraceLog.TraceInformation("Starting database " + (isArchiving ? "archiving" : "migration") + " operation...");
                             // All FA_Events blocks go into one destination transaction. Source
@@ -207,7 +207,7 @@ namespace ObtaTia.FileAuditAPI
 
                                 while (startTime <= maxEventTimeInSrc && !exitBecauseOfRetentionPolicy)
                                 {  //retrieve fa_events modif or added in destination database since the last check datetime (beginning of treatment do to retention policy)
-                                    System.Data.DataTable srcFaEvents = GetFaEventsDataBloc(srcCnx, startTime, bVDud7BGNf);
+                                    System.Data.DataTable srcFaEvents = GetFaEventsDataBloc(srcCnx, startTime, faEventsBlocSize);
                                     // GetFaEventsDataBloc returns null when no rows are at or
                                     // after startTime, so this line throws if the source runs out
                                     // before maxEventTimeInSrc is passed.
@@ -254,7 +254,7 @@ namespace ObtaTia.FileAuditAPI
 
                             if (isArchiving && archivedTo != DateTime.MinValue)
                             {
-                                agGu8xc8aZ += QueryHelper.ExecuteNonQuery(srcCnx.DbConnection, "DELETE FROM FA_Events WHERE EventTime >= " + SqlGenerator.GetSqlTime(archivedFrom, srcCnx.DbImplementation) + " AND EventTime < " + SqlGenerator.GetSqlTime(archivedTo, srcCnx.DbImplementation));
+                                deletedRowsCount += QueryHelper.ExecuteNonQuery(srcCnx.DbConnection, "DELETE FROM FA_Events WHERE EventTime >= " + SqlGenerator.GetSqlTime(archivedFrom, srcCnx.DbImplementation) + " AND EventTime < " + SqlGenerator.GetSqlTime(archivedTo, srcCnx.DbImplementation));
                             }
 
                             TraceLog.TraceInformation("FA_Events table " + (isArchiving ? "archiving" : "migration") + " operation ended successfully");
@@ -324,10 +324,10 @@ namespace ObtaTia.FileAuditAPI
                 throw ee;
             }
 
-            TraceLog.TraceInformation(string.Format("{0} rows have been transferred to destination database", NSfugX70pw));
+            TraceLog.TraceInformation(string.Format("{0} rows have been transferred to destination database", transferredRowsCount));
             if (isArchiving)
             {
-                TraceLog.TraceInformation(string.Format("{0} rows have been deleted from source database", agGu8xc8aZ));
+                TraceLog.TraceInformation(string.Format("{0} rows have been deleted from source database", deletedRowsCount));
             }
 
             TraceLog.TraceInformation("Database " + (isArchiving ? "archiving" : "migration") + " operation ended up successfuly!");
@@ -382,13 +382,13 @@ namespace ObtaTia.FileAuditAPI
                     // Once trimming has brought the count down to a remainder of 1 against the
                     // block size field, the whole query is retried with a block that is larger by
                     // that field, so one busy second can still fit in a block.
-                    if (faEvents.Rows.Count % bVDud7BGNf == 1)
+                    if (faEvents.Rows.Count % faEventsBlocSize == 1)
                     {
                         //If we've removed most of the rows based on the above filter, we have to pull down more and try again
                         quitNow = true;
                         // The recursive call starts again from the same start time, so rows
                         // already read are fetched again rather than merged.
-                        faEvents = GetFaEventsDataBloc(cnxSrc, startEventTime, blocSize + bVDud7BGNf);
+                        faEvents = GetFaEventsDataBloc(cnxSrc, startEventTime, blocSize + faEventsBlocSize);
                         break;
                     }
                     lastLastEventMs = ZeroMilliseconds(Convert.ToDateTime(faEvents.Rows[faEvents.Rows.Count - 2].ItemArray[faEvents.Columns.IndexOf("EventTime")]));
@@ -518,7 +518,7 @@ namespace ObtaTia.FileAuditAPI
                     }
                 }
                 // Counts the rows written, not counting the duplicates that were skipped.
-                NSfugX70pw += dataTable.Rows.Count;
+                transferredRowsCount += dataTable.Rows.Count;
 
 
                 //Delete rows in source database
@@ -527,7 +527,7 @@ namespace ObtaTia.FileAuditAPI
                     try
                     {
                         int writtenRowsCount = QueryHelper.ExecuteNonQuery(cnxSrc.DbConnection, "DELETE FROM FA_Events WHERE EventTime >= " + minTime + " AND EventTime < " + maxTime);
-                        agGu8xc8aZ += writtenRowsCount;
+                        deletedRowsCount += writtenRowsCount;
                     }
                     catch (Exception deleteException)
                     {

@@ -135,9 +135,9 @@ namespace ObtaTia.FileAuditAPI
         private int raTyH6jUDo;
         private int FBkyeyxFSX;
         private long lastEventNumber;
-        private long NSfugX70pw;
-        private long agGu8xc8aZ;
-        private const int bVDud7BGNf = 10000;
+        private long transferredRowsCount;
+        private long deletedRowsCount;
+        private const int faEventsBlocSize = 10000;
         private bool Ujmyd30u9m;
         private bool allowRemoteConnections;
         private bool exceptionMode;
