@@ -396,7 +396,7 @@ namespace ObtaTia.FileAuditAPI
 
             ConfiguredPath configuredPath = null;
 		    var ntfsAudit = false;
-            lock (xn3uTeEhcs)
+            lock (configuredPathsLock)
             {
                 foreach (var rule in ConfiguredPaths)
                 {
@@ -464,7 +464,7 @@ namespace ObtaTia.FileAuditAPI
         /// <returns>Configured path</returns>
         public ConfiguredPath SetConfiguredPath(AuditedPath auditedPath)
         {
-            lock (xn3uTeEhcs)
+            lock (configuredPathsLock)
             {
                 foreach (var configuredPath in ConfiguredPaths)
                 {
@@ -641,7 +641,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="keepNotFileAuditConfig">Should keep an existing not FileAudit access control entry in the ASL</param>
         public void RemoveNTFSAudit(AuditedPath auditedPath, bool keepNotFileAuditConfig = false)
 		{
-			lock (xn3uTeEhcs)
+			lock (configuredPathsLock)
 			{
 				foreach (var configuredPath in ConfiguredPaths)
 				{
@@ -669,7 +669,7 @@ namespace ObtaTia.FileAuditAPI
             
 			ConfiguredPath target = null;
 
-			lock (xn3uTeEhcs)
+			lock (configuredPathsLock)
 			{
 				//  Delete audit entries from the audited path list
 				foreach (var configuredPath in ConfiguredPaths)

@@ -660,7 +660,7 @@ namespace ObtaTia.FileAuditAPI
 		{
 			// The lock keeps two maintenance passes from running at once over the same shared
 			// maintenance state.
-			lock (xn3uTeEhcs)
+			lock (configuredPathsLock)
 			{
 				ScheduledMaintenance scheduledMaintenance = this.ScheduledMaintenance;
 

@@ -306,7 +306,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="selectAll">if set to <c>true</c> [select all].</param>
         private void StreamAccessEventData(AccessEventFilter filter, bool selectAll = true)
         {
-            lock (V3byxPlgF2)
+            lock (accessEventStreamingLock)
             {
                 // The in-progress flag is cleared only after all rows are written, and Pulse wakes
                 // any thread waiting on this lock object.
@@ -320,8 +320,8 @@ namespace ObtaTia.FileAuditAPI
                 }
                 // Chunk readers report state false only when this flag is false and the buffer is
                 // empty, which marks the end of the stream.
-                whdyrsvHo6 = false;
-                Monitor.Pulse(V3byxPlgF2);
+                accessEventStreamingInProgress = false;
+                Monitor.Pulse(accessEventStreamingLock);
             }
         }
 
@@ -331,7 +331,7 @@ namespace ObtaTia.FileAuditAPI
         /// <param name="filter">The filter.</param>
         private void StreamingFileSystemData(FileSystemFilter filter)
         {
-            lock (Lruy6p21q5)
+            lock (fileSystemStreamingLock)
             {
                 // File-system streaming always selects all columns; the selectAll flag only
                 // affects AccessEventFilter queries.
@@ -343,8 +343,8 @@ namespace ObtaTia.FileAuditAPI
                 {
                     TraceLog.TraceError("Error while streaming file system data: {0}", ex.Message);
                 }
-                vHMybDxBPI = false;
-                Monitor.Pulse(Lruy6p21q5);
+                fileSystemStreamingInProgress = false;
+                Monitor.Pulse(fileSystemStreamingLock);
             }
         }
 
@@ -380,7 +380,7 @@ namespace ObtaTia.FileAuditAPI
                             long length;
                             // The buffer length is read under the same lock the chunk readers
                             // take, because they reset the stream's length concurrently.
-                            lock (mCUyGNG9Qo)
+                            lock (streamDataLock)
                             {                                
                                 length = memoryStream.Length;
                             } 
@@ -407,7 +407,7 @@ namespace ObtaTia.FileAuditAPI
                             dr.GetValues(row);
                             // A whole row is written under one lock so a chunk reader never takes
                             // a partial row; the EndOfRow marker is part of that locked section.
-                            lock (mCUyGNG9Qo)                             
+                            lock (streamDataLock)                             
                             {
                                 try
                                 {
@@ -517,7 +517,7 @@ namespace ObtaTia.FileAuditAPI
 
             try
             {
-                lock (mCUyGNG9Qo)
+                lock (streamDataLock)
                 {
                     // The buffered data is copied out and the shared stream is truncated to zero
                     // under the lock, so each byte is handed to the client once and the producer's
@@ -531,7 +531,7 @@ namespace ObtaTia.FileAuditAPI
                 }
                 // state false means no data in this chunk and streaming has finished; state true
                 // means the client should ask again, even when this chunk is empty.
-                if ((memoryStream.Length == 0) && (whdyrsvHo6 == false))
+                if ((memoryStream.Length == 0) && (accessEventStreamingInProgress == false))
                 {
                     memoryStream.Position = 0;
                     return memoryStream;
@@ -565,7 +565,7 @@ namespace ObtaTia.FileAuditAPI
 
             try
             {
-                lock (mCUyGNG9Qo)
+                lock (streamDataLock)
                 {
                     // Same hand-off as the access event chunk, but for the file-system buffer and
                     // its own in-progress flag.
@@ -578,7 +578,7 @@ namespace ObtaTia.FileAuditAPI
                 };
                 // An empty chunk with the file-system flag still set returns state true so the
                 // client keeps polling.
-                if ((memoryStream.Length == 0) && (vHMybDxBPI == false))
+                if ((memoryStream.Length == 0) && (fileSystemStreamingInProgress == false))
                 {
                     memoryStream.Position = 0;
                     return memoryStream;
@@ -870,7 +870,7 @@ namespace ObtaTia.FileAuditAPI
                     return;
                 }
                 //check if the category is valid (performance counters can be corrupted on some systems)
-                else iNEyoYwkjX = true;
+                else performanceCountersAvailable = true;
             }
             catch (UnauthorizedAccessException)
             {
@@ -881,7 +881,7 @@ namespace ObtaTia.FileAuditAPI
                 TraceLog.TraceError("Unexpected error while accessing performance counters (might be corrupted)");
             }
             //start the monitoring if requested
-            if (iNEyoYwkjX)
+            if (performanceCountersAvailable)
             {
                 performanceMonitor = new PerformanceMonitor();
                 StartMonitoringServicePerformance();

@@ -85,11 +85,11 @@ namespace ObtaTia.FileAuditAPI
         private readonly object databaseConnectionLock = new object();
         private readonly object dbLock = new object();
         private readonly object updateDatabaseConnectionPropertiesLock = new object();
-        private readonly object mCUyGNG9Qo = new object();
+        private readonly object streamDataLock = new object();
         private readonly object serverActivitiesLock = new object();
-        private readonly object xn3uTeEhcs = new object();
-        private readonly object Lruy6p21q5 = new object();
-        private readonly object V3byxPlgF2 = new object();
+        private readonly object configuredPathsLock = new object();
+        private readonly object fileSystemStreamingLock = new object();
+        private readonly object accessEventStreamingLock = new object();
         private EventWaitHandle FlushingUpdatesAreFinished = new EventWaitHandle(false, EventResetMode.ManualReset);
         private ScanAuditEngine scanAuditEngine;
         private ScanScanEngine scanScanEngine;
@@ -143,9 +143,9 @@ namespace ObtaTia.FileAuditAPI
         private bool exceptionMode;
         private bool initFileAuditRights;
         private bool OrAy7g7aGy;
-        private bool iNEyoYwkjX;
-        private bool vHMybDxBPI;
-        private bool whdyrsvHo6;
+        private bool performanceCountersAvailable;
+        private bool fileSystemStreamingInProgress;
+        private bool accessEventStreamingInProgress;
         private bool canRenewDatabaseConnection;
         private bool newDatabaseRequest;
         private bool isDatabaseConnectionValid;
