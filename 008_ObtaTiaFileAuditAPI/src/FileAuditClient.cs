@@ -894,8 +894,7 @@ namespace ObtaTia.FileAuditAPI
                 // A failed direct query switches the whole session to service reads, not only this
                 // call.
                 realTimeViewSignalrConnected = false;                                    //BBDD-DATOS-SERVIDORES
-                DataTable localResult = __GetFilteredAccessEvents_implementation(accessEventFilter, out limitReached);
-                return localResult;
+                return __GetFilteredAccessEvents_implementation(accessEventFilter, out limitReached);
             }
         }
         /*================ END OLD ============================================================*/

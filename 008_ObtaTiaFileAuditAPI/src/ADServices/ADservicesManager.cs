@@ -863,8 +863,7 @@ namespace ObtaTia.FileAuditAPI.ADServices
                         // The sAMAccountName of the hit is used to load the full UserPrincipal
                         // through the same context.
                         var id = result.Properties["samaccountname"][0].ToString(); 
-                        UserPrincipal user = UserPrincipal.FindByIdentity(ctx, IdentityType.SamAccountName, id);
-                        return user;
+                        return UserPrincipal.FindByIdentity(ctx, IdentityType.SamAccountName, id);
                     }
 
                     return null;

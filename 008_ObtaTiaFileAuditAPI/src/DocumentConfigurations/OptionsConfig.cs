@@ -560,7 +560,7 @@ namespace ObtaTia.FileAuditAPI.DocumentConfigurations
         /// 0 is accepted here as well as the 30 to 86400 second range. The setter itself does no
         /// check.
         /// </summary>
-        [Category("Active Directory"), SerializeProperty(typeof(FileAuditScanSection)), DataMember, DefaultValue((int)30 * 60), Description("Duration in seconds between two queries to the Active Directory for Groups members synchronization. Must be 0 (disable group filtering) or a value between 30 and 86400 (1 day)."), DisplaySetting(DisplaySettingCategoriesEnum.Show)]
+        [Category("Active Directory"), SerializeProperty(typeof(FileAuditScanSection)), DataMember, DefaultValue(30 * 60), Description("Duration in seconds between two queries to the Active Directory for Groups members synchronization. Must be 0 (disable group filtering) or a value between 30 and 86400 (1 day)."), DisplaySetting(DisplaySettingCategoriesEnum.Show)]
         public int ActiveDirectoryQueriesLatency
         {
             get { return this._ADQueriesLatency; }
