@@ -721,7 +721,7 @@ namespace ObtaTia.FileAuditAPI
             {
                 var dataSource = accessEventFilter.GetDataSource(con2, true);
                 // 500000 is treated as the row cap. Reaching it exactly counts as limited.
-                limitReached = dataSource.Rows.Count >= 500000;
+                limitReached = dataSource.Rows.Count >= AccessEventFilter.MaxRecords;
                 return dataSource;
             }
         }
@@ -733,7 +733,7 @@ namespace ObtaTia.FileAuditAPI
             using (var con2 = GetDbConnectionEx(null))
             {
                 var dataSource = accessEventFilter.GetDataSource(con2,false);
-                limitReached = dataSource.Rows.Count >= 500000;
+                limitReached = dataSource.Rows.Count >= AccessEventFilter.MaxRecords;
                 return dataSource;
             }
         }
@@ -744,8 +744,8 @@ namespace ObtaTia.FileAuditAPI
         {
             // One record beyond the cap is never fetched, so a result of exactly 500000 is
             // reported as limited.
-            var accessEvents = GetAccessEvents(accessEventFilter, 500000);
-            limitReached = accessEvents.Length >= 500000;
+            var accessEvents = GetAccessEvents(accessEventFilter, AccessEventFilter.MaxRecords);
+            limitReached = accessEvents.Length >= AccessEventFilter.MaxRecords;
             return accessEvents;
         }
 

@@ -562,7 +562,7 @@ namespace ObtaTia.FileAuditAPI
         public DataTable GetFileSystemObjects(FileSystemFilter fileSystemFilter)
         {
             // At most 500000 rows are read before the field values are translated.
-            var table = this.GetRawFileSystemObjects(fileSystemFilter, 500000);
+            var table = this.GetRawFileSystemObjects(fileSystemFilter, FileSystemFilter.MaxRecords);
             FileSystemFilter.TranslateFields(table);
             return table;
         }
@@ -577,7 +577,7 @@ namespace ObtaTia.FileAuditAPI
 
         public DataTable GetPermissions(PermissionsFilter permissionsFilter)
         {
-            var table = GetRawPermissions(permissionsFilter, 500000);
+            var table = GetRawPermissions(permissionsFilter, PermissionsFilter.MaxRecords);
             PermissionsFilter.TranslateFields(table, permissionsFilter.UseSimplifiedMode);
             return table;
         }

@@ -100,7 +100,7 @@ namespace ObtaTia.FileAuditAPI.MonitorRules
 
             eventFilter.FromDateTime = DateTime.Now - this.FrequencyMonitorRule.TimePeriod;
 
-            AccessEvent[] events = eventFilter.GetAccessEvents(cnx, 500000);
+            AccessEvent[] events = eventFilter.GetAccessEvents(cnx, AccessEventFilter.MaxRecords);
             // Events are replayed in reverse array order, so they reach the counts from oldest to
             // newest, assuming the query returns newest first.
             for (int i = events.Length - 1; i >= 0; i--)
