@@ -74,8 +74,8 @@ namespace ObtaTia.FileAuditAPI
         private readonly object objMonitorRules = new object();
         private readonly object objTriggeredProcesses = new object();
 
-        // Fields the other pieces use under their obfuscated names; none of them has a real name
-        // in this piece.
+        // Fields the other pieces use. The three static locks and the licensed-user counts and
+        // flags keep their obfuscated names: they belong to the licence check.
         private static readonly object AgTuYTIlwk = new object();
         private static readonly object vNHyv2RM48 = new object();
         private static readonly object GT6yMQPjW7 = new object();
