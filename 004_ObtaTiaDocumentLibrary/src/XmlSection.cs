@@ -281,7 +281,7 @@ namespace ObtaTia.DocumentLibrary
 			// The operator is written after the value, so the element already exists when
 			// WriteOperator runs.
 			WriteStringBool( valueName, value );
-			value.WriteOperator( this, valueName );
+			value?.WriteOperator( this, valueName );
 		}
 
 		public TypeBoolOpString ReadStringBoolOpEx( string valueName, string defaultValue )

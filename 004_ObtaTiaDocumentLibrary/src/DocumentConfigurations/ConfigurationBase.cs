@@ -416,7 +416,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
                 else if (property.PropertyType == typeof(TypeBool<double>))
                     xmlSection.WriteDoubleBool(property.Name, (TypeBool<double>)property.GetValue(myObject));
                 else if (property.PropertyType == typeof(TypeBoolOp<string>))
-                    xmlSection.WriteStringBool(property.Name, (TypeBool<string>)property.GetValue(myObject));
+                    xmlSection.WriteStringBoolOp(property.Name, (TypeBoolOp<string>)property.GetValue(myObject));
                 else if (property.PropertyType == typeof(TypeBoolOp<int>))
                 {
                     if (attr is SerializeIndexProperty)

@@ -1,3 +1,5 @@
+using System.Linq;
+using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using Xunit;
 
@@ -15,6 +17,9 @@ namespace Security.Tests.DocumentLibrary
 
             [SerializeCryptedProperty(typeof(MailSettings))]
             public string Password { get; set; }
+
+            [SerializeProperty(typeof(MailSettings))]
+            public TypeBoolOp<string> Subject { get; set; }
         }
 
         [Fact]
@@ -30,6 +35,19 @@ namespace Security.Tests.DocumentLibrary
             Assert.Equal("smtp.example.org", loaded.Server);
             Assert.Equal(587, loaded.Port);
             Assert.Equal("s3cret", loaded.Password);
+        }
+    
+        [Fact]
+        public void SavedStringConditionReloadsWithItsOperator()
+        {
+            var saved = new MailSettings { Subject = new TypeBoolOp<string> { Enabled = true, Value = "Report", Operator = 2 } };
+            saved.SaveXml(out string xml);
+
+            var loaded = new MailSettings();
+            loaded.LoadXml(xml);
+            Assert.Equal("Report", loaded.Subject.Value);
+            Assert.True(loaded.Subject.Enabled);
+            Assert.Equal(2, loaded.Subject.Operator);
         }
     }
 }
