@@ -66,14 +66,11 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
     {
         private ResourceManager resources;
 
-        public TrDisplayAttribute(string displayName, string path, int sortIndex, string description) : base(displayName, path, sortIndex, description) 
+        public TrDisplayAttribute(string displayName, string path, int sortIndex, string description, Type resourceType) : base(displayName, path, sortIndex, description) 
         {
-            // Assembly.GetCallingAssembly picks the assembly whose code constructs the attribute,
-            // so each plugin resolves names from its own resources.
-            Assembly assembly = Assembly.GetCallingAssembly();
-            // The resource base name follows the "ObtaTia.<assembly name>.Properties.Resources"
-            // pattern; an assembly laid out otherwise fails on lookup, not here.
-            resources = new ResourceManager(string.Format("ObtaTia.{0}.Properties.Resources", assembly.GetName().Name), assembly);
+            // Reflection, not the plugin, constructs the attribute, so the plugin names its own
+            // resources class (typeof(Properties.Resources)) and names resolve from it.
+            resources = new ResourceManager(resourceType);
         }
 
         public override string DisplayName

@@ -16,6 +16,11 @@ namespace Security.Tests.DocumentLibrary
         public override string DescriptionReportFooter { get { return "Sample"; } }
     }
 
+    [TrDisplay("TaskConfiguration_Title", null, 0, "TaskConfiguration_Title", typeof(ObtaTia.DocumentLibrary.Properties.Resources))]
+    public class TranslatedDocumentConfiguration : SampleDocumentConfiguration
+    {
+    }
+
     public class DocumentTreeHelperTests
     {
         [Fact]
@@ -29,6 +34,14 @@ namespace Security.Tests.DocumentLibrary
             DocumentTreeHelper.DocumentTreeLegacy["OldSampleConfiguration"] = name;
             Assert.IsType<SampleDocumentConfiguration>(DocumentTreeHelper.BuildDocumentConfig("OldSampleConfiguration"));
             Assert.Null(DocumentTreeHelper.BuildDocumentConfig("Unknown.Configuration"));
+        }
+    
+        [Fact]
+        public void TranslatedDisplayNameIsReadFromTheResourcesItNames()
+        {
+            var display = (DisplayAttribute)Attribute.GetCustomAttribute(typeof(TranslatedDocumentConfiguration), typeof(DisplayAttribute));
+            Assert.Equal("Task Configuration", display.DisplayName);
+            Assert.Equal("Task Configuration", display.Description);
         }
     }
 }
