@@ -33,6 +33,8 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
 
         public TableDefinition.FieldConstraint Constraint => _Constraint;
 
+        public TableDefinition.FieldType FieldType => _FieldType;
+
         public string ParameterName => "@" + _FieldName.Replace(" ", "");
 
         public FieldDefinition(string fieldName, TableDefinition.FieldType fieldType)

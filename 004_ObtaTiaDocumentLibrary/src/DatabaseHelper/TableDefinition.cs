@@ -495,7 +495,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
         {
           // The "Old" parameter is bound to the original row value, so a key changed in memory
           // still finds its stored row.
-          FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", FieldType.VarChar);
+          FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", fieldDef.FieldType);
           int paramIndex = command.Parameters.Add(paramOld.CreateParameter(command));
           command.Parameters[paramIndex].SourceColumn = fieldDef.FieldName;
           command.Parameters[paramIndex].SourceVersion = DataRowVersion.Original;
@@ -509,7 +509,7 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
       {
         if (fieldDef.Constraint == FieldConstraint.PrimaryKey || fieldDef.Constraint == FieldConstraint.PartialPrimaryKey)
         {
-          FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", FieldType.VarChar);
+          FieldDefinition paramOld = new FieldDefinition(fieldDef.FieldName + "Old", fieldDef.FieldType);
           int paramIndex = command.Parameters.Add(paramOld.CreateParameter(command));
           command.Parameters[paramIndex].SourceColumn = fieldDef.FieldName;
           command.Parameters[paramIndex].SourceVersion = DataRowVersion.Original;

@@ -20,6 +20,18 @@ namespace Security.Tests.DocumentLibrary
             }
         }
 
+        private class Readings : TableDefinition
+        {
+            public Readings() : base("Readings", new[]
+            {
+                new FieldDefinition("Sensor", FieldType.VarChar, FieldConstraint.PartialPrimaryKey),
+                new FieldDefinition("Day", FieldType.DateTime, FieldConstraint.PartialPrimaryKey),
+                new FieldDefinition("Level", FieldType.Double, FieldConstraint.NotNullable),
+            })
+            {
+            }
+        }
+
         private static long Count(DbConnectionEx cnx, string where)
         {
             return Convert.ToInt64(QueryHelper.GetScalar(cnx, "SELECT COUNT(*) FROM Events WHERE " + where));
@@ -56,6 +68,28 @@ namespace Security.Tests.DocumentLibrary
             Assert.Equal(SqlGenerator.DbImplementation.MsAccess, SqlGenerator.GetDatabaseImplementation("System.Data.OleDb", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=a.mdb"));
             Assert.Equal(SqlGenerator.DbImplementation.SQLiteDriver, SqlGenerator.GetDatabaseImplementation("System.Data.Odbc", "Driver={SQLite3 ODBC Driver};Database=a.db"));
             Assert.Equal(SqlGenerator.DbImplementation.NotDetected, SqlGenerator.GetDatabaseImplementation("", ""));
+        }
+    
+        [Fact]
+        public void RowsWithDateKeysAreUpdatedAndDeletedByTheirOriginalValues()
+        {
+            using (var db = new SqliteDatabase())
+            using (var cnx = db.Open())
+            {
+                var readings = new Readings();
+                readings.Create(cnx, cnx.DbImplementation);
+                readings.InsertRow(cnx, new object[] { "north", new DateTime(2024, 3, 5, 9, 30, 0), 0.5 });
+
+                var table = readings.LoadTable(cnx);
+                table.Rows[0]["Level"] = 0.75;
+                readings.UpdateRow(cnx, table.Rows[0]);
+                Assert.Equal(0.75, Convert.ToDouble(QueryHelper.GetScalar(cnx, "SELECT Level FROM Readings")));
+
+                table = readings.LoadTable(cnx);
+                table.Rows[0].Delete();
+                readings.DeleteRow(cnx, table.Rows[0]);
+                Assert.Equal(0L, Convert.ToInt64(QueryHelper.GetScalar(cnx, "SELECT COUNT(*) FROM Readings")));
+            }
         }
     }
 }
