@@ -767,6 +767,17 @@ namespace ObtaTia.FileAuditAPI.Scanner
             in_close = true;
             ResumeAnalyse();
             System.Threading.Monitor.Enter(queueStateLock);
+            // The thread may leave without another pass, so the events still in the incoming
+            // queue are taken in here as its loop does.
+            lock (queueLock)
+                while (queue.Count != 0)
+                {
+                    ObtaTia.FileAccessLibrary.AccessEvent currentEvent = queue.Dequeue();
+                    if (!analyzedList.ContainsKey(currentEvent.LogonId))
+                        analyzedList[currentEvent.LogonId] = new AccessEventAnalyzerItem();
+                    analyzedList[currentEvent.LogonId].AddEvent(currentEvent);
+                    eventList.Add(new EventHandlerKey { LogonId = currentEvent.LogonId, RecNumber = currentEvent.RecNumber });
+                }
 
             while (eventList.Count != 0)
             {
@@ -778,7 +789,8 @@ namespace ObtaTia.FileAuditAPI.Scanner
             if (in_analysisThread != null)
                 in_analysisThread.Join();
             in_analysisThread = null;
-            // eventList has just been cleared, so this count is always zero here.
+            // Events that the thread took in after the drain, from a Process call made meanwhile,
+            // are counted here as lost.
             if (eventList.Count!=0)
                 ObtaTia.Base.TraceLog.TraceError("AccessEventanalyzer - Error: {0} events lost", eventList.Count);
 

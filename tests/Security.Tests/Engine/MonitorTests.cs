@@ -127,5 +127,45 @@ namespace Security.Tests.Engine
                 Assert.Equal(WindowsHost.SecurityLog.Read(server).Last().RecordNumber, Convert.ToInt64(lastEvent["RecordNumber"]));
             }
         });
+
+        private sealed class Received : IAccessEventMonitor
+        {
+            public readonly List<AccessEvent> Events = new List<AccessEvent>();
+            public void Process(AccessEvent accessEvent) { lock (Events) Events.Add(accessEvent); }
+        }
+
+        /// <summary>The analyzer between the agent's records and the database, with its default gap of two seconds.</summary>
+        private object Analyzer(Received received)
+        {
+            object analyzer = Create("AccessEventAnalyzer", server);
+            analyzer.GetType().GetProperty("NextEngine").SetValue(analyzer, received);
+            return analyzer;
+        }
+
+        private static void Call(object analyzer, string method) => analyzer.GetType().GetMethod(method).Invoke(analyzer, null);
+
+        private AccessEvent Access(AccessType accessType, string file, long recNumber, DateTime time)
+        {
+            return new AccessEvent
+            {
+                ServerName = server, FileName = file, UserName = "anna", DomainName = "CORP", Process = "explorer.exe", Accepted = true,
+                AccessType = accessType, AccessTime = time, RecNumber = recNumber, LogonId = "0x3e7", ObjectType = FileSystemObjectType.File
+            };
+        }
+
+        [Fact]
+        public void AnEventStillQueuedAtShutdownIsPassedOn()
+        {
+            var received = new Received();
+            object analyzer = Analyzer(received);
+            Call(analyzer, "ResumeAnalyse");
+            // The analysis thread's first pass finds nothing and waits a second.
+            Thread.Sleep(300);
+            AccessEvent read = Access(AccessType.Read, @"D:\Shares\Finance\budget.xlsx", 1, DateTime.Now);
+            ((IAccessEventMonitor)analyzer).Process(read);
+            Call(analyzer, "ShutdownAndProcessAll");
+            Assert.Contains(read, received.Events);
+        }
+
     }
 }
