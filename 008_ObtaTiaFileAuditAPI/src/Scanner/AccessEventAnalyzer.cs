@@ -783,6 +783,13 @@ namespace ObtaTia.FileAuditAPI.Scanner
             {
                 ProcessEvent(PopOutEvent());
             }
+            // Pending entries still waiting for a partner are forwarded unchanged, as
+            // OptimizeDictionary does once the extra window passes; renames were sent already.
+            foreach (AccessEventAnalyzerItem item in analyzedList.Values)
+                foreach (ObtaTia.FileAccessLibrary.AccessEvent pending in item.EventList)
+                    if (pending.AccessType != AccessType.Rename)
+                        nextEngine.Process(pending);
+            analyzedList.Clear();
             eventList.Clear();
             System.Threading.Monitor.Exit(queueStateLock);
 

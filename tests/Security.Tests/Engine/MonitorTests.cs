@@ -167,5 +167,19 @@ namespace Security.Tests.Engine
             Assert.Contains(read, received.Events);
         }
 
+        [Fact]
+        public void AWriteAndACopyWaitingForTheirDeleteArePassedOnAtShutdown()
+        {
+            var received = new Received();
+            object analyzer = Analyzer(received);
+            AccessEvent write = Access(AccessType.Write, @"D:\Shares\Finance\budget.xlsx", 1, DateTime.Now);
+            AccessEvent create = Access(AccessType.Create, @"D:\Shares\Archive\budget.xlsx", 2, DateTime.Now);
+            ((IAccessEventMonitor)analyzer).Process(write);
+            ((IAccessEventMonitor)analyzer).Process(create);
+            Call(analyzer, "ShutdownAndProcessAll");
+            Assert.Contains(write, received.Events);
+            Assert.Contains(create, received.Events);
+        }
+
     }
 }
