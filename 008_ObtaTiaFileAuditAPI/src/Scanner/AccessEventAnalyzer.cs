@@ -319,8 +319,9 @@ namespace ObtaTia.FileAuditAPI.Scanner
 
                                 span = (analyzedList[eventList.Last().LogonId].PopLastEvent().AccessTime - beforeTime);
 
-                                // At least one event always stays buffered, so the newest event
-                                // still has a chance to be paired with one that arrives later.
+                                // At least one event stays buffered, unless the event taken was
+                                // paired with all the others, so the newest event still has a
+                                // chance to be paired with one that arrives later.
                                 while (span.TotalSeconds > timeGap && eventCount > 1 && !in_close && !changeTimeGap)
                                 {
                                     step = 9;
@@ -329,6 +330,8 @@ namespace ObtaTia.FileAuditAPI.Scanner
 
                                     step = 10;
                                     eventCount = eventList.Count;
+                                    if (eventCount == 0)
+                                        break; // the event was paired with the rest of the buffer
                                     beforeTime = analyzedList[eventList.First().LogonId].PopFirstEvent().AccessTime;
 
                                     span = (analyzedList[eventList.Last().LogonId].PopLastEvent().AccessTime - beforeTime);

@@ -181,5 +181,29 @@ namespace Security.Tests.Engine
             Assert.Contains(create, received.Events);
         }
 
+        [Fact]
+        public void ACopyThatEmptiesTheBufferDoesNotFailTheAnalysisPass()
+        {
+            var log = new StringWriter();
+            var listener = new System.Diagnostics.TextWriterTraceListener(log);
+            System.Diagnostics.Trace.Listeners.Add(listener);
+            try
+            {
+                object analyzer = Analyzer(new Received());
+                // Five seconds apart, more than the gap: the pass takes the write, which pairs with the copy.
+                DateTime time = DateTime.Now;
+                ((IAccessEventMonitor)analyzer).Process(Access(AccessType.Write, @"D:\Shares\Finance\budget.xlsx", 1, time));
+                ((IAccessEventMonitor)analyzer).Process(Access(AccessType.Create, @"D:\Shares\Archive\budget.xlsx", 2, time.AddSeconds(5)));
+                Call(analyzer, "ResumeAnalyse");
+                Thread.Sleep(500);
+                Call(analyzer, "ShutdownAndProcessAll");
+            }
+            finally
+            {
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            }
+            Assert.DoesNotContain("Exception in the Loop (server " + server, log.ToString());
+        }
+
     }
 }
