@@ -520,7 +520,7 @@ namespace ObtaTia.FileAuditAPI.Scanner
                                 eventList.RemoveAt(eventList.FindIndex(x => x.RecNumber == item.RecNumber));
                                 itemList.Remove(item);
 
-                                if (itemList.Count == 0)
+                                if (itemList.Count == 0 && analyzedList[accessEvent.LogonId].EventList.Count == 0)
                                     analyzedList.Remove(accessEvent.LogonId);
 
                                 nextEngine.Process(accessEvent);

@@ -205,5 +205,30 @@ namespace Security.Tests.Engine
             Assert.DoesNotContain("Exception in the Loop (server " + server, log.ToString());
         }
 
+        [Fact]
+        public void AWriteAndACopyWaitingForTheirDeleteOutliveAMoveIntoANewFolder()
+        {
+            var received = new Received();
+            object analyzer = Analyzer(received);
+            string archive = Directory.CreateDirectory(Path.Combine(dataFolder, "Archive")).FullName;
+            File.WriteAllText(Path.Combine(archive, "budget.xlsx"), "x");
+            DateTime time = DateTime.Now;
+            AccessEvent write = Access(AccessType.Write, @"D:\Shares\Finance\report.docx", 1, time);
+            AccessEvent create = Access(AccessType.Create, @"D:\Shares\Backup\report.docx", 2, time);
+            // budget.xlsx moved out of Finance into the Archive folder just created.
+            AccessEvent delete = Access(AccessType.Delete, dataFolder + @"/Finance\budget.xlsx", 3, time);
+            delete.EventId = 4663;
+            AccessEvent folderCreate = Access(AccessType.Create, archive, 4, time);
+            folderCreate.ObjectType = FileSystemObjectType.Directory;
+            foreach (AccessEvent accessEvent in new[] { write, create, delete, folderCreate })
+                ((IAccessEventMonitor)analyzer).Process(accessEvent);
+            Call(analyzer, "ResumeAnalyse");
+            Thread.Sleep(300);
+            Call(analyzer, "ShutdownAndProcessAll");
+            Assert.Equal(AccessType.Rename, delete.AccessType);
+            Assert.Contains(delete, received.Events);
+            Assert.Contains(write, received.Events);
+            Assert.Contains(create, received.Events);
+        }
     }
 }
