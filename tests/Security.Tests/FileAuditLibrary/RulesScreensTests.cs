@@ -397,6 +397,53 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void AScriptWhoseDeleteWasCancelledIsSavedWithItsEditsAndNotDeleted()
+        {
+            var script = new TriggeredProcess("Log off", @"C:\Scripts\logoff.cmd", @"C:\Scripts", "", "", "", "");
+            foreach (string name in new[] { "Finance deletions", "Projects deletions" })
+            {
+                var rule = new MonitorRule { Name = name };
+                rule.ProcessList.Add(script);
+                fileAudit.SetMonitorRule(rule);
+            }
+            int confirmations = 0;
+            using (var owner = new Form())
+            using (var user = new Timer { Interval = 100 })
+            using (var cancel = new Timer { Interval = 50 })
+            {
+                cancel.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.OfType<ObtaTia.DocumentLibrary.Forms.MetroMessageBoxForm>().ToList())
+                    {
+                        confirmations++;
+                        box.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                user.Tick += (s, e) =>
+                {
+                    var detail = Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>().SelectMany(f => f.Controls.OfType<ObtaTia.FileAuditLibrary.Controls.FlyoutControls.ExecutableDetailControl>()).SingleOrDefault();
+                    if (detail == null) return;
+                    user.Stop();
+                    // The user clicks Delete, cancels the confirmation (the script is shared by two rules),
+                    // changes the executable and clicks Save.
+                    cancel.Start();
+                    Click(Field<Control>(detail, "buttonDelete"));
+                    cancel.Stop();
+                    Field<TextEdit>(detail, "textEditExecutable").Text = @"C:\Scripts\logoff2.cmd";
+                    Click(Field<Control>(detail, "buttonSave"));
+                };
+                owner.Show();
+                user.Start();
+                DialogResult result = FileAuditMetroHelper.ShowFlyoutExecutionDetail(owner, fileAudit, out TriggeredProcess edited, fileAudit.MonitorRules.First(), script,
+                    out bool isDelete, new List<TriggeredProcess> { script });
+                Assert.Equal(1, confirmations);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.False(isDelete);
+                Assert.Equal(@"C:\Scripts\logoff2.cmd", edited.Executable);
+            }
+        }
+
+        [Fact]
         public void ARuleOpenedFromItsTileKeepsItsFiltersAndIsSavedUnderItsNewName()
         {
             fileAudit.Options.SmtpServer = "mail.corp.local";

@@ -1365,7 +1365,6 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
             // matching the Delete or Reset caption set in the constructor.
             if (isEdit)
             {
-                IsDelete = true;
                 var deleteWarning = $"<size=+4><color={ColorHelper.UtilityWarning600}>{Properties.Resources.Warning}</color><br></size>" + Properties.Resources.Exe_ConfirmDelete1 + $"<br><br>" + Properties.Resources.Exe_ConfirmDelete2;
                 // The confirmation box only appears when other alerts share the script. The &&
                 // short-circuits, so a script used by no rule, or only by the current one, is
@@ -1376,6 +1375,7 @@ namespace ObtaTia.FileAuditLibrary.Controls.FlyoutControls
                 }
                 else
                 {
+                    IsDelete = true;
                     ((FlyoutDialog)this.Parent).DialogResult = DialogResult.OK;
                     ((FlyoutDialog)this.Parent).Close();
                 }
