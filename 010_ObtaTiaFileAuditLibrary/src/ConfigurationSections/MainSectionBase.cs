@@ -403,15 +403,17 @@ namespace ObtaTia.FileAuditLibrary.ConfigurationSections
                     return false;
                 }
                 
-                // In this branch an invalid name shows the error icon but still returns true. Only
-                // an unchanged name returns false.
                 if (string.IsNullOrEmpty(textEditName.Text) ||
                     !Regex.IsMatch(textEditName.Text, @"^[\w\-. ()]+$"))
                 {
                     pictureEditNameError.Visible = true;
                     pictureEditNameOK.Visible = !pictureEditNameError.Visible;
                     pictureEditNameError.ToolTip = Resources.ToolTip_InvalidCharacterInName;
+                    return false;
                 }
+
+                pictureEditNameError.Visible = false;
+                pictureEditNameOK.Visible = !pictureEditNameError.Visible;
             }
             return true;
         }

@@ -444,6 +444,28 @@ namespace Security.Tests.FileAuditLibrary
         }
 
         [Fact]
+        public void TheMainSectionRefusesABlankOrInvalidNewNameAndClearsItsErrorOnceTheNameIsValid()
+        {
+            using (var host = new Form { Size = new System.Drawing.Size(1200, 800) })
+            {
+                var section = new ObtaTia.FileAuditLibrary.ConfigurationSections.MainSectionBase { Dock = DockStyle.Fill };
+                host.Controls.Add(section);
+                host.Show();
+                Application.DoEvents();
+                var error = Field<Control>(section, "pictureEditNameError");
+                foreach (string invalid in new[] { "", "Finance: changes" })
+                {
+                    section.TextEditName = invalid;
+                    Assert.False(section.TextEditNameChanged("Finance deletions", false));
+                    Assert.True(error.Visible);
+                }
+                section.TextEditName = "Finance changes";
+                Assert.True(section.TextEditNameChanged("Finance deletions", false));
+                Assert.False(error.Visible);
+            }
+        }
+
+        [Fact]
         public void ARuleOpenedFromItsTileKeepsItsFiltersAndIsSavedUnderItsNewName()
         {
             fileAudit.Options.SmtpServer = "mail.corp.local";
