@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
+using Cloud.Audit.Client.Http;
 using Cloud.Audit.Client.Idp;
 using Cloud.Audit.Client.Logic;
 using Cloud.Audit.Models.Database;
@@ -89,6 +95,43 @@ namespace Security.Tests.Cloud
             {
                 IdpManager.ResetInstance();
                 cloud.Dispose();
+            }
+        }
+
+        [Fact]
+        public async Task RequestsToOneHostCarryAndReturnOnlyTheirOwnCookies()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string url = $"http://localhost:{port}/cookies/";
+            var received = new List<string>();
+
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(url);
+                listener.Start();
+                var serving = Task.Run(async () =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = await listener.GetContextAsync();
+                        received.Add(context.Request.Headers["Cookie"]);
+                        context.Response.Cookies.Add(new Cookie("session" + i, "s" + i, "/"));
+                        var body = Encoding.UTF8.GetBytes("{}");
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                });
+
+                var first = await new RequestManager("Security.Tests").GetRequestAsync(url, cookies: new List<Cookie> { new Cookie("a", "1") });
+                var second = await new RequestManager("Security.Tests").GetRequestAsync(url, cookies: new List<Cookie> { new Cookie("b", "2") });
+
+                Assert.Same(serving, await Task.WhenAny(serving, Task.Delay(10000)));
+                Assert.Equal(new[] { "a=1", "b=2" }, received);
+                Assert.Equal(new[] { "a", "session0" }, first.Cookies.Keys.OrderBy(k => k));
+                Assert.Equal(new[] { "b", "session1" }, second.Cookies.Keys.OrderBy(k => k));
             }
         }
     }

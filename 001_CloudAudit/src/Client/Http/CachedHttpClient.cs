@@ -20,8 +20,9 @@ namespace Cloud.Audit.Client.Http
 
             _handler = new HttpClientHandler
             {
-                UseCookies = true,
-                CookieContainer = new CookieContainer(),
+                // Cookies travel in each request's own headers (see RequestManager), never in a
+                // container that every caller on this origin would share.
+                UseCookies = false,
                 AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate
             };
 

@@ -43,8 +43,8 @@ namespace Cloud.Audit.Client.Http
             {
                 request.PrepareHeaders(headers, true);
 
-                // Cookies still come in per-request, just merge into the shared handler
-                cached.Handler.AddOrReplaceCookies(uri, cookies);
+                // Cookies come in per request and go in this request's own jar, never the shared handler
+                HttpClientHandler jar = AddCookies(request, uri, cookies);
 
                 using (HttpResponseMessage response =
                     await cached.Client
@@ -71,7 +71,7 @@ namespace Cloud.Audit.Client.Http
                     return new AuthResponse(
                         responseContent,
                         response.StatusCode,
-                        cached.Handler.GetCookies(uri)
+                        ReadCookies(jar, uri, response)
                     );
                 }
             }
@@ -99,7 +99,7 @@ namespace Cloud.Audit.Client.Http
             using (var request = CreateRequestMessage(HttpMethod.Post, uri, postData: data, contentType: contentType ?? "application/json"))
             {
                 request.PrepareHeaders(headers, true);
-                cached.Handler.AddOrReplaceCookies(uri, cookies);
+                HttpClientHandler jar = AddCookies(request, uri, cookies);
 
                 using (HttpResponseMessage response =
                     await cached.Client
@@ -124,7 +124,7 @@ namespace Cloud.Audit.Client.Http
                     return new AuthResponse(
                         responseContent,
                         response.StatusCode,
-                        cached.Handler.GetCookies(uri)
+                        ReadCookies(jar, uri, response)
                     );
                 }
             }
@@ -169,6 +169,38 @@ namespace Cloud.Audit.Client.Http
             {
                 // Non-fatal.
             }
+        }
+
+        /// <summary>
+        /// Puts the caller's cookies in a jar of this request's own (AddOrReplaceCookies on a handler
+        /// that sends nothing) and in its Cookie header, so callers on one host never share cookies.
+        /// </summary>
+        private static HttpClientHandler AddCookies(HttpRequestMessage request, Uri uri, List<Cookie> cookies)
+        {
+            var jar = new HttpClientHandler();
+            jar.AddOrReplaceCookies(uri, cookies);
+            string header = jar.CookieContainer.GetCookieHeader(uri);
+            if (header.Length > 0)
+                request.Headers.TryAddWithoutValidation("Cookie", header);
+            return jar;
+        }
+
+        /// <summary>
+        /// The request's cookies with those its response sets; a Set-Cookie value that does not
+        /// parse is skipped, as the handler skipped it.
+        /// </summary>
+        private static Dictionary<string, Cookie> ReadCookies(HttpClientHandler jar, Uri uri, HttpResponseMessage response)
+        {
+            IEnumerable<string> setCookies;
+            if (response.Headers.TryGetValues("Set-Cookie", out setCookies))
+            {
+                foreach (string setCookie in setCookies)
+                {
+                    try { jar.CookieContainer.SetCookies(uri, setCookie); }
+                    catch (CookieException) { }
+                }
+            }
+            return jar.GetCookies(uri);
         }
 
         // Helper scoped to RequestManager
