@@ -204,8 +204,9 @@ namespace ObtaTia.DocumentConfigurations.DatabaseManager
                 where = string.Format(" WHERE Computer = {0}", SqlGenerator.EncodeString(m_DocConfig.ServerName, dbImplementation));
             }
             cSQLDelete = string.Format(cSQLDelete, m_DocConfig.TableName, where, sTop, sLimit);
-            // Under ClearAll no statement runs here, and only the final done notice (0) is sent.
-            if (EventCleanOperation.ClearAll != m_DocConfig.Operation)
+            // Under DoNothing no statement runs here, and only the final done notice (0) is sent.
+            // ClearAll runs with no WHERE, so it clears the table in batches.
+            if (EventCleanOperation.DoNothing != m_DocConfig.Operation)
             {
                 using (DbConnectionEx connection = connectionSettings.GetConnectionEx())
                 {

@@ -167,7 +167,7 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
-        public void TheCleanerRemovesTheEventsOlderThanItsLimit() => AsInTheService(() =>
+        public void TheCleanerRemovesTheEventsOlderThanItsLimitOrAllOfThem() => AsInTheService(() =>
         {
             FileAudit fileAudit = NewEngineWithItsDatabase();
             DateTime now = DateTime.Now;
@@ -180,6 +180,11 @@ namespace Security.Tests.Engine
                 DataRow kept = new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows.Cast<DataRow>().Single();
                 Assert.True((DateTime)kept["EventTime"] > now.AddDays(-2));
             }
+
+            fileAudit.CleanEvents(ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.ClearAll, 0);
+
+            using (DbConnectionEx cnx = OpenDatabase())
+                Assert.Empty(new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows);
         });
 
         [Fact]
