@@ -244,6 +244,15 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
 		protected override void OnCompleted()
 		{
+			// A config whose document is not a report leaves nothing to show: the title drops
+			// its progress and the progress panel is closed.
+			if (null == Report)
+			{
+				this.Text = m_DocConfig.Title;
+				MetroHelper.ActivateProgressPanel(this, false, "", false);
+				return;
+			}
+
 			// Stored margins are applied before the printing system is handed to the control and
 			// before the margin handler is attached in this method, so restoring them does not
 			// immediately write them back.

@@ -626,6 +626,15 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         protected override void OnCompleted()
         {
+            // A config whose document is not a report leaves nothing to show: the title drops
+            // its progress and, as after a failure, only refresh is enabled again.
+            if (this.m_Report == null)
+            {
+                this.Text = m_DocConfig.Title;
+                btnRefresh.Enabled = true;
+                return;
+            }
+
             /////Configure PrintControl and Show Report
             this.m_PrintingSystem = this.m_Report.PrintingSystem;
             // Margins are loaded before this method subscribes its change handlers below. As a

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using ObtaTia.DocumentLibrary.DocumentForms;
+using Security.Tests.DocumentLibrary;
 using Xunit;
 
 namespace Security.Tests.Screens
@@ -29,6 +31,49 @@ namespace Security.Tests.Screens
                 Assert.True(form.Visible);
                 Assert.Contains(All(form), c => c is GridControl && c.Visible);
             }
+        }
+
+        /// <summary>A document config that counts its builds and returns the document given.</summary>
+        class CountedConfiguration : SampleDocumentConfiguration
+        {
+            public int Builds;
+            public System.Func<object> Document = () => null;
+            public override object GetDocument() { Builds++; return Document(); }
+        }
+
+        /// <summary>Pumps until the form's build has run its completion; a dialog shown meanwhile is noted and closed.</summary>
+        static string Built(DocumentForm form)
+        {
+            string dialog = null;
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { dialog = dialog ?? f.Text + " " + string.Join(" ", All(f).Select(c => c.Text)); f.Close(); });
+                closer.Start();
+                for (int i = 0; i < 400 && form.WorkerThread?.IsAlive == true; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(25);
+                }
+                Application.DoEvents();
+            }
+            return dialog;
+        }
+
+        [Fact]
+        public void ReportFormsShowTheirTitleWhenTheDocumentIsNoReport()
+        {
+            ObtaTia.DocumentLibrary.Global.InitCulture();
+            foreach (DocumentForm form in new DocumentForm[] { new ReportForm(), new MetroReportForm() })
+                using (form)
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var config = new CountedConfiguration();
+                    form.ShowDocument(config);
+
+                    Assert.Null(Built(form));
+                    Assert.Equal(config.Title, form.Text);
+                }
         }
     }
 }
