@@ -1205,6 +1205,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 			this.btnRefreshMenu.ImageIndex = 24;
 			this.btnRefreshMenu.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.F5));
 			this.btnRefreshMenu.Name = "barButtonItemRefreshMenu";
+			this.btnRefreshMenu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Action_Click);
 			// 
 			// barSubItemTools
 			// 

@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
+using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using Security.Tests.DocumentLibrary;
 using Xunit;
@@ -74,6 +77,32 @@ namespace Security.Tests.Screens
                     Assert.Null(Built(form));
                     Assert.Equal(config.Title, form.Text);
                 }
+        }
+
+        [Fact]
+        public void ReportMenuRefreshBuildsTheReportAgain()
+        {
+            // the user's settings, where the report keeps its margins, as the program's start loads them
+            System.Xml.XmlNode userConfig = ObtaTia.DocumentLibrary.Global.UserConfigNode;
+            var settings = new System.Xml.XmlDocument();
+            ObtaTia.DocumentLibrary.Global.UserConfigNode = settings.AppendChild(settings.CreateElement("Configuration"));
+            ObtaTia.DocumentLibrary.Global.InitCulture();
+            try
+            {
+                using (var form = new ReportForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var config = new CountedConfiguration { Document = () => new ReportBase() };
+                    form.ShowDocument(config);
+                    Assert.Null(Built(form));
+
+                    ((BarItem)typeof(ReportForm).GetField("btnRefreshMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                    Assert.Null(Built(form));
+                    Assert.Equal(2, config.Builds);
+                }
+            }
+            finally { ObtaTia.DocumentLibrary.Global.UserConfigNode = userConfig; }
         }
     }
 }
