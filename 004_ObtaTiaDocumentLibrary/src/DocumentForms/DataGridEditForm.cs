@@ -247,6 +247,9 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
             if (_tableToEdit != null)
             {
                 DataGridEditControl.DataSource = _tableToEdit;
+                // The table's rows are added and removed through its default view, the list the
+                // grid shows.
+                _BindingList = _tableToEdit.DefaultView;
                 // This assumes grid column N is table column N. "G" shows DateTime values with
                 // both date and time.
                 for (int index = 0; index < _tableToEdit.Columns.Count; index++)
@@ -432,12 +435,18 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         private void ApplyFormSetting(object sender, NavBarLinkEventArgs e)
         {
-            // Edits are written first and then the list is reloaded, so the grid shows what was
-            // stored. The modified flag is cleared only after both steps.
+            // Edits are written first and then the list is reloaded (a table result is queried
+            // again), so the grid shows what was stored. The modified flag is cleared only after
+            // both steps.
             ApplyBindingList();
-            _BindingList = BindingListItems(true);
-            DataGridEditControl.DataSource = _BindingList;
-            gridViewEdit.RefreshData();
+            if (_tableToEdit != null)
+                PreAfterShow();
+            else
+            {
+                _BindingList = BindingListItems(true);
+                DataGridEditControl.DataSource = _BindingList;
+                gridViewEdit.RefreshData();
+            }
             _IsDataModified = false;
         }
 
@@ -683,10 +692,13 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 
         public virtual void AddNewRow()
         {
+            // A table result gets its new, empty row here; a binding list gets its new record
+            // from the derived class.
+            if (_tableToEdit != null)
+                _tableToEdit.Rows.Add(_tableToEdit.NewRow());
             gridViewEdit.RefreshData();
             // The last item of _BindingList is focused, so the new record must already be at the
-            // end of the list. This path needs a binding-list data source; it is null for
-            // DataTable results.
+            // end of the list.
             gridViewEdit.FocusedRowHandle = gridViewEdit.GetRowHandle(_BindingList.Count - 1);
             // The row is put into edit mode and marked modified so ValidateRow runs when the user
             // leaves it, even if nothing was typed.

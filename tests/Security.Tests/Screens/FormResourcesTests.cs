@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentLibrary.DocumentForms;
 using Security.Tests.DocumentLibrary;
@@ -103,6 +105,40 @@ namespace Security.Tests.Screens
                 }
             }
             finally { ObtaTia.DocumentLibrary.Global.UserConfigNode = userConfig; }
+        }
+
+        [Fact]
+        public void EditableGridOnATableAddsAndDeletesRowsAlsoAfterApply()
+        {
+            var config = new CountedConfiguration { Document = () =>
+            {
+                var set = new DataSet();
+                DataTable result = set.Tables.Add("QueryResult");
+                result.Columns.Add("Name");
+                result.Rows.Add("first");
+                result.Rows.Add("second");
+                return set;
+            } };
+            using (var form = new DataGridEditForm { IsEditable = true })
+            {
+                form.PrepareActionItems();
+                form.Show();
+                form.ShowDocument(config);
+                Assert.Null(Built(form));
+                var view = (GridView)form.DataGridEditControl.MainView;
+
+                var table = (DataTable)form.DataGridEditControl.DataSource;
+                form.AddNewRow();
+                form.RemoveRow(view, 0);
+                Assert.Equal(2, table.DefaultView.Count);
+                Assert.Equal("second", table.DefaultView[0]["Name"]);
+
+                typeof(DataGridEditForm).GetMethod("ApplyFormSetting", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Assert.Null(Built(form));
+                table = (DataTable)form.DataGridEditControl.DataSource;
+                form.AddNewRow();
+                Assert.Equal(3, table.Rows.Count);
+            }
         }
     }
 }
