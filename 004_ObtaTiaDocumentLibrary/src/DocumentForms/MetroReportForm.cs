@@ -347,6 +347,7 @@ namespace ObtaTia.DocumentLibrary.DocumentForms
 		protected override void OnFailed(Exception ex)
 		{
 			this.Text = string.Format("{0} - {1}", m_DocConfig.Title, Resources.Failed) ;
+			MetroHelper.ActivateProgressPanel(this, false, "", false);
 
 			var exDB = ex as DbException;
 			// The database error text is combined with debug information only when that

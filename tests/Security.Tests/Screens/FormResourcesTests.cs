@@ -82,6 +82,21 @@ namespace Security.Tests.Screens
         }
 
         [Fact]
+        public void AFailedReportBuildTakesAwayThePleaseWaitPanel()
+        {
+            ObtaTia.DocumentLibrary.Global.InitCulture();
+            using (var form = new MetroReportForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                form.ShowDocument(new CountedConfiguration { Document = () => throw new System.InvalidOperationException("no database") });
+
+                Assert.NotNull(Built(form));
+                Assert.DoesNotContain(All(form), c => c is ObtaTia.DocumentLibrary.MetroHelper.SemiTransparentPanel);
+            }
+        }
+
+        [Fact]
         public void ReportMenuRefreshBuildsTheReportAgain()
         {
             // the user's settings, where the report keeps its margins, as the program's start loads them
