@@ -405,12 +405,11 @@ namespace ObtaTia.FileAuditAPI
 
                 if (val != 255)
                 {
-                    // When 16 and 8 are both set, both are removed. So 24 ends as 0 and gives
-                    // Folder Only.
+                    // When 16 and 8 are both set, only 16 is removed, so the entry keeps its
+                    // inherit-only bit. So 27 ends as 11 and gives Subfolders and Files Only.
                     if ((val & 16) == 16 && (val & 8) == 8)
                     {
                         val -= 16;
-                        val -= 8;
                     }
 
                     if (accessEvent != null && val >= 16)

@@ -1,4 +1,5 @@
 using System.Linq;
+using ObtaTia.FileAccessLibrary;
 using ObtaTia.FileAuditAPI;
 using Xunit;
 
@@ -25,6 +26,17 @@ namespace Security.Tests.Engine
 
             var guests = changes.Aces.Single(a => a.ModificationType == AceChangesTranslator.ModificationTypeEnum.Added);
             Assert.True(guests.AccessType.IsModified);
+        }
+
+        [Fact]
+        public void AnInheritedInheritOnlyEntryOfAFolderAppliesToSubfoldersAndFilesOnly()
+        {
+            // The users full control, inherited from the parent, for this folder's subfolders and files only.
+            var folderChange = new AccessEvent { ObjectType = FileSystemObjectType.Folder, OldSd = OldSd, NewSd = OldSd + "(A;OICIIOID;FA;;;BU)" };
+
+            AceChangesTranslator inherited = new SecurityDescriptorChangesTranslator(folderChange).Aces.Single();
+
+            Assert.Equal(ObtaTia.FileAuditAPI.Properties.Resources.Sd_SubfoldersAndFilesOnly, inherited.Inheritance.NewApplyTo);
         }
     }
 }
