@@ -8,7 +8,7 @@ namespace ObtaTia.FileAuditAPI.DatabaseInformationProvider
     internal class SQliteDatabaseInformationProvider : GenericDatabaseInformationProvider
     {
         public SQliteDatabaseInformationProvider(DbConnectionEx dbConnection) 
-            : base(DbImplementation.MsAccess, dbConnection)
+            : base(DbImplementation.SQLite, dbConnection)
         {
         }
 

@@ -188,6 +188,13 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void TheDatabaseInformationOfTheSQLiteDefaultNamesSQLite() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            Assert.Equal(SqlGenerator.DbImplementation.SQLite, fileAudit.GetDatabaseInformationSync(false).DatabaseImplementation);
+        });
+
+        [Fact]
         public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
         {
             // Not started: its performance monitor would poll for the service's process for as
