@@ -108,7 +108,16 @@ namespace ObtaTia.FileAuditAPI
 
 				foreach (var client in realTimeServiceEventClients.Values)
 				{
-					client.ClientCallBack.UpdateServiceEvents(new[] { serviceEvent });
+					// A client whose channel is gone is logged and skipped; the others still get
+					// the event.
+					try
+					{
+						client.ClientCallBack.UpdateServiceEvents(new[] { serviceEvent });
+					}
+					catch (Exception ex)
+					{
+						TraceLog.TraceError($"Unable to notify service event to client {client.ClientId}: {ex}");
+					}
 				}
 			}
 		}

@@ -194,6 +194,51 @@ namespace Security.Tests.Engine
             Assert.Equal(SqlGenerator.DbImplementation.SQLite, fileAudit.GetDatabaseInformationSync(false).DatabaseImplementation);
         });
 
+        /// <summary>
+        /// A connected client of the service events, as the service's callback channel stands for it.
+        /// </summary>
+        private class Client : IFileAuditCallBack
+        {
+            public bool ChannelGone;
+            public readonly List<ServiceEvent> Received = new List<ServiceEvent>();
+            public Guid ClientId { get; } = Guid.NewGuid();
+            public void NotifyAsyncCompletion(Guid operationId, object result) { }
+            public void UpdateClientView(int viewId, AccessEvent accessEvent) { }
+            public void UpdateServiceEvents(ServiceEvent[] serviceEvents)
+            {
+                if (ChannelGone)
+                    throw new System.ServiceModel.CommunicationObjectAbortedException();
+                Received.AddRange(serviceEvents);
+            }
+        }
+
+        /// <summary>
+        /// The callback channel of the client whose call the service is answering.
+        /// </summary>
+        private class CallingClient : IFileAuditCallBackProvider
+        {
+            public IFileAuditCallBack Current;
+            public IFileAuditCallBack GetCallBackInterface() => Current;
+        }
+
+        [Fact]
+        public void AServiceEventReachesTheClientsAfterOneWhoseChannelIsGone() => AsInTheService(() =>
+        {
+            var calling = new CallingClient();
+            var fileAudit = new FileAudit(calling);
+            var gone = new Client { ChannelGone = true };
+            var connected = new Client();
+            foreach (Client client in new[] { gone, connected })
+            {
+                calling.Current = client;
+                fileAudit.StartRealTimeServiceEvents(client.ClientId);
+            }
+
+            fileAudit.NotifyServiceEvent(new ServiceEvent { Level = ServiceEventLevel.Warning, Message = "Database size warning" });
+
+            Assert.Equal("Database size warning", connected.Received.Single().Message);
+        });
+
         [Fact]
         public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
         {
