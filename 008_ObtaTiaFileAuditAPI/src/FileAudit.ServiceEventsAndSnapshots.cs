@@ -508,10 +508,17 @@ namespace ObtaTia.FileAuditAPI
 			AddToRemovingSnapshots(errors);
 
 			// The database delete runs in the background. The ids stay marked as being removed
-			// until it completes.
+			// until it completes or fails; a failure is logged.
 			Task.Factory.StartNew(() =>
 			{
-				RemoveFromDatabase(ids);
+				try
+				{
+					RemoveFromDatabase(ids);
+				}
+				catch (Exception ex)
+				{
+					TraceLog.TraceError("Error removing snapshots from database: {0}", ex.Message);
+				}
 				FreeResourcesForSnapshots(ids);
 			});
 		}

@@ -240,6 +240,26 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void ASnapshotWhoseDeleteFailsIsListedAgain() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            using (DbConnectionEx cnx = OpenDatabase())
+                cnx.ExecuteNonQuery("INSERT INTO snapshots (id_snapshot, shot_time, config_file) VALUES (7, " + SqlGenerator.GetSqlTime(DateTime.Now, SqlGenerator.DbImplementation.SQLite) + ", 'folders=1')");
+            SyncDatabaseConnectionSettings database = fileAudit.SyncDatabaseConnectionSettings;
+
+            // The database cannot be opened while the delete runs.
+            fileAudit.SyncDatabaseConnectionSettings = new SyncDatabaseConnectionSettings("data source=" + Path.Combine(dataFolder, "gone", "FileAudit.db") + ";version=3", "System.Data.SQLite", string.Empty);
+            fileAudit.RemoveSnapshots(new[] { 7 });
+            var removing = (List<int>)typeof(FileAudit).GetField("removingSnapshots", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fileAudit);
+            Func<bool> stillRemoving = () => { lock (removing) return removing.Contains(7); };
+            for (int i = 0; i < 100 && stillRemoving(); i++)
+                Thread.Sleep(100);
+            fileAudit.SyncDatabaseConnectionSettings = database;
+
+            Assert.Equal(7, fileAudit.Snapshots.Single().Id);
+        });
+
+        [Fact]
         public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
         {
             // Not started: its performance monitor would poll for the service's process for as
