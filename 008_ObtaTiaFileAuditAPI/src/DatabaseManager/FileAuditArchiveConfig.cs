@@ -49,8 +49,8 @@ namespace ObtaTia.FileAuditAPI.DatabaseManager
 
         public override void GenerateDocuments(ref List<string> files)
         {
-            // Archive starts ArchiveDatabaseAsync without awaiting or waiting on it, so the
-            // compaction below can begin before archiving has finished.
+            // Archive returns once archiving has finished, so the compaction below never runs
+            // while the archive database is still being written.
             this.Archive();
             FileAudit.DefaultInstance.CompactDatabase(base.ArchiveDbProvider, base.ArchiveDbConnectionString);
         }
@@ -73,11 +73,11 @@ namespace ObtaTia.FileAuditAPI.DatabaseManager
                     this.ArchiveDbPassword
                 );
 
-            FileAudit.DefaultInstance.ArchiveDatabaseAsync(
+            FileAudit.DefaultInstance.DatabaseOperation(
                 databaseConnectionSettings, 
-                Guid.NewGuid(),
                 this.Operation,
-                this.DaysToKeep
+                this.DaysToKeep,
+                true
             );
         }
     }

@@ -260,6 +260,43 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void TheArchiveJobHasArchivedWhenItCompactsAndReturns() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            System.Reflection.BindingFlags engine = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            System.Reflection.FieldInfo defaultInstance = typeof(FileAudit).GetField("defaultInstance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object previous = defaultInstance.GetValue(null);
+            defaultInstance.SetValue(null, fileAudit);
+            typeof(FileAudit).GetMethod("StartAsyncDatabaseOperationThreadPool", engine).Invoke(fileAudit, null);
+            try
+            {
+                DateTime now = DateTime.Now;
+                Store(Access("alice", AccessType.Write, now.AddDays(-40)), Access("bob", AccessType.Write, now.AddDays(-1)));
+                string archive = "data source=" + Path.Combine(dataFolder, "archive.db") + ";version=3";
+                var job = new ObtaTia.FileAuditAPI.DatabaseManager.FileAuditArchiveConfig { ArchiveDbProvider = "System.Data.SQLite", ArchiveDbConnectionString = archive, ArchiveDbPassword = string.Empty,
+                    Operation = ObtaTia.DocumentConfigurations.DatabaseManager.EventCleanOperation.RemoveOlderThan, DaysToKeep = 30 };
+
+                // A client's database information request keeps the engine's database operation thread busy meanwhile.
+                lock (typeof(FileAudit).GetField("dbLock", engine).GetValue(fileAudit))
+                {
+                    fileAudit.GetDatabaseInformationAsync(false, Guid.NewGuid());
+                    var files = new List<string>();
+                    job.GenerateDocuments(ref files);
+
+                    using (var cnx = new DbConnectionEx(archive, "System.Data.SQLite"))
+                        Assert.Equal("alice", (string)new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows.Cast<DataRow>().Single()["UserAccount"]);
+                    using (DbConnectionEx cnx = OpenDatabase())
+                        Assert.Equal("bob", (string)new DatabaseDefinition().FA_Events.LoadTable(cnx).Rows.Cast<DataRow>().Single()["UserAccount"]);
+                }
+            }
+            finally
+            {
+                typeof(FileAudit).GetMethod("StopAsyncDatabaseOperationThreadPool", engine).Invoke(fileAudit, null);
+                defaultInstance.SetValue(null, previous);
+            }
+        });
+
+        [Fact]
         public void WithoutALicenceTheEngineNeitherMonitorsNorScans() => AsInTheService(() =>
         {
             // Not started: its performance monitor would poll for the service's process for as
