@@ -40,6 +40,11 @@ namespace FileAuditService
 		/// True if the TCP port was not released in time and the service must be restarted.
 		/// </summary>
 		private static Boolean failedRestart = false;
+
+		/// <summary>
+		/// How long the service host waits at stop for the calls still running.
+		/// </summary>
+		internal static readonly TimeSpan CloseTimeout = TimeSpan.FromSeconds(5);
 		#endregion
 
 		#region Constructor
@@ -409,9 +414,10 @@ namespace FileAuditService
 
 				if (this.serviceHost != null)
 				{
-					// Abort drops channels at once instead of waiting for in-flight calls, as
-					// Close would.
-					this.serviceHost.Abort();
+					// Close lets the listener loops end first: under Mono, Abort releases a loop's handle
+					// while the loop may still set it, which ends the process. Calls still running
+					// after CloseTimeout are dropped.
+					this.serviceHost.Close(CloseTimeout);
 					this.serviceHost = null;
 				}
 

@@ -91,7 +91,7 @@ namespace FileAuditService
 
 				if (ServiceStartup.ConsoleServiceHost != null)
 				{
-					ServiceStartup.ConsoleServiceHost.Abort();
+					ServiceStartup.ConsoleServiceHost.Close(FAService.CloseTimeout);
 					ServiceStartup.ConsoleServiceHost = null;
 				}
 
