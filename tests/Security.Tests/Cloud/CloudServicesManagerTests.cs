@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Cloud.Audit.Client.Http;
@@ -101,10 +100,7 @@ namespace Security.Tests.Cloud
         [Fact]
         public async Task RequestsToOneHostCarryAndReturnOnlyTheirOwnCookies()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Service.ServiceProcess.FreePort();
             string url = $"http://localhost:{port}/cookies/";
             var received = new List<string>();
 
