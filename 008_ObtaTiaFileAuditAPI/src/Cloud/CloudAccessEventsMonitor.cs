@@ -529,9 +529,8 @@ namespace ObtaTia.FileAuditAPI.Cloud
             _TotalRecords = 0;
             _DataSet = CreateDataSet();
 
-            // A handler is added each time this runs, so repeated connections attach more than one
-            // handler to ProcessDataSet.
-            ProcessDataSet += (ref DataSet dataset) =>
+            // Set, not added: this runs on each connect attempt, and one flush sends one DataSet.
+            ProcessDataSet = (ref DataSet dataset) =>
             {
                 ProcessDataSetAsync(ref dataset, true);
             };

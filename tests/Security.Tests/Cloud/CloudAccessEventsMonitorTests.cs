@@ -134,6 +134,30 @@ namespace Security.Tests.Cloud
         }
 
         [Fact]
+        public void AFlushAfterASecondConnectAttemptSendsItsDataSetOnce()
+        {
+            var (_, monitor) = CreateMonitor();
+            FieldInfo poolField = typeof(CloudAccessEventsMonitor).GetField("_DataBaseThreadPool", BindingFlags.Instance | BindingFlags.NonPublic);
+            // A connect attempt whose sign-in fails stops its pool; the next attempt sets it up again.
+            Call(monitor, "ConfigureDataBaseThread", new ScanAuditConfig());
+            ((DataBaseThreadPool)poolField.GetValue(monitor)).Stop();
+            Call(monitor, "ConfigureDataBaseThread", new ScanAuditConfig());
+            var pool = (DataBaseThreadPool)poolField.GetValue(monitor);
+            try
+            {
+                // The flush that the buffer raises once it holds its batch of rows.
+                var dataSet = (DataSet)typeof(ObtaTia.Base.DataTransmitter).GetField("_DataSet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(monitor);
+                monitor.ProcessDataSet(ref dataSet);
+                Assert.Equal(1, pool.SubmitedItems);
+            }
+            finally
+            {
+                pool.Stop();
+                Assert.True(pool.WaitStopped(30000));
+            }
+        }
+
+        [Fact]
         public async Task ConnectFromTheCloudPageIsRefusedWithoutACloudLicence()
         {
             var (fileAudit, _) = CreateMonitor();
