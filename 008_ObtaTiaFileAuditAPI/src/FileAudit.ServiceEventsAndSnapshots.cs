@@ -744,14 +744,16 @@ namespace ObtaTia.FileAuditAPI
 					if ((scheduledMaintenance.LastAuditCheckPath == String.Empty) ||
 						(scheduledMaintenance.LastAuditCheckPath.Contains(configPath.EffectivePath)))
 					{
-						// Both window bounds are built from today's date and the configured hour
-						// and minute. Ticks are compared so that start and stop are inclusive.
-						long start = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (int)scheduledMaintenance.StartHour, (int)scheduledMaintenance.StartMinute, 0).Ticks;
-						// The end time is moved to the next day when the end hour is earlier than
-						// the start hour, so a window such as 22:00–02:00 ends at 02:00 tomorrow
-						// rather than before it starts. Only the hours are compared, so equal
-						// hours keep both bounds on the same day.
-						long stop = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (int)scheduledMaintenance.EndHour, (int)scheduledMaintenance.EndMinute, 0).AddDays(scheduledMaintenance.EndHour < scheduledMaintenance.StartHour ? 1 : 0).Ticks;
+						// Both window bounds are built from the configured hour and minute, on
+						// today's date unless the window crosses midnight. Ticks are compared so
+						// that start and stop are inclusive.
+						// When the end hour is earlier than the start hour, the window crosses
+						// midnight: before the start hour it is the window that opened yesterday,
+						// so a window such as 22:00–02:00 checked at 01:00 started at 22:00
+						// yesterday; from the start hour on it ends at 02:00 tomorrow. Only the
+						// hours are compared, so equal hours keep both bounds on the same day.
+						long start = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (int)scheduledMaintenance.StartHour, (int)scheduledMaintenance.StartMinute, 0).AddDays(scheduledMaintenance.EndHour < scheduledMaintenance.StartHour && DateTime.Now.Hour < scheduledMaintenance.StartHour ? -1 : 0).Ticks;
+						long stop = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (int)scheduledMaintenance.EndHour, (int)scheduledMaintenance.EndMinute, 0).AddDays(scheduledMaintenance.EndHour < scheduledMaintenance.StartHour && DateTime.Now.Hour >= scheduledMaintenance.StartHour ? 1 : 0).Ticks;
 						long now = DateTime.Now.Ticks;
 						if ((start <= now) && (now <= stop))
 						{

@@ -260,6 +260,35 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void AMaintenanceWindowOverMidnightChecksTheAuditedPathsAfterMidnight() => AsInTheService(() =>
+        {
+            // From 23:00 to the end of the next hour: the time now is in the part after midnight
+            // (none is left to test from 22:00 on).
+            int hour = DateTime.Now.Hour;
+            if (hour >= 22)
+                return;
+            string host = WindowsHost.HostStore.Folder;
+            WindowsHost.HostStore.Folder = Path.Combine(dataFolder, "Host");
+            try
+            {
+                // The maintenance task's action is read back as the service reads it.
+                DocumentTreeHelper.LoadDocumentConfigurations(typeof(FileAudit).Assembly);
+                var fileAudit = new FileAudit();
+                fileAudit.SetConfiguredPath(new AuditedPath(server, dataFolder));
+                fileAudit.ScheduledMaintenance = new ScheduledMaintenance { StartHour = 23, DurationTimeInMinutes = 60 + (hour + 1) * 60 };
+
+                fileAudit.AuditConfigurationCheckInBackground();
+
+                bool inherited;
+                Assert.Equal(NtfsAuditStatus.Configured, PathManager.CheckNtfsAuditEx(server, dataFolder, NtfsAuditCheckLevel.Maximum, out inherited));
+            }
+            finally
+            {
+                WindowsHost.HostStore.Folder = host;
+            }
+        });
+
+        [Fact]
         public void TheArchiveJobHasArchivedWhenItCompactsAndReturns() => AsInTheService(() =>
         {
             FileAudit fileAudit = NewEngineWithItsDatabase();
