@@ -629,8 +629,8 @@ namespace ObtaTia.FileAuditAPI
 				{
 					// A snapshot is old once ScanDate plus the days to keep is past. With 30 days,
 					// a scan from day 1 is removed after day 31 at the same hour. Pending
-					// snapshots have no ScanDate, so they count as dated at DateTime.MinValue.
-					if (config.ScanDate.AddDays(Options.AutomaticSnapshotCleanDaysToKeep) < DateTime.Now)
+					// snapshots have no ScanDate yet and stay queued.
+					if (config.Status != SnapshotStatus.Pending && config.ScanDate.AddDays(Options.AutomaticSnapshotCleanDaysToKeep) < DateTime.Now)
 					{
 						listRemove.Add(config.Id);
 					}

@@ -260,6 +260,24 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void TheAutomaticSnapshotCleaningRemovesTheOldSnapshotsAndKeepsTheQueuedScans() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            using (DbConnectionEx cnx = OpenDatabase())
+                cnx.ExecuteNonQuery("INSERT INTO snapshots (id_snapshot, shot_time, config_file) VALUES (7, " + SqlGenerator.GetSqlTime(DateTime.Now.AddDays(-40), SqlGenerator.DbImplementation.SQLite) + ", 'folders=1')");
+            fileAudit.SetConfiguredPath(new AuditedPath(server, dataFolder));
+            // Not started, the engine runs each queued scan at once, which refuses at the licence and stays queued.
+            fileAudit.ScanFolderAsync(true, true, true, Guid.NewGuid());
+            fileAudit.ScanFolderAsync(true, true, true, Guid.NewGuid());
+            fileAudit.EnableAutomaticSnapshotClean = true;
+            fileAudit.AutomaticSnapshotCleanDaysToKeep = 30;
+
+            typeof(FileAudit).GetMethod("RemoveOldSnapshotsIfNecessary", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fileAudit, null);
+
+            Assert.Equal(new[] { -2, -1 }, fileAudit.Snapshots.Select(s => s.Id).OrderBy(id => id));
+        });
+
+        [Fact]
         public void AMaintenanceWindowOverMidnightChecksTheAuditedPathsAfterMidnight() => AsInTheService(() =>
         {
             // From 23:00 to the end of the next hour: the time now is in the part after midnight
