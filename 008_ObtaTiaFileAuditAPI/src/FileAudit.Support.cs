@@ -234,13 +234,7 @@ namespace ObtaTia.FileAuditAPI
         /// </summary>
         private void CheckSnapshotsToArchive()
         {
-            if (!options.EnableAutomaticSnapshotClean)
-                return;
-
-            DateTime limit = DateTime.Now.AddDays(-options.AutomaticSnapshotCleanDaysToKeep);
-            var old = Snapshots.Where(s => s.ScanDate < limit).Select(s => s.Id).ToList();
-            if (old.Count > 0)
-                RemoveSnapshots(old);
+            RemoveOldSnapshotsIfNecessary();
         }
 
         private void GetServerNameIncludingFileExtensions(string serverName)

@@ -272,7 +272,8 @@ namespace Security.Tests.Engine
             fileAudit.EnableAutomaticSnapshotClean = true;
             fileAudit.AutomaticSnapshotCleanDaysToKeep = 30;
 
-            typeof(FileAudit).GetMethod("RemoveOldSnapshotsIfNecessary", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fileAudit, null);
+            // The scheduler's pass
+            typeof(FileAudit).GetMethod("CheckSnapshotsToArchive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fileAudit, null);
 
             Assert.Equal(new[] { -2, -1 }, fileAudit.Snapshots.Select(s => s.Id).OrderBy(id => id));
         });
