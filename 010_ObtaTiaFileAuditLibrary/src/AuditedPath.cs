@@ -549,10 +549,9 @@ namespace ObtaTia.FileAuditLibrary
             }
             else if (IsLocalPathMask)
             {
-                // Both sides are lower-cased for case-insensitive matching. The pattern is not
-                // anchored, so a mask matches anywhere inside the path; "?" matches zero or one
-                // character and "*" matches lazily.
-                string regMask = Regex.Escape(LocalPath.ToLower()).Replace(@"\?", ".?").Replace(@"\*", ".*?");
+                // Both sides are lower-cased for case-insensitive matching. Like the SQL LIKE filter,
+                // the mask must match the whole path; "?" matches one character and "*" any run.
+                string regMask = "^" + Regex.Escape(LocalPath.ToLower()).Replace(@"\?", ".").Replace(@"\*", ".*") + "$";
                 Match match = Regex.Match(pathToFilter.ToLower(), regMask);
 
                 return match.Success;
