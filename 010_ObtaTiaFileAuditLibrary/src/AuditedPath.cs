@@ -486,8 +486,9 @@ namespace ObtaTia.FileAuditLibrary
 
         private string encodeString(string value, DbConnectionEx cnx)
         {
-            // With SQLite the backslashes are doubled before the normal encoding.
-            if (cnx.DbImplementation == DbImplementation.SQLite)
+            // MySQL's LIKE takes a backslash as its escape, so there the backslashes are doubled
+            // before the normal encoding.
+            if (cnx.DbImplementation == DbImplementation.MySql)
                 value = value.Replace(@"\", @"\\");
 
             return cnx.EncodeString(value);
