@@ -600,9 +600,9 @@ namespace ObtaTia.FileAuditAPI
                 if (pathToFilter == null)
                     return false;
 
-                // The mask is converted to an anchored, case-insensitive regex. "?" becomes ".?",
-                // so it also matches zero characters, unlike SQL "_".
-                string convertedMask = string.Format("^{0}$", Regex.Escape(LocalPath.ToLower()).Replace("\\?", ".?").Replace("\\*", ".*"));
+                // The mask is converted to an anchored, case-insensitive regex. "?" becomes ".",
+                // one character, as SQL "_" is.
+                string convertedMask = string.Format("^{0}$", Regex.Escape(LocalPath.ToLower()).Replace("\\?", ".").Replace("\\*", ".*"));
                 return Regex.Match(pathToFilter.ToLower(), convertedMask).Success;
             }
 

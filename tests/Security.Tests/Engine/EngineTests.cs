@@ -167,6 +167,29 @@ namespace Security.Tests.Engine
         });
 
         [Fact]
+        public void AnAlertRuleMaskTakesTheFilesThatTheStoredEventsFilterTakes() => AsInTheService(() =>
+        {
+            FileAudit fileAudit = NewEngineWithItsDatabase();
+            fileAudit.Options.AlertSendingMode = AlertSendingMode.SendAlertsToReport;
+            var mask = new AuditedPath(server, @"D:\Shares\Finance\q?.xlsx");
+            var rule = new MonitorRule { Name = "Quarters", AccessTypes = AccessTypeFilter.Write };
+            rule.AddPath(mask);
+            fileAudit.SetMonitorRule(rule);
+
+            DateTime now = DateTime.Now;
+            AccessEvent[] accesses = { Access("alice", AccessType.Write, now.AddSeconds(-1), @"D:\Shares\Finance\q.xlsx"), Access("alice", AccessType.Write, now, @"D:\Shares\Finance\q1.xlsx") };
+            Store(accesses);
+            foreach (AccessEvent access in accesses)
+                fileAudit.ManageAlertExecution(access);
+
+            var filter = new AccessEventFilter { FromDaysFromToday = 2 };
+            filter.PathFilters.Add(mask);
+            DataTable rows = fileAudit.GetFilteredAccessEvents(filter);
+            Assert.Equal(@"D:\Shares\Finance\q1.xlsx", AccessEvent.FromRow(rows.Rows.Cast<DataRow>().Single()).FileName);
+            Assert.Equal(@"D:\Shares\Finance\q1.xlsx", fileAudit.Alerts.Single().Path.Single());
+        });
+
+        [Fact]
         public void TheCleanerRemovesTheEventsOlderThanItsLimitOrAllOfThem() => AsInTheService(() =>
         {
             FileAudit fileAudit = NewEngineWithItsDatabase();
