@@ -405,7 +405,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
                     xmlSection.WriteDateTime(property.Name, (DateTime)property.GetValue(myObject));
                 else if (property.PropertyType == typeof(TimeSpan))
                     xmlSection.WriteTimeSpan(property.Name, (TimeSpan)property.GetValue(myObject));
-                else if (property.PropertyType == typeof(TypeBool<string>) || property.PropertyType == typeof(TypeBoolString))
+                else if (property.PropertyType == typeof(TypeBool<string>) || property.PropertyType == typeof(TypeBoolString) || property.PropertyType == typeof(TypeBoolInternalValue))
                     xmlSection.WriteStringBool(property.Name, (TypeBool<string>)property.GetValue(myObject));
                 else if (property.PropertyType == typeof(TypeBool<int>))
                 {

@@ -22,6 +22,12 @@ namespace Security.Tests.DocumentLibrary
             public TypeBoolOp<string> Subject { get; set; }
         }
 
+        public class FolderSettings : ConfigurationBase
+        {
+            [SerializeProperty(typeof(FolderSettings))]
+            public TypeBoolInternalValue Folder { get; set; }
+        }
+
         [Fact]
         public void SavedConfigurationReloadsWithItsEncryptedPassword()
         {
@@ -48,6 +54,19 @@ namespace Security.Tests.DocumentLibrary
             Assert.Equal("Report", loaded.Subject.Value);
             Assert.True(loaded.Subject.Enabled);
             Assert.Equal(2, loaded.Subject.Operator);
+        }
+
+        [Fact]
+        public void SavedInternalValueConditionReloads()
+        {
+            var saved = new FolderSettings { Folder = new TypeBoolInternalValue(new TypeBool<string> { Enabled = true, Value = "42:Reports" }) };
+            saved.SaveXml(out string xml);
+
+            var loaded = new FolderSettings();
+            loaded.LoadXml(xml);
+            Assert.Equal("42:Reports", loaded.Folder.Value);
+            Assert.True(loaded.Folder.Enabled);
+            Assert.Equal("42", loaded.Folder.InternalValue);
         }
     }
 }
