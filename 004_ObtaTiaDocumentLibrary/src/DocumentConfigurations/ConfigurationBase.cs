@@ -280,7 +280,7 @@ namespace ObtaTia.DocumentLibrary.DocumentConfigurations
                     if (attr.SectionType != null)
                         xmlSubNode = xmlSection.Node;
                     else
-                        xmlSubNode = xmlSection.Node.SelectSingleNode(property.Name);
+                        xmlSubNode = xmlSection.Node == null ? null : xmlSection.Node.SelectSingleNode(property.Name);
                     if (xmlSubNode != null)
                         Load(xmlSubNode, subObject);
 

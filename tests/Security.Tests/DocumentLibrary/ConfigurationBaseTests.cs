@@ -28,6 +28,18 @@ namespace Security.Tests.DocumentLibrary
             public TypeBoolInternalValue Folder { get; set; }
         }
 
+        public class Limits
+        {
+            [SerializeProperty]
+            public int Max { get; set; }
+        }
+
+        public class LimitSettings : ConfigurationBase
+        {
+            [SerializeProperty]
+            public Limits Limits { get; set; }
+        }
+
         [Fact]
         public void SavedConfigurationReloadsWithItsEncryptedPassword()
         {
@@ -67,6 +79,14 @@ namespace Security.Tests.DocumentLibrary
             Assert.Equal("42:Reports", loaded.Folder.Value);
             Assert.True(loaded.Folder.Enabled);
             Assert.Equal("42", loaded.Folder.InternalValue);
+        }
+
+        [Fact]
+        public void LoadWithoutConfigurationNodeGivesEmptySubObject()
+        {
+            var loaded = new LimitSettings();
+            loaded.Load((System.Xml.XmlNode)null);
+            Assert.Equal(0, loaded.Limits.Max);
         }
     }
 }
