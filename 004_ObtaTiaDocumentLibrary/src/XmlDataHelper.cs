@@ -65,9 +65,9 @@ namespace ObtaTia.DocumentLibrary
 		/// <returns>An instance of an XmlSection with the given section node or initialized with null if the section wasn't found in the protocol.</returns>
 		public static XmlSection GetSection( XmlNode parentXmlNode, string sectionName )
 		{
-			// The section wraps null when the node is missing, and its reads then return defaults
-			// while writes fail.
-			return new XmlSection( parentXmlNode.SelectSingleNode( sectionName ) );
+			// The section wraps null when the node or its parent is missing, and its reads then
+			// return defaults while writes fail.
+			return new XmlSection( parentXmlNode == null ? null : parentXmlNode.SelectSingleNode( sectionName ) );
 		}
 
 		/// <summary>Creates a new subsection node in the specified parent.</summary>

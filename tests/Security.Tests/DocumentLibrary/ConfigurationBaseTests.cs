@@ -82,11 +82,15 @@ namespace Security.Tests.DocumentLibrary
         }
 
         [Fact]
-        public void LoadWithoutConfigurationNodeGivesEmptySubObject()
+        public void LoadWithoutConfigurationNodeKeepsTheDefaults()
         {
             var loaded = new LimitSettings();
             loaded.Load((System.Xml.XmlNode)null);
             Assert.Equal(0, loaded.Limits.Max);
+            // Properties kept in a section
+            var mail = new MailSettings();
+            mail.Load((System.Xml.XmlNode)null);
+            Assert.Equal(0, mail.Port);
         }
     }
 }
